@@ -1,0 +1,518 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Web;
+using System.Net;
+using ImageViewing.Events;
+
+namespace ImageViewing
+{
+    public class getImage
+    {
+        String conn; //The Connection string
+        int imType; //The method of viewing. 1 = Standard viewing 2 = KT viewing
+        String id; // The voucher number
+        String series; //The series
+        String comp; // The company code
+        Boolean hist; // Whether this is a historic search or not
+        String usr; //Used for EventMan
+        String pwd; //Used for EventMan
+        String chnl; // Used for EventMan
+        String part; // Used for EventMan
+
+        public getImage(String connection, int imageType, Boolean hist, String comp)
+        {
+            conn = connection;
+            imType = imageType;
+            this.hist = hist;
+            this.comp = comp;
+        }
+
+        public getImage(String connection, int imageType, String id, String series, String comp)
+        {
+            conn = connection;
+            imType = imageType;
+            this.id = id;
+            this.series = series;
+            this.comp = comp;
+        }
+
+        public getImage(int imageType, String user, String pwd, String channel, String participant)
+        {
+            imType = imageType;
+            usr = user;
+            this.pwd = pwd;
+            chnl = channel;
+            part = participant;
+        }
+
+        public String getURL(String id, String user)
+        {
+            String ret = "";
+            String debugMessage = "";
+            try
+            {
+                if (imType == 1) // The following is for standard viewing.
+                {
+                    //Standard
+                    getImageStd std = new getImageStd();
+                    if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
+                    {
+                        ret = std.getURL(id, conn, comp, hist, out debugMessage);
+                    }
+                    else
+                    {
+                        ret = conn;
+                    }
+                }
+
+                if (imType == 2) //The following is for KT Viewing
+                {
+                    // KT
+                    String ktServ = ConnectionDetails.getConnectionString(1, 3);
+                    String ktAddress = "http://" + ktServ + "/apiv2"; ;
+                    String ktUser = ConnectionDetails.getConnectionString(3, 3);
+                    String ktPass = ConnectionDetails.getConnectionString(4, 3);
+                    getImageKT ktobj = new getImageKT(ktAddress, ktUser, ktPass);
+                    string auth = "";
+                    if (ktobj.ktLogon(out auth) == true)
+                    {
+                        String searchDocType = "";
+                        if (series == "1")
+                        {
+                            searchDocType = ConnectionDetails.getConnectionString(10, 3);
+                        }
+                        if (series == "2")
+                        {
+                            searchDocType = ConnectionDetails.getConnectionString(11, 3);
+                        }
+                        if (series == "3")
+                        {
+                            searchDocType = ConnectionDetails.getConnectionString(12, 3);
+                        }
+
+                        List<String> foldername = new List<string>();
+                        int results = 0;
+
+                        if (series == "1")
+                        {
+                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Voucher No.", id, out foldername, out auth);
+                        }
+                        if (series == "2")
+                        {
+                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt No.", id, out foldername, out auth);
+                        }
+                        if (series == "3")
+                        {
+                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt Number", id, out foldername, out auth);
+                        }
+                        if (results > 1)
+                        {
+                            ret = "KTmultiDocs";
+                        }
+                        if (results == 1)
+                        {
+                            int sc = foldername[0].IndexOf(";", 0);
+                            String barCode = foldername[0].Substring(0, sc);
+                            ret = getKTURL(barCode, ktUser);
+                        }
+                        if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
+                        {
+                            ret = auth;
+                        }
+                    }
+                    if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
+                    {
+                        ret = auth;
+                    }
+                }
+
+                if (imType == 3) //The following is for Filestream viewing
+                {
+                    // Filestream
+                    if (ConfigurationManager.AppSettings.Get("ImageViewCheck").Trim() == "true")
+                    {
+                        ImageViewCheck IVC = new ImageViewCheck(conn);
+                        IVC.setChecked(id, Convert.ToInt16(series), user, 1);
+                    }
+                    String ProxyLoc = ConnectionDetails.getConnectionString(14, 1);
+                    if (ProxyLoc.Trim() == "none")
+                    {
+                        String im_GUID = "";
+                        //Filstream Image
+
+
+                        String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                        int v = projPath.ToUpper().IndexOf("VIEWS");
+                        if (v < 0)
+                        {
+                            projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                        }
+                        else
+                        {
+                            projPath = projPath.Substring(0, v);
+                        }
+                        getImageFS FS = new getImageFS(user);
+                        ret = FS.getFilestreamImage(id, series, comp, projPath, out im_GUID);
+
+                        String pmPath = System.Web.HttpContext.Current.Request.Url.AbsoluteUri;
+                        int pm = pmPath.ToUpper().IndexOf("APPROVEDINVOICES");
+                        if (pm < 0)
+                        {
+                            pm = pmPath.ToUpper().IndexOf("INVOICE");
+                            if (pm < 0)
+                            {
+                                pm = pmPath.ToUpper().IndexOf("IMAGEVIEWER");
+                                if (pm < 0)
+                                {
+                                    pmPath = ConfigurationManager.AppSettings.Get("PurchMgtPath").Trim();
+                                }
+                                else
+                                {
+                                    pmPath = pmPath.Substring(0, pm);
+                                };
+                            }
+                            else
+                            {
+                                pmPath = pmPath.Substring(0, pm);
+                            };
+                        }
+                        else
+                        {
+                            pmPath = pmPath.Substring(0, pm);
+                        };
+                        pmPath = pmPath + ConfigurationManager.AppSettings.Get("FSDocPath").Trim() + user.Trim() + im_GUID;
+                        if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
+                        {
+                            ret = pmPath;
+                        }
+                    }
+                    else
+                    {
+                        //Webservice Image
+                        String im_GUID = "";
+                        String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                        int v = projPath.ToUpper().IndexOf("VIEWS");
+                        if (v < 0)
+                        {
+                            projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                        }
+                        else
+                        {
+                            projPath = projPath.Substring(0, v);
+                        }
+                        getImageFS FS = new getImageFS(user);
+                        ret = FS.getFilestreamImageWS(id, series, comp, projPath, out im_GUID);
+                    }
+
+
+                }//end of filestream
+
+                if (imType == 5) //The following is for Tablature viewing
+                {
+                    //Tablature
+                    getImageTab TabLog = new getImageTab();
+                    ret = TabLog.getTablatureEncription(id, new CompanyName().getName(conn, comp, 0, out debugMessage), "Payables");
+                }
+
+                if (imType == 7) //The following is for EASY viewing
+                {
+                    //EASY
+                    getImageEASY eas = new getImageEASY();
+                    ret = eas.getEASYImage(id, comp, out debugMessage);
+                }
+
+                if (imType == 8) //The following is for EventMan viewing
+                {
+                    //EventMan
+                    String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                    int v = projPath.ToUpper().IndexOf("VIEWS");
+                    if (v < 0)
+                    {
+                        projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                    }
+                    else
+                    {
+                        projPath = projPath.Substring(0, v);
+                    }
+                    getImageEVTMN EVTMN = new getImageEVTMN(usr, pwd, chnl, part);
+                    ret = EVTMN.EventManImage(projPath, user, id);
+                }
+
+                if (imType == 9) //The following is for DocRtv viewing
+                {
+                    //DocRtv
+                    getImageDA da = new getImageDA(user);
+                    String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                    int v = projPath.ToUpper().IndexOf("VIEWS");
+                    if (v < 0)
+                    {
+                        projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                    }
+                    else
+                    {
+                        projPath = projPath.Substring(0, v);
+                    }
+
+                    String pmPath = System.Web.HttpContext.Current.Request.Url.AbsoluteUri;
+                    int pm = pmPath.ToUpper().IndexOf("APPROVEDINVOICES");
+                    if (pm < 0)
+                    {
+                        pm = pmPath.ToUpper().IndexOf("INVOICE");
+                        if (pm < 0)
+                        {
+                            pm = pmPath.ToUpper().IndexOf("IMAGEVIEWER");
+                            if (pm < 0)
+                            {
+                                pmPath = ConfigurationManager.AppSettings.Get("PurchMgtPath").Trim();
+                            }
+                            else
+                            {
+                                pmPath = pmPath.Substring(0, pm);
+                            };
+                        }
+                        else
+                        {
+                            pmPath = pmPath.Substring(0, pm);
+                        };
+                    }
+                    else
+                    {
+                        pmPath = pmPath.Substring(0, pm);
+                    };
+                    pmPath = pmPath + ConfigurationManager.AppSettings.Get("FSDocPath").Trim();
+                    ret = da.getURL(id, conn, comp, 39, projPath, pmPath, out debugMessage);
+
+                }
+
+            }
+            catch
+            {
+                //Do Nothing
+            }
+
+            return ret;
+        }
+
+        public String uploadImage(String user, String pmPath, int line, String imGuid)
+        {
+            String ret = "";
+            try
+            {
+                if (imType == 3) //The following is for Filestream viewing
+                {
+                    // Filestream
+                    getImageFS fs = new getImageFS(user);
+                    ret = fs.uploadFilestreamImageWS(comp, id, line, series, user, pmPath, imGuid);
+                }
+            }
+            catch
+            {
+                //Do Nothing
+            }
+            return ret;
+        }
+
+        public String deleteImage(String user, String imGuid)
+        {
+            String ret = "";
+            try
+            {
+                if (imType == 3) //The following is for Filestream viewing
+                {
+                    // Filestream
+                    getImageFS fs = new getImageFS(user);
+                    ret = fs.deleteFilestreamImageWS(comp, id, imGuid, series, user);
+                }
+            }
+            catch
+            {
+                //Do Nothing
+            }
+            return ret;
+        }
+
+        public String reindexImage(String user, String VchrNo)
+        {
+            String ret = "";
+            try
+            {
+                if (imType == 3) //The following is for Filestream viewing
+                {
+                    // Filestream
+                    getImageFS fs = new getImageFS(user);
+                    ret = fs.reindexFilestreamImageWS(comp, id, user, VchrNo, series);
+                }
+            }
+            catch
+            {
+                //Do Nothing
+            }
+            return ret;
+        }
+
+        public String getAtt(String user,String imGuid)
+        {
+            String ret = "";
+            String debugMessage = "";
+            try
+            {
+                if (imType == 3) //The following is for Filestream viewing
+                {
+                    // Filestream
+                    getImageFS fs = new getImageFS(user);
+                    ret = fs.getAttachement(imGuid,comp);
+                }
+
+                if (imType == 7) //The following is for EASY viewing
+                {
+                    //EASY
+                    getImageEASY eas = new getImageEASY();
+                    ret = eas.getEASYImage(imGuid, comp, out debugMessage);
+                }
+            }
+            catch
+            {
+                //Do Nothing
+            }
+
+            return ret;
+        }
+
+        public System.Collections.Generic.List<String> getKTList(String id, String user)
+        {
+            String debugMessage = "";
+            List<String> foldername = new List<string>();
+            String ktServ = ConnectionDetails.getConnectionString(1, 3);
+            String ktAddress = "http://" + ktServ + "/apiv2"; ;
+            String ktUser = ConnectionDetails.getConnectionString(3, 3);
+            String ktPass = ConnectionDetails.getConnectionString(4, 3);
+            getImageKT ktobj = new getImageKT(ktAddress, ktUser, ktPass);
+            string auth = "";
+            if (ktobj.ktLogon(out auth) == true)
+            {
+                String searchDocType = "";
+                if (series == "1")
+                {
+                    searchDocType = ConnectionDetails.getConnectionString(10, 3);
+                }
+                if (series == "2")
+                {
+                    searchDocType = ConnectionDetails.getConnectionString(11, 3);
+                }
+                if (series == "3")
+                {
+                    searchDocType = ConnectionDetails.getConnectionString(12, 3);
+                }
+                try
+                {
+                    if (series == "1")
+                    {
+                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Voucher No.", id, out foldername, out auth);
+                    }
+                    if (series == "2")
+                    {
+                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt No.", id, out foldername, out auth);
+                    }
+                    if (series == "3")
+                    {
+                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt Number", id, out foldername, out auth);
+                    }
+                }
+                catch
+                {
+                    //do nothing
+                }
+            }
+            return foldername;
+        }
+
+        public String getKTURL(String barcode, String user)
+        {
+            String ret = "";
+            
+            String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+            int v = projPath.ToUpper().IndexOf("VIEWS");
+            if (v < 0)
+            {
+                projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+            }
+            else
+            {
+                projPath = projPath.Substring(0, v);
+            }
+            String pmPath = System.Web.HttpContext.Current.Request.Url.AbsoluteUri;
+            int pm = pmPath.ToUpper().IndexOf("APPROVEDINVOICES");
+            if (pm < 0)
+            {
+                pm = pmPath.ToUpper().IndexOf("INVOICE");
+                if (pm < 0)
+                {
+                    pm = pmPath.ToUpper().IndexOf("IMAGEVIEWER");
+                    if (pm < 0)
+                    {
+                        pmPath = ConfigurationManager.AppSettings.Get("PurchMgtPath").Trim();
+                    }
+                    else
+                    {
+                        pmPath = pmPath.Substring(0, pm);
+                    }
+                ;
+                }
+                else
+                {
+                    pmPath = pmPath.Substring(0, pm);
+                }
+                ;
+            }
+            else
+            {
+                pmPath = pmPath.Substring(0, pm);
+            }
+            ;
+            pmPath = pmPath + ConfigurationManager.AppSettings.Get("FSDocPath").Trim();
+            if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
+            {
+                ret = pmPath;
+            }
+            String ktServ = ConnectionDetails.getConnectionString(1, 3);
+            String ktAddress = "http://" + ktServ + "/apiv2"; ;
+            String ktUser = ConnectionDetails.getConnectionString(3, 3);
+            String ktPass = ConnectionDetails.getConnectionString(4, 3);
+            getImageKT ktobj = new getImageKT(ktAddress, ktUser, ktPass);
+            string auth = "";
+            if (ktobj.ktLogon(out auth) == true)
+            {
+                String searchDocType = "";
+                if (series == "1")
+                {
+                    searchDocType = ConnectionDetails.getConnectionString(10, 3);
+                }
+                if (series == "2")
+                {
+                    searchDocType = ConnectionDetails.getConnectionString(11, 3);
+                }
+                if (series == "3")
+                {
+                    searchDocType = ConnectionDetails.getConnectionString(12, 3);
+                }
+                NetworkCredential nc = new NetworkCredential();
+                ret = ktobj.displayImage(barcode, nc, projPath, pmPath, searchDocType, out auth);
+                if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
+                {
+                    ret = auth;
+                }
+            }
+            return ret;
+        }
+
+
+        public String importImage(String pmPath, String id)
+        {
+            String ret = "";
+            getImageEVTMN EVTMN = new getImageEVTMN(usr, pwd, chnl, part);
+            ret = EVTMN.importImage(pmPath, id);
+            return ret;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using RequisitionsManagement.ViewModel;
+using System;
+using System.Web.Mvc;
+
+
+
+
+using RequisitionsManagement.Utils;
+using RequisitionsManagement.Models.DTO;
+using RequisitionsManagement.Models;
+using RequisitionsManagement.Attributes;
+using MHance.Shared.Interfaces;
+
+namespace RequisitionsManagement.Controllers
+{
+    public class EmailController : BaseController
+    {
+
+        public EmailController(ILoggingService logger)
+            : base(logger)
+        {
+        }
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+    }
+}

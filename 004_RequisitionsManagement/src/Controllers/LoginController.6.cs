@@ -1,0 +1,6 @@
+namespace RequisitionsManagement.Controllers
+{
+    public partial class LoginController : BaseController
+    {
+    }
+}
