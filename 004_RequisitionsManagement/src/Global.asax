@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="RequisitionsManagement.MvcApplication" Language="C#" %>
