@@ -1,0 +1,54 @@
+#!/usr/bin/env bash
+# Builds the program, starts the stand-ins it needs on this machine, then the web host
+# (fastcgi-mono-server4 behind nginx) and prints the address. Ctrl-C stops everything.
+set -euo pipefail
+cd "$(dirname "$0")"
+root=$(pwd)
+state="$root/run"
+web="$root/004_RequisitionsManagement/src"
+mkdir -p "$state/mail" "$state/nginx"
+export MONO_IOMAP=all
+
+dotnet build Enterprise.slnx -v q -nologo
+
+pids=()
+stop() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; nginx -p "$state/nginx" -c "$state/nginx/nginx.conf" -s stop 2>/dev/null || true; }
+trap stop EXIT INT TERM
+
+# the mail server stand-in (Web.config's system.net/mailSettings names its port)
+mono stubs/Smtp/bin/Debug/net48/SmtpStandIn.exe 2525 "$state/mail" > "$state/smtp.log" 2>&1 &
+pids+=($!)
+
+# the web application
+fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:9000 /printlog=True > "$state/fastcgi.log" 2>&1 &
+pids+=($!)
+
+cat > "$state/nginx/nginx.conf" <<CONF
+worker_processes 1;
+pid $state/nginx/nginx.pid;
+error_log $state/nginx/error.log;
+events { worker_connections 64; }
+http {
+    access_log $state/nginx/access.log;
+    client_body_temp_path $state/nginx;
+    fastcgi_temp_path $state/nginx;
+    proxy_temp_path $state/nginx;
+    uwsgi_temp_path $state/nginx;
+    scgi_temp_path $state/nginx;
+    client_max_body_size 20m;
+    server {
+        listen 127.0.0.1:8080;
+        location / {
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_param PATH_INFO "";
+            fastcgi_pass 127.0.0.1:9000;
+        }
+        root $web;
+    }
+}
+CONF
+nginx -p "$state/nginx" -c "$state/nginx/nginx.conf"
+
+echo "The program is at http://127.0.0.1:8080/ (logs in $state)"
+wait
