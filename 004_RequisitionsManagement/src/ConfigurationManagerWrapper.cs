@@ -1,4 +1,4 @@
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using System.Collections.Specialized;
 using System.Configuration;
 

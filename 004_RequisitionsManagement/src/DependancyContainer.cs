@@ -1,5 +1,5 @@
 using System.Web.UI;
-using Microsoft.Practices.Unity;
+using Unity;
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.DAL;

@@ -6,7 +6,7 @@ using System.Web.Mvc;
 using RequisitionsManagement.Resources.Shared;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Resources.Views.AA;
 

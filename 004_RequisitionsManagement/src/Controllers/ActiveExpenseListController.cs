@@ -10,8 +10,8 @@ using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Resources.Views.Logger;
 using System.Data.SqlClient;
 using mproveAnalytics;
-using MHance.Shared.Interfaces;
-using MHance.Shared;
+using ValriTix.Shared.Interfaces;
+using ValriTix.Shared;
 using RequisitionsManagement.Utils;
 
 namespace RequisitionsManagement.Controllers
@@ -37,17 +37,17 @@ namespace RequisitionsManagement.Controllers
             : base(logger)
         {
             if (unitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("unitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("unitOfWork"));
             if (expenseUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("expenseUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("expenseUnitOfWork"));
             if (invoiceUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("invoiceUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("invoiceUnitOfWork"));
             if (queriesUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("queriesUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("queriesUnitOfWork"));
             if (configurationManager == null)
-                throw new MHanceException(new ArgumentNullException("configurationManager"));
+                throw new ValriTixException(new ArgumentNullException("configurationManager"));
             if (eMailsHandler == null)
-                throw new MHanceException(new ArgumentNullException("eMailsHandler"));
+                throw new ValriTixException(new ArgumentNullException("eMailsHandler"));
             _unitOfWork = unitOfWork;
             _expenseUnitOfWork = expenseUnitOfWork;
             _invoiceUnitOfWork = invoiceUnitOfWork;
@@ -321,9 +321,9 @@ namespace RequisitionsManagement.Controllers
                             {
                                 _eMailsHandler.UserId = user_id; 
                                 _eMailsHandler.OnNotifyError(exp.eDM_Expense_ID.Trim(), outputStatus != null ? outputStatus.ErrorDesc.Trim() : string.Empty, EmailSetupType.ExpenseApprovalRequired);
-                                throw new MHanceException(LoggerStrings.MSG9ex);
+                                throw new ValriTixException(LoggerStrings.MSG9ex);
                             }
-                            catch (MHanceException ex)
+                            catch (ValriTixException ex)
                             {
                                 Logger.Error(LoggerStrings.MSG10, ex);
                             }
@@ -342,7 +342,7 @@ namespace RequisitionsManagement.Controllers
                                 if (pCtrlMsg != string.Empty)
                                     errorMessage += " - " + pCtrlMsg.Trim();
                             }
-                            catch (MHanceException ex)
+                            catch (ValriTixException ex)
                             {
                                 Logger.Error(LoggerStrings.MSG42, ex);
                             }                            
@@ -384,7 +384,7 @@ namespace RequisitionsManagement.Controllers
             {
                 expID = _expenseUnitOfWork.ExpenseRepository.CopyExpense(pExpNumber.Trim(), string.Empty, user_id.Trim());
                 if (string.IsNullOrEmpty(expID))
-                    throw new MHanceException(LoggerStrings.MSG34a);
+                    throw new ValriTixException(LoggerStrings.MSG34a);
                 #region Log Proxy login activity
                 if (Convert.ToInt16(Session["ProxLoginOp"]) == 1)
                 {
@@ -396,7 +396,7 @@ namespace RequisitionsManagement.Controllers
                 }
                 #endregion
             }
-            catch (MHanceException ex)
+            catch (ValriTixException ex)
             {
                 errorMessage = LoggerStrings.MSG5fe + ex.Message;
                 isSuccess = false;

@@ -10,8 +10,8 @@ using RequisitionsManagement.Models.Interfaces.Repositories;
 using System.Net.Mail;
 using RequisitionsManagement.Models;
 using mproveAnalytics;
-using MHance.Shared;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
 
 
 namespace RequisitionsManagement.Controllers
@@ -27,10 +27,10 @@ namespace RequisitionsManagement.Controllers
         public ActiveSalesListController(IUnitOfWork unitOfWork, IeDMQueriesUnitOfWork queriesUnitOfWork, ISalesUnitOfWork salesUnitOfWork, IEMailsHandler eMailsHandler, ILoggingService logger)
             : base(logger)
         {
-            if (unitOfWork == null) throw new MHanceException(new ArgumentNullException("unitOfWork"));
-            if (queriesUnitOfWork == null) throw new MHanceException(new ArgumentNullException("queriesUnitOfWork"));
-            if (salesUnitOfWork == null) throw new MHanceException(new ArgumentNullException("salesUnitOfWork"));
-            if (eMailsHandler == null) throw new MHanceException(new ArgumentNullException("eMailsHandler"));
+            if (unitOfWork == null) throw new ValriTixException(new ArgumentNullException("unitOfWork"));
+            if (queriesUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("queriesUnitOfWork"));
+            if (salesUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("salesUnitOfWork"));
+            if (eMailsHandler == null) throw new ValriTixException(new ArgumentNullException("eMailsHandler"));
 
             _unitOfWork = unitOfWork;
             _queriesUnitOfWork = queriesUnitOfWork;

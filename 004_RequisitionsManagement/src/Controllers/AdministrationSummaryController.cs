@@ -4,7 +4,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;

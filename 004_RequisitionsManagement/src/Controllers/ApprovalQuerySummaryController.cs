@@ -21,12 +21,12 @@ namespace RequisitionsManagement.Controllers
         IInvoiceUnitOfWork _invoiceUnitOfWork;
         IExpenseUnitOfWork _expenseUnitOfWork;
         ISalesUnitOfWork _salesUnitOfWork;
-        MHance.Shared.Interfaces.IConfigurationManager _configurationManager;
+        ValriTix.Shared.Interfaces.IConfigurationManager _configurationManager;
         #endregion
 
         #region Constructor
 
-        public ApprovalQuerySummaryController(IUnitOfWork unitOfWork, IInvoiceUnitOfWork invoiceUnitOfWork, IExpenseUnitOfWork expenseUnitOfWork, ISalesUnitOfWork salesUnitOfWork, MHance.Shared.Interfaces.IConfigurationManager configurationManager, MHance.Shared.Interfaces.ILoggingService logger)
+        public ApprovalQuerySummaryController(IUnitOfWork unitOfWork, IInvoiceUnitOfWork invoiceUnitOfWork, IExpenseUnitOfWork expenseUnitOfWork, ISalesUnitOfWork salesUnitOfWork, ValriTix.Shared.Interfaces.IConfigurationManager configurationManager, ValriTix.Shared.Interfaces.ILoggingService logger)
             : base(logger)
 
         {

@@ -1,8 +1,7 @@
 namespace RequisitionsManagement.Controllers
 {
-    using MHance.Shared;
-    using MHance.Shared.Classes;
-    using MHance.Shared.Interfaces;
+    using ValriTix.Shared;
+    using ValriTix.Shared.Interfaces;
     using MProve.Extensions;
     using mproveAnalytics;
     using RequisitionsManagement.Models.DAL;
@@ -35,17 +34,17 @@ namespace RequisitionsManagement.Controllers
         {
             if (unitOfWork == null)
             {
-                throw new MHanceException(new ArgumentNullException("unitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("unitOfWork"));
             }
 
             if (expenseUnitOfWork == null)
             {
-                throw new MHanceException(new ArgumentNullException("expenseUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("expenseUnitOfWork"));
             }
 
             if (queriesUnitOfWork == null)
             {
-                throw new MHanceException(new ArgumentNullException("queriesUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("queriesUnitOfWork"));
             }
 
             _unitOfWork = unitOfWork;

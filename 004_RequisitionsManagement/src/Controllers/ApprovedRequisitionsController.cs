@@ -15,8 +15,8 @@ using RequisitionsManagement.Utils;
 using RequisitionsManagement.ViewModel;
 using System.Collections;
 using System.Reflection;
-using MHance.Shared;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
 using mproveAnalytics;
 
 
@@ -35,11 +35,11 @@ namespace RequisitionsManagement.Controllers
         public ApprovedRequisitionsController(IeDMQueriesUnitOfWork queriesUnitOfWork, IUnitOfWork unitOfWork, IInvoiceUnitOfWork invoiceUnitOfWork, ICompanyDetailUnitOfWork companyDetailUnitOfWork, IConfigurationManager configurationManager, IEMailsHandler eMailsHandler, ILoggingService logger)
             : base(logger)
         {
-            if (unitOfWork == null) throw new MHanceException(new ArgumentNullException("unitOfWork"));
-            if (invoiceUnitOfWork == null) throw new MHanceException(new ArgumentNullException("invoiceUnitOfWork"));
-            if (companyDetailUnitOfWork == null) throw new MHanceException(new ArgumentNullException("companyDetailUnitOfWork"));
-            if (queriesUnitOfWork == null) throw new MHanceException(new ArgumentNullException("queriesUnitOfWork"));
-            if (eMailsHandler == null) throw new MHanceException(new ArgumentNullException("eMailsHandler"));
+            if (unitOfWork == null) throw new ValriTixException(new ArgumentNullException("unitOfWork"));
+            if (invoiceUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("invoiceUnitOfWork"));
+            if (companyDetailUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("companyDetailUnitOfWork"));
+            if (queriesUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("queriesUnitOfWork"));
+            if (eMailsHandler == null) throw new ValriTixException(new ArgumentNullException("eMailsHandler"));
 
             this._queriesUnitOfWork = queriesUnitOfWork;
 

@@ -10,8 +10,8 @@ using RequisitionsManagement.Resources.Common;
 using RequisitionsManagement.ViewModel.Common;
 using RequisitionsManagement.Resources.Controllers.BaseController;
 
-using MHance.Shared.Interfaces;
-using MHance.Shared;
+using ValriTix.Shared.Interfaces;
+using ValriTix.Shared;
 using RequisitionsManagement.Enums;
 
 namespace RequisitionsManagement.Controllers

@@ -6,7 +6,7 @@ using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Utils;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using System.Data.Linq;
 using System.Configuration;
 using System.Data.SqlClient;
@@ -30,9 +30,9 @@ namespace RequisitionsManagement.Controllers
             ICompanyDetailUnitOfWork companyDetailUnitOfWork, ILoggingService logger)
             : base(logger)
         {
-            if (unitOfWork == null) throw new MHanceException(new ArgumentNullException("unitOfWork"));
-            if (expenseUnitOfWork == null) throw new MHanceException(new ArgumentNullException("expenseUnitOfWork"));
-            if (companyDetailUnitOfWork == null) throw new MHanceException(new ArgumentNullException("companyDetailUnitOfWork"));
+            if (unitOfWork == null) throw new ValriTixException(new ArgumentNullException("unitOfWork"));
+            if (expenseUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("expenseUnitOfWork"));
+            if (companyDetailUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("companyDetailUnitOfWork"));
             _unitOfWork = unitOfWork;
             _invoiceUnitOfWork = invoiceUnitOfWork;
             _expenseUnitOfWork = expenseUnitOfWork;

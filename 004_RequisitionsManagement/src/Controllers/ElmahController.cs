@@ -6,8 +6,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 
-using MHance.Shared.Interfaces;
-using MHance.Shared;
+using ValriTix.Shared.Interfaces;
+using ValriTix.Shared;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -18,7 +18,7 @@ namespace RequisitionsManagement.Controllers
         public ElmahController(IInvoiceUnitOfWork invoiceUnitOfWork,
                                 ILoggingService logger) : base(logger)
         {
-            if (invoiceUnitOfWork == null) throw new MHanceException(new ArgumentNullException("invoiceUnitOfWork"));
+            if (invoiceUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("invoiceUnitOfWork"));
             _invoiceUnitOfWork = invoiceUnitOfWork;
         }
         public ActionResult Index(string type)

@@ -15,8 +15,8 @@ using RequisitionsManagement.ViewModel;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Resources.Controllers.BaseController;
-using MHance.Shared.Interfaces;
-using MHance.Shared;
+using ValriTix.Shared.Interfaces;
+using ValriTix.Shared;
 using mproveAnalytics.Filters;
 
 namespace RequisitionsManagement.Controllers
@@ -36,7 +36,7 @@ namespace RequisitionsManagement.Controllers
                                     ILoggingService logger)
             : base(logger)
         {
-            if (unitOfWork == null) throw new MHanceException(new ArgumentNullException("unitOfWork"));
+            if (unitOfWork == null) throw new ValriTixException(new ArgumentNullException("unitOfWork"));
             _unitOfWork = unitOfWork;
             _invoiceUnitOfWork = invoiceUnitOfWork;
             _eMailsHandler = eMailsHandler;
@@ -104,7 +104,7 @@ namespace RequisitionsManagement.Controllers
             }
             catch (Exception ex)
             {
-                throw new MHanceException(ex);
+                throw new ValriTixException(ex);
             }
             return viewModel;
         }

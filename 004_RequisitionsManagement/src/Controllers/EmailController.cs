@@ -9,7 +9,7 @@ using RequisitionsManagement.Utils;
 using RequisitionsManagement.Models.DTO;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Attributes;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -16,7 +16,6 @@ using mproveAnalytics;
 using System.Reflection;
 using RequisitionsManagement.Models.DAL.ReportViewModels;
 using System.Security;
-using Microsoft.Practices.ObjectBuilder2;
 using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Controllers

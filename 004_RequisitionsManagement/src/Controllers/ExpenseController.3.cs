@@ -10,7 +10,7 @@ using System.Web.UI;
 using RequisitionsManagement.Models.ViewModels;
 using RequisitionsManagement.IRepositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 using System.Web.Security;
 

@@ -16,13 +16,11 @@ using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Utils;
 using RequisitionsManagement.Models.POCO.Expenses;
 using RequisitionsManagement.Resources.Views;
-using MHance.Shared.Logging;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 using System.Data.SqlTypes;
 using System.Security.Cryptography;
 using System.Security;
-using MHance.Shared.Helpers;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Resources.Views;
-using MHance.Shared;
+using ValriTix.Shared;
 using System.Collections.Generic;
 #endregion
 
@@ -99,7 +99,7 @@ namespace RequisitionsManagement.Controllers
 
                 if (oExpenseLine == null)
                 {
-                    throw new MHanceException(Resources.Views.Logger.LoggerStrings.MSG5e);
+                    throw new ValriTixException(Resources.Views.Logger.LoggerStrings.MSG5e);
                 }
 
                 ExpenseFavouriteItem oFavItem = null;
@@ -154,7 +154,7 @@ namespace RequisitionsManagement.Controllers
                     }
                 }
             }
-            catch (MHanceException mExc)
+            catch (ValriTixException mExc)
             {
                 message = Resources.Views.Logger.LoggerStrings.MSG13 + mExc.Message;
                 infoOrError = false;
@@ -241,7 +241,7 @@ namespace RequisitionsManagement.Controllers
                         }
                         else
                         {
-                            throw new MHanceException(Resources.Views.Logger.LoggerStrings.MSG13a);
+                            throw new ValriTixException(Resources.Views.Logger.LoggerStrings.MSG13a);
                         }
 
                     }
@@ -250,7 +250,7 @@ namespace RequisitionsManagement.Controllers
                 }
 
             }
-            catch (MHanceException mExc)
+            catch (ValriTixException mExc)
             {
                 messagesec = Resources.Views.Logger.LoggerStrings.MSG13 + mExc.Message;
                 infoOrError = false;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using ValriTix.Shared.Logger;
+using ValriTix.Shared;
 using RequisitionsManagement.Extensions;
 using RequisitionsManagement.Models.Code;
 using RequisitionsManagement.Models.DAL;
@@ -22,11 +22,10 @@ using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Resources.Models.Lines;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork.Totals;
 using RequisitionsManagement.Attributes;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Models.ServiceClasses;
-using ValriTix.Shared.Helpers;
 using RequisitionsManagement.Models.Code.Constants;
-using Logger = ValriTix.Shared.Logger.Logger;
+using Logger = ValriTix.Shared.LoggingService;
 
 namespace RequisitionsManagement.Controllers
 {

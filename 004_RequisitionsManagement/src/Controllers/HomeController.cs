@@ -10,7 +10,7 @@ using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Providers;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Controllers
 {

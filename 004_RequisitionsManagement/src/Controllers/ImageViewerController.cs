@@ -2,13 +2,13 @@ using System.Web.Mvc;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.DAL;
 using System.Collections.Generic;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using System.Linq;
 using System;
 using RequisitionsManagement.ViewModel;
 using RequisitionsManagement.Core;
 using MHance.Extensions;
-using MHance.Shared;
+using ValriTix.Shared;
 using ImageViewing;
 namespace RequisitionsManagement.Controllers
 {
@@ -30,10 +30,10 @@ namespace RequisitionsManagement.Controllers
         {	
             _httpContext = httpContext;
             RecordConverstation = false;
-            if (unitOfWork == null) throw new MHanceException(new ArgumentNullException("unitOfWork"));
-            if (invoiceUnitOfWork == null) throw new MHanceException(new ArgumentNullException("invoiceUnitOfWork"));
-            if (companyDetailUnitOfWork == null) throw new MHanceException(new ArgumentNullException("companyDetailUnitOfWork"));
-            if (configurationManager == null) throw new MHanceException(new ArgumentNullException("_configurationManager"));
+            if (unitOfWork == null) throw new ValriTixException(new ArgumentNullException("unitOfWork"));
+            if (invoiceUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("invoiceUnitOfWork"));
+            if (companyDetailUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("companyDetailUnitOfWork"));
+            if (configurationManager == null) throw new ValriTixException(new ArgumentNullException("_configurationManager"));
             _unitOfWork = unitOfWork;
             _invoiceUnitOfWork = invoiceUnitOfWork;
             _companyDetailUnitOfWork = companyDetailUnitOfWork;

@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models.DAL;
-using valriTix.Shared.Logger;
+using ValriTix.Shared;
 
 
 

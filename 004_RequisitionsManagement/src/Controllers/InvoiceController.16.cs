@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.DataManager;

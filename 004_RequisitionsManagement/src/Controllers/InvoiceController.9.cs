@@ -1,5 +1,5 @@
 using ValriTix.Web.Mvc.DropBox;
-using Microsoft.Practices.Unity;
+using Unity;
 using renvoLixDBClass;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;

@@ -19,7 +19,7 @@ using RequisitionsManagement.Models.Requisition;
 using RequisitionsManagement.Models.Expense;
 using RequisitionsManagement.Models.Sales;
 using RequisitionsManagement.UnitOfWork;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Web.Script.Serialization;
 using mProveAnalytics;
 

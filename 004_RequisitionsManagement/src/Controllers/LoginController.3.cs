@@ -10,7 +10,6 @@ using System.Web.Security;
 using System.Web.Script.Serialization;
 using RequisitionsManagement.CustomAttributes;
 using System.Reflection;
-using ValriTix.Shared.Utils;
 using RequisitionsManagement.Resources.Views.Login;
 
 namespace RequisitionsManagement.Controllers

@@ -8,7 +8,6 @@ using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Repositories;
 using RequisitionsManagement.Models.DAL;
 using System.Configuration;
-using MHance.Shared.Data;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Resources.Views.Login;
 

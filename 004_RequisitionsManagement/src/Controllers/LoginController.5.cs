@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using RequisitionsManagement.Models.DAL;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Services;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Data;
 using RequisitionsManagement.Business;
 using System.Reflection;

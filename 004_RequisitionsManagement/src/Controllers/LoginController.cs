@@ -1,5 +1,5 @@
-using MHance.Shared;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.CompressionClasses;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
@@ -36,20 +36,20 @@ namespace RequisitionsManagement.Controllers
             ILoggingService logger)
             : base(logger)
         {
-            // Each null argument is wrapped in MHanceException, so callers catching that type see
+            // Each null argument is wrapped in ValriTixException, so callers catching that type see
             // the inner ArgumentNullException carrying the parameter name.
             if (unitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("unitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("unitOfWork"));
             if (invoiceUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("invoiceUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("invoiceUnitOfWork"));
             if (expenseUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("expenseUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("expenseUnitOfWork"));
             if (salesUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException("salesUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("salesUnitOfWork"));
             // The name "httpContect" must stay identical to the constructor parameter so the
             // reported name matches.
             if (httpContect == null)
-                throw new MHanceException(new ArgumentNullException("httpContect"));
+                throw new ValriTixException(new ArgumentNullException("httpContect"));
             // Fields are assigned only after every check passes, so no partially initialised
             // controller exists.
             _unitOfWork = unitOfWork;

@@ -1,5 +1,4 @@
 using ValriTix.Shared;
-using ValriTix.Shared.Helpers;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;

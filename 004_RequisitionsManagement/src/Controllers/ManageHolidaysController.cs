@@ -1,6 +1,5 @@
-using MHance.Shared;
-using MHance.Shared.Auth;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
 
 using RequisitionsManagement.Auth;
 using RequisitionsManagement.Models;
@@ -32,8 +31,8 @@ namespace RequisitionsManagement.Controllers
             : base(logger)
         {
             //Check used to ensure we are dependency injecting these dependencies.
-            if (invoiceUnitOfWork == null) throw new MHanceException(new ArgumentNullException("invoiceUnitOfWork"));
-            if (companyDetailUnitOfWork == null) throw new MHanceException(new ArgumentNullException("companyDetailUnitOfWork"));
+            if (invoiceUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("invoiceUnitOfWork"));
+            if (companyDetailUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("companyDetailUnitOfWork"));
 
             _invoiceUnitOfWork = invoiceUnitOfWork;
             _companyDetailUnitOfWork = companyDetailUnitOfWork;

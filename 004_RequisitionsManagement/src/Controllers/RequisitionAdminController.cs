@@ -6,7 +6,7 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Models.Repositories;
 using ValriTix.Shared.Interfaces;
 using ValriTix.Shared;

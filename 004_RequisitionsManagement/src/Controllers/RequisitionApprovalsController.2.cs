@@ -6,9 +6,9 @@ using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.EF;
 using RequisitionsManagement.Helpers;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Filters;
-using MHance.Shared;
+using ValriTix.Shared;
 using RequisitionsManagement.Settings;
 
 namespace RequisitionsManagement.Controllers

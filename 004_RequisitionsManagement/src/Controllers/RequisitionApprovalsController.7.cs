@@ -8,7 +8,7 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using System.Web.Security;
 using System.Web.UI;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Repositories;

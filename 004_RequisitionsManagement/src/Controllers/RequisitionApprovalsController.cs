@@ -4,8 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using MailSend.model;
 using ValriTix.Shared;
-using ValriTix.Shared.Constants;
-using ValriTix.Shared.Helpers;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;

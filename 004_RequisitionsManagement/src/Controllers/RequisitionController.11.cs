@@ -12,7 +12,7 @@ using RequisitionsManagement.Resources.Views;
 using System.Data;
 using System.IO;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Resources.Views.Logger;
 using Microsoft.Reporting.WebForms;
 

@@ -1,4 +1,3 @@
-using MHance.Shared.Extensions;
 using mproveAnalytics;
 using mproveAnalytics.ViewModel;
 using RequisitionsManagement.Models.Interfaces.Repositories;
@@ -26,8 +25,8 @@ using System.Web.Mvc;
 using System.Net.Mail;
 using log4net;
 using RequisitionsManagement.Models.DAL;
-using Microsoft.Practices.Unity;
-using MHance.Shared.Interfaces;
+using Unity;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories.Admin;
 using RequisitionsManagement.Models.Interfaces.Repositories.Security;
 using RequisitionsManagement.Models.Interfaces.Services.Core;

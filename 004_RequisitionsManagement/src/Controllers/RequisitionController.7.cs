@@ -24,7 +24,7 @@ using RequisitionsManagement.Utils.Exceptions;
 using RequisitionsManagement.Utils.Helpers;
 using RequisitionsManagement.Models.DAL.Helpers;
 
-using MHance.Shared;
+using ValriTix.Shared;
 using mproveAnalytics;
 
 namespace RequisitionsManagement.Controllers
@@ -391,12 +391,12 @@ namespace RequisitionsManagement.Controllers
                         }
                         else
                         {
-                            throw new MHanceException(Resources.Views.Logger.LoggerStrings.MSG13a);
+                            throw new ValriTixException(Resources.Views.Logger.LoggerStrings.MSG13a);
                         }
                     }
                 }
             }
-            catch (MHanceException e)
+            catch (ValriTixException e)
             {
                 msg = Resources.Views.Logger.LoggerStrings.MSG13 + " " + e.Message;
                 ok = false;
@@ -607,13 +607,13 @@ namespace RequisitionsManagement.Controllers
                             }
                             else
                             {
-                                throw new MHanceException(Resources.Views.Logger.LoggerStrings.MSG27);
+                                throw new ValriTixException(Resources.Views.Logger.LoggerStrings.MSG27);
                             }
                         }
                     }
                 }
             }
-            catch (MHanceException e)
+            catch (ValriTixException e)
             {
                 msg = Resources.Views.Logger.LoggerStrings.MSG14 + " " + e.Message;
                 ok = false;

@@ -9,7 +9,7 @@ using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Helpers;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using System.Configuration;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Utils;
 
 namespace RequisitionsManagement.Controllers

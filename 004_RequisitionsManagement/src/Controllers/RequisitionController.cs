@@ -9,9 +9,7 @@ namespace RequisitionsManagement.Controllers
     using System.Xml.XPath;
 
     using ValriTix.Shared;
-    using ValriTix.Shared.Extensions;
     using ValriTix.Shared.Interfaces;
-    using ValriTix.Shared.Models;
 
     using mproveAnalytics;
 

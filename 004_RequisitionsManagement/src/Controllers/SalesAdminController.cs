@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Web.Mvc;
-using MHance.Shared;
+using ValriTix.Shared;
 using RequisitionsManagement.Constants;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.DAL;
@@ -9,7 +9,7 @@ using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.ViewModel;
 using mproveAnalytics;
 using RequisitionsManagement.App_GlobalResources;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -25,8 +25,8 @@ namespace RequisitionsManagement.Controllers
 
         public SalesAdminController(IUnitOfWork unitOfWork, ISalesUnitOfWork salesUnitOfWork, ILoggingService logger) : base(logger)
         {
-            if (unitOfWork == null) throw new MHanceException(new ArgumentNullException("unitOfWork"));
-            if (salesUnitOfWork == null) throw new MHanceException(new ArgumentNullException("salesUnitOfWork"));
+            if (unitOfWork == null) throw new ValriTixException(new ArgumentNullException("unitOfWork"));
+            if (salesUnitOfWork == null) throw new ValriTixException(new ArgumentNullException("salesUnitOfWork"));
             
             _unitOfWork = unitOfWork;
             _salesUnitOfWork = salesUnitOfWork;

@@ -5,7 +5,7 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models.DAL;
 using System.Xml.Serialization;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Web.Management;
 using Elmah;
 using RequisitionsManagement.Filters;

@@ -10,7 +10,6 @@ using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Common;
-using ValriTix.Shared.Model;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Filters;
 using RequisitionsManagement.Helpers;

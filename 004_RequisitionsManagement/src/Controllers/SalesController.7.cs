@@ -11,7 +11,6 @@ using System.Collections;
 using System.Web.UI.WebControls;
 using RequisitionsManagement.Utils;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using ValriTix.Shared.ViewModels;
 using RequisitionsManagement.Models.ReportModel;
 using Newtonsoft.Json.Linq;
 using RequisitionsManagement.Attributes;

@@ -5,10 +5,8 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using MHance.Presentation.Shared.Extensions;
 using MHance.Presentation.Shared.Filters.CustomFilters;
-using MHance.Shared;
-using MHance.Shared.Entities.Analytics;
-using MHance.Shared.Enums;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
 using MHance.Web.Extensions;
 using MHance.Web.Security.Authorization;
 using RequisitionsManagement.Models.DAL;
@@ -17,7 +15,6 @@ using RequisitionsManagement.Utils;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 
 using mproveAnalytics;
-using MHance.Shared.Enums.mProveCharge;
 using RequisitionsManagement.ViewModels.Expense;
 using RequisitionsManagement.ActionResults;
 
@@ -53,24 +50,24 @@ namespace RequisitionsManagement.Controllers
             : base(logger)
         {
             // Checks run in parameter order and stop at the first null, so only the first missing
-            // service is reported. Each failure is an MHanceException wrapping an
+            // service is reported. Each failure is an ValriTixException wrapping an
             // ArgumentNullException whose parameter name identifies the service.
             if (unitOfWork == null)
-                throw new MHanceException(new ArgumentNullException(@"unitOfWork"));
+                throw new ValriTixException(new ArgumentNullException(@"unitOfWork"));
             if (invoiceUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException(@"invoiceUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException(@"invoiceUnitOfWork"));
             if (salesUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException(@"salesUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException(@"salesUnitOfWork"));
             if (queriesUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException(@"queriesUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException(@"queriesUnitOfWork"));
             if (companyDetailUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException(@"companyDetailUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException(@"companyDetailUnitOfWork"));
             if (expenseUnitOfWork == null)
-                throw new MHanceException(new ArgumentNullException(@"expenseUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException(@"expenseUnitOfWork"));
             if (eMailsHandler == null)
-                throw new MHanceException(new ArgumentNullException(@"eMailsHandler"));
+                throw new ValriTixException(new ArgumentNullException(@"eMailsHandler"));
             if (configurationManager == null)
-                throw new MHanceException(new ArgumentNullException(@"configurationManager"));
+                throw new ValriTixException(new ArgumentNullException(@"configurationManager"));
             // Assignment starts only after every check has passed, so a controller is never built
             // with some services missing.
             _unitOfWork = unitOfWork;

@@ -6,7 +6,7 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.IBLL.DependencyResolution;
 
-using Microsoft.Practices.Unity;
+using Unity;
 using ValriTix.ERS.ReportDownloader.BLL.Models.Requisitions;
 using ValriTix.ERS.ReportDownloader.BLL.Models;
 using ValriTix.Security.ThreatCatchers;

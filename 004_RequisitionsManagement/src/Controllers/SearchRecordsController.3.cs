@@ -12,7 +12,7 @@ using System.Web.UI.WebControls;
 using RequisitionsManagement.Resource;
 using MailSend;
 using System.Net.Mail;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.ViewModels.PartialPageModel;
 using WebMatrix.WebData;
 using System.Security.Principal;

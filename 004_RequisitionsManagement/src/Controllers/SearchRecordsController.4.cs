@@ -4,7 +4,7 @@ namespace RequisitionsManagement.Controllers
     using log4net;
     using log4net.Appender;
     using log4net.Repository.Hierarchy;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Microsoft.Reporting.WebForms;
     using MProveExpAudit;
     using Newtonsoft.Json;

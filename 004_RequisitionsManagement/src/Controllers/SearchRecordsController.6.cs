@@ -9,7 +9,7 @@ using RequisitionsManagement.Utils;
 using Common;
 using Unity;
 using RequisitionsManagement.Controllers;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 
 namespace RequisitionsManagement.Controllers

@@ -1,5 +1,5 @@
-using MHance.Shared;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using System;
@@ -20,7 +20,7 @@ namespace RequisitionsManagement.Controllers
         {
             if (salesUnitOfWork == null)
             {
-                throw new MHanceException(new ArgumentNullException("salesUnitOfWork"));
+                throw new ValriTixException(new ArgumentNullException("salesUnitOfWork"));
             }
             _salesUnitOfWork = salesUnitOfWork;
             _unitOfWork = unitOfWork;

@@ -1,6 +1,5 @@
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using Microsoft.Practices.Unity;
-using Microsoft.Practices.Unity.Configuration;
+using Unity;
 using RequisitionsManagement.Utils;
 using Utilities;
 using RequisitionsManagement.Models.DAL;

@@ -5,7 +5,7 @@ using System.Linq;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using System.Data;
 using RequisitionsManagement.Models.DAL;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Models.DAL
 {

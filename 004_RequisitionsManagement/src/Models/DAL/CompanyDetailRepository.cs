@@ -7,7 +7,7 @@ using System.Data.Linq;
 using System.Collections.Concurrent;
 
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Services;

@@ -1,5 +1,5 @@
 using System;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Utilities;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using System;
@@ -26,7 +26,7 @@ namespace RequisitionsManagement.Models.DAL
         /// Unity builds the unit of work through this constructor. Every repository below shares
         /// the one context made here.
         /// </summary>
-        [Microsoft.Practices.Unity.InjectionConstructor]
+        [Unity.InjectionConstructor]
         public CompanyDetailUnitOfWork(IConfigurationManager configurationManager, IInvoiceUnitOfWork invoiceUnitOfWork, ILoggingService logger)
         {
             // The context is created before the settings are read, so the SET command and timeout

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using System.Linq.Expressions;
 
 namespace RequisitionsManagement.Models.DAL

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Net;
-using ValriTix.Shared.Authorization;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.ViewModel;

@@ -8,7 +8,7 @@ using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.ExtensionMethods;
 using RequisitionsManagement.Models.Models;
 using System.Web.Security;
-using Microsoft.Practices.Unity;
+using Unity;
 using ValriTix.Utilities;
 using ValriTix.Shared.Interfaces;
 

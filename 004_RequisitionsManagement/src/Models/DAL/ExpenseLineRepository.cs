@@ -6,8 +6,7 @@ namespace RequisitionsManagement.Models.DAL
     using System.Text;
     using System.IO;
     using System.Web.Security;
-    using MHance.Shared.Extensions;
-    using MHance.Shared.Interfaces;
+    using ValriTix.Shared.Interfaces;
     using System.ComponentModel.DataAnnotations.Schema;
     using RequisitionsManagement.Models.Interfaces.Repositories;
     using RequisitionsManagement.Models.DAL.ExpenseEntityPipe;
@@ -239,11 +238,11 @@ namespace RequisitionsManagement.Models.DAL
                 {
                     if (entity.XCHGRATE != 1.0m)
                     {
-                        if (sAmnt1Mi != decimal.Round(entity.OREXTCST, (int)entity.DPCurrency)) throw new MHance.Shared.MHanceException("The Mileage * Rate must equal the Net Cost for all Expense lines.");
+                        if (sAmnt1Mi != decimal.Round(entity.OREXTCST, (int)entity.DPCurrency)) throw new ValriTix.Shared.ValriTixException("The Mileage * Rate must equal the Net Cost for all Expense lines.");
                     }
                     else
                     {
-                        if (sAmnt1Mi != entity.EXTDCOST) throw new MHance.Shared.MHanceException("The Mileage * Rate must equal the Net Cost for all Expense lines.");
+                        if (sAmnt1Mi != entity.EXTDCOST) throw new ValriTix.Shared.ValriTixException("The Mileage * Rate must equal the Net Cost for all Expense lines.");
                     }
 
                 }
@@ -253,19 +252,19 @@ namespace RequisitionsManagement.Models.DAL
             // A header with an empty or null currency accepts any line currency. Insert then
             // adopts that line's currency.
             if (entity.Expense.CURNCYID != null)
-                if (entity.Expense.CURNCYID.Trim() != string.Empty && entity.CURNCYID.Trim() != entity.Expense.CURNCYID.Trim()) throw new MHance.Shared.MHanceException("An expense must use a single currency for all lines.");
+                if (entity.Expense.CURNCYID.Trim() != string.Empty && entity.CURNCYID.Trim() != entity.Expense.CURNCYID.Trim()) throw new ValriTix.Shared.ValriTixException("An expense must use a single currency for all lines.");
 
             if (entity.eDM_ExpenseType_ID == null )
             {
-               throw new MHance.Shared.MHanceException("An expense line must have a valid Expense Type.");
+               throw new ValriTix.Shared.ValriTixException("An expense line must have a valid Expense Type.");
             }
 
-            if (entity.eDM_ExpenseType_ID.Trim() == string.Empty) throw new MHance.Shared.MHanceException("An expense line must have a valid Expense Type.");
+            if (entity.eDM_ExpenseType_ID.Trim() == string.Empty) throw new ValriTix.Shared.ValriTixException("An expense line must have a valid Expense Type.");
         }
 
          public override void Delete(ExpenseLine entityToDelete)
         {
-            if (entityToDelete.Expense == null) throw new MHance.Shared.MHanceException("The Expense line does not have a valid header assigned to it. Insert of line fails.");
+            if (entityToDelete.Expense == null) throw new ValriTix.Shared.ValriTixException("The Expense line does not have a valid header assigned to it. Insert of line fails.");
 
             entityToDelete.Expense.ORSUBTOT -= entityToDelete.OREXTCST;
             entityToDelete.Expense.SUBTOTAL -= entityToDelete.EXTDCOST;

@@ -1,11 +1,11 @@
 using System;
 using System.Configuration;
 using System.Web;
-using Microsoft.Practices.Unity;
+using Unity;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Models.DAL
 {
@@ -40,7 +40,7 @@ namespace RequisitionsManagement.Models.DAL
         /// three constructors.
         /// </summary>
         [InjectionConstructor]
-        public ExpenseUnitOfWork(MHance.Shared.Interfaces.ILoggingService logger)
+        public ExpenseUnitOfWork(ValriTix.Shared.Interfaces.ILoggingService logger)
         {
             _logger = logger;
             _context = new ExpenseDataModelDataContext();

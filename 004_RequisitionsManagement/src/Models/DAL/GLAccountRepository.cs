@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 
 namespace RequisitionsManagement.Models.DAL

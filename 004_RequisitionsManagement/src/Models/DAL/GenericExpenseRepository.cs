@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using System.Data.Linq;
 using System.Data.Entity;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 
 namespace RequisitionsManagement.Models.DAL

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Web;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Models.DAL
 {

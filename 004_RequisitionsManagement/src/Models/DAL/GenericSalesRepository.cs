@@ -8,7 +8,7 @@ using System.Data.Linq;
 using System.Data.Linq.SqlClient;
 using RequisitionsManagement.Filters;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Models.DAL
 {

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using MHance.Shared;
-using MHance.Shared.User;
+using ValriTix.Shared;
 using RequisitionsManagement.Models.Interfaces;
 using System.Data.Linq;
 using RequisitionsManagement.ViewModel;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 
@@ -51,7 +50,7 @@ namespace RequisitionsManagement.Models.DAL
             {
                 // Any failure of the initialising procedure is rethrown wrapped, keeping the
                 // original as the inner exception.
-                throw new MHanceException("error", ex);
+                throw new ValriTixException("error", ex);
             }
         }
 

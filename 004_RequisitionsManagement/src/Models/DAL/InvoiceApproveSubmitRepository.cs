@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared;
+using ValriTix.Shared;
 
 namespace RequisitionsManagement.Models.DAL {
     /// <summary>
@@ -11,7 +11,7 @@ namespace RequisitionsManagement.Models.DAL {
     /// </summary>
     public class InvoiceApproveSubmitRepository : GenericCompanyDetailRepository<eDM_Update_ApprovalsCheckResult>,
                                                   IInvoiceApproveSubmitRepository {
-        public InvoiceApproveSubmitRepository(CompanyDetailDataModelDataContext context, MHance.Shared.Interfaces.ILoggingService logger)
+        public InvoiceApproveSubmitRepository(CompanyDetailDataModelDataContext context, ValriTix.Shared.Interfaces.ILoggingService logger)
         :base(context, logger)
         {
             this.context = context;
@@ -26,7 +26,7 @@ namespace RequisitionsManagement.Models.DAL {
             // Any positive ErrorID aborts the caller with the id attached; zero or negative counts
             // as success.
             if (errId > 0) {
-                throw new MHanceException("Error ID", new object[] { errId });
+                throw new ValriTixException("Error ID", new object[] { errId });
             }
         }
 

@@ -8,10 +8,9 @@ using System.Configuration;
 using System.Linq;
 using System.Linq.Expressions;
 using mproveAnalytics;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Filters;
 using System.Data.SqlClient;
-using MHance.Shared.WebUtils;
 
 
 namespace RequisitionsManagement.Models.DAL

@@ -1,5 +1,5 @@
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

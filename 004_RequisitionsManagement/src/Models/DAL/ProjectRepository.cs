@@ -5,7 +5,7 @@ using System.Web;
 using System.Linq.Expressions;
 using RequisitionsManagement.Repositories.DAL;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Models.DAL {
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Resources.Views;
 

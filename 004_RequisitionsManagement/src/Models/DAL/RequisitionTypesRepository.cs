@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared.Interfaces;
 using MProveAnalytics;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 

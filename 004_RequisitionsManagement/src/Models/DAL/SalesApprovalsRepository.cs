@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
 using System.Web;
-using MHance.Shared;
-using MHance.Shared.Interfaces;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.DAL.AppProperties;
@@ -14,7 +14,7 @@ namespace RequisitionsManagement.Models.DAL
 {
     public class SalesApprovalsRepository : GenericSalesRepository<SalesApprovals>, ISalesApprovalsRepository
     {
-        public SalesApprovalsRepository(SalesDataModelDataContext context, MHance.Shared.Interfaces.ILoggingService logger)
+        public SalesApprovalsRepository(SalesDataModelDataContext context, ValriTix.Shared.Interfaces.ILoggingService logger)
             : base(context, logger)
         {
             this.context = context;

@@ -8,8 +8,6 @@ using RequisitionsManagement.Utils;
 using RequisitionsManagement.Models.Mapping;
 using System.Data.Linq;
 using System.Data.Linq.SqlClient;
-using ValriTix.Shared.Utils;
-using ValriTix.Shared.Interfaces.LogParams;
 using System.Web;
 using RequisitionsManagement.Models.DTO;
 

@@ -8,8 +8,7 @@ using System.Data.Linq;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using MHance.Shared.Interfaces;
-using MHance.Shared.Entities;
+using ValriTix.Shared.Interfaces;
 
 
 namespace RequisitionsManagement.Models.DAL

@@ -32,7 +32,7 @@ namespace RequisitionsManagement.Models.DAL
         private SalesDataModelDataContext _context = null;
         private bool disposed = false;
 
-        [Microsoft.Practices.Unity.InjectionConstructor]
+        [Unity.InjectionConstructor]
         public SalesUnitOfWork(ILoggingService logger)
         {
             _logger = logger;
