@@ -7,7 +7,6 @@ using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Models.DAL.AppProperties;
 using RequisitionsManagement.ExtensionMethods;
 
 namespace RequisitionsManagement.Models.DAL

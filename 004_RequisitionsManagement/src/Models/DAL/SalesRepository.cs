@@ -1,7 +1,6 @@
 using System.Web;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces;
-using RequisitionsManagement.Models.Entities;
 using System;
 using System.IO;
 using System.Data.Linq;
