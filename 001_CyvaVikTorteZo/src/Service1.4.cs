@@ -6,6 +6,34 @@ using System.Threading;
 using System.CodeDom.Compiler;
 namespace CyvaVik.TorteZo {
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        // The fields that hold the handlers of the events below.
+        private AF_SearchDocumentCompletedEventHandler cg;
+        private AF_SearchDocument2CompletedEventHandler ch;
+        private ROM_LoginCompletedEventHandler ci;
+        private ROM_LogoutCompletedEventHandler cj;
+        private ROM_CabinetsCompletedEventHandler ck;
+        private ROM_SearchCompletedEventHandler cl;
+        private ROM_StartDownloadCompletedEventHandler cm;
+        private DravaVik_LoginCompletedEventHandler cn;
+        private DravaVik_LogoutCompletedEventHandler co;
+        private DravaVik_DocumentTypesCompletedEventHandler cp;
+        private DravaVik_SearchCompletedEventHandler cq;
+        private DravaVik_StartDownloadCompletedEventHandler cr;
+        private GetDatabasesCompletedEventHandler cs;
+        private ConcurrentUsersCompletedEventHandler ct;
+        private LoginSessionsCountCompletedEventHandler cu;
+        private LoginEncryptedCompletedEventHandler cv;
+        private LoginCompletedEventHandler cw;
+        private LogoutCompletedEventHandler cx;
+        private GetDBConnectionContextSettingsCompletedEventHandler cy;
+        private SystemOption_RequirePasswordForDocumentApprovalsCompletedEventHandler cz;
+        private SystemOption_ReviseOnAnnotationsCompletedEventHandler da;
+        private GetCurrentUserCompletedEventHandler db;
+        private GetAllUsersCompletedEventHandler dc;
+        private GetAllGroupsCompletedEventHandler dd;
+        private ChangeCurrentUsersEMailAddressCompletedEventHandler de;
+        private GetAllUserGroupsCompletedEventHandler df;
         
         /// <summary>
         /// Subscriptions are published with a lock-free compare-and-swap loop rather than a lock.

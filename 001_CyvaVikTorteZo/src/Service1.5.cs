@@ -7,6 +7,34 @@ namespace CyvaVik.TorteZo {
     
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
+        // The fields that hold the handlers of the events below.
+        private GetAllFolderGroupsCompletedEventHandler dg;
+        private GetAllFoldersCompletedEventHandler dh;
+        private GetCurrentUsersIntraysCompletedEventHandler di;
+        private GetOtherUsersIntraysCompletedEventHandler dj;
+        private InsertSubIntrayCompletedEventHandler dk;
+        private RenameIntrayCompletedEventHandler dl;
+        private ShareIntrayCompletedEventHandler dm;
+        private DeleteIntrayAndContentsCompletedEventHandler dn;
+        private GetMetadataFieldsCompletedEventHandler dp;
+        private UpdateMetadataListItemsCompletedEventHandler dq;
+        private SetMetadataFieldIsIndexedCompletedEventHandler dr;
+        private InsertAuditEntryCompletedEventHandler ds;
+        private DestroyDocumentCompletedEventHandler dt;
+        private MoveDocumentToDeletedItemsCompletedEventHandler du;
+        private MoveDocumentToFolderCompletedEventHandler dv;
+        private CopyDocumentToIntrayFolderCompletedEventHandler dw;
+        private RenameDocumentCompletedEventHandler dx;
+        private SetDocumentSubjectCompletedEventHandler dy;
+        private SetDocumentEMailFieldsCompletedEventHandler dz;
+        private SetDocumentErrorCompletedEventHandler ea;
+        private SetDocumentNotesCompletedEventHandler eb;
+        private AddDocumentNoteCompletedEventHandler ec;
+        private SetDocumentReadCompletedEventHandler ed;
+        private SetDocumentLockedCompletedEventHandler ee;
+        private SetDocumentFlagCompletedEventHandler ef;
+        private SetDocumentApprovalCompletedEventHandler eg;
+
         /// <summary>
         /// Subscription takes no lock. Each accessor builds a new delegate and publishes it with a
         /// compare-and-swap, retrying until no other thread has changed the field in between.

@@ -9,15 +9,22 @@ namespace CyvaVik.TorteZo {
     
     /// <remarks/>
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        // The fields that hold the handlers of the events below.
+        private SetDocumentClassificationCompletedEventHandler eh;
+        private SetDocumentRetentionDateCompletedEventHandler ei;
+        private SetDocumentIndexValuesXMLCompletedEventHandler ej;
+        private ReviseMinorDocumentCompletedEventHandler eu;
+        private CountDocumentsInIntrayFolderCompletedEventHandler ev;
         
         /// <remarks/>
-        public event SetDocumentClassificationCompletedEventHandler SetDocumentClassificationCompleted;
+        public event SetDocumentClassificationCompletedEventHandler SetDocumentClassificationCompleted { add { SubscribeHandler(ref eh, value); } remove { UnsubscribeHandler(ref eh, value); } }
         
         /// <remarks/>
-        public event SetDocumentRetentionDateCompletedEventHandler SetDocumentRetentionDateCompleted;
+        public event SetDocumentRetentionDateCompletedEventHandler SetDocumentRetentionDateCompleted { add { SubscribeHandler(ref ei, value); } remove { UnsubscribeHandler(ref ei, value); } }
         
         /// <remarks/>
-        public event SetDocumentIndexValuesXMLCompletedEventHandler SetDocumentIndexValuesXMLCompleted;
+        public event SetDocumentIndexValuesXMLCompletedEventHandler SetDocumentIndexValuesXMLCompleted { add { SubscribeHandler(ref ej, value); } remove { UnsubscribeHandler(ref ej, value); } }
         
         /// <remarks/>
         public event SetDocumentWorkflowHistoryXMLCompletedEventHandler SetDocumentWorkflowHistoryXMLCompleted;
@@ -50,10 +57,10 @@ namespace CyvaVik.TorteZo {
         public event ReviseAuditDocumentCompletedEventHandler ReviseAuditDocumentCompleted;
         
         /// <remarks/>
-        public event ReviseMinorDocumentCompletedEventHandler ReviseMinorDocumentCompleted;
+        public event ReviseMinorDocumentCompletedEventHandler ReviseMinorDocumentCompleted { add { SubscribeHandler(ref eu, value); } remove { UnsubscribeHandler(ref eu, value); } }
         
         /// <remarks/>
-        public event CountDocumentsInIntrayFolderCompletedEventHandler CountDocumentsInIntrayFolderCompleted;
+        public event CountDocumentsInIntrayFolderCompletedEventHandler CountDocumentsInIntrayFolderCompleted { add { SubscribeHandler(ref ev, value); } remove { UnsubscribeHandler(ref ev, value); } }
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.docstore.example/ListData_RestoreFromExternalDataSource", RequestNamespace="http://services.docstore.example/", ResponseNamespace="http://services.docstore.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

@@ -8,16 +8,6 @@ namespace CyvaVik.TorteZo {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34209")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="Service1Soap", Namespace="http://www.renlarix.co.uk/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4Object))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4Document[]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4Permission))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4WorkflowMember))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4WorkflowTask))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4WorkflowTaskButton))]
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void SendNewIntrayItemsUserMessageAsync(System.Guid SessionId, int ToUserId, bool Urgent, string Body, string ServerError, object userState) {

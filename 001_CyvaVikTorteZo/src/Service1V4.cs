@@ -1,14 +1,4 @@
 namespace CyvaVik.TorteZo {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34209")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="Service1Soap", Namespace="http://www.docservice.example/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4Object))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4Document[]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4Permission))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4WorkflowMember))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4WorkflowTask))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FS4WorkflowTaskButton))]
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void DownloadFileChunkAsync(string ServerFileName, long Offset, int ChunkSize, string ServerError, object userState) {
@@ -23,9 +13,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnDownloadFileChunkOperationCompleted(object arg) {
-            if ((this.DownloadFileChunkCompleted != null)) {
+            if ((this.bt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DownloadFileChunkCompleted(this, new DownloadFileChunkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bt(this, new DownloadFileChunkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -51,9 +41,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnDeleteServerTempFileOperationCompleted(object arg) {
-            if ((this.DeleteServerTempFileCompleted != null)) {
+            if ((this.bu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteServerTempFileCompleted(this, new DeleteServerTempFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bu(this, new DeleteServerTempFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -75,9 +65,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnLicenseStatusOperationCompleted(object arg) {
-            if ((this.LicenseStatusCompleted != null)) {
+            if ((this.bv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.LicenseStatusCompleted(this, new LicenseStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bv(this, new LicenseStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -104,9 +94,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnGetClassificationsListOperationCompleted(object arg) {
-            if ((this.GetClassificationsListCompleted != null)) {
+            if ((this.bw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassificationsListCompleted(this, new GetClassificationsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bw(this, new GetClassificationsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -133,9 +123,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnGetFieldFiltersListOperationCompleted(object arg) {
-            if ((this.GetFieldFiltersListCompleted != null)) {
+            if ((this.bx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFieldFiltersListCompleted(this, new GetFieldFiltersListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bx(this, new GetFieldFiltersListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -164,9 +154,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnListData_GetListOperationCompleted(object arg) {
-            if ((this.ListData_GetListCompleted != null)) {
+            if ((this.bz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListData_GetListCompleted(this, new ListData_GetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bz(this, new ListData_GetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,9 +193,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnListData_AddNewItemsOperationCompleted(object arg) {
-            if ((this.ListData_AddNewItemsCompleted != null)) {
+            if ((this.ca != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListData_AddNewItemsCompleted(this, new ListData_AddNewItemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ca(this, new ListData_AddNewItemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -249,9 +239,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnListData_RenameItemOperationCompleted(object arg) {
-            if ((this.ListData_RenameItemCompleted != null)) {
+            if ((this.cb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListData_RenameItemCompleted(this, new ListData_RenameItemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cb(this, new ListData_RenameItemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -288,9 +278,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnListData_DeleteItemsOperationCompleted(object arg) {
-            if ((this.ListData_DeleteItemsCompleted != null)) {
+            if ((this.cc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListData_DeleteItemsCompleted(this, new ListData_DeleteItemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cc(this, new ListData_DeleteItemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -319,9 +309,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnListData_ReloadListOperationCompleted(object arg) {
-            if ((this.ListData_ReloadListCompleted != null)) {
+            if ((this.cd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListData_ReloadListCompleted(this, new ListData_ReloadListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cd(this, new ListData_ReloadListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,9 +341,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnListData_ReplaceListOperationCompleted(object arg) {
-            if ((this.ListData_ReplaceListCompleted != null)) {
+            if ((this.ce != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListData_ReplaceListCompleted(this, new ListData_ReplaceListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ce(this, new ListData_ReplaceListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -388,9 +378,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnAF_ExtractImagesOperationCompleted(object arg) {
-            if ((this.AF_ExtractImagesCompleted != null)) {
+            if ((this.cf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AF_ExtractImagesCompleted(this, new AF_ExtractImagesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cf(this, new AF_ExtractImagesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -424,9 +414,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnAF_SearchDocumentOperationCompleted(object arg) {
-            if ((this.AF_SearchDocumentCompleted != null)) {
+            if ((this.cg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AF_SearchDocumentCompleted(this, new AF_SearchDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cg(this, new AF_SearchDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -464,9 +454,9 @@ namespace CyvaVik.TorteZo {
         }
         
         private void OnAF_SearchDocument2OperationCompleted(object arg) {
-            if ((this.AF_SearchDocument2Completed != null)) {
+            if ((this.ch != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AF_SearchDocument2Completed(this, new AF_SearchDocument2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ch(this, new AF_SearchDocument2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

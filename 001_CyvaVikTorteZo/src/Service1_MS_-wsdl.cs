@@ -7,6 +7,33 @@ namespace CyvaVik.TorteZo {
     
     
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        // The fields that hold the handlers of the events below.
+        private GetDocumentLinksCompletedEventHandler bg;
+        private AddToDocumentLinksCompletedEventHandler bh;
+        private DeleteDocumentLinksCompletedEventHandler bi;
+        private GetAllWorkflowsCompletedEventHandler bj;
+        private GetWorkflowAssignmentsForDocumentCompletedEventHandler bk;
+        private GetWorkflowAssignmentsForUserCompletedEventHandler bl;
+        private GetWorkflowAssignmentsForWorkflowAndUserCompletedEventHandler bm;
+        private DeleteWorkflowAssignmentsForDocumentCompletedEventHandler bn;
+        private SetDocumentWorkflowTaskStatusCompletedEventHandler bo;
+        private AssignWorkflowTaskCompletedEventHandler bp;
+        private CountOverdueWorkflowTasksForUserCompletedEventHandler bq;
+        private UploadTempFileCompletedEventHandler br;
+        private PrepareToDownloadContainerItemCompletedEventHandler bs;
+        private DownloadFileChunkCompletedEventHandler bt;
+        private DeleteServerTempFileCompletedEventHandler bu;
+        private LicenseStatusCompletedEventHandler bv;
+        private GetClassificationsListCompletedEventHandler bw;
+        private GetFieldFiltersListCompletedEventHandler bx;
+        private ListData_GetListCompletedEventHandler bz;
+        private ListData_AddNewItemsCompletedEventHandler ca;
+        private ListData_RenameItemCompletedEventHandler cb;
+        private ListData_DeleteItemsCompletedEventHandler cc;
+        private ListData_ReloadListCompletedEventHandler cd;
+        private ListData_ReplaceListCompletedEventHandler ce;
+        private AF_ExtractImagesCompletedEventHandler cf;
         
         /// <summary>
         /// Adds a handler without a lock, so concurrent subscribers never lose each other's
