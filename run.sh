@@ -19,8 +19,8 @@ trap stop EXIT INT TERM
 mono stubs/Smtp/bin/Debug/net48/SmtpStandIn.exe 2525 "$state/mail" > "$state/smtp.log" 2>&1 &
 pids+=($!)
 
-# the web application
-fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:9000 /printlog=True > "$state/fastcgi.log" 2>&1 &
+# the web application, and the document store stand-in (stubs/DocumentStore) beside it
+fastcgi-mono-server4 /applications=/:"$web",/DocumentStore:"$root/stubs/DocumentStore" /socket=tcp:127.0.0.1:9000 /printlog=True > "$state/fastcgi.log" 2>&1 &
 pids+=($!)
 
 cat > "$state/nginx/nginx.conf" <<CONF
