@@ -1,18 +1,11 @@
-using RequisitionsManagement.DataContext;
-using RequisitionsManagement.ViewModel.Security;
 using System;
 using System.Linq;
 using System.Security.Principal;
 using System.Web.Mvc;
 
-using RequisitionsManagement.ViewModel;
-using RequisitionsManagement.Resources.Common;
-using RequisitionsManagement.ViewModel.Common;
-using RequisitionsManagement.Resources.Controllers.BaseController;
 
 using ValriTix.Shared.Interfaces;
 using ValriTix.Shared;
-using RequisitionsManagement.Enums;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -87,7 +80,7 @@ namespace RequisitionsManagement.Controllers
                     filterContext.Result = new JsonResult() { Data = "An error occured in " + actionName + " : " + filterContext.Exception.Message };
                 }
 
-                if (returnType.Equals(typeof(ActionResult)) || returnType.IsSubclassOf(typeof(ActionResult)))
+                else if (returnType.Equals(typeof(ActionResult)) || returnType.IsSubclassOf(typeof(ActionResult)))
                 {
                     //show custom error
                     HandleErrorInfo model = new HandleErrorInfo(filterContext.Exception, controllerName, actionName);

@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using RequisitionsManagement.Controllers;
+using ValriTix.Shared;
+using Xunit;
+
+namespace Web.Tests
+{
+    public class BaseControllerTests
+    {
+        // A controller of the program's kind whose action answers JSON, as the grids' data actions do.
+        private class LinesController : BaseController
+        {
+            public LinesController() : base(new LoggingService())
+            {
+            }
+
+            public JsonResult Lines()
+            {
+                return Json(null);
+            }
+        }
+
+        private static ExceptionContext Throw(ControllerBase controller, string controllerName, string actionName, Exception exception)
+        {
+            var http = new HttpContextWrapper(new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter())));
+            var route = new RouteData();
+            route.Values["controller"] = controllerName;
+            route.Values["action"] = actionName;
+            var context = new ExceptionContext(new ControllerContext(http, route, controller), exception);
+            ((IExceptionFilter)controller).OnException(context);
+            return context;
+        }
+
+        [Fact]
+        public void An_exception_in_an_action_is_logged_and_shows_the_error_view()
+        {
+            var exception = new InvalidOperationException("voucher " + Guid.NewGuid() + " not found");
+
+            var context = Throw(new ErrorController(new LoggingService()), "Error", "Index", exception);
+
+            Assert.True(context.ExceptionHandled);
+            var view = Assert.IsType<ViewResult>(context.Result);
+            Assert.Equal("~/Views/Shared/Error.cshtml", view.ViewName);
+            var info = Assert.IsType<HandleErrorInfo>(view.ViewData.Model);
+            Assert.Same(exception, info.Exception);
+            Assert.Equal("Error", info.ControllerName);
+            Assert.Equal("Index", info.ActionName);
+            Assert.Contains(exception.Message, File.ReadAllText(new LoggingService().LogFile));
+        }
+
+        [Fact]
+        public void An_exception_in_a_JSON_action_answers_JSON_not_the_error_view()
+        {
+            var context = Throw(new LinesController(), "Lines", "Lines", new InvalidOperationException("timeout"));
+
+            Assert.True(context.ExceptionHandled);
+            var json = Assert.IsType<JsonResult>(context.Result);
+            Assert.Equal("An error occured in Lines : timeout", json.Data);
+        }
+    }
+}
