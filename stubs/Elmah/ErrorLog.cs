@@ -33,9 +33,9 @@ namespace Elmah
             Folder = folder;
         }
 
-        public static ErrorLog GetDefault(HttpContext context)
+        public static ErrorLog Default
         {
-            return new ErrorLog(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "Elmah"));
+            get { return new ErrorLog(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "Elmah")); }
         }
 
         public string Log(Exception exception, HttpContext context)

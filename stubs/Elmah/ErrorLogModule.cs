@@ -21,7 +21,7 @@ namespace Elmah
             var context = ((HttpApplication)sender).Context;
             var exception = context.Server.GetLastError();
             if (exception != null)
-                ErrorLog.GetDefault(context).Log(exception, context);
+                ErrorLog.Default.Log(exception, context);
         }
     }
 }

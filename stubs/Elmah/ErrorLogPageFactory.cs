@@ -31,7 +31,7 @@ namespace Elmah
             public void ProcessRequest(HttpContext context)
             {
                 var resource = context.Request.PathInfo.TrimStart('/').ToLowerInvariant();
-                var log = ErrorLog.GetDefault(context);
+                var log = ErrorLog.Default;
                 var response = context.Response;
 
                 if (resource == "stylesheet")
