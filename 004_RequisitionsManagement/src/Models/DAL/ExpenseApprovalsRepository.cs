@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Linq.Expressions;
-using RequisitionsManagement.Models.DAL.DataViewModelEntity;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.ExtensionMethods;
-using RequisitionsManagement.Models.Models;
 using System.Web.Security;
 using Unity;
-using ValriTix.Utilities;
 using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Models.DAL
@@ -186,6 +183,12 @@ namespace RequisitionsManagement.Models.DAL
         public void submitExpenseToFinance(string id)
         {
             context.eDM_sp_SubmitFinanceApproval((id));
+        }
+
+        public new ExpensesApprovalsHeader_TEMP GetByID(object id)
+        {
+            var approval = context.ExpenseApprovals.FirstOrDefault(app => app.eDM_Expense_ID.Trim() == id.ToString().Trim());
+            return approval == null ? null : approval.Convert();
         }
 
         public void Update(ExpensesApprovalsHeader_TEMP entityToUpdate)

@@ -9,7 +9,6 @@ namespace RequisitionsManagement.Models.DAL
     using ValriTix.Shared.Interfaces;
     using System.ComponentModel.DataAnnotations.Schema;
     using RequisitionsManagement.Models.Interfaces.Repositories;
-    using RequisitionsManagement.Models.DAL.ExpenseEntityPipe;
     public class ExpenseLineRepository : GenericExpenseRepository<ExpenseLine>, IExpenseLineRepository
     {
         public ExpenseLineRepository(ExpenseDataModelDataContext context, ILoggingService logger)

@@ -1,5 +1,4 @@
 using ValriTix.Shared.Interfaces;
-using RequisitionsManagement.Extensions;
 using RequisitionsManagement.Filters;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using System;
