@@ -150,3 +150,10 @@ CREATE TABLE [dbo].[SY01500] (
     [INTERID] char(5) NOT NULL,
     CONSTRAINT [PK_SY01500] PRIMARY KEY ([CMPANYID])
 );
+
+-- The log of sign-in attempts, written by the procedure eDM_Insert_User_Login (no class maps it).
+CREATE TABLE [dbo].[eDM_User_Login] (
+    [USERID] varchar(15) NOT NULL,
+    [LoginDate] datetime NOT NULL,
+    [Pass] tinyint NOT NULL
+);

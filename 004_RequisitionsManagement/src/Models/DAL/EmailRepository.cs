@@ -10,7 +10,7 @@ using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Models.DAL
 {   
-	public class EmailRepository : GenericInvoiceRepository<StoredEmails>, IEmailRepository
+	public class EmailRepository : GenericInvoiceRepository<StoredEmails>, IEmailRepository, IEmailAdminRepository
 	{
         /// <summary>
         /// Initializes a new instance of the EmailRepository class.

@@ -295,7 +295,7 @@ namespace RequisitionsManagement.Models.DAL
                 CompanyDetailUnitOfWork detail = new CompanyDetailUnitOfWork(getConnection(id.INTERID.Trim()), _configurationManager, Logger);
 
                 // Only the result of the last company is kept in rs.
-                rs = detail.InvoiceApproveSubmitRepository.readyToSubmit(invoices, Status.New, user, 0.0, 4);
+                rs = detail.InvoiceApproveSubmitRepository.readyToSubmit(invoices, (short)Status.New, user, 0, 4);
             }
 
         }
