@@ -1,5 +1,4 @@
 using System;
-using Unity;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using ValriTix.Shared.Interfaces;
@@ -40,23 +39,9 @@ namespace RequisitionsManagement.Models.DAL
         /// The one Unity uses. The invoice repository needs the requisition unit of work (for the
         /// user's companies) and the settings.
         /// </summary>
-        [InjectionConstructor]
         public InvoiceUnitOfWork(IUnitOfWork unitOfWork, IConfigurationManager configurationManager, ILoggingService logger)
-            : this(new InvoiceDataModelDataContext(), unitOfWork, configurationManager, logger)
         {
-        }
-
-        /// <summary>
-        /// Works on the database the connection string names, with the same settings applied.
-        /// </summary>
-        public InvoiceUnitOfWork(string connString, IUnitOfWork unitOfWork, IConfigurationManager configurationManager, ILoggingService logger)
-            : this(new InvoiceDataModelDataContext(connString), unitOfWork, configurationManager, logger)
-        {
-        }
-
-        private InvoiceUnitOfWork(InvoiceDataModelDataContext context, IUnitOfWork unitOfWork, IConfigurationManager configurationManager, ILoggingService logger)
-        {
-            _context = context;
+            _context = new InvoiceDataModelDataContext();
             _unitOfWork = unitOfWork;
             _configurationManager = configurationManager;
             _logger = logger;
