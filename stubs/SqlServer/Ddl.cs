@@ -130,7 +130,7 @@ namespace SqlServerStandIn
                 }
                 else
                 {
-                    sb.Append(' ').Append(type);
+                    sb.Append(' ').Append(type.DdlName);
                     if (notNull) sb.Append(" NOT NULL");
                     if (deflt != null) sb.Append(" DEFAULT (").Append(deflt).Append(')');
                     if (type.IsString) sb.Append(collate != null && (collate.IndexOf("_CS", StringComparison.OrdinalIgnoreCase) >= 0 || collate.IndexOf("BIN", StringComparison.OrdinalIgnoreCase) >= 0) ? " COLLATE BINARY" : " COLLATE NOCASE");

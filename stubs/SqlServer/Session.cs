@@ -670,7 +670,7 @@ namespace SqlServerStandIn
             var nt = t.GetRange(0, into).Concat(t.Skip(j)).ToList();
             var res = Query(nt, sc, new Translator(nt, this));
             bool temp = name.StartsWith("#");
-            var cols = res.Columns.Select(c => "\"" + c.Name.Replace("\"", "\"\"") + "\" " + c.Type + (c.Type.IsString ? " COLLATE NOCASE" : ""));
+            var cols = res.Columns.Select(c => "\"" + c.Name.Replace("\"", "\"\"") + "\" " + c.Type.DdlName + (c.Type.IsString ? " COLLATE NOCASE" : ""));
             Exec("CREATE " + (temp ? "TEMP " : "") + "TABLE \"" + name + "\" (" + string.Join(", ", cols) + ")");
             string ins = "INSERT INTO \"" + name + "\" VALUES (" + string.Join(", ", res.Columns.Select(c => "?")) + ")";
             foreach (var row in res.Rows) Exec(ins, row);

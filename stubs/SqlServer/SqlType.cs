@@ -135,8 +135,19 @@ namespace SqlServerStandIn
             return t;
         }
 
+        /// <summary>The name written into SQLite's DDL (SQLite takes no "(max)": -1 stands for it).</summary>
+        public string DdlName
+        {
+            get
+            {
+                if (Name == "text" || Name == "ntext" || Name == "image") return Name;
+                return Length < 0 ? Name + "(-1)" : ToString();
+            }
+        }
+
         public override string ToString()
         {
+            if (Name == "text" || Name == "ntext" || Name == "image") return Name;
             if (IsString || IsBinary) return Name + "(" + (Length < 0 ? "max" : Length.ToString(CultureInfo.InvariantCulture)) + ")";
             if (Name == "decimal" || Name == "numeric") return Name + "(" + Precision + "," + Scale + ")";
             return Name;
