@@ -1,0 +1,30 @@
+-- Data to try the program with (loaded by the start script into a fresh database, after
+-- 004_RequisitionsManagement/Database/Schema.sql). Tests make their own data.
+--
+-- The user DEMO logs in with the password "demo". eDM_Password holds the password as
+-- LoginProcess.Encript writes it (hex text, here '3E212E2A'), in ASCII, zero-padded.
+
+-- the company
+INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) VALUES (1, 'Demo Company', 'DEMO')
+GO
+
+-- the user, and the company it works in
+INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
+VALUES ('DEMO', 'demo@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'DEMO', GETDATE(), 0)
+INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('DEMO', 'Demo User', 'demo@localhost', 'DEMO', 0)
+INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (1, 'Demo Company', 'DEMO', 'DEMO')
+INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('DEMO', 1, 'Demo Company', 'DEMO')
+GO
+
+-- set-up rows read at the start: web options, main set-up, expense set-up, the start screen
+INSERT INTO [dbo].[eDM00201] ([UNIQKEY], [eDM_Enable_Add_Account], [eDM_Force_Resubmit], [eDM_Show_Admin_in_Web], [eDM_Force_Password], [eDM_Password_Time],
+    [eDM_Enable_Rules], [eDM_Enable_Rule_Rebuild], [eDM_Holiday_Option], [eDM_Windows_Auth],
+    [eDM_Target_Approval_1], [eDM_Target_Approval_2], [eDM_Target_Approval_3], [eDM_Target_Approval_4], [eDM_Target_Approval_5])
+VALUES ('1', 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], [eDM_Main_Web_Location],
+    [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type])
+VALUES ('1', '127.0.0.1', 'DEMO', 'http://127.0.0.1:8080/', 'DEMO', 'http://127.0.0.1:8080/', 0, 0, 0, 0, 0)
+INSERT INTO [dbo].[eDME0007] ([UNIQKEY], [eDM_Admin_Final_Approval], [eDM_Line_Level_Rejection], [eDM_Import_Expenses_Into]) VALUES ('1', 0, 0, 0)
+INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (1, 'ApprovalSummary')
+INSERT INTO [dbo].[eDM40005] ([USERID], [INTERID], [eDM_Screen_Option]) VALUES ('DEMO', 'DEMO', 1)
+GO
