@@ -36,7 +36,7 @@ namespace SqlServerStandIn
             c.CreateFunction("getutcdate", (Func<object[], object>)(a => DS(DateTime.UtcNow)));
             c.CreateFunction("sysdatetime", (Func<object[], object>)(a => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fffffff", Inv)));
             c.CreateFunction("len", (Func<object[], object>)(a => { var s = S(A(a, 0)); return s == null ? (object)null : (long)s.TrimEnd(' ').Length; }), true);
-            c.CreateFunction("datalength", (Func<object[], object>)(a => { var v = A(a, 0); return v == null ? (object)null : v is byte[] ? ((byte[])v).Length : (long)S(v).Length; }), true);
+            c.CreateFunction("datalength", (Func<object[], object>)(a => { var v = A(a, 0); return v == null ? (object)null : v is byte[] ? ((byte[])v).Length : (long)S(v).Length * (a.Length > 1 && A(a, 1) != null ? L(A(a, 1)) : 1); }), true);
             c.CreateFunction("charindex", (Func<object[], object>)(a =>
             {
                 string f = S(A(a, 0)), s = S(A(a, 1));

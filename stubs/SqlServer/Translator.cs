@@ -265,6 +265,12 @@ namespace SqlServerStandIn
                 case "LEFT": return "tsql_left(" + Args(open, close) + ")";
                 case "RIGHT": return "tsql_right(" + Args(open, close) + ")";
                 case "COUNT_BIG": return "count(" + Args(open, close) + ")";
+                case "DATALENGTH":
+                    {
+                        // bytes: two a character for the Unicode types
+                        var ty = TypeOf(args[0][0], args[0][1]);
+                        return "datalength(" + Seq(args[0][0], args[0][1]) + ", " + (ty != null && ty.IsUnicode ? "2" : "1") + ")";
+                    }
                 case "SCOPE_IDENTITY":
                 case "IDENT_CURRENT":
                     return "last_insert_rowid()";
