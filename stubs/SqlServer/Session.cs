@@ -570,6 +570,7 @@ namespace SqlServerStandIn
 
         void ExecSql(List<Token> t, Scope sc)
         {
+            RefreshCatalog();
             string first = t[0].Upper ?? "";
             if (first == "CREATE" || first == "ALTER")
             {

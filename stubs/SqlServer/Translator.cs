@@ -57,6 +57,62 @@ namespace SqlServerStandIn
             _t = tokens;
             _ctx = ctx;
             CollectSources();
+            MarkInsertDates();
+        }
+
+        readonly HashSet<int> _dateLiterals = new HashSet<int>();
+        static readonly HashSet<string> Comparisons = new HashSet<string> { "=", "<>", "!=", "<", ">", "<=", ">=" };
+
+        /// <summary>INSERT INTO t (cols) VALUES ('2024-01-05', ...): date literals into date columns.</summary>
+        void MarkInsertDates()
+        {
+            if (_t.Count < 4 || !_t[0].Is("INSERT")) return;
+            int i = 1;
+            if (_t[i].Is("INTO")) i++;
+            string table = null;
+            while (i < _t.Count && (_t[i].IsName || _t[i].Kind == TK.Dot)) { if (_t[i].IsName) table = _t[i].Value; i++; }
+            if (table == null || i >= _t.Count || _t[i].Kind != TK.LP) return;
+            int close = Lexer.Match(_t, i);
+            var cols = Lexer.SplitCommas(_t, i + 1, close).Select(r => _t[r[0]].Value).ToList();
+            i = close + 1;
+            if (i >= _t.Count || !_t[i].Is("VALUES")) return;
+            i++;
+            while (i < _t.Count && _t[i].Kind == TK.LP)
+            {
+                int end = Lexer.Match(_t, i);
+                var vals = Lexer.SplitCommas(_t, i + 1, end);
+                for (int v = 0; v < vals.Count && v < cols.Count; v++)
+                {
+                    if (vals[v][1] - vals[v][0] != 1 || (_t[vals[v][0]].Kind != TK.Str && _t[vals[v][0]].Kind != TK.NStr)) continue;
+                    var ty = _ctx.ColumnType(table, cols[v]);
+                    if (ty != null && ty.IsDate) _dateLiterals.Add(vals[v][0]);
+                }
+                i = end + 1;
+                if (i < _t.Count && _t[i].Kind == TK.Comma) i++;
+            }
+        }
+
+        /// <summary>A text literal compared with (or assigned to) a date column is written as the stored dates are.</summary>
+        bool IsDateLiteral(int i, int s, int e)
+        {
+            if (_dateLiterals.Contains(i)) return true;
+            if (i - 1 >= s && _t[i - 1].Kind == TK.Op && Comparisons.Contains(_t[i - 1].Text))
+            {
+                int ls = OperandStart(i - 2, s);
+                if (ls >= 0) { var ty = TypeOf(ls, i - 1); if (ty != null && ty.IsDate) return true; }
+            }
+            if (i + 1 < e && _t[i + 1].Kind == TK.Op && Comparisons.Contains(_t[i + 1].Text))
+            {
+                var ty = TypeOf(i + 2, OperandEnd(i + 2, e));
+                if (ty != null && ty.IsDate) return true;
+            }
+            return false;
+        }
+
+        static string DateLiteral(string v)
+        {
+            try { return "'" + SqlType.ParseDate(v).ToString(SqlType.DateFormat, System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+            catch (SqlError) { return "'" + v.Replace("'", "''") + "'"; }
         }
 
         public List<Token> Tokens { get { return _t; } }
@@ -221,6 +277,11 @@ namespace SqlServerStandIn
                 }
                 switch (k.Kind)
                 {
+                    case TK.Str:
+                    case TK.NStr:
+                        o.Append(IsDateLiteral(i, s, e) ? DateLiteral(k.Value) : Emit(k)).Append(' ');
+                        i++;
+                        continue;
                     case TK.SysVar: o.Append(_ctx.SystemVariable(k.Value.Substring(2).ToUpperInvariant())).Append(' '); i++; continue;
                     case TK.Op:
                         if (k.Text == "+" && IsConcat(i, s, e)) { o.Append("|| "); _concat.Add(i); i++; continue; }
