@@ -15,6 +15,13 @@ pids=()
 stop() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; nginx -p "$state/nginx" -c "$state/nginx/nginx.conf" -s stop 2>/dev/null || true; }
 trap stop EXIT INT TERM
 
+# the SQL Server stand-in (stubs/SqlServer) on a fresh file with the schema and the try data
+rm -f "$state/dynamics.db" "$state/dynamics.db-wal" "$state/dynamics.db-shm"
+dotnet stubs/SqlServer/bin/SqlServerStandIn.dll 14330 "$state/dynamics.db" \
+    004_RequisitionsManagement/Database/Schema.sql stubs/SqlServer/TryData.sql > "$state/sqlserver.log" 2>&1 &
+pids+=($!)
+for i in $(seq 1 100); do grep -q "listening" "$state/sqlserver.log" && break; kill -0 "${pids[-1]}" 2>/dev/null || { cat "$state/sqlserver.log"; exit 1; }; sleep 0.2; done
+
 # the mail server stand-in (Web.config's system.net/mailSettings names its port)
 mono stubs/Smtp/bin/Debug/net48/SmtpStandIn.exe 2525 "$state/mail" > "$state/smtp.log" 2>&1 &
 pids+=($!)
