@@ -10,7 +10,6 @@ using RequisitionsManagement.Models.Interfaces.Repositories;
 using ValriTix.Shared.Interfaces;
 
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Services;
 using System.Web.UI.WebControls;
 
 namespace RequisitionsManagement.Models.DAL

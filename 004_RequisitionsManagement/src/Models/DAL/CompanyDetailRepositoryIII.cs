@@ -1,7 +1,6 @@
 using System;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Models.Utilities;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;

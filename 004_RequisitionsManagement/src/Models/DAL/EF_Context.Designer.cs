@@ -226,7 +226,7 @@ namespace RequisitionsManagement.Models.DAL {
 	}
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.eDM10400")]
-	public class Requisition : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Requisition : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Linq.Expressions;
-using RequisitionsManagement.Repositories.DAL;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using ValriTix.Shared.Interfaces;
 

@@ -5,11 +5,9 @@ using RequisitionsManagement.Models.Interfaces.Repositories;
 using System.Linq.Expressions;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Models.Mapping;
 using System.Data.Linq;
 using System.Data.Linq.SqlClient;
 using System.Web;
-using RequisitionsManagement.Models.DTO;
 
 
 namespace RequisitionsManagement.Models.DAL

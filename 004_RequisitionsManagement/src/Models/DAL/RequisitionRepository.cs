@@ -1,5 +1,4 @@
 using RequisitionsManagement.Filters;
-using RequisitionsManagement.Models.DAL.Exceptions;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using ValriTix.Shared;
@@ -16,7 +15,6 @@ using System.Configuration;
 using System.Net.Mail;
 using RequisitionsManagement.Models;
 using System.Data.Linq;
-using RequisitionsManagement.Models.BAL.Exceptions;
 
 namespace RequisitionsManagement.Models.DAL
 {
@@ -28,7 +26,7 @@ namespace RequisitionsManagement.Models.DAL
             this.context = context;
         }
 
-        public override Models.Requisition GetByID(object id)
+        public override Requisition GetByID(object id)
         {
             // IDs are compared after trimming on both sides, so stored values with trailing
             // padding still match.

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ValriTix.Shared.Interfaces;
-using MProveAnalytics;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 
 #endregion

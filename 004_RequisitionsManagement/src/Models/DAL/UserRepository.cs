@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Configuration;
 
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Models.BusinessLogic;
 using ValriTix.Shared.Interfaces;
 using ValriTix.Shared;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ImageViewing;
 using System.Linq.Expressions;
 using RequisitionsManagement.Models.DAL;
 

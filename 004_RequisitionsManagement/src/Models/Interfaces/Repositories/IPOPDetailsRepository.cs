@@ -7,11 +7,8 @@ using System.Linq.Expressions;
 
 #endregion
 #region LIB
-using ModelRepository;
-using ModelContext.MarketPlaceModel;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Common;
-using RequisitionsManagement.Models.Common;
 #endregion
 
 namespace RequisitionsManagement.Models.Interfaces.Repositories

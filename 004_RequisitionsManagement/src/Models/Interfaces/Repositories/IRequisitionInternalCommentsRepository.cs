@@ -8,11 +8,8 @@ using System.Transactions;
 using System.Data.Entity.Validation;
 #endregion
 #region LIB
-using ModelRepository;
-using ModelContext.MarketPlaceModel;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Common;
-using RequisitionsManagement.Models.Common;
 #endregion
 
 namespace RequisitionsManagement.Models.Interfaces.Repositories

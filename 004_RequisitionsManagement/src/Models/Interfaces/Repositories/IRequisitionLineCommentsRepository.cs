@@ -5,10 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Transactions;
-using ModelContext.MarketPlaceModel;
-using ModelRepository;
 using RequisitionsManagement.Common;
-using RequisitionsManagement.Models.Common;
 using RequisitionsManagement.Models.DAL;
 using System.Data.Entity.Validation;
 #endregion

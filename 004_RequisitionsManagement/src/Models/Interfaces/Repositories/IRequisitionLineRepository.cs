@@ -7,15 +7,12 @@ using System.Linq.Expressions;
 
 #endregion
 #region LIB
-using ModelRepository;
-using ModelContext.MarketPlaceModel;
 using System.Transactions;
 #endregion
 
 using RequisitionsManagement.Models.DAL;
 using System.Data.Entity.Validation;
 using RequisitionsManagement.Common;
-using RequisitionsManagement.Models.Common;
 
 namespace RequisitionsManagement.Models.Interfaces.Repositories
 {

@@ -7,13 +7,10 @@ using System.Linq.Expressions;
 
 #endregion
 #region LIB
-using ModelRepository;
-using ModelContext.MarketPlaceModel;
 #endregion
 
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Common;
-using RequisitionsManagement.Models.Common;
 
 namespace RequisitionsManagement.Models.Interfaces.Repositories
 {

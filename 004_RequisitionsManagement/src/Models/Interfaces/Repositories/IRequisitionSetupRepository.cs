@@ -5,12 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Common;
 
 #endregion
 #region LIB
-using ModelRepository;
-using ModelContext.MarketPlaceModel;
 #endregion
 
 namespace RequisitionsManagement.Models.Interfaces.Repositories

@@ -7,10 +7,7 @@ using System.Linq.Expressions;
 
 #endregion
 #region LIB
-using ModelRepository;
-using ModelContext.MarketPlaceModel;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Common;
 using RequisitionsManagement.Common;
 #endregion
 

@@ -1,0 +1,53 @@
+namespace RequisitionsManagement.Models.DAL
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System;
+	
+	public partial class eDM_sp_CheckBudgetLimitsResult
+	{
+		
+		private string _RequisitionID;
+		
+		private int _ORD;
+		
+		public eDM_sp_CheckBudgetLimitsResult()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RequisitionID", DbType="VarChar(21)")]
+		public string RequisitionID
+		{
+			get
+			{
+				return this._RequisitionID;
+			}
+			set
+			{
+				if ((this._RequisitionID != value))
+				{
+					this._RequisitionID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ORD", DbType="Int NOT NULL")]
+		public int ORD
+		{
+			get
+			{
+				return this._ORD;
+			}
+			set
+			{
+				if ((this._ORD != value))
+				{
+					this._ORD = value;
+				}
+			}
+		}
+		
+	}
+}

@@ -1,0 +1,35 @@
+namespace RequisitionsManagement.Models.DAL
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System;
+	
+	public partial class eDM_sp_GetDeliverySitesResult
+	{
+		
+		private string _LOCNCODE;
+		
+		public eDM_sp_GetDeliverySitesResult()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LOCNCODE", DbType="Char(11) NOT NULL", CanBeNull=false)]
+		public string LOCNCODE
+		{
+			get
+			{
+				return this._LOCNCODE;
+			}
+			set
+			{
+				if ((this._LOCNCODE != value))
+				{
+					this._LOCNCODE = value;
+				}
+			}
+		}
+		
+	}
+}

@@ -1,0 +1,38 @@
+#pragma warning disable 1591
+
+namespace RequisitionsManagement.Models.DAL
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+	
+	public partial class eDM_sp_InsertAATransactionResult
+	{
+		
+		private string _ErrorDesc;
+		
+		public eDM_sp_InsertAATransactionResult()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ErrorDesc", DbType="VarChar(255)")]
+		public string ErrorDesc
+		{
+			get
+			{
+				return this._ErrorDesc;
+			}
+			set
+			{
+				if ((this._ErrorDesc != value))
+				{
+					this._ErrorDesc = value;
+				}
+			}
+		}
+	}
+}
+#pragma warning restore 1591
