@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using RequisitionsManagement;
+using RequisitionsManagement.Models.DAL;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
+using TestSupport;
+using Unity;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
+using Xunit;
+
+namespace Data.InvoicesExpenses.Tests
+{
+    /// <summary>
+    /// The SQL Server stand-in on the port App.config names (the units of work read
+    /// DYNAMICSConnectionString as the program does), with the schema and the tables of the
+    /// invoice, expense and login classes. One serves every test here; each test makes its own rows.
+    /// </summary>
+    public class InvoicesExpensesDatabase : IDisposable
+    {
+        public const int Port = 14339;
+
+        public InvoicesExpensesDatabase()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Enterprise.slnx"))) dir = dir.Parent;
+            Server = SqlServerStandIn.OnPort(Port, Path.Combine(dir.FullName, "004_RequisitionsManagement", "Database", "Schema.InvoicesExpenses.sql"));
+        }
+
+        public SqlServerStandIn Server { get; private set; }
+
+        /// <summary>
+        /// The units of work and what they take, registered as DependancyContainer registers them.
+        /// </summary>
+        public static IUnityContainer Container()
+        {
+            var container = new UnityContainer();
+            container.RegisterType<ILoggingService, LoggingService>();
+            container.RegisterType<IConfigurationManager, ConfigurationManagerWrapper>();
+            container.RegisterType<IUnitOfWork, UnitOfWork>();
+            container.RegisterType<IInvoiceUnitOfWork, InvoiceUnitOfWork>();
+            container.RegisterType<IExpenseUnitOfWork, ExpenseUnitOfWork>();
+            return container;
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+
+    [CollectionDefinition("database")]
+    public class DatabaseCollection : ICollectionFixture<InvoicesExpensesDatabase>
+    {
+    }
+}
