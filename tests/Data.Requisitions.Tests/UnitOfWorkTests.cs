@@ -13,7 +13,7 @@ namespace Data.Requisitions.Tests
 {
     /// <summary>
     /// The SQL Server stand-in on the port App.config names (UnitOfWork reads
-    /// DYNAMICSConnectionString as the program does), with the schema and the requisition tables.
+    /// DYNAMICSConnectionString as the program does), with the schema.
     /// </summary>
     public class RequisitionsDatabase : IDisposable
     {
@@ -21,9 +21,7 @@ namespace Data.Requisitions.Tests
 
         public RequisitionsDatabase()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Enterprise.slnx"))) dir = dir.Parent;
-            Server = SqlServerStandIn.OnPort(Port, Path.Combine(dir.FullName, "004_RequisitionsManagement", "Database", "Schema.Requisitions.sql"));
+            Server = SqlServerStandIn.OnPort(Port);
             Server.Execute("INSERT INTO [dbo].[MC40000] ([FUNLCURR]) VALUES ('Z-US$')");
         }
 
