@@ -1,5 +1,7 @@
--- Tables of the invoice, expense and login classes written in issue 9 (folded into Schema.sql by the lead).
+-- The tables of the invoice, expense and sign-in classes written for issue 9, in Schema.sql's form
+-- (to be folded into Schema.sql).
 
+-- InvoiceHistory
 CREATE TABLE [dbo].[InvoiceHistory] (
     [ID] varchar(25) NULL,
     [VCHRNMBR] char(21) NOT NULL,
@@ -40,8 +42,10 @@ CREATE TABLE [dbo].[InvoiceHistory] (
     [eDM_Message_Sent] smallint NOT NULL,
     [eDM_Received_Date] datetime NOT NULL,
     [paid] tinyint NOT NULL
-);
+)
+GO
 
+-- InvoiceHistoryQuery
 CREATE TABLE [dbo].[InvoiceHistoryQuery] (
     [ID] varchar(25) NULL,
     [VCHRNMBR] char(21) NOT NULL,
@@ -82,8 +86,10 @@ CREATE TABLE [dbo].[InvoiceHistoryQuery] (
     [eDM_Message_Sent] smallint NULL,
     [eDM_Received_Date] datetime NULL,
     [paid] tinyint NULL
-);
+)
+GO
 
+-- AAtrx
 CREATE TABLE [dbo].[AAtrx] (
     [ID] varchar(21) NOT NULL,
     [DOCTYPE] int NOT NULL,
@@ -93,14 +99,18 @@ CREATE TABLE [dbo].[AAtrx] (
     [aaSubLedgerAssignID] int NOT NULL,
     [ACTINDX] int NOT NULL,
     CONSTRAINT [PK_AAtrx] PRIMARY KEY ([ID], [DOCTYPE], [USERID], [INTERID], [ORD], [aaSubLedgerAssignID])
-);
+)
+GO
 
+-- eDM60210
 CREATE TABLE [dbo].[eDM60210] (
     [USERID] char(15) NOT NULL,
     [MODULEID] smallint NOT NULL,
     CONSTRAINT [PK_eDM60210] PRIMARY KEY ([USERID], [MODULEID])
-);
+)
+GO
 
+-- eDM00054
 CREATE TABLE [dbo].[eDM00054] (
     [eDMOption] smallint NOT NULL,
     [eDMInvoiceOption] smallint NOT NULL,
@@ -115,20 +125,26 @@ CREATE TABLE [dbo].[eDM00054] (
     [eDM_Cancel_Incomplete_Op] smallint NOT NULL,
     [eDM_Pick_Approver] smallint NOT NULL,
     [eDM_Site_Restriction] smallint NOT NULL
-);
+)
+GO
 
+-- SetupDM
 CREATE TABLE [dbo].[SetupDM] (
     [eDMOption] smallint NOT NULL,
     [USERID] char(15) NOT NULL,
     [PASSWORD] char(15) NOT NULL,
     [eDM_UserDef_1] char(21) NOT NULL,
     [eDM_UserDef_2] char(21) NOT NULL
-);
+)
+GO
 
+-- eDM00081
 CREATE TABLE [dbo].[eDM00081] (
     [eDM_Allow_ProxyLogin] tinyint NOT NULL
-);
+)
+GO
 
+-- EmailSetup
 CREATE TABLE [dbo].[EmailSetup] (
     [DOCTYPE] smallint NOT NULL,
     [EmailSubject] varchar(255) NULL,
@@ -143,17 +159,21 @@ CREATE TABLE [dbo].[EmailSetup] (
     [PASSWORD] varchar(255) NULL,
     [eDM_Use_Def_Cred] tinyint NOT NULL,
     CONSTRAINT [PK_EmailSetup] PRIMARY KEY ([DOCTYPE])
-);
+)
+GO
 
+-- SY01500
 CREATE TABLE [dbo].[SY01500] (
     [CMPANYID] smallint NOT NULL,
     [INTERID] char(5) NOT NULL,
     CONSTRAINT [PK_SY01500] PRIMARY KEY ([CMPANYID])
-);
+)
+GO
 
--- The log of sign-in attempts, written by the procedure eDM_Insert_User_Login (no class maps it).
+-- eDM_User_Login: the log of sign-in attempts that the procedure eDM_Insert_User_Login writes (no class maps it)
 CREATE TABLE [dbo].[eDM_User_Login] (
     [USERID] varchar(15) NOT NULL,
     [LoginDate] datetime NOT NULL,
     [Pass] tinyint NOT NULL
-);
+)
+GO
