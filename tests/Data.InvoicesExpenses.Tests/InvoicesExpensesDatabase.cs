@@ -22,9 +22,7 @@ namespace Data.InvoicesExpenses.Tests
 
         public InvoicesExpensesDatabase()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Enterprise.slnx"))) dir = dir.Parent;
-            Server = SqlServerStandIn.OnPort(Port, Path.Combine(dir.FullName, "004_RequisitionsManagement", "Database", "Schema.InvoicesExpenses.sql"));
+            Server = SqlServerStandIn.OnPort(Port);
         }
 
         public SqlServerStandIn Server { get; private set; }
