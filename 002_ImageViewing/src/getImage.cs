@@ -4,10 +4,12 @@ using System.Configuration;
 using System.Web;
 using System.Net;
 using ImageViewing.Events;
+using CyvaVik.Events;
+using ValriTix.Shared.Interfaces;
 
 namespace ImageViewing
 {
-    public class getImage
+    public class GetImage
     {
         String conn; //The Connection string
         int imType; //The method of viewing. 1 = Standard viewing 2 = KT viewing
@@ -19,8 +21,29 @@ namespace ImageViewing
         String pwd; //Used for EventMan
         String chnl; // Used for EventMan
         String part; // Used for EventMan
+        Boolean recordConversation; // Whether GetUrl keeps what it asked and got in Conversation
+        IHttpContextWrapper httpContext;
+        IConfigurationManager configurationManager;
+        ILoggingService logger;
 
-        public getImage(String connection, int imageType, Boolean hist, String comp)
+        public String UserName { get { return usr; } set { usr = value; } }
+        public String Password { get { return pwd; } set { pwd = value; } }
+        public String ConnectionString { get { return conn; } set { conn = value; } }
+        public String Errors { get; private set; } // The error text of the back ends
+        public List<String> Conversation { get; private set; }
+
+        private GetImage(Boolean recordConversation, IHttpContextWrapper httpContext, IConfigurationManager configurationManager, ILoggingService logger)
+        {
+            this.recordConversation = recordConversation;
+            this.httpContext = httpContext;
+            this.configurationManager = configurationManager;
+            this.logger = logger;
+            Errors = "";
+            Conversation = new List<String>();
+        }
+
+        public GetImage(String connection, int imageType, Boolean hist, String comp, Boolean recordConversation, IHttpContextWrapper httpContext, IConfigurationManager configurationManager, ILoggingService logger)
+            : this(recordConversation, httpContext, configurationManager, logger)
         {
             conn = connection;
             imType = imageType;
@@ -28,7 +51,8 @@ namespace ImageViewing
             this.comp = comp;
         }
 
-        public getImage(String connection, int imageType, String id, String series, String comp)
+        public GetImage(String connection, int imageType, String id, String series, String comp, Boolean recordConversation, IHttpContextWrapper httpContext, IConfigurationManager configurationManager, ILoggingService logger)
+            : this(recordConversation, httpContext, configurationManager, logger)
         {
             conn = connection;
             imType = imageType;
@@ -37,7 +61,8 @@ namespace ImageViewing
             this.comp = comp;
         }
 
-        public getImage(int imageType, String user, String pwd, String channel, String participant)
+        public GetImage(int imageType, String user, String pwd, String channel, String participant, Boolean recordConversation, IHttpContextWrapper httpContext, IConfigurationManager configurationManager, ILoggingService logger)
+            : this(recordConversation, httpContext, configurationManager, logger)
         {
             imType = imageType;
             usr = user;
@@ -46,7 +71,7 @@ namespace ImageViewing
             part = participant;
         }
 
-        public String getURL(String id, String user)
+        public String GetUrl(String id, String user, IConfigurationManager configurationManager)
         {
             String ret = "";
             String debugMessage = "";
@@ -56,7 +81,7 @@ namespace ImageViewing
                 {
                     //Standard
                     getImageStd std = new getImageStd();
-                    if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
+                    if (configurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
                     {
                         ret = std.getURL(id, conn, comp, hist, out debugMessage);
                     }
@@ -75,7 +100,7 @@ namespace ImageViewing
                     String ktPass = ConnectionDetails.getConnectionString(4, 3);
                     getImageKT ktobj = new getImageKT(ktAddress, ktUser, ktPass);
                     string auth = "";
-                    if (ktobj.ktLogon(out auth) == true)
+                    if (ktobj.ktLogon(ref auth) == true)
                     {
                         String searchDocType = "";
                         if (series == "1")
@@ -96,15 +121,15 @@ namespace ImageViewing
 
                         if (series == "1")
                         {
-                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Voucher No.", id, out foldername, out auth);
+                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Voucher No.", id, ref foldername, ref auth);
                         }
                         if (series == "2")
                         {
-                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt No.", id, out foldername, out auth);
+                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt No.", id, ref foldername, ref auth);
                         }
                         if (series == "3")
                         {
-                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt Number", id, out foldername, out auth);
+                            results = ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt Number", id, ref foldername, ref auth);
                         }
                         if (results > 1)
                         {
@@ -114,14 +139,14 @@ namespace ImageViewing
                         {
                             int sc = foldername[0].IndexOf(";", 0);
                             String barCode = foldername[0].Substring(0, sc);
-                            ret = getKTURL(barCode, ktUser);
+                            ret = GetKTURL(barCode, ktUser);
                         }
-                        if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
+                        if (configurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
                         {
                             ret = auth;
                         }
                     }
-                    if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
+                    if (configurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
                     {
                         ret = auth;
                     }
@@ -130,7 +155,7 @@ namespace ImageViewing
                 if (imType == 3) //The following is for Filestream viewing
                 {
                     // Filestream
-                    if (ConfigurationManager.AppSettings.Get("ImageViewCheck").Trim() == "true")
+                    if (configurationManager.AppSettings.Get("ImageViewCheck").Trim() == "true")
                     {
                         ImageViewCheck IVC = new ImageViewCheck(conn);
                         IVC.setChecked(id, Convert.ToInt16(series), user, 1);
@@ -142,20 +167,20 @@ namespace ImageViewing
                         //Filstream Image
 
 
-                        String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                        String projPath = httpContext.Server.MapPath("~/Views");
                         int v = projPath.ToUpper().IndexOf("VIEWS");
                         if (v < 0)
                         {
-                            projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                            projPath = configurationManager.AppSettings.Get("IAPath").Trim();
                         }
                         else
                         {
                             projPath = projPath.Substring(0, v);
                         }
                         getImageFS FS = new getImageFS(user);
-                        ret = FS.getFilestreamImage(id, series, comp, projPath, out im_GUID);
+                        ret = FS.getFilestreamImage(id, series, comp, projPath, ref im_GUID);
 
-                        String pmPath = System.Web.HttpContext.Current.Request.Url.AbsoluteUri;
+                        String pmPath = httpContext.Request.Url.AbsoluteUri;
                         int pm = pmPath.ToUpper().IndexOf("APPROVEDINVOICES");
                         if (pm < 0)
                         {
@@ -165,7 +190,7 @@ namespace ImageViewing
                                 pm = pmPath.ToUpper().IndexOf("IMAGEVIEWER");
                                 if (pm < 0)
                                 {
-                                    pmPath = ConfigurationManager.AppSettings.Get("PurchMgtPath").Trim();
+                                    pmPath = configurationManager.AppSettings.Get("PurchMgtPath").Trim();
                                 }
                                 else
                                 {
@@ -181,8 +206,8 @@ namespace ImageViewing
                         {
                             pmPath = pmPath.Substring(0, pm);
                         };
-                        pmPath = pmPath + ConfigurationManager.AppSettings.Get("FSDocPath").Trim() + user.Trim() + im_GUID;
-                        if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
+                        pmPath = pmPath + configurationManager.AppSettings.Get("FSDocPath").Trim() + user.Trim() + im_GUID;
+                        if (configurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
                         {
                             ret = pmPath;
                         }
@@ -191,18 +216,18 @@ namespace ImageViewing
                     {
                         //Webservice Image
                         String im_GUID = "";
-                        String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                        String projPath = httpContext.Server.MapPath("~/Views");
                         int v = projPath.ToUpper().IndexOf("VIEWS");
                         if (v < 0)
                         {
-                            projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                            projPath = configurationManager.AppSettings.Get("IAPath").Trim();
                         }
                         else
                         {
                             projPath = projPath.Substring(0, v);
                         }
                         getImageFS FS = new getImageFS(user);
-                        ret = FS.getFilestreamImageWS(id, series, comp, projPath, out im_GUID);
+                        ret = FS.getFilestreamImageWS(id, series, comp, projPath, ref im_GUID);
                     }
 
 
@@ -219,17 +244,17 @@ namespace ImageViewing
                 {
                     //EASY
                     getImageEASY eas = new getImageEASY();
-                    ret = eas.getEASYImage(id, comp, out debugMessage);
+                    ret = eas.getEASYImage(id, comp, ref debugMessage);
                 }
 
                 if (imType == 8) //The following is for EventMan viewing
                 {
                     //EventMan
-                    String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                    String projPath = httpContext.Server.MapPath("~/Views");
                     int v = projPath.ToUpper().IndexOf("VIEWS");
                     if (v < 0)
                     {
-                        projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                        projPath = configurationManager.AppSettings.Get("IAPath").Trim();
                     }
                     else
                     {
@@ -243,18 +268,18 @@ namespace ImageViewing
                 {
                     //DocRtv
                     getImageDA da = new getImageDA(user);
-                    String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+                    String projPath = httpContext.Server.MapPath("~/Views");
                     int v = projPath.ToUpper().IndexOf("VIEWS");
                     if (v < 0)
                     {
-                        projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                        projPath = configurationManager.AppSettings.Get("IAPath").Trim();
                     }
                     else
                     {
                         projPath = projPath.Substring(0, v);
                     }
 
-                    String pmPath = System.Web.HttpContext.Current.Request.Url.AbsoluteUri;
+                    String pmPath = httpContext.Request.Url.AbsoluteUri;
                     int pm = pmPath.ToUpper().IndexOf("APPROVEDINVOICES");
                     if (pm < 0)
                     {
@@ -264,7 +289,7 @@ namespace ImageViewing
                             pm = pmPath.ToUpper().IndexOf("IMAGEVIEWER");
                             if (pm < 0)
                             {
-                                pmPath = ConfigurationManager.AppSettings.Get("PurchMgtPath").Trim();
+                                pmPath = configurationManager.AppSettings.Get("PurchMgtPath").Trim();
                             }
                             else
                             {
@@ -280,17 +305,24 @@ namespace ImageViewing
                     {
                         pmPath = pmPath.Substring(0, pm);
                     };
-                    pmPath = pmPath + ConfigurationManager.AppSettings.Get("FSDocPath").Trim();
-                    ret = da.getURL(id, conn, comp, 39, projPath, pmPath, out debugMessage);
+                    pmPath = pmPath + configurationManager.AppSettings.Get("FSDocPath").Trim();
+                    ret = da.getURL(id, conn, comp, 39, projPath, pmPath, ref debugMessage);
 
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-                //Do Nothing
+                debugMessage += ex.Message;
+                logger.Error(ex, "GetUrl " + id);
             }
 
+            Errors += debugMessage;
+            if (recordConversation)
+            {
+                Conversation.Add("GetUrl id:" + id + " user:" + user + " image type:" + imType);
+                Conversation.Add(ret);
+            }
             return ret;
         }
 
@@ -368,7 +400,7 @@ namespace ImageViewing
                 {
                     //EASY
                     getImageEASY eas = new getImageEASY();
-                    ret = eas.getEASYImage(imGuid, comp, out debugMessage);
+                    ret = eas.getEASYImage(imGuid, comp, ref debugMessage);
                 }
             }
             catch
@@ -379,7 +411,7 @@ namespace ImageViewing
             return ret;
         }
 
-        public System.Collections.Generic.List<String> getKTList(String id, String user)
+        public System.Collections.Generic.List<String> GetKTList(String id, String user)
         {
             String debugMessage = "";
             List<String> foldername = new List<string>();
@@ -389,7 +421,7 @@ namespace ImageViewing
             String ktPass = ConnectionDetails.getConnectionString(4, 3);
             getImageKT ktobj = new getImageKT(ktAddress, ktUser, ktPass);
             string auth = "";
-            if (ktobj.ktLogon(out auth) == true)
+            if (ktobj.ktLogon(ref auth) == true)
             {
                 String searchDocType = "";
                 if (series == "1")
@@ -408,15 +440,15 @@ namespace ImageViewing
                 {
                     if (series == "1")
                     {
-                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Voucher No.", id, out foldername, out auth);
+                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Voucher No.", id, ref foldername, ref auth);
                     }
                     if (series == "2")
                     {
-                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt No.", id, out foldername, out auth);
+                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt No.", id, ref foldername, ref auth);
                     }
                     if (series == "3")
                     {
-                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt Number", id, out foldername, out auth);
+                        ktobj.searchKT(searchDocType, new CompanyName().getName(conn, comp, 1, out debugMessage).Trim(), "", "Receipt Number", id, ref foldername, ref auth);
                     }
                 }
                 catch
@@ -427,21 +459,21 @@ namespace ImageViewing
             return foldername;
         }
 
-        public String getKTURL(String barcode, String user)
+        public String GetKTURL(String barcode, String user)
         {
             String ret = "";
             
-            String projPath = System.Web.HttpContext.Current.Server.MapPath("~/Views");
+            String projPath = httpContext.Server.MapPath("~/Views");
             int v = projPath.ToUpper().IndexOf("VIEWS");
             if (v < 0)
             {
-                projPath = ConfigurationManager.AppSettings.Get("IAPath").Trim();
+                projPath = configurationManager.AppSettings.Get("IAPath").Trim();
             }
             else
             {
                 projPath = projPath.Substring(0, v);
             }
-            String pmPath = System.Web.HttpContext.Current.Request.Url.AbsoluteUri;
+            String pmPath = httpContext.Request.Url.AbsoluteUri;
             int pm = pmPath.ToUpper().IndexOf("APPROVEDINVOICES");
             if (pm < 0)
             {
@@ -451,7 +483,7 @@ namespace ImageViewing
                     pm = pmPath.ToUpper().IndexOf("IMAGEVIEWER");
                     if (pm < 0)
                     {
-                        pmPath = ConfigurationManager.AppSettings.Get("PurchMgtPath").Trim();
+                        pmPath = configurationManager.AppSettings.Get("PurchMgtPath").Trim();
                     }
                     else
                     {
@@ -470,8 +502,8 @@ namespace ImageViewing
                 pmPath = pmPath.Substring(0, pm);
             }
             ;
-            pmPath = pmPath + ConfigurationManager.AppSettings.Get("FSDocPath").Trim();
-            if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
+            pmPath = pmPath + configurationManager.AppSettings.Get("FSDocPath").Trim();
+            if (configurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
             {
                 ret = pmPath;
             }
@@ -481,7 +513,7 @@ namespace ImageViewing
             String ktPass = ConnectionDetails.getConnectionString(4, 3);
             getImageKT ktobj = new getImageKT(ktAddress, ktUser, ktPass);
             string auth = "";
-            if (ktobj.ktLogon(out auth) == true)
+            if (ktobj.ktLogon(ref auth) == true)
             {
                 String searchDocType = "";
                 if (series == "1")
@@ -497,8 +529,8 @@ namespace ImageViewing
                     searchDocType = ConnectionDetails.getConnectionString(12, 3);
                 }
                 NetworkCredential nc = new NetworkCredential();
-                ret = ktobj.displayImage(barcode, nc, projPath, pmPath, searchDocType, out auth);
-                if (ConfigurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
+                ret = ktobj.displayImage(barcode, nc, projPath, pmPath, searchDocType, ref auth);
+                if (configurationManager.AppSettings.Get("Debug Messages").Trim() == "true")
                 {
                     ret = auth;
                 }
@@ -507,7 +539,7 @@ namespace ImageViewing
         }
 
 
-        public String importImage(String pmPath, String id)
+        public String ImportImage(String pmPath, String id)
         {
             String ret = "";
             getImageEVTMN EVTMN = new getImageEVTMN(usr, pwd, chnl, part);

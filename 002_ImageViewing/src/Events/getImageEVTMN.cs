@@ -1,4 +1,5 @@
 using System;
+using CyvaVik.Events;
 using System.Linq;
 using ESL.Utilities;
 using ESL.EventMan;

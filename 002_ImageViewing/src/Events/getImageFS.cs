@@ -1,4 +1,5 @@
 using System;
+using CyvaVik.Events;
 using System.Data;
 using System.Configuration;
 using System.IO;
@@ -277,7 +278,7 @@ namespace ImageViewing.Events
             string debugMsgs = "";
             string errMsg = "";
             string srvMsg = "";
-            ImageViewing.Tortezo.Service1 wsx = new ImageViewing.Tortezo.Service1();
+            CyvaVik.TorteZo.Service1 wsx = new CyvaVik.TorteZo.Service1();
             string fsurl = ConnectionDetails.getConnectionString(14, 1) + "Service1.asmx";
             try
             {
@@ -425,7 +426,7 @@ namespace ImageViewing.Events
             string srvMsg = "";
             string fsMsgs = "";
 
-            ImageViewing.Tortezo.Service1 wsx = new ImageViewing.Tortezo.Service1();
+            CyvaVik.TorteZo.Service1 wsx = new CyvaVik.TorteZo.Service1();
             string fsurl = ConnectionDetails.getConnectionString(14, 1) + "Service1.asmx";
             try
             {
@@ -486,7 +487,7 @@ namespace ImageViewing.Events
             string srvMsg = "";
             string fsMsgs = "";
 
-            ImageViewing.Tortezo.Service1 wsx = new ImageViewing.Tortezo.Service1();
+            CyvaVik.TorteZo.Service1 wsx = new CyvaVik.TorteZo.Service1();
             string fsurl = ConnectionDetails.getConnectionString(14, 1) + "Service1.asmx";
             try
             {
@@ -575,7 +576,7 @@ namespace ImageViewing.Events
             string errMsg = "";
             string srvMsg = "";
 
-            ImageViewing.Tortezo.Service1 wsx = new ImageViewing.Tortezo.Service1();
+            CyvaVik.TorteZo.Service1 wsx = new CyvaVik.TorteZo.Service1();
             string fsurl = ConnectionDetails.getConnectionString(14, 1) + "Service1.asmx";
             try
             {
@@ -656,7 +657,7 @@ namespace ImageViewing.Events
             string errMsg = "";
             string debugMsgs = "";
             string srvMsg = "";
-            ImageViewing.Tortezo.Service1 wsx = new ImageViewing.Tortezo.Service1();
+            CyvaVik.TorteZo.Service1 wsx = new CyvaVik.TorteZo.Service1();
             string fsurl = ConnectionDetails.getConnectionString(14, 1) + "Service1.asmx";
             try
             {

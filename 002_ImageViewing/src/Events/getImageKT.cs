@@ -1,4 +1,5 @@
 using System;
+using CyvaVik.Events;
 using System.Net;
 using System.Collections.Generic;
 using System.Xml;

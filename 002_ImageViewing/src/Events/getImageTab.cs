@@ -1,4 +1,5 @@
 using System;
+using CyvaVik.Events;
 using VelriLor.WebViewerClasses;
 
 namespace ImageViewing.Events

@@ -139,6 +139,17 @@ namespace CyvaVik.Events
             return strValue;
         }
 
+        /// <summary>
+        /// Setting number type of one group of the program's image settings (1 the document store,
+        /// 2 Tablature, 3 KT, 6 EventMan), read from the appSettings key "ConnectionDetails" +
+        /// group + "." + type (e.g. "ConnectionDetails1.14"). A setting that is not there gives "".
+        /// </summary>
+        public static string getConnectionString(int type, int group)
+        {
+            string value = System.Configuration.ConfigurationManager.AppSettings.Get("ConnectionDetails" + group + "." + type);
+            return value ?? "";
+        }
+
     }
 }
 
