@@ -6,8 +6,6 @@ using ValriTix.Shared.Interfaces;
 using System.Linq;
 using System;
 using RequisitionsManagement.ViewModel;
-using RequisitionsManagement.Core;
-using MHance.Extensions;
 using ValriTix.Shared;
 using ImageViewing;
 namespace RequisitionsManagement.Controllers
