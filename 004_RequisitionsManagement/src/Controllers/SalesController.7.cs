@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using RequisitionsManagement.Models.DAL;
 using accounting;
 using ValriTix.Shared.Interfaces;
-using ImageViewing.Annotations;
 using System.Collections;
 using System.Web.UI.WebControls;
 using RequisitionsManagement.Utils;
@@ -24,7 +23,6 @@ using System.Globalization;
 using System.Data;
 using RequisitionsManagement.Models;
 using System.Data.SqlClient;
-using ImageViewing.Models;
 using System.Net.Mime;
 using mproveAnalytics.Utils;
 
