@@ -126,7 +126,7 @@ namespace ImageViewing.Events
                 imgURL = "multi:" + user.Trim() + newFile + "ImageMetaData.xml";
                 if (counter <= 1)
                 {
-                    imgURL = urlPath + fileName;
+                    imgURL = counter == 0 ? "" : urlPath + fileName;
                 }
             }
             catch
