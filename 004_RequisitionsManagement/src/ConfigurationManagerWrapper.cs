@@ -12,11 +12,15 @@ namespace RequisitionsManagement
             get { return ConfigurationManager.ConnectionStrings; }
         }
 
+        // A copy of the application's settings (which are read-only), so that a caller may set one
+        // for its own use: ImageAdmin tries a document path this way.
+        private NameValueCollection appSettings;
+
         public NameValueCollection AppSettings
         {
             get
             {
-                return ConfigurationManager.AppSettings;
+                return appSettings ?? (appSettings = new NameValueCollection(ConfigurationManager.AppSettings));
             }
         }
     }
