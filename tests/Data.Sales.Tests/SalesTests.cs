@@ -2,18 +2,28 @@ using System;
 using System.IO;
 using System.Linq;
 using RequisitionsManagement.Models.DAL;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
+using Unity;
 using Xunit;
 
 namespace Data.Sales.Tests
 {
-    public class SalesTests : IDisposable
+    [Collection("Sales database")]
+    public class SalesTests
     {
-        private readonly SqlServerStandIn _server = SqlServerStandIn.WithFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.Sales.sql"));
+        private readonly SalesDatabase _database;
+        private readonly SqlServerStandIn _server;
 
-        public void Dispose()
+        public SalesTests(SalesDatabase database)
         {
-            _server.Dispose();
+            _database = database;
+            _server = database.Server;
+        }
+
+        private ISalesUnitOfWork NewUnit()
+        {
+            return _database.Container.Resolve<ISalesUnitOfWork>();
         }
 
         private static Sale NewSale(string id, string user)
@@ -32,14 +42,14 @@ namespace Data.Sales.Tests
             // The next number was reserved for the user (as eDM_sp_GetNextSalesIDForUser does);
             // inserting the sale frees the reservation.
             _server.Execute("INSERT INTO eDM_ReservedSalesNumbers (eDM_Sales_ID, USERID) VALUES (@p0, @p1)", "SAL000000001", "ANNA");
-            var unit = new SalesUnitOfWork(_server.ConnectionString);
+            var unit = NewUnit();
             Sale sale = NewSale("SAL000000001", "ANNA");
             sale.SaleLines.Add(NewLine(16384, 2, 12.5m, "GBP"));
             sale.SaleLines.Add(NewLine(32768, 1, 3m, "GBP"));
             unit.SalesRepository.Insert(sale);
             unit.Save();
 
-            var reader = new SalesUnitOfWork(_server.ConnectionString);
+            var reader = NewUnit();
             Sale saved = reader.SalesRepository.GetByID("SAL000000001");
             var lines = reader.SalesLineRepository.GetSalesLines("SAL000000001").OrderBy(l => l.ORD).ToList();
 
@@ -47,13 +57,13 @@ namespace Data.Sales.Tests
             Assert.Equal(28m, saved.ORSUBTOT);
             Assert.Equal(new[] { "ITEM16384", "ITEM32768" }, lines.Select(l => l.ITEMNMBR).ToArray());
             Assert.Equal(25m, lines[0].OREXTCST);
-            Assert.Empty(new SalesDataModelDataContext(_server.ConnectionString).ReservedSalesNumbers);
+            Assert.DoesNotContain(new SalesDataModelDataContext(_server.ConnectionString).ReservedSalesNumbers, r => r.eDM_Sales_ID == "SAL000000001");
         }
 
         [Fact]
         public void A_sale_is_refused_before_saving_when_a_rule_is_broken()
         {
-            var unit = new SalesUnitOfWork(_server.ConnectionString);
+            var unit = NewUnit();
             Sale mixed = NewSale("SAL000000002", "ANNA");
             mixed.SaleLines.Add(NewLine(16384, 1, 5m, "GBP"));
             mixed.SaleLines.Add(NewLine(32768, 1, 5m, "EUR"));
@@ -70,16 +80,16 @@ namespace Data.Sales.Tests
         [Fact]
         public void A_users_pending_sales_are_the_visible_approvals_of_sales_not_cancelled()
         {
-            // SAL2's approval is hidden, SAL3 is cancelled (status 6), SAL4 waits for another user.
-            var seed = new SalesUnitOfWork(_server.ConnectionString);
+            // DORA approves SAL1 to SAL3: SAL2's approval is hidden, SAL3 is cancelled (status 6); SAL4 waits for ERIC.
+            var seed = NewUnit();
             foreach (var id in new[] { "SAL1", "SAL2", "SAL3", "SAL4" })
             {
                 _server.Execute("INSERT INTO eDM10300 (eDM_Sales_ID, DOCTYPE, CUSTNMBR, CSTPONBR, DOCDATE, DUEDATE, GLPOSTDT, SUBTOTAL, ORSUBTOT, Status, INTERID, USERID) VALUES (@p0, 1, 'C', 'P', @p1, @p1, @p1, 40, 40, @p2, 'TWO', 'CARL')", id, DateTime.Today, id == "SAL3" ? 6 : 1);
-                seed.SalesApprovalsRepository.Insert(new SalesApprovals { eDM_Sales_ID = id, ORD = 16384, eDM_List_Order = 1, USERID = id == "SAL4" ? "BEN" : "ANNA", eDM_List_ID = "SALESAPP", INTERID = "TWO", Requestor = "CARL", TotalPrice = 40m, Visible = id != "SAL2", eDM_Received_Date = DateTime.Today, eDM_Approval_Date = DateTime.Today });
+                seed.SalesApprovalsRepository.Insert(new SalesApprovals { eDM_Sales_ID = id, ORD = 16384, eDM_List_Order = 1, USERID = id == "SAL4" ? "ERIC" : "DORA", eDM_List_ID = "SALESAPP", INTERID = "TWO", Requestor = "CARL", TotalPrice = 40m, Visible = id != "SAL2", eDM_Received_Date = DateTime.Today, eDM_Approval_Date = DateTime.Today });
             }
             seed.Save();
 
-            var pending = new SalesUnitOfWork(_server.ConnectionString).SalesApprovalsRepository.GetMyPendingSales(" ANNA ").ToList();
+            var pending = NewUnit().SalesApprovalsRepository.GetMyPendingSales(" DORA ").ToList();
 
             Assert.Equal(new[] { "SAL1" }, pending.Select(p => p.eDM_Sales_ID).ToArray());
             Assert.Equal("CARL", pending[0].Requestor);

@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using RequisitionsManagement.Models.DAL;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
+using TestSupport;
+using Unity;
+using ValriTix.Shared;
+using ValriTix.Shared.Interfaces;
+using Xunit;
+
+namespace Data.Sales.Tests
+{
+    /// <summary>
+    /// The SQL Server stand-in on the port App.config names, with the schema and this data layer's
+    /// tables; the units of work are built as DependancyContainer builds them. Each test makes its
+    /// own rows.
+    /// </summary>
+    public class SalesDatabase : IDisposable
+    {
+        public const int Port = 14340;
+
+        public SalesDatabase()
+        {
+            Server = SqlServerStandIn.OnPort(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.Sales.sql"));
+            var container = new UnityContainer();
+            container.RegisterType<ILoggingService, LoggingService>();
+            container.RegisterType<ISalesUnitOfWork, SalesUnitOfWork>();
+            container.RegisterType<IeDMQueriesUnitOfWork, eDMQueriesUnitOfWork>();
+            Container = container;
+        }
+
+        public SqlServerStandIn Server { get; private set; }
+
+        public IUnityContainer Container { get; private set; }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+
+    [CollectionDefinition("Sales database")]
+    public class SalesDatabaseCollection : ICollectionFixture<SalesDatabase>
+    {
+    }
+}
