@@ -21,7 +21,7 @@ namespace Data.Sales.Tests
 
         public SalesDatabase()
         {
-            Server = SqlServerStandIn.OnPort(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.Sales.sql"));
+            Server = SqlServerStandIn.OnPort(Port);
             var container = new UnityContainer();
             container.RegisterType<ILoggingService, LoggingService>();
             container.RegisterType<ISalesUnitOfWork, SalesUnitOfWork>();
