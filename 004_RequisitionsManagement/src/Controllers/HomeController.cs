@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces;
-using RequisitionsManagement.Models.Interfaces.Providers;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using ValriTix.Shared.Interfaces;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
-using RequisitionsManagement.DAL;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Resources.Views.Invoice;
 using System.Web.UI.WebControls;
 using System.Collections;
 using System.Web.UI;
@@ -15,13 +13,9 @@ using System.Net.Mail;
 using System.Web.Security;
 using System.Security.Cryptography;
 using MailSend;
-using RequisitionsManagement.Models.Requisition;
-using RequisitionsManagement.Models.Expense;
-using RequisitionsManagement.Models.Sales;
-using RequisitionsManagement.UnitOfWork;
 using Unity;
 using System.Web.Script.Serialization;
-using mProveAnalytics;
+using mproveAnalytics;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -30,7 +24,7 @@ namespace RequisitionsManagement.Controllers
     /// another user's counts or a stale login page.
     /// </summary>
     [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class LoginController : BaseController {
+    public partial class LoginController : BaseController {
         public ActionResult Index() {
 
             // The session is reset before the link check, so a failed or empty authentication

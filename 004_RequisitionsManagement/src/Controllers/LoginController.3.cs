@@ -8,7 +8,6 @@ using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using System.Web.Security;
 using System.Web.Script.Serialization;
-using RequisitionsManagement.CustomAttributes;
 using System.Reflection;
 using RequisitionsManagement.Resources.Views.Login;
 

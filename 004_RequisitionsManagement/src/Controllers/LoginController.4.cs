@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models.ViewModels;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Repositories;
 using RequisitionsManagement.Models.DAL;
 using System.Configuration;
 using RequisitionsManagement.Models.Interfaces.Repositories;

@@ -3,23 +3,16 @@ using System.Web.Mvc;
 using System.Web.Security;
 using RequisitionsManagement.Models; 
 using System.Linq;
-using RequisitionsManagement.Helpers;
 using System.Collections.Generic;
 using RequisitionsManagement.Models.DAL;
 using ValriTix.Shared.Interfaces;
-using RequisitionsManagement.Services;
 using Unity;
-using RequisitionsManagement.Data;
-using RequisitionsManagement.Business;
 using System.Reflection;
-using RequisitionsManagement.Helpers.Alerts;
 using RequisitionsManagement.Resources;
-using RequisitionsManagement.Resources.Views.Global;
 using RequisitionsManagement.Resources.Views.Login;
 using System.Web;
 using RequisitionsManagement.Models.ViewModels;
 using System.Web.UI;
-using RequisitionsManagement.Models.Global;
 namespace RequisitionsManagement.Controllers
 {
 

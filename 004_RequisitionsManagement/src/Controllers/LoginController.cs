@@ -1,11 +1,7 @@
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
-using RequisitionsManagement.CompressionClasses;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Interfaces.UserManagement;
-using RequisitionsManagement.Models.UnitOfWork;
-using RequisitionsManagement.Models.Views;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -14,7 +10,6 @@ using System.Web.Security;
 
 namespace RequisitionsManagement.Controllers
 {
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
     public partial class LoginController : BaseController
     {
         private readonly IUnitOfWork _unitOfWork;
