@@ -1,26 +1,23 @@
--- Stand-in for the ERP database's stored procedure (see ../README.md): the expense claims that
--- the user has approved (an approval row of the user marked Approved), one row per claim, by
--- number, shaped as eDM_sp_GetMyApprovedExpensesResult: the company's name, the claimant's name,
--- the ERP document the claim was posted as (GPNUMBER, IntegrationTimestamp; empty and NULL while
--- not posted), and 'Y'/'N' for attachments (ATTCH) and comments (CMNTS).
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): the expenses
+-- posted into the ERP that @UserID made or approved, one row an expense and voucher
+-- (eDM_ExpensesGPLink), with company, employee name (eDMUsers), amount, attachments, comments.
 CREATE PROCEDURE [dbo].[eDM_sp_GetMyApprovedExpenses]
     @UserID varchar(15)
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT e.[eDM_Expense_ID], e.[INTERID], ISNULL(c.[CMPNYNAM], '') AS [CMPNYNAM], e.[USERID],
-           e.[DOCDATE],
-           (SELECT MIN(g.[IntegrationTimestamp]) FROM [dbo].[eDM_ExpensesGPLink] g WHERE g.[eDM_Expense_ID] = e.[eDM_Expense_ID]) AS [IntegrationTimestamp],
-           ISNULL((SELECT MIN(g.[GPNo]) FROM [dbo].[eDM_ExpensesGPLink] g WHERE g.[eDM_Expense_ID] = e.[eDM_Expense_ID]), '') AS [GPNUMBER],
-           e.[CURNCYID], e.[SUBTOTAL], ISNULL(u.[USERNAME], e.[USERID]) AS [EMPLNAME],
-           CASE WHEN EXISTS (SELECT 1 FROM [dbo].[eDM_ExpensesAttachments] a WHERE a.[eDM_Expense_ID] = e.[eDM_Expense_ID]) THEN 'Y' ELSE 'N' END AS [ATTCH],
-           CASE WHEN EXISTS (SELECT 1 FROM [dbo].[eDM_ExpenseComments] n WHERE n.[eDM_Expense_ID] = e.[eDM_Expense_ID]) THEN 'Y' ELSE 'N' END AS [CMNTS],
-           e.[Status]
-    FROM [dbo].[eDM10600] e
-    LEFT JOIN [dbo].[eDMCompanies] c ON c.[INTERID] = e.[INTERID]
-    LEFT JOIN [dbo].[eDMUsers] u ON u.[USERID] = e.[USERID]
-    WHERE e.[eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM [dbo].[eDM10602] WHERE [USERID] = @UserID AND [Approved] = 1)
-    ORDER BY e.[eDM_Expense_ID]
-    RETURN 0
+    SELECT h.[eDM_Expense_ID], h.[INTERID], ISNULL(c.[CMPNYNAM], '') AS [CMPNYNAM], h.[USERID], h.[DOCDATE],
+           MAX(k.[IntegrationTimestamp]) AS [IntegrationTimestamp], k.[GPNo] AS [GPNUMBER], h.[CURNCYID], h.[SUBTOTAL],
+           CAST(ISNULL(u.[USERNAME], h.[USERID]) AS varchar(38)) AS [EMPLNAME],
+           CASE WHEN EXISTS (SELECT 1 FROM [dbo].[eDM_ExpensesAttachments] t WHERE t.[eDM_Expense_ID] = h.[eDM_Expense_ID]) THEN '1' ELSE '0' END AS [ATTCH],
+           CASE WHEN EXISTS (SELECT 1 FROM [dbo].[eDM_ExpenseComments] n WHERE n.[eDM_Expense_ID] = h.[eDM_Expense_ID]) THEN '1' ELSE '0' END AS [CMNTS],
+           h.[Status]
+        FROM [dbo].[eDM_ExpensesGPLink] k
+        JOIN [dbo].[eDM10600] h ON h.[eDM_Expense_ID] = k.[eDM_Expense_ID]
+        LEFT JOIN [dbo].[eDMCompanies] c ON c.[INTERID] = h.[INTERID]
+        LEFT JOIN [dbo].[eDMUsers] u ON u.[USERID] = h.[USERID]
+        WHERE h.[USERID] = @UserID OR EXISTS (SELECT 1 FROM [dbo].[eDM10602] a WHERE a.[eDM_Expense_ID] = h.[eDM_Expense_ID] AND a.[USERID] = @UserID)
+        GROUP BY h.[eDM_Expense_ID], h.[INTERID], c.[CMPNYNAM], h.[USERID], h.[DOCDATE], k.[GPNo], h.[CURNCYID], h.[SUBTOTAL], u.[USERNAME], h.[Status]
+        ORDER BY k.[GPNo]
 END
 GO
