@@ -27,6 +27,8 @@ namespace RequisitionsManagement
 
             RegisterGlobalFilters(GlobalFilters.Filters);
             RegisterRoutes(RouteTable.Routes);
+
+            DependancyContainer.Initialise();
         }
     }
 }

@@ -113,6 +113,11 @@ namespace RequisitionsManagement.Models.DAL
             return allAdress;
         }
 
+        public IEnumerable<SY01200> getInternetAddresses(string masterType, string id)
+        {
+            return context.SY01200s.Where(v => v.Master_Type.Trim() == masterType && v.Master_ID.Trim() == id.Trim());
+        }
+
         public bool saveStoredEmail(string user, string eDMuser, string emailAddress, string header, string body)
         {
             try

@@ -8,6 +8,7 @@ namespace RequisitionsManagement.Models
     {
         Approval = 1,
         Rejected = 2,
+        PurchaseOrder = 3,
         Requisition = 4,
         ExpenseApprovalRequired = 5,
         SalesApprovalRequired = 6

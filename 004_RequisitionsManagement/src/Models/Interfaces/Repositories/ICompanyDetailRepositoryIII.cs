@@ -41,6 +41,12 @@ namespace RequisitionsManagement.Models.Interfaces.Repositories
         IEnumerable<Tuple<string, string,string>> getVendorEmailAdress(string id, string address);
 
         /// <summary>
+        /// The internet address rows (SY01200) of one vendor ("VEN") or customer ("CUS"), one per
+        /// address code.
+        /// </summary>
+        IEnumerable<SY01200> getInternetAddresses(string masterType, string id);
+
+        /// <summary>
         /// Two separate user identifiers are taken, user and eDMuser, and they are not
         /// interchangeable by position.
         /// </summary>
