@@ -653,15 +653,20 @@ namespace RequisitionsManagement.Utils
         }
 
         /// <summary>
-        /// The set-up's text, a table of the details and the footer with the program's address; the
+        /// The set-up's text, a table of the details (if any) and the footer with the program's address; the
         /// set-up's markers become line breaks and bold as in EmailRepository.
         /// </summary>
         private string Body(EmailSetup setup, List<Tuple<string, string>> details)
         {
-            string body = Text(setup.EmailBody) + "<br><br><table>";
-            foreach (var detail in details)
-                body += "<tr><td>" + WebUtility.HtmlEncode(detail.Item1) + "</td><td>" + WebUtility.HtmlEncode(detail.Item2) + "</td></tr>";
-            body += "</table><br><br>" + Footer(setup);
+            string body = Text(setup.EmailBody) + "<br><br>";
+            if (details.Count > 0)
+            {
+                body += "<table>";
+                foreach (var detail in details)
+                    body += "<tr><td>" + WebUtility.HtmlEncode(detail.Item1) + "</td><td>" + WebUtility.HtmlEncode(detail.Item2) + "</td></tr>";
+                body += "</table><br><br>";
+            }
+            body += Footer(setup);
             return body.Replace("\\n\\r", "<br>").Replace("\\b1", "<b>").Replace("\\b2", "</b>");
         }
 
