@@ -28,3 +28,16 @@ INSERT INTO [dbo].[eDME0007] ([UNIQKEY], [eDM_Admin_Final_Approval], [eDM_Line_L
 INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (1, 'ApprovalSummary')
 INSERT INTO [dbo].[eDM40005] ([USERID], [INTERID], [eDM_Screen_Option]) VALUES ('DEMO', 'DEMO', 1)
 GO
+
+-- the mail set-up row of each kind of workflow e-mail (EmailSetupType: 1 approval, 2 rejection,
+-- 3 purchase order, 4 requisition, 5 expense, 6 sale), all through the SMTP stand-in that run.sh
+-- starts (the port is Web.config's system.net/mailSettings)
+INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server],
+    [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred])
+VALUES (1, 'Approved', 'The following documents have been approved by ', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
+    (2, 'Rejected', 'The following documents have been rejected from approval', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
+    (3, 'Purchase order', 'Please find our purchase order attached.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
+    (4, 'Requisition to approve', 'A requisition waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
+    (5, 'Expense to approve', 'An expense waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
+    (6, 'Sale to approve', 'A sale waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0)
+GO
