@@ -7,11 +7,7 @@ using System.Web.Routing;
 using System.Web.SessionState;
 using RequisitionsManagement;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
-using Unity;
-using ValriTix.Shared;
-using ValriTix.Shared.Interfaces;
 using Xunit;
 
 namespace Web.Login.Tests
@@ -34,6 +30,8 @@ namespace Web.Login.Tests
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
+            // The program's start chain (Application_Start): the container becomes MVC's resolver.
+            DependancyContainer.Initialise();
             Server = SqlServerStandIn.OnPort(Port);
             Server.Execute("INSERT INTO [dbo].[eDM00201] ([UNIQKEY], [eDM_Enable_Add_Account], [eDM_Force_Resubmit], [eDM_Show_Admin_in_Web], [eDM_Force_Password], [eDM_Password_Time], [eDM_Enable_Rules], [eDM_Enable_Rule_Rebuild], [eDM_Holiday_Option], [eDM_Windows_Auth], [eDM_Target_Approval_1], [eDM_Target_Approval_2], [eDM_Target_Approval_3], [eDM_Target_Approval_4], [eDM_Target_Approval_5]) " +
                 "VALUES ('1', 0, 0, 1, 0, 90, 0, 0, 0, 0, 0, 0, 0, 0, 0)");
@@ -65,8 +63,9 @@ namespace Web.Login.Tests
         }
 
         /// <summary>
-        /// The controller as DependancyContainer registers what it takes, on a request of the
-        /// browser's session (HttpContext.Current too: the program's HTTP wrappers read it).
+        /// The controller as MVC's controller factory gets it from the program's resolver, on a
+        /// request of the browser's session (HttpContext.Current too: the program's HTTP wrappers
+        /// read it).
         /// </summary>
         public static T Controller<T>(Browser browser, string query = "", System.Security.Principal.IIdentity identity = null) where T : Controller
         {
@@ -77,18 +76,7 @@ namespace Web.Login.Tests
                 http.User = new System.Security.Principal.GenericPrincipal(identity, new string[0]);
             HttpContext.Current = http;
 
-            var container = new UnityContainer();
-            container.RegisterType<ILoggingService, LoggingService>();
-            container.RegisterType<IHttpContextWrapper, HttpContextBaseWrapper>();
-            container.RegisterType<IHttpServerUtilityWrapper, HttpServerUtilityBaseWrapper>();
-            container.RegisterType<IHttpRequestWrapper, RequisitionsManagement.HttpRequestWrapper>();
-            container.RegisterType<IHttpSessionWrapper, HttpSessionWrapper>();
-            container.RegisterType<IConfigurationManager, ConfigurationManagerWrapper>();
-            container.RegisterType<IUnitOfWork, UnitOfWork>();
-            container.RegisterType<IInvoiceUnitOfWork, InvoiceUnitOfWork>();
-            container.RegisterType<IExpenseUnitOfWork, ExpenseUnitOfWork>();
-            container.RegisterType<ISalesUnitOfWork, SalesUnitOfWork>();
-            var controller = container.Resolve<T>();
+            var controller = (T)DependencyResolver.Current.GetService(typeof(T));
             controller.ControllerContext = new ControllerContext(new HttpContextWrapper(http), new RouteData(), controller);
             return controller;
         }
