@@ -323,8 +323,8 @@ namespace SqlServerStandIn
                         return "tsql_convert('" + type + "', " + Seq(open + 1, asAt) + ", NULL" + (name.Length > 4 ? ", 1" : ", 0") + ")";
                     }
                 case "ISNULL": return "ifnull(" + Args(open, close) + ")";
-                case "LEFT": return "tsql_left(" + Args(open, close) + ")";
-                case "RIGHT": return "tsql_right(" + Args(open, close) + ")";
+                case "LEFT": return "(tsql_left(" + Args(open, close) + ") COLLATE NOCASE)";
+                case "RIGHT": return "(tsql_right(" + Args(open, close) + ") COLLATE NOCASE)";
                 case "COUNT_BIG": return "count(" + Args(open, close) + ")";
                 case "DATALENGTH":
                     {
@@ -346,6 +346,9 @@ namespace SqlServerStandIn
                     }
                 case "IIF":
                     return "CASE WHEN " + Seq(args[0][0], args[0][1]) + " THEN " + Seq(args[1][0], args[1][1]) + " ELSE " + Seq(args[2][0], args[2][1]) + " END";
+                // text made from a column compares as the column does (SQLite drops the collation)
+                case "LTRIM": case "RTRIM": case "TRIM": case "UPPER": case "LOWER": case "SUBSTRING": case "REPLACE":
+                    return "(" + name + "(" + Seq(open + 1, close) + ") COLLATE NOCASE)";
             }
             return name + "(" + Seq(open + 1, close) + ")";
         }

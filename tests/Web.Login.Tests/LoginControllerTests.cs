@@ -37,7 +37,7 @@ namespace Web.Login.Tests
         }
 
         [Fact]
-        public void The_right_password_logs_in_to_the_home_page_which_counts_a_requisition_waiting_for_the_user()
+        public void The_right_password_logs_in_the_user_in_any_case_to_the_home_page_which_counts_a_requisition_waiting_for_the_user()
         {
             _site.AddUser("HAnn", "Secret7");
             _db.Execute("INSERT INTO [dbo].[eDM10400] ([eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID]) " +
@@ -46,7 +46,7 @@ namespace Web.Login.Tests
                 "VALUES ('HREQ-1', 1, 1, 'HAnn', 'L1', 0, 1, '2024-03-01', '1900-01-01', 1, 'HBOB', 50, 'TWO', 0, 0, 0, 1)");
             var browser = new Browser();
 
-            var result = (RedirectToRouteResult)LogIn(browser, "HAnn", "Secret7");
+            var result = (RedirectToRouteResult)LogIn(browser, "hann", "Secret7");
             var home = LoginSite.Controller<HomeController>(browser);
             var view = (ViewResult)home.Index();
 
