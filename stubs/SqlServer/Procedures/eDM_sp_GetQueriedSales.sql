@@ -1,15 +1,10 @@
--- Stand-in for the ERP database's stored procedure (see ../README.md): the user's own sales
--- documents that are in progress: sent for approval (they have approval rows) and not yet
--- finished (an approval row not yet processed), one row each, by number.
-CREATE PROCEDURE [dbo].[eDM_sp_GetQueriedSales]
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): @UserID's
+-- sales documents in progress (in approval, on hold or awaiting an approver: Status 3, 6, 7).
+CREATE PROCEDURE [dbo].[eDM_sp_GetQueriedSales documents]
     @UserID varchar(15)
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT [eDM_Sales_ID] FROM [dbo].[eDM10300]
-        WHERE [USERID] = @UserID
-          AND [eDM_Sales_ID] IN (SELECT [eDM_Sales_ID] FROM [dbo].[eDM10302] WHERE [Processed] = 0)
-        ORDER BY [eDM_Sales_ID]
-    RETURN 0
+    SELECT [eDM_Sales_ID] FROM [dbo].[eDM10300] WHERE [USERID] = @UserID AND [Status] IN (3, 6, 7)
 END
 GO

@@ -1,9 +1,7 @@
--- Stand-in for the ERP database's stored procedure (see ../README.md): saves a user of the
--- program (eDM0001): the password as LoginProcess.Encript writes it (hex text, kept in
--- eDM_Password as ASCII, zero-padded), e-mail, company, Windows account and the date the password
--- was set (@I_passworddate, yyyyMMdd). A user that exists is updated, else added. @I_password 2
--- is a password the user set themselves: the flag that forces a change at the next sign-in is
--- cleared. @O_iErrorState is 0 when the record was saved.
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): saves a web
+-- user (eDM0001): e-mail, company, the encoded password (as bytes), its date (@I_passworddate
+-- yyyymmdd), no forced change, and the user's Windows name (eDM_Approver). @O_iErrorState 0 when
+-- saved, 1 without a user ID.
 CREATE PROCEDURE [dbo].[edmEnterUserNamesSaveRecord]
     @I_cUserIDIN varchar(18),
     @I_cPassword varchar(255),
@@ -16,22 +14,19 @@ CREATE PROCEDURE [dbo].[edmEnterUserNamesSaveRecord]
 AS
 BEGIN
     SET NOCOUNT ON
-    SET @O_iErrorState = 1
-
+    IF ISNULL(RTRIM(@I_cUserIDIN), '') = ''
+    BEGIN
+        SET @O_iErrorState = 1
+        RETURN 1
+    END
     IF EXISTS (SELECT 1 FROM [dbo].[eDM0001] WHERE [USERID] = @I_cUserIDIN)
-        UPDATE [dbo].[eDM0001]
-        SET [eDM_Password] = CONVERT(binary(102), @I_cPassword), [EMail] = @I_email,
-            [INTERID] = @I_interid, [eDM_Approver] = @I_windowsuser,
-            [eDM_Password_Date] = CONVERT(datetime, @I_passworddate, 112),
-            [eDM_Force_Password] = CASE WHEN @I_password = 2 THEN 0 ELSE [eDM_Force_Password] END
-        WHERE [USERID] = @I_cUserIDIN
+        UPDATE [dbo].[eDM0001] SET [EMail] = ISNULL(@I_email, [EMail]), [INTERID] = ISNULL(@I_interid, [INTERID]), [eDM_Password] = CAST(@I_cPassword AS binary(102)), [eDM_Approver] = ISNULL(@I_windowsuser, [eDM_Approver]),
+               [eDM_Password_Date] = CAST(@I_passworddate AS datetime), [eDM_Force_Password] = 0
+            WHERE [USERID] = @I_cUserIDIN
     ELSE
         INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
-        VALUES (@I_cUserIDIN, @I_email, @I_interid, CONVERT(binary(102), @I_cPassword), @I_windowsuser,
-                CONVERT(datetime, @I_passworddate, 112), 0)
-
-    IF @@ROWCOUNT = 1
-        SET @O_iErrorState = 0
+        VALUES (@I_cUserIDIN, ISNULL(@I_email, ''), ISNULL(@I_interid, ''), CAST(@I_cPassword AS binary(102)), ISNULL(@I_windowsuser, ''), CAST(@I_passworddate AS datetime), 0)
+    SET @O_iErrorState = 0
     RETURN 0
 END
 GO
