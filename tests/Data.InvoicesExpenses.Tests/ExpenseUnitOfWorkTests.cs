@@ -24,7 +24,7 @@ namespace Data.InvoicesExpenses.Tests
 
         private static IExpenseUnitOfWork UnitOfWork()
         {
-            return InvoicesExpensesDatabase.Container().Resolve<IExpenseUnitOfWork>();
+            return InvoicesExpensesDatabase.Resolve<IExpenseUnitOfWork>();
         }
 
         private static ExpenseLine Line(Expense expense, int ord, string type, decimal amount)

@@ -40,7 +40,7 @@ namespace Data.InvoicesExpenses.Tests
             AddInvoice("PV-2", "PANN", 1);
             AddInvoice("PV-3", "PBOB", 0);
 
-            var uow = InvoicesExpensesDatabase.Container().Resolve<IInvoiceUnitOfWork>();
+            var uow = InvoicesExpensesDatabase.Resolve<IInvoiceUnitOfWork>();
             var pending = uow.InvoiceRepository.GetMyPendingInvoices("PANN ", 0).ToList();
             var all = uow.InvoiceRepository.GetMyPendingInvoices("PANN", 1).ToList();
             uow.Dispose();
@@ -84,7 +84,7 @@ namespace Data.InvoicesExpenses.Tests
         {
             AddUser("LAnn", "Secret7");
 
-            var uow = InvoicesExpensesDatabase.Container().Resolve<IInvoiceUnitOfWork>();
+            var uow = InvoicesExpensesDatabase.Resolve<IInvoiceUnitOfWork>();
             string name = "";
             bool wrong = LoginProcess.validPasswordLink("LAnn", "secret7", ref name, uow);
             bool right = LoginProcess.validPasswordLink("LAnn", "Secret7", ref name, uow);

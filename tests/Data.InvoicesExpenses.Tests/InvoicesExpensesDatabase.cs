@@ -4,9 +4,6 @@ using RequisitionsManagement;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
-using Unity;
-using ValriTix.Shared;
-using ValriTix.Shared.Interfaces;
 using Xunit;
 
 namespace Data.InvoicesExpenses.Tests
@@ -28,17 +25,12 @@ namespace Data.InvoicesExpenses.Tests
         public SqlServerStandIn Server { get; private set; }
 
         /// <summary>
-        /// The units of work and what they take, registered as DependancyContainer registers them.
+        /// A unit of work as the program's start builds it.
         /// </summary>
-        public static IUnityContainer Container()
+        public static T Resolve<T>()
         {
-            var container = new UnityContainer();
-            container.RegisterType<ILoggingService, LoggingService>();
-            container.RegisterType<IConfigurationManager, ConfigurationManagerWrapper>();
-            container.RegisterType<IUnitOfWork, UnitOfWork>();
-            container.RegisterType<IInvoiceUnitOfWork, InvoiceUnitOfWork>();
-            container.RegisterType<IExpenseUnitOfWork, ExpenseUnitOfWork>();
-            return container;
+            DependancyContainer.Initialise();
+            return DependancyContainer.Resolve<T>();
         }
 
         public void Dispose()

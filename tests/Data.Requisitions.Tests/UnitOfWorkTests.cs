@@ -1,12 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using RequisitionsManagement;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
-using Unity;
 using ValriTix.Shared;
-using ValriTix.Shared.Interfaces;
 using Xunit;
 
 namespace Data.Requisitions.Tests
@@ -48,10 +47,8 @@ namespace Data.Requisitions.Tests
 
         private static IUnitOfWork Resolve()
         {
-            var container = new UnityContainer();
-            container.RegisterType<ILoggingService, LoggingService>();
-            container.RegisterType<IUnitOfWork, UnitOfWork>();
-            return container.Resolve<IUnitOfWork>();
+            DependancyContainer.Initialise();
+            return DependancyContainer.Resolve<IUnitOfWork>();
         }
 
         private static RequisitionLine Line(int ord, string item, decimal quantity, decimal unitCost)

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using mproveAnalytics;
+using RequisitionsManagement;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
-using Unity;
 using Xunit;
 
 namespace Data.Sales.Tests
@@ -22,7 +22,7 @@ namespace Data.Sales.Tests
 
         private IeDMQueriesUnitOfWork NewUnit()
         {
-            return _database.Container.Resolve<IeDMQueriesUnitOfWork>();
+            return DependancyContainer.Resolve<IeDMQueriesUnitOfWork>();
         }
 
         [Fact]

@@ -1,11 +1,9 @@
 using System;
 using System.IO;
+using RequisitionsManagement;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
-using Unity;
-using ValriTix.Shared;
-using ValriTix.Shared.Interfaces;
 using Xunit;
 
 namespace Data.Sales.Tests
@@ -22,16 +20,10 @@ namespace Data.Sales.Tests
         public SalesDatabase()
         {
             Server = SqlServerStandIn.OnPort(Port);
-            var container = new UnityContainer();
-            container.RegisterType<ILoggingService, LoggingService>();
-            container.RegisterType<ISalesUnitOfWork, SalesUnitOfWork>();
-            container.RegisterType<IeDMQueriesUnitOfWork, eDMQueriesUnitOfWork>();
-            Container = container;
+            DependancyContainer.Initialise();
         }
 
         public SqlServerStandIn Server { get; private set; }
-
-        public IUnityContainer Container { get; private set; }
 
         public void Dispose()
         {

@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using RequisitionsManagement;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
-using Unity;
 using Xunit;
 
 namespace Data.Sales.Tests
@@ -23,7 +23,7 @@ namespace Data.Sales.Tests
 
         private ISalesUnitOfWork NewUnit()
         {
-            return _database.Container.Resolve<ISalesUnitOfWork>();
+            return DependancyContainer.Resolve<ISalesUnitOfWork>();
         }
 
         private static Sale NewSale(string id, string user)
