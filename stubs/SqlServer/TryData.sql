@@ -55,3 +55,8 @@ VALUES (1, 'Approved', 'The following documents have been approved by ', 'Direct
     (5, 'Expense to approve', 'An expense waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
     (6, 'Sale to approve', 'A sale waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0)
 GO
+
+-- the document back end that the image screens use (SetupDM.eDMOption; 3: the document store that
+-- run.sh serves, reached through the ConnectionDetails1.* settings of Web.config)
+INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) VALUES (3, '', '', '', '')
+GO
