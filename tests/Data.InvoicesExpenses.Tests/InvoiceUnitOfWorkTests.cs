@@ -95,5 +95,16 @@ namespace Data.InvoicesExpenses.Tests
             Assert.Equal("LAnn", name);
             Assert.Equal(new byte[] { 0, 1 }, LoggedAttempts("LAnn"));
         }
+
+        [Fact]
+        public void validPassword_reads_the_user_table_directly_and_checks_the_stored_password()
+        {
+            AddUser("PBen", "Open5");
+
+            string name = "";
+            Assert.False(LoginProcess.validPassword("PBen", "open5", ref name));
+            Assert.True(LoginProcess.validPassword("PBen", "Open5", ref name));
+            Assert.Equal("PBen", name);
+        }
     }
 }
