@@ -127,7 +127,7 @@ namespace RequisitionsManagement.Controllers
                 var myQuery = _queriesUnitOfWork.QueryRepository.
                     Get(q => q.USERID.Trim()==user_id.Trim() && q.QueryName.Trim()==queryname.Trim(), null).Select(q => q).FirstOrDefault();
                 if (myQuery != null)
-                    queryResults = _queriesUnitOfWork.Analytics.GetExpensesQueryResults(qd_query, out errorStr);
+                    queryResults = _queriesUnitOfWork.Analytics.GetExpensesQueryResults(qd_query, ref errorStr);
             }
             var result = queryResults == null ? 
                                     (_expenseUnitOfWork.ExpenseRepository.GetExpensesInProgress(user_id)) : 
@@ -307,7 +307,7 @@ namespace RequisitionsManagement.Controllers
                             _expenseUnitOfWork.ExpenseCommentsRepository.InsertAuditTrail(exp.eDM_Expense_ID.Trim(), "Expense processed into GP.", user_id.Trim());
                             _eMailsHandler.UserId = user_id;
                             string emailInfo = String.Empty;
-                            _eMailsHandler.OnProcessRequisition(exp.eDM_Expense_ID.Trim(), _companyDetailUnitOfWork, out emailInfo);
+                            _eMailsHandler.OnProcessExpense(exp.eDM_Expense_ID.Trim(), ref emailInfo);
                             errorMessage += emailInfo;
                         }
                         else //GP error
