@@ -2376,3 +2376,12 @@ CREATE TABLE [dbo].[eDM00044] (
     CONSTRAINT [PK_eDM00044] PRIMARY KEY ([eDM_User_ID], [eDM_Sales_ID], [eDM_Email_Type])
 )
 GO
+
+
+-- eDM_QueryExpense: the expenses that the analytics engine's saved queries select from (one row an
+-- expense and approver; Creator is the requester)
+CREATE VIEW [dbo].[eDM_QueryExpense] AS
+SELECT h.[eDM_Expense_ID] AS [Document_Number], h.[INTERID] AS [Company_ID], h.[USERID] AS [Creator],
+       a.[USERID] AS [Approver], h.[DOCDATE] AS [Document_Date], h.[Status], h.[CURNCYID] AS [Currency_ID]
+    FROM [dbo].[eDM10600] h LEFT JOIN [dbo].[eDM10602] a ON a.[eDM_Expense_ID] = h.[eDM_Expense_ID]
+GO

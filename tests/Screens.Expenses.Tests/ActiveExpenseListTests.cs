@@ -43,7 +43,7 @@ namespace Screens.Expenses.Tests
             _site.AddExpense("QL-2", "QLAN", 3);
             _site.Server.Execute("INSERT INTO [dbo].[eDMQuery] ([USERID], [QueryName], [QueryObject]) VALUES ('QLAN', 'mine', 'EXP')");
             _site.Server.Execute("INSERT INTO [dbo].[eDMQueryDetails] ([USERID], [QueryName], [LineNumber], [FieldName], [QueryType], [QueryOperation], [LinkOperation], [FromDate], [ToDate], [FromDecimal], [ToDecimal], [FromString], [ToString]) " +
-                "VALUES ('QLAN', 'mine', 1, 'eDM_Expense_ID', 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'QL-2', '')");
+                "VALUES ('QLAN', 'mine', 1, 'Document_Number', 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'QL-2', '')");
 
             var rows = Rows("QLAN", "query=mine");
 
