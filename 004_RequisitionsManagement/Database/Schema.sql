@@ -2378,6 +2378,19 @@ CREATE TABLE [dbo].[eDM00044] (
 GO
 
 
+-- The expense attachments' files where the image back end keeps them in the company's database
+-- (Utils/FilestreamHelper, back ends 3 and 7)
+CREATE TABLE [dbo].[eDM_ExpenseFiles] (
+    [FILEGUID] uniqueidentifier NOT NULL,
+    [eDM_Expense_ID] nvarchar(21) NOT NULL,
+    [ORD] int NOT NULL,
+    [Extension] nvarchar(10) NOT NULL,
+    [USERID] nvarchar(15) NOT NULL,
+    [FileData] varbinary(max) NOT NULL,
+    CONSTRAINT [PK_eDM_ExpenseFiles] PRIMARY KEY ([FILEGUID])
+)
+GO
+
 -- eDM_QueryExpense: the expenses that the analytics engine's saved queries select from (one row an
 -- expense and approver; Creator is the requester)
 CREATE VIEW [dbo].[eDM_QueryExpense] AS

@@ -14,7 +14,6 @@ using System.Web;
 using System.Web.Mvc;
 using mproveAnalytics;
 using System.Reflection;
-using RequisitionsManagement.Models.DAL.ReportViewModels;
 using System.Security;
 using ValriTix.Shared.Interfaces;
 
@@ -193,7 +192,7 @@ namespace RequisitionsManagement.Controllers
             {
                 string criteria = string.Empty;
 
-                List<eDMQueryDetails> qDetails = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(qd => qd.QueryName.Trim() == queryname.Trim() && qd.USERID.Trim() == user_id.Trim()).ToList();
+                List<eDMQueryDetails> qDetails = _queriesUnitOfWork.QueryDetailsRepository.Get(x => x.USERID.Trim() == user_id.Trim()).Where(qd => qd.QueryName.Trim() == queryname.Trim() && qd.USERID.Trim() == user_id.Trim()).ToList();
 
                 eDMQuery q = _queriesUnitOfWork.QueryRepository.Get(x => x.USERID.Trim() == user_id.Trim() && x.QueryName.Trim() == queryname.Trim()).Select(q1 => q1).FirstOrDefault();
 
@@ -571,7 +570,7 @@ namespace RequisitionsManagement.Controllers
 
                     if (Request.Params.Get("TaxAmount") != null && notVatable == 0)
                     {
-                        byte DPC = expenseLine.DPCurrency.Value;
+                        byte DPC = (byte)expenseLine.DPCurrency.Value;
                         decimal? EXTDCOST = expenseLine.EXTDCOST;
                         decimal? OREXTCST = expenseLine.OREXTCST;
                         string CURNCYID = expenseLine.CURNCYID;
