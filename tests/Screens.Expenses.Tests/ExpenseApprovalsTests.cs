@@ -50,5 +50,25 @@ namespace Screens.Expenses.Tests
             Assert.Null(other.ViewBag.expadminsoptn);
             Assert.Equal("TWO", other.ViewBag.usercmpn_id);
         }
+
+        [Fact]
+        public void Approving_then_submitting_closes_the_users_step_and_opens_the_next_one()
+        {
+            _site.AddExpense("SB-1", "SREQ", 3);
+            _site.AddApproval("SB-1", "SAPP", 1);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1 WHERE [eDM_Expense_ID] = 'SB-1'");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10602] ([eDM_Expense_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) " +
+                "VALUES ('SB-1', 2, 2, 'SNEXT', 'L2', 1, 1, '2024-03-01', '1900-01-01', 2, 'SREQ', 120, 'TWO', 0, 0, 0, 0)");
+
+            var approved = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("SAPP").ApproveExpense("SB-1", 0)).Data;
+            var ticked = _site.Scalar("SELECT [Approved] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SAPP'");
+            var submitted = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("SAPP", "slctAdm=0").SubmitApprovals()).Data;
+
+            Assert.Equal(true, ExpenseSite.Get(approved, "success"));
+            Assert.Equal(true, System.Convert.ToBoolean(ticked));
+            Assert.Equal(true, ExpenseSite.Get(submitted, "success"));
+            Assert.Equal(true, System.Convert.ToBoolean(_site.Scalar("SELECT [Processed] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SAPP'")));
+            Assert.Equal(true, System.Convert.ToBoolean(_site.Scalar("SELECT [Visible] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SNEXT'")));
+        }
     }
 }

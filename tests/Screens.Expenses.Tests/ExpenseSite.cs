@@ -75,6 +75,7 @@ namespace Screens.Expenses.Tests
             session["user"] = user;
             session["orginalUser"] = user;
             session["ProxLoginOp"] = 0;
+            session["PickApprover"] = "0";
             var http = new HttpContext(new HttpRequest("", "http://127.0.0.1/", form), new HttpResponse(new StringWriter()));
             SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("s", session,
                 new HttpStaticObjectsCollection(), 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
