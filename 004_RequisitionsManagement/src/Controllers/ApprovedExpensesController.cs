@@ -2,7 +2,6 @@ namespace RequisitionsManagement.Controllers
 {
     using ValriTix.Shared;
     using ValriTix.Shared.Interfaces;
-    using MProve.Extensions;
     using mproveAnalytics;
     using RequisitionsManagement.Models.DAL;
     using RequisitionsManagement.Models.Interfaces.Repositories;
@@ -11,9 +10,7 @@ namespace RequisitionsManagement.Controllers
     using RequisitionsManagement.Resources.Views;
     using RequisitionsManagement.Resources.Views.Logger;
     using RequisitionsManagement.Utils;
-    using RequisitionsManagement.Utils.Cipher;
     using RequisitionsManagement.ViewModel;
-    using Shared;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -49,5 +49,8 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="ACTDESCR", DbType="Char(51)")]
+		public string ACTDESCR { get; set; }
+		
 	}
 }

@@ -1,0 +1,55 @@
+using System.Web.Mvc;
+using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Resources.Views;
+using Xunit;
+
+namespace Screens.Expenses.Tests
+{
+    /// <summary>The approved expenses (ApprovedExpenses) as the container builds the controller.</summary>
+    [Collection("site")]
+    public class ApprovedExpensesTests
+    {
+        private readonly ExpenseSite _site;
+
+        public ApprovedExpensesTests(ExpenseSite site)
+        {
+            _site = site;
+        }
+
+        private void Post(string id, string voucher)
+        {
+            _site.Server.Execute("INSERT INTO [dbo].[eDM_ExpensesGPLink] ([eDM_Expense_ID], [Expense_ORD], [GPNo], [ORD], [Destination], [IntegrationTimestamp]) VALUES (@p0, 1, @p1, 1, 1, '2024-03-05')", id, voucher);
+        }
+
+        [Fact]
+        public void The_list_shows_the_users_expenses_posted_into_the_ERP_with_their_voucher_and_origin()
+        {
+            _site.AddExpense("PA-1", "PREQ", 4);
+            Post("PA-1", "VCH000000001");
+            _site.AddExpense("PA-2", "PREQ", 3);
+            _site.AddExpense("PA-3", "POTHER", 4);
+            Post("PA-3", "VCH000000003");
+
+            var grid = ((JsonResult)ExpenseSite.Controller<ApprovedExpensesController>("PREQ", "query=").GetExpenses("eDM_Expense_ID", "asc", 1, 10)).Data;
+
+            var cell = (string[])ExpenseSite.Get(Assert.Single((object[])ExpenseSite.Get(grid, "rows")), "cell");
+            Assert.Equal(new[] { "VCH000000001", "PA-1", "Two Ltd", "Requestor" }, new[] { cell[0], cell[1], cell[2], cell[3] });
+            Assert.Equal("VCH000000001", cell[6]);
+        }
+
+        [Fact]
+        public void Copying_an_approved_expense_makes_a_new_draft_and_printing_without_a_report_layout_says_so()
+        {
+            _site.AddExpense("PC-1", "PCREQ", 4);
+            Post("PC-1", "VCH000000010");
+
+            var copy = ((JsonResult)ExpenseSite.Controller<ApprovedExpensesController>("PCREQ").CopyExpense("VCH000000010", "PC-1")).Data;
+            var print = ((JsonResult)ExpenseSite.Controller<ApprovedExpensesController>("PCREQ").getClaim("VCH000000010", "PC-1")).Data;
+
+            Assert.Equal(true, ExpenseSite.Get(copy, "success"));
+            Assert.Equal(0L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = @p0", (string)ExpenseSite.Get(copy, "NewExpID"))));
+            Assert.Equal(false, ExpenseSite.Get(print, "success"));
+            Assert.EndsWith(ExpenseStrings.MSG11, (string)ExpenseSite.Get(print, "message"));
+        }
+    }
+}
