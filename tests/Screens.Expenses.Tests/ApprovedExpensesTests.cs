@@ -49,7 +49,7 @@ namespace Screens.Expenses.Tests
             Assert.Equal(true, ExpenseSite.Get(copy, "success"));
             Assert.Equal(0L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = @p0", (string)ExpenseSite.Get(copy, "NewExpID"))));
             Assert.Equal(false, ExpenseSite.Get(print, "success"));
-            Assert.EndsWith(ExpenseStrings.MSG11, (string)ExpenseSite.Get(print, "message"));
+            Assert.Equal(ExpenseStrings.MSG11, ExpenseSite.Get(print, "message"));
         }
     }
 }
