@@ -70,5 +70,19 @@ namespace Screens.Expenses.Tests
             Assert.Equal(true, System.Convert.ToBoolean(_site.Scalar("SELECT [Processed] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SAPP'")));
             Assert.Equal(true, System.Convert.ToBoolean(_site.Scalar("SELECT [Visible] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SNEXT'")));
         }
+
+        [Fact]
+        public void Rejecting_to_the_requester_then_submitting_sends_the_expense_back()
+        {
+            _site.AddExpense("RJ-1", "JREQ", 3);
+            _site.AddApproval("RJ-1", "JAPP", 1);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1 WHERE [eDM_Expense_ID] = 'RJ-1'");
+
+            var rejected = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("JAPP").RejectExpense("RJ-1", "No receipt", 2, 0)).Data;
+            ExpenseSite.Controller<ExpenseApprovalsController>("JAPP", "slctAdm=0").SubmitApprovals();
+
+            Assert.Equal(true, ExpenseSite.Get(rejected, "success"));
+            Assert.Equal(1L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'RJ-1'")));
+        }
     }
 }
