@@ -2140,6 +2140,7 @@ GO
 CREATE TABLE [dbo].[eDM_RequisitionsBudgets] (
     [setupID] int NOT NULL,
     [INTERID] nvarchar(5) NOT NULL,
+    [BUDGETID] char(15) NULL,
     CONSTRAINT [PK_eDM_RequisitionsBudgets] PRIMARY KEY ([setupID], [INTERID])
 )
 GO

@@ -702,7 +702,7 @@ namespace RequisitionsManagement.Controllers
                 throw new ArgumentException("Invalid language name.");
             }
 
-            string sourcePath = HttpContext.Current.Server.MapPath(@"~/Reports");
+            string sourcePath = System.Web.HttpContext.Current.Server.MapPath(@"~/Reports");
             string sourceDir = "";
 
             // The match is case-insensitive and takes the first occurrence, so for a site at

@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using Unity;
-using RequisitionsManagement.Models.Repositories;
 using ValriTix.Shared.Interfaces;
 using ValriTix.Shared;
 using System.Security.Claims;

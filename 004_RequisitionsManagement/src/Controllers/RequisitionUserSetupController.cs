@@ -8,7 +8,6 @@ using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.DataInterface;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Resources.Views.Logger;
 using RequisitionsManagement.Utils;

@@ -2,13 +2,10 @@ using System;
 using System.Linq;
 using System.Web.Mvc;
 using ValriTix.Shared;
-using RequisitionsManagement.Constants;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Interfaces.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.ViewModel;
 using mproveAnalytics;
-using RequisitionsManagement.App_GlobalResources;
 using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Controllers

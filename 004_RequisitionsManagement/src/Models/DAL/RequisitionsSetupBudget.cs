@@ -138,5 +138,28 @@ namespace RequisitionsManagement.Models.DAL
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+		
+		private string _BUDGETID;
+		
+		/// <summary>
+		/// The budget the company's requisitions are checked against (RequisitionAdmin's budget selection).
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BUDGETID", DbType="Char(15)")]
+		public string BUDGETID
+		{
+			get
+			{
+				return this._BUDGETID;
+			}
+			set
+			{
+				if ((this._BUDGETID != value))
+				{
+					this.SendPropertyChanging();
+					this._BUDGETID = value;
+					this.SendPropertyChanged("BUDGETID");
+				}
+			}
+		}
 	}
 }
