@@ -2377,3 +2377,11 @@ CREATE TABLE [dbo].[eDM00044] (
     CONSTRAINT [PK_eDM00044] PRIMARY KEY ([eDM_User_ID], [eDM_Sales_ID], [eDM_Email_Type])
 )
 GO
+
+-- GL00200: the ledger's budget master (only the columns eDM_sp_GetCompanyBudgets reads)
+CREATE TABLE [dbo].[GL00200] (
+    [BUDGETID] char(15) NOT NULL,
+    [BUDCOMNT] char(31) NOT NULL DEFAULT '',
+    CONSTRAINT [PK_GL00200] PRIMARY KEY ([BUDGETID])
+)
+GO

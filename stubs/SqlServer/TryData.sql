@@ -60,3 +60,16 @@ GO
 -- run.sh serves, reached through the ConnectionDetails1.* settings of Web.config)
 INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) VALUES (3, '', '', '', '')
 GO
+
+-- the settings rows of the admin screens (RequisitionAdmin, ExpenseAdmin, SalesAdmin, InvoiceAdmin:
+-- every column shown) and a budget of the ledger that RequisitionAdmin offers
+INSERT INTO [dbo].[eDM_RequisitionsSetup] ([DisplayDescription], [DisplayItemNumber], [DisplayVendorName], [DisplayVendorID], [DisplayRequiredBy], [DisplaySiteID], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], [DisplayQuantity], [DisplayUnitOfMeasure], [DisplayUnitPrice], [DisplayTotalPrice], [DisplayBudgetAmount], [DisplayTaxAmount], [BudgetCheckActive], [BudgetOverrideActive], [AutoEmailPOToVendor], [ApproveAllActive], [ReceiveAllActive], [UseItemStandardCost], [AllowCostOverride])
+VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)
+INSERT INTO [dbo].[eDM_ExpensesSetup] ([DisplayDescription], [DisplayExpenseDate], [DisplayExpenseType], [DisplayHasRcpt], [DisplayMileage], [DisplayExchangeRate], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], [DisplayBillable], [DisplayReimburse], [DisplayCustomer], [DisplayExpenseTotal], [DisplayBudgetAmount], [DisplayTaxAmount], [DisplayAACode], [BudgetCheckActive], [BudgetOverrideActive], [AutoEmail], [ApproveAllActive])
+VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)
+INSERT INTO [dbo].[eDM_SalesSetup] ([DisplayDescription], [DisplayItemNumber], [DisplayComment], [DisplaySiteID], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], [DisplayQuantity], [DisplayUnitOfMeasure], [DisplayUnitPrice], [DisplayTotalPrice], [DisplayTaxAmount], [AutoEmailSOP], [ApproveAllActive], [UseItemStandardCost], [AllowCostOverride], [SaleDocumentID])
+VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, '')
+INSERT INTO [dbo].[eDM00016] ([UNIQKEY], [eDM_Display_Vendor_Name], [eDM_Display_Vendor_ID], [eDM_Display_DocNo], [eDM_Display_DocAmnt], [eDM_Display_DocDate], [eDM_Display_DueDate], [eDM_Display_Description], [eDM_Display_PO_No], [eDM_Display_Currency], [eDM_Display_VchrNo], [eDM_Display_DocType], [eDM_Display_GLCode], [eDM_Display_GLDesc], [eDM_Display_Company], [eDM_Display_BudgetAmount], [eDM_Display_TaxAmount], [eDM_Label_Vendor_Name], [eDM_Label_Vendor_ID], [eDM_Label_DocNo], [eDM_Label_DocAmnt], [eDM_Label_DocDate], [eDM_Label_DueDate], [eDM_Label_Description], [eDM_Label_PO_No], [eDM_Label_Currency], [eDM_Label_VchrNo], [eDM_Label_DocType], [eDM_Label_GLCode], [eDM_Label_GLDesc], [eDM_Label_Company], [eDM_Label_BudgetAmount], [eDM_Label_TaxAmount], [eDM_ApproveAllActive], [eDM_DefaultScreen])
+VALUES ('1', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 1, 0)
+INSERT INTO [dbo].[GL00200] ([BUDGETID], [BUDCOMNT]) VALUES ('B2025', 'Budget 2025')
+GO
