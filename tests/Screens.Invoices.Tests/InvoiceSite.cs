@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.SessionState;
+using RequisitionsManagement;
+using TestSupport;
+using Xunit;
+
+namespace Screens.Invoices.Tests
+{
+    /// <summary>
+    /// The SQL Server stand-in on the port App.config names, with the tables of the procedure
+    /// stand-ins; controllers as the program's container builds them, on a session of a signed-in user.
+    /// </summary>
+    public class InvoiceSite : IDisposable
+    {
+        public const int Port = 14356;
+
+        public InvoiceSite()
+        {
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
+            DependancyContainer.Initialise();
+            Server = SqlServerStandIn.OnPort(Port);
+            // The procedure stand-ins' tables, unless the helper has loaded them already
+            try { Server.Execute("SELECT COUNT(*) FROM [dbo].[GL00100]"); }
+            catch (Exception)
+            {
+                string tables = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "SqlServer", "Procedures", "_Tables.sql");
+                foreach (var batch in Regex.Split(File.ReadAllText(tables), @"^\s*GO\s*$", RegexOptions.Multiline))
+                    if (batch.Trim().Length > 0) Server.Execute(batch);
+            }
+        }
+
+        public SqlServerStandIn Server { get; private set; }
+
+        /// <summary>The controller on a request of the user's session (HttpContext.Current too), with the form or query given.</summary>
+        public static T Controller<T>(string user, string form = "") where T : Controller
+        {
+            var session = new SessionStateItemCollection();
+            session["user"] = user;
+            var request = new HttpRequest("", "http://127.0.0.1/", form);
+            var http = new HttpContext(request, new HttpResponse(new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("s", session,
+                new HttpStaticObjectsCollection(), 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = http;
+
+            var controller = (T)DependencyResolver.Current.GetService(typeof(T));
+            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(http), new RouteData(), controller);
+            return controller;
+        }
+
+        /// <summary>A property of a JSON result's anonymous data.</summary>
+        public static object Json(ActionResult result, string name)
+        {
+            var data = Assert.IsType<JsonResult>(result).Data;
+            return data.GetType().GetProperty(name).GetValue(data, null);
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<InvoiceSite>
+    {
+    }
+}
