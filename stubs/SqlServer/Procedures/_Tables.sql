@@ -1,0 +1,161 @@
+-- Tables of the stored-procedure stand-ins (see README.md beside this file), loaded after
+-- 004_RequisitionsManagement/Database/Schema.sql. Two kinds: the ERP's own master tables that
+-- the procedures read (items, vendors, sites, accounts, projects, customers, rates, taxes,
+-- analysis codes), with only the columns the procedures use; and the stand-ins' own records
+-- (postings into the ERP's ledgers, audit trail, proxy log, options).
+
+-- The ERP's master data
+CREATE TABLE [dbo].[IV00101] (        -- items
+    [ITEMNMBR] char(31) NOT NULL, [ITEMDESC] char(101) NOT NULL, [ITEMTYPE] smallint NOT NULL,
+    [DECPLQTY] smallint NOT NULL, [DECPLCUR] smallint NOT NULL, [STNDCOST] decimal(19,5) NOT NULL,
+    [CURRCOST] decimal(19,5) NOT NULL, [ITMCLSCD] char(11) NOT NULL, [UOMSCHDL] char(11) NOT NULL,
+    [PRCLEVEL] char(11) NOT NULL, [PriceGroup] char(11) NOT NULL, [SELNGUOM] char(9) NOT NULL,
+    [PRCHSUOM] char(9) NOT NULL, [ITMTSHID] char(15) NOT NULL, [INACTIVE] tinyint NOT NULL,
+    CONSTRAINT [PK_IV00101] PRIMARY KEY ([ITEMNMBR])
+)
+GO
+CREATE TABLE [dbo].[IV00102] (        -- item quantities per site (primary vendor)
+    [ITEMNMBR] char(31) NOT NULL, [LOCNCODE] char(11) NOT NULL, [PRIMVNDR] char(15) NOT NULL,
+    CONSTRAINT [PK_IV00102] PRIMARY KEY ([ITEMNMBR], [LOCNCODE])
+)
+GO
+CREATE TABLE [dbo].[IV00103] (        -- item vendors and their last cost
+    [ITEMNMBR] char(31) NOT NULL, [VENDORID] char(15) NOT NULL, [CURNCYID] char(15) NOT NULL,
+    [Last_Originating_Cost] decimal(19,5) NOT NULL,
+    CONSTRAINT [PK_IV00103] PRIMARY KEY ([ITEMNMBR], [VENDORID])
+)
+GO
+CREATE TABLE [dbo].[IV40201] (        -- units of measure of a schedule
+    [UOMSCHDL] char(11) NOT NULL, [UOFM] char(9) NOT NULL, [QTYBSUOM] decimal(19,5) NOT NULL,
+    CONSTRAINT [PK_IV40201] PRIMARY KEY ([UOMSCHDL], [UOFM])
+)
+GO
+CREATE TABLE [dbo].[IV40700] (        -- sites
+    [LOCNCODE] char(11) NOT NULL, [LOCNDSCR] char(31) NOT NULL, [ADDRESS1] char(61) NOT NULL,
+    [ADDRESS2] char(61) NOT NULL, [ADDRESS3] char(61) NOT NULL, [CITY] char(35) NOT NULL,
+    [STATE] char(29) NOT NULL, [ZIPCODE] char(11) NOT NULL, [COUNTRY] char(61) NOT NULL,
+    [STAXSCHD] char(15) NOT NULL,
+    CONSTRAINT [PK_IV40700] PRIMARY KEY ([LOCNCODE])
+)
+GO
+CREATE TABLE [dbo].[PM00200] (        -- vendors
+    [VENDORID] char(15) NOT NULL, [VENDNAME] char(65) NOT NULL, [VADDCDPR] char(15) NOT NULL,
+    [CURNCYID] char(15) NOT NULL, [TAXSCHID] char(15) NOT NULL, [VENDSTTS] smallint NOT NULL,
+    CONSTRAINT [PK_PM00200] PRIMARY KEY ([VENDORID])
+)
+GO
+CREATE TABLE [dbo].[PM00300] (        -- vendor addresses
+    [VENDORID] char(15) NOT NULL, [ADRSCODE] char(15) NOT NULL, [ADDRESS1] char(61) NOT NULL,
+    [ADDRESS2] char(61) NOT NULL, [ADDRESS3] char(61) NOT NULL, [CITY] char(35) NOT NULL,
+    [STATE] char(29) NOT NULL, [ZIPCODE] char(11) NOT NULL, [COUNTRY] char(61) NOT NULL,
+    CONSTRAINT [PK_PM00300] PRIMARY KEY ([VENDORID], [ADRSCODE])
+)
+GO
+CREATE TABLE [dbo].[GL00100] (        -- accounts, with their account number string
+    [ACTINDX] int NOT NULL, [ACTNUMST] char(129) NOT NULL, [ACTDESCR] char(51) NOT NULL,
+    [ACTIVE] tinyint NOT NULL,
+    CONSTRAINT [PK_GL00100] PRIMARY KEY ([ACTINDX])
+)
+GO
+CREATE TABLE [dbo].[PA01201] (        -- projects
+    [PAPROJNUMBER] char(15) NOT NULL, [PAprojname] char(31) NOT NULL, [CUSTNMBR] char(15) NOT NULL,
+    [PACONTNUMBER] char(11) NOT NULL,
+    CONSTRAINT [PK_PA01201] PRIMARY KEY ([PAPROJNUMBER])
+)
+GO
+CREATE TABLE [dbo].[PA01001] (        -- cost categories (PATU 1: inventory)
+    [PACOSTCATID] char(15) NOT NULL, [PACOSTCATNME] char(31) NOT NULL, [PATU] smallint NOT NULL,
+    CONSTRAINT [PK_PA01001] PRIMARY KEY ([PACOSTCATID])
+)
+GO
+CREATE TABLE [dbo].[PA01301] (        -- cost categories of a project, with their billing type
+    [PAPROJNUMBER] char(15) NOT NULL, [PACOSTCATID] char(15) NOT NULL, [ITEMNMBR] char(31) NOT NULL,
+    [PABILLTYPE] smallint NOT NULL,
+    CONSTRAINT [PK_PA01301] PRIMARY KEY ([PAPROJNUMBER], [PACOSTCATID], [ITEMNMBR])
+)
+GO
+CREATE TABLE [dbo].[RM00101] (        -- customers
+    [CUSTNMBR] char(15) NOT NULL, [CUSTNAME] char(65) NOT NULL, [ADRSCODE] char(15) NOT NULL,
+    [CURNCYID] char(15) NOT NULL, [TAXSCHID] char(15) NOT NULL, [SALSTERR] char(15) NOT NULL,
+    [INACTIVE] tinyint NOT NULL,
+    CONSTRAINT [PK_RM00101] PRIMARY KEY ([CUSTNMBR])
+)
+GO
+CREATE TABLE [dbo].[RM00102] (        -- customer addresses
+    [CUSTNMBR] char(15) NOT NULL, [ADRSCODE] char(15) NOT NULL, [ADDRESS1] char(61) NOT NULL,
+    [ADDRESS2] char(61) NOT NULL, [ADDRESS3] char(61) NOT NULL, [CITY] char(35) NOT NULL,
+    [STATE] char(29) NOT NULL, [ZIP] char(11) NOT NULL, [COUNTRY] char(61) NOT NULL,
+    CONSTRAINT [PK_RM00102] PRIMARY KEY ([CUSTNMBR], [ADRSCODE])
+)
+GO
+CREATE TABLE [dbo].[RM00303] (        -- sales territories
+    [SALSTERR] char(15) NOT NULL, [SLTERDSC] char(31) NOT NULL,
+    CONSTRAINT [PK_RM00303] PRIMARY KEY ([SALSTERR])
+)
+GO
+CREATE TABLE [dbo].[MC00100] (        -- exchange rates (functional amount = amount x rate)
+    [CURNCYID] char(15) NOT NULL, [EXCHDATE] datetime NOT NULL, [XCHGRATE] decimal(19,7) NOT NULL,
+    CONSTRAINT [PK_MC00100] PRIMARY KEY ([CURNCYID], [EXCHDATE])
+)
+GO
+CREATE TABLE [dbo].[TX00102] (        -- tax details of a tax schedule
+    [TAXSCHID] char(15) NOT NULL, [TAXDTLID] char(15) NOT NULL,
+    CONSTRAINT [PK_TX00102] PRIMARY KEY ([TAXSCHID], [TAXDTLID])
+)
+GO
+CREATE TABLE [dbo].[TX00201] (        -- tax details: percentage and account
+    [TAXDTLID] char(15) NOT NULL, [TXDTLDSC] char(31) NOT NULL, [TXDTLPCT] decimal(19,5) NOT NULL,
+    [ACTINDX] int NOT NULL,
+    CONSTRAINT [PK_TX00201] PRIMARY KEY ([TAXDTLID])
+)
+GO
+CREATE TABLE [dbo].[AAG00400] (       -- analysis dimensions
+    [aaTrxDimID] int NOT NULL, [aaTrxDim] char(31) NOT NULL, [aaTrxDimDescr] char(51) NOT NULL,
+    CONSTRAINT [PK_AAG00400] PRIMARY KEY ([aaTrxDimID])
+)
+GO
+CREATE TABLE [dbo].[AAG00401] (       -- analysis codes of a dimension
+    [aaTrxDimID] int NOT NULL, [aaTrxDimCodeID] int NOT NULL, [aaTrxDimCode] char(31) NOT NULL,
+    [aaTrxDimCodeDescr] char(51) NOT NULL, [INACTIVE] tinyint NOT NULL,
+    CONSTRAINT [PK_AAG00401] PRIMARY KEY ([aaTrxDimID], [aaTrxDimCodeID])
+)
+GO
+CREATE TABLE [dbo].[eDME0002] (       -- expense types: account, mileage rate, receipt rule
+    [eDM_ExpenseType_ID] char(15) NOT NULL, [DSCRIPTN] char(31) NOT NULL, [ACTINDX] int NOT NULL,
+    [eDM_Mileage] tinyint NOT NULL, [MileRate] decimal(19,5) NOT NULL, [TAXSCHID] char(15) NOT NULL,
+    [INACTIVE] tinyint NOT NULL,
+    CONSTRAINT [PK_eDME0002] PRIMARY KEY ([eDM_ExpenseType_ID])
+)
+GO
+
+-- The stand-ins' own records
+CREATE TABLE [dbo].[eDM_Postings] (   -- documents posted into the ERP's ledgers (POP, PM, SOP)
+    [PostingID] int IDENTITY(1,1) NOT NULL, [Ledger] varchar(5) NOT NULL,
+    [DocumentID] varchar(21) NOT NULL, [ORD] int NOT NULL, [ERPNumber] varchar(21) NOT NULL,
+    [PartyID] varchar(15) NULL, [ITEMNMBR] varchar(31) NULL, [ACTINDX] int NULL,
+    [QUANTITY] decimal(19,5) NOT NULL, [Amount] decimal(19,5) NOT NULL, [CURNCYID] varchar(15) NULL,
+    [INTERID] varchar(5) NULL, [USERID] varchar(15) NULL, [Voided] bit NOT NULL,
+    [PostedAt] datetime NOT NULL
+)
+GO
+CREATE TABLE [dbo].[eDM_Receipts] (   -- receipts of purchase order lines
+    [POPRCTNM] varchar(17) NOT NULL, [RCPTLNNM] int NOT NULL, [PONUMBER] varchar(17) NOT NULL, [PO_ORD] int NOT NULL,
+    [QTYReceived] decimal(19,5) NOT NULL, [VendorDocNumber] varchar(20) NOT NULL,
+    [ReceiptDate] datetime NOT NULL, [USERID] varchar(15) NOT NULL, [INTERID] varchar(5) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[eDM_ProxyLog] (   -- what a user did on behalf of another
+    [Vchr] varchar(21) NOT NULL, [USERID] varchar(15) NOT NULL, [ProxyUser] varchar(15) NOT NULL,
+    [INTERID] varchar(5) NOT NULL, [Comment] varchar(500) NOT NULL, [DateTimeEntered] datetime NOT NULL
+)
+GO
+CREATE TABLE [dbo].[eDM_UserAnalyticsOptions] ( -- report viewer choices of a user
+    [USERID] char(15) NOT NULL, [ReportViewer] smallint NOT NULL, [ReportViewerOption] varchar(100) NOT NULL,
+    CONSTRAINT [PK_eDM_UserAnalyticsOptions] PRIMARY KEY ([USERID], [ReportViewer])
+)
+GO
+CREATE TABLE [dbo].[eDM_MarketPlaceUsers] ( -- market place user to ERP user
+    [MP_UserID] varchar(15) NOT NULL, [GP_UserID] varchar(15) NOT NULL,
+    CONSTRAINT [PK_eDM_MarketPlaceUsers] PRIMARY KEY ([MP_UserID])
+)
+GO
