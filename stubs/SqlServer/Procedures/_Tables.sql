@@ -75,8 +75,9 @@ CREATE TABLE [dbo].[PA01301] (        -- cost categories of a project, with thei
 )
 GO
 CREATE TABLE [dbo].[RM00101] (        -- customers
-    [CUSTNMBR] char(15) NOT NULL, [CUSTNAME] char(65) NOT NULL, [ADRSCODE] char(15) NOT NULL,
-    [CURNCYID] char(15) NOT NULL, [TAXSCHID] char(15) NOT NULL, [SALSTERR] char(15) NOT NULL,
+    [CUSTNMBR] char(15) NOT NULL, [CUSTNAME] char(65) NOT NULL, [CUSTCLAS] char(15) NOT NULL,
+    [CNTCPRSN] char(61) NOT NULL, [DUETYPE] smallint NOT NULL, [DUEDTDS] smallint NOT NULL,
+    [ADRSCODE] char(15) NOT NULL, [CURNCYID] char(15) NOT NULL, [TAXSCHID] char(15) NOT NULL, [SALSTERR] char(15) NOT NULL,
     [INACTIVE] tinyint NOT NULL,
     CONSTRAINT [PK_RM00101] PRIMARY KEY ([CUSTNMBR])
 )
@@ -105,7 +106,7 @@ CREATE TABLE [dbo].[TX00102] (        -- tax details of a tax schedule
 GO
 CREATE TABLE [dbo].[TX00201] (        -- tax details: percentage and account
     [TAXDTLID] char(15) NOT NULL, [TXDTLDSC] char(31) NOT NULL, [TXDTLPCT] decimal(19,5) NOT NULL,
-    [ACTINDX] int NOT NULL,
+    [TXDTLBSE] smallint NOT NULL, [TXDTLTYP] smallint NOT NULL, [ACTINDX] int NOT NULL,
     CONSTRAINT [PK_TX00201] PRIMARY KEY ([TAXDTLID])
 )
 GO
@@ -120,11 +121,33 @@ CREATE TABLE [dbo].[AAG00401] (       -- analysis codes of a dimension
     CONSTRAINT [PK_AAG00401] PRIMARY KEY ([aaTrxDimID], [aaTrxDimCodeID])
 )
 GO
-CREATE TABLE [dbo].[eDME0002] (       -- expense types: account, mileage rate, receipt rule
-    [eDM_ExpenseType_ID] char(15) NOT NULL, [DSCRIPTN] char(31) NOT NULL, [ACTINDX] int NOT NULL,
-    [eDM_Mileage] tinyint NOT NULL, [MileRate] decimal(19,5) NOT NULL, [TAXSCHID] char(15) NOT NULL,
-    [INACTIVE] tinyint NOT NULL,
+CREATE TABLE [dbo].[eDME0002] (       -- expense types: policy, account, tax schedule
+    [eDM_ExpenseType_ID] char(15) NOT NULL, [DSCRIPTN] char(31) NOT NULL, [eDM_Hint] tinyint NOT NULL,
+    [eDM_Hint_Description] char(31) NOT NULL, [eDM_Vatable] tinyint NOT NULL, [eDM_NonReimbursable] tinyint NOT NULL,
+    [VENDORID] char(15) NOT NULL, [eDM_Exp_Policy_Reinforce] tinyint NOT NULL, [MAXAMOUNT] decimal(19,5) NOT NULL,
+    [eDM_AllowOverMax] tinyint NOT NULL, [eDM_LimitToMax] tinyint NOT NULL, [eDM_Expense_Mileage] tinyint NOT NULL,
+    [eDM_Milage_Extra_Person] decimal(19,5) NOT NULL, [eDM_Expense_Neg_Amt] tinyint NOT NULL, [ACTINDX] int NOT NULL,
+    [TAXSCHID] char(15) NOT NULL, [INACTIVE] tinyint NOT NULL,
     CONSTRAINT [PK_eDME0002] PRIMARY KEY ([eDM_ExpenseType_ID])
+)
+GO
+CREATE TABLE [dbo].[eDME0003] (       -- mileage rates, with the next rate and its thresholds
+    [eDM_Mileage_Rate_ID] char(15) NOT NULL, [eDM_Mileage_Rate_Desc] char(51) NOT NULL, [AmountperMR1] decimal(19,5) NOT NULL,
+    [eDM_Next_Mileage_Rate] char(15) NOT NULL, [AmountperMR2] decimal(19,5) NOT NULL, [D1] datetime NOT NULL,
+    [A1] decimal(5,2) NOT NULL, [D2] datetime NOT NULL, [A2] decimal(5,2) NOT NULL,
+    CONSTRAINT [PK_eDME0003] PRIMARY KEY ([eDM_Mileage_Rate_ID])
+)
+GO
+CREATE TABLE [dbo].[eDME0004] (       -- the mileage rate of an employee (user)
+    [USERID] char(15) NOT NULL, [eDM_Mileage_Rate_ID] char(15) NOT NULL,
+    CONSTRAINT [PK_eDME0004] PRIMARY KEY ([USERID])
+)
+GO
+CREATE TABLE [dbo].[eDME0005] (       -- the line fields an expense type shows or requires
+    [eDM_ExpenseType_ID] char(15) NOT NULL, [LNITMSEQ] int NOT NULL, [FIELDNAM] char(31) NOT NULL,
+    [Visible] tinyint NOT NULL, [eDM_Mandetory] tinyint NOT NULL, [eDM_New_Name] char(31) NOT NULL,
+    [eDM_Hint] tinyint NOT NULL, [eDM_Hint_Description] char(31) NOT NULL,
+    CONSTRAINT [PK_eDME0005] PRIMARY KEY ([eDM_ExpenseType_ID], [LNITMSEQ])
 )
 GO
 

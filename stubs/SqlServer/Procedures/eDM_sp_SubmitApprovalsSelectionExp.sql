@@ -1,0 +1,52 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): carries out
+-- the approver's choices. The user's visible, unprocessed approval rows (eDM10602) that are ticked
+-- Approved or Rejected become processed (Status 2 approved, 3 rejected). A rejection sends the
+-- expense back to its requester (Status 1) and closes the other open rows. An approval whose
+-- step has no open row left opens the next step (its rows visible, received now), or, at the last
+-- step, makes the expense ready for the ERP (Status 2). Returns one row per notification of an expense acted
+-- on, for the notifications: MessageType 1 (approved, to the next approvers), 2 (rejected, to
+-- the requester) or 3 (fully approved, to the requester), the user to notify and his e-mail
+-- address (eDM0001), the approver, and the text.
+CREATE PROCEDURE [dbo].[eDM_sp_SubmitApprovalsSelectionExp]
+    @UserID varchar(15)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT [eDM_Expense_ID], [ApprovalsOrder], [Rejected] INTO #acted FROM [dbo].[eDM10602]
+        WHERE [USERID] = @UserID AND [Visible] = 1 AND [Processed] = 0 AND ([Approved] = 1 OR [Rejected] = 1)
+
+    UPDATE [dbo].[eDM10602] SET [Processed] = 1, [Status] = CASE WHEN [Rejected] = 1 THEN 3 ELSE 2 END, [eDM_Approval_Date] = GETDATE()
+        WHERE [USERID] = @UserID AND [Visible] = 1 AND [Processed] = 0 AND ([Approved] = 1 OR [Rejected] = 1)
+
+    UPDATE [dbo].[eDM10602] SET [Visible] = 0
+        WHERE [Processed] = 0 AND [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Rejected] = 1)
+    UPDATE [dbo].[eDM10600] SET [Status] = 1
+        WHERE [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Rejected] = 1)
+
+    UPDATE [dbo].[eDM10602] SET [Visible] = 1, [eDM_Received_Date] = GETDATE()
+        WHERE [Processed] = 0 AND [Visible] = 0
+          AND [eDM_Expense_ID] IN (SELECT a.[eDM_Expense_ID] FROM #acted a WHERE a.[Rejected] = 0
+                AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM10602] o WHERE o.[eDM_Expense_ID] = a.[eDM_Expense_ID]
+                    AND o.[ApprovalsOrder] = a.[ApprovalsOrder] AND o.[Processed] = 0))
+          AND [ApprovalsOrder] = (SELECT MIN(n.[ApprovalsOrder]) FROM [dbo].[eDM10602] n
+                WHERE n.[eDM_Expense_ID] = [eDM10602].[eDM_Expense_ID] AND n.[Processed] = 0)
+    UPDATE [dbo].[eDM10600] SET [Status] = 2
+        WHERE [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Rejected] = 0)
+          AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM10602] o WHERE o.[eDM_Expense_ID] = [eDM10600].[eDM_Expense_ID] AND o.[Processed] = 0)
+
+    SELECT CAST(a.[eDM_Expense_ID] AS varchar(21)) AS [ExpenseID], t.[MessageType], CAST(ISNULL(u.[EMail], '') AS varchar(255)) AS [eMailTo],
+           CAST(t.[NotificationTo] AS varchar(15)) AS [NotificationTo], CAST(@UserID AS varchar(15)) AS [NotificationFrom],
+           CAST(CASE t.[MessageType] WHEN 1 THEN 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + ' waits for your approval'
+                WHEN 2 THEN 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + ' was rejected by ' + RTRIM(@UserID)
+                ELSE 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + ' is approved' END AS varchar(255)) AS [MessageText]
+        FROM #acted a
+        JOIN (SELECT x.[eDM_Expense_ID], CASE WHEN x.[Rejected] = 1 THEN 2 WHEN h.[Status] = 2 THEN 3 ELSE 1 END AS [MessageType],
+                     CASE WHEN x.[Rejected] = 1 OR h.[Status] = 2 THEN h.[USERID] ELSE n.[USERID] END AS [NotificationTo]
+                FROM #acted x JOIN [dbo].[eDM10600] h ON h.[eDM_Expense_ID] = x.[eDM_Expense_ID]
+                LEFT JOIN [dbo].[eDM10602] n ON n.[eDM_Expense_ID] = x.[eDM_Expense_ID] AND n.[Visible] = 1 AND n.[Processed] = 0
+                    AND x.[Rejected] = 0 AND h.[Status] <> 2) t ON t.[eDM_Expense_ID] = a.[eDM_Expense_ID]
+        LEFT JOIN [dbo].[eDM0001] u ON u.[USERID] = t.[NotificationTo]
+        ORDER BY a.[eDM_Expense_ID], t.[NotificationTo]
+    DROP TABLE #acted
+END
+GO
