@@ -90,7 +90,7 @@ CREATE TABLE [dbo].[RM00102] (        -- customer addresses
 )
 GO
 CREATE TABLE [dbo].[RM00303] (        -- sales territories
-    [SALSTERR] char(15) NOT NULL, [SLTERDSC] char(31) NOT NULL,
+    [SALSTERR] char(15) NOT NULL, [SLTERDSC] char(31) NOT NULL, [SLPRSNID] char(15) NOT NULL,
     CONSTRAINT [PK_RM00303] PRIMARY KEY ([SALSTERR])
 )
 GO
@@ -148,6 +148,22 @@ CREATE TABLE [dbo].[eDME0005] (       -- the line fields an expense type shows o
     [Visible] tinyint NOT NULL, [eDM_Mandetory] tinyint NOT NULL, [eDM_New_Name] char(31) NOT NULL,
     [eDM_Hint] tinyint NOT NULL, [eDM_Hint_Description] char(31) NOT NULL,
     CONSTRAINT [PK_eDME0005] PRIMARY KEY ([eDM_ExpenseType_ID], [LNITMSEQ])
+)
+GO
+CREATE TABLE [dbo].[SOP40200] (       -- sales document IDs with the next document number
+    [DOCID] char(15) NOT NULL, [SOPTYPE] smallint NOT NULL, [SOPNUMBE] char(21) NOT NULL,
+    CONSTRAINT [PK_SOP40200] PRIMARY KEY ([DOCID])
+)
+GO
+CREATE TABLE [dbo].[SOP40000] (       -- sales set-up: the labels of the user-defined fields
+    [USRDFPR1] char(15) NOT NULL, [USRDRPR2] char(15) NOT NULL, [USRDRPR3] char(15) NOT NULL, [USRDRPR4] char(15) NOT NULL,
+    [USRDRPR5] char(15) NOT NULL, [USRDRPR6] char(15) NOT NULL, [USRDRPR7] char(15) NOT NULL, [USRDRPR8] char(15) NOT NULL,
+    [USRDRPR9] char(15) NOT NULL, [USRDRP10] char(15) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[SOP40600] (       -- sales set-up: the values of the user-defined lists
+    [INDEX1] smallint NOT NULL, [USTABVAL] char(21) NOT NULL,
+    CONSTRAINT [PK_SOP40600] PRIMARY KEY ([INDEX1], [USTABVAL])
 )
 GO
 
