@@ -117,7 +117,8 @@ CREATE TABLE [dbo].[AAG00400] (       -- analysis dimensions
 GO
 CREATE TABLE [dbo].[AAG00401] (       -- analysis codes of a dimension
     [aaTrxDimID] int NOT NULL, [aaTrxDimCodeID] int NOT NULL, [aaTrxDimCode] char(31) NOT NULL,
-    [aaTrxDimCodeDescr] char(51) NOT NULL, [INACTIVE] tinyint NOT NULL,
+    [aaTrxDimCodeDescr] char(51) NOT NULL, [aaTrxDimCodeDescr2] char(51) NOT NULL, [NOTEINDX] decimal(19,5) NOT NULL,
+    [INACTIVE] tinyint NOT NULL,
     CONSTRAINT [PK_AAG00401] PRIMARY KEY ([aaTrxDimID], [aaTrxDimCodeID])
 )
 GO
@@ -166,6 +167,22 @@ CREATE TABLE [dbo].[SOP40600] (       -- sales set-up: the values of the user-de
     CONSTRAINT [PK_SOP40600] PRIMARY KEY ([INDEX1], [USTABVAL])
 )
 GO
+CREATE TABLE [dbo].[PM30300] (        -- payments applied to vouchers
+    [APTVCHNM] char(21) NOT NULL, [APTODCTY] smallint NOT NULL, [APPLDAMT] decimal(19,5) NOT NULL,
+    [VCHRNMBR] char(21) NOT NULL, [DOCDATE] datetime NOT NULL, [APFRDCNM] char(21) NOT NULL,
+    [APFRMAPLYAMT] decimal(19,5) NOT NULL, [DOCAMNT] decimal(19,5) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[POP10310] (       -- receipt lines matched to an invoice (voucher)
+    [POPRCTNM] char(17) NOT NULL, [RCPTLNNM] int NOT NULL, [VCHRNMBR] char(17) NOT NULL, [DOCTYPE] smallint NOT NULL,
+    [ITEMNMBR] char(31) NOT NULL, [ITEMDESC] char(101) NOT NULL, [VNDITNUM] char(31) NOT NULL, [VNDITDSC] char(101) NOT NULL,
+    [PONUMBER] char(17) NOT NULL, [QTYSHPPD] decimal(19,5) NOT NULL, [QTYMATCH] decimal(19,5) NOT NULL,
+    [UNITCOST] decimal(19,5) NOT NULL, [EXTDCOST] decimal(19,5) NOT NULL, [PAPROJNUMBER] char(15) NOT NULL,
+    [PACOSTCATID] char(15) NOT NULL, [INVINDX] int NOT NULL, [CURRNIDX] smallint NOT NULL, [XCHGRATE] decimal(19,7) NOT NULL,
+    [RTCLCMTD] smallint NOT NULL, [CMMTTEXT] varchar(500) NOT NULL,
+    CONSTRAINT [PK_POP10310] PRIMARY KEY ([POPRCTNM], [RCPTLNNM])
+)
+GO
 
 -- The stand-ins' own records
 CREATE TABLE [dbo].[eDM_Postings] (   -- documents posted into the ERP's ledgers (POP, PM, SOP)
@@ -174,6 +191,7 @@ CREATE TABLE [dbo].[eDM_Postings] (   -- documents posted into the ERP's ledgers
     [PartyID] varchar(15) NULL, [ITEMNMBR] varchar(31) NULL, [ACTINDX] int NULL,
     [QUANTITY] decimal(19,5) NOT NULL, [Amount] decimal(19,5) NOT NULL, [CURNCYID] varchar(15) NULL,
     [INTERID] varchar(5) NULL, [USERID] varchar(15) NULL, [Voided] bit NOT NULL,
+    [Hold] tinyint NOT NULL DEFAULT 0, [Status] smallint NOT NULL DEFAULT 1, -- POP: 1 new, 2 released, 4 received, 5 cancelled
     [PostedAt] datetime NOT NULL
 )
 GO
@@ -196,5 +214,23 @@ GO
 CREATE TABLE [dbo].[eDM_MarketPlaceUsers] ( -- market place user to ERP user
     [MP_UserID] varchar(15) NOT NULL, [GP_UserID] varchar(15) NOT NULL,
     CONSTRAINT [PK_eDM_MarketPlaceUsers] PRIMARY KEY ([MP_UserID])
+)
+GO
+CREATE TABLE [dbo].[eDM_DistributionVAT] ( -- the VAT of an invoice distribution (PM or POP)
+    [Ledger] varchar(5) NOT NULL, [INTERID] varchar(5) NOT NULL, [VCHRNMBR] varchar(21) NOT NULL, [DSTSQNUM] int NOT NULL,
+    [ACTNUMST] varchar(129) NOT NULL, [VatAmount] decimal(19,5) NOT NULL, [OrigVatAmount] decimal(19,5) NOT NULL,
+    CONSTRAINT [PK_eDM_DistributionVAT] PRIMARY KEY ([Ledger], [VCHRNMBR], [DSTSQNUM])
+)
+GO
+CREATE TABLE [dbo].[eDM_AAAssignments] ( -- analysis of a document line: its parts (amount, account)
+    [ID] varchar(21) NOT NULL, [DOCTYPE] int NOT NULL, [INTERID] varchar(5) NOT NULL, [ORD] int NOT NULL,
+    [aaSubLedgerAssignID] int NOT NULL, [ACTINDX] int NOT NULL, [AMOUNT] decimal(19,5) NOT NULL, [USERID] varchar(15) NOT NULL,
+    CONSTRAINT [PK_eDM_AAAssignments] PRIMARY KEY ([ID], [DOCTYPE], [INTERID], [ORD], [aaSubLedgerAssignID])
+)
+GO
+CREATE TABLE [dbo].[eDM_AACodes] (    -- analysis codes of a part, one a dimension
+    [ID] varchar(21) NOT NULL, [DOCTYPE] int NOT NULL, [INTERID] varchar(5) NOT NULL, [ORD] int NOT NULL,
+    [aaSubLedgerAssignID] int NOT NULL, [aaTrxDim] varchar(31) NOT NULL, [aaTrxDimCode] varchar(31) NOT NULL,
+    CONSTRAINT [PK_eDM_AACodes] PRIMARY KEY ([ID], [DOCTYPE], [INTERID], [ORD], [aaSubLedgerAssignID], [aaTrxDim])
 )
 GO
