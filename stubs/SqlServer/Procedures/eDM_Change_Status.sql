@@ -1,0 +1,44 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): @user approves
+-- voucher @Vchr at list order @pos: the approval is recorded (eDM0009, Status 1) and the voucher
+-- leaves the user's list (eDM0004_vw); the next approver of its chain (eDM10025, the next higher
+-- list order) gets it on his list, received now. @nextpos is that list order, 0 when the chain is
+-- done (the voucher leaves the in-progress list, eDM_QuPrgs_vw, as approved: Status 1).
+CREATE PROCEDURE [dbo].[eDM_Change_Status]
+    @Vchr char(21),
+    @Series smallint,
+    @eDM_list_id char(15),
+    @pos int,
+    @web int,
+    @user char(15),
+    @nextpos int OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Next char(15)
+    SELECT TOP (1) @nextpos = [eDM_List_Order], @Next = [USERID] FROM [dbo].[eDM10025]
+        WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [eDM_List_Order] > @pos ORDER BY [eDM_List_Order]
+    SET @nextpos = ISNULL(@nextpos, 0)
+
+    DELETE FROM [dbo].[eDM0009] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [eDM_List_ID] = @eDM_list_id AND [eDM_List_Order] = @pos
+    INSERT INTO [dbo].[eDM0009] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approval_Hold], [Status], [eDM_AppName],
+        [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date])
+    SELECT TOP (1) [DOCNUMBR], [VENDORID], [VCHRNMBR], 1, [SERIES], @user, 0, 1, [eDM_AppName], @eDM_list_id, @pos, GETDATE()
+        FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
+
+    IF @nextpos > 0
+        INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],
+            [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists],
+            [eDM_Document_Path], [SERIES], [CommentAdded], [EDMAPR], [EDMREJ], [eDM_List_ID], [eDM_List_Order], [NOTEINDX], [eDM_AppName],
+            [BACHNUMB], [ORIGAMT], [XCHGRATE], [Approval_Date], [eDM_List_Type_DDL], [eDM_Received_Date])
+        SELECT TOP (1) [ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],
+            [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], @Next, 0, [eDM_Image_Exists],
+            [eDM_Document_Path], [SERIES], [CommentAdded], '0', '0', [eDM_List_ID], @nextpos, [NOTEINDX], [eDM_AppName],
+            [BACHNUMB], [ORIGAMT], [XCHGRATE], GETDATE(), [eDM_List_Type_DDL], GETDATE()
+            FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
+    ELSE
+        UPDATE [dbo].[eDM_QuPrgs_vw] SET [Status] = 1, [Approval_Date] = GETDATE() WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series
+    DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
+    SELECT @nextpos AS [nextpos]
+    RETURN 0
+END
+GO

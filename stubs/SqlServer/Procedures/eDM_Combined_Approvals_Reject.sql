@@ -1,0 +1,27 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): @I_user rejects
+-- voucher @I_voucher at list order @I_listorder: recorded in eDM0009 (Status 2), the voucher leaves
+-- every approver's list (eDM0004_vw) and the in-progress list marks it rejected (Status 2).
+-- Returns whom to tell: the e-mail address (eDM0001) of each earlier approver of its chain
+-- (eDM10025) with his list type (mailtype).
+CREATE PROCEDURE [dbo].[eDM_Combined_Approvals_Reject]
+    @I_voucher char(20),
+    @I_user char(15),
+    @I_series smallint,
+    @I_listorder int
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO [dbo].[eDM0009] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approval_Hold], [Status], [eDM_AppName],
+        [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date])
+    SELECT TOP (1) [DOCNUMBR], [VENDORID], [VCHRNMBR], 1, [SERIES], @I_user, 0, 2, [eDM_AppName], [eDM_List_ID], @I_listorder, GETDATE()
+        FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
+          AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM0009] a WHERE a.[VCHRNMBR] = @I_voucher AND a.[SERIES] = @I_series AND a.[eDM_List_Order] = @I_listorder
+              AND a.[eDM_List_ID] = [eDM0004_vw].[eDM_List_ID])
+    DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
+    UPDATE [dbo].[eDM_QuPrgs_vw] SET [Status] = 2 WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
+    SELECT CAST(RTRIM(ISNULL(u.[EMail], c.[USERID])) AS varchar(15)) AS [mailname], CAST(c.[eDM_List_Type_DDL] AS int) AS [mailtype]
+        FROM [dbo].[eDM10025] c LEFT JOIN [dbo].[eDM0001] u ON u.[USERID] = c.[USERID]
+        WHERE c.[VCHRNMBR] = @I_voucher AND c.[SERIES] = @I_series AND c.[eDM_List_Order] < @I_listorder
+        ORDER BY c.[eDM_List_Order]
+END
+GO

@@ -1,0 +1,16 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): @I_flag 1 puts
+-- @I_approver on holiday with @I_replacement taking his approvals (eDM40004), 0 brings him back.
+-- Returns the approvers on holiday.
+CREATE PROCEDURE [dbo].[eDM_Place_Approver_On_Holiday]
+    @I_approver char(15),
+    @I_replacement char(15),
+    @I_flag int
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM [dbo].[eDM40004] WHERE [USERID] = @I_approver
+    IF @I_flag = 1
+        INSERT INTO [dbo].[eDM40004] ([USERID], [eDM_Approver], [USERDATE]) VALUES (@I_approver, @I_replacement, CAST(CONVERT(varchar(8), GETDATE(), 112) AS datetime))
+    SELECT [USERID], [eDM_Approver], [USERDATE], [DEX_ROW_ID] FROM [dbo].[eDM40004] ORDER BY [USERID]
+END
+GO

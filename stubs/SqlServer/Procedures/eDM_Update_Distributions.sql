@@ -1,0 +1,39 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): changes a
+-- distribution of a voucher being approved (eDM00140 row @dex): @type 2 removes it, else it takes
+-- account @acct (GL00100), credit @cr and debit @dr (originating amounts by @exc, multiplied or
+-- with @rcm 1 divided, rounded to @dec decimals), reference @I_dref. @status and complete: 1
+-- done, 0 unknown account or row.
+CREATE PROCEDURE [dbo].[eDM_Update_Distributions]
+    @type int,
+    @cr decimal(19,5),
+    @dr decimal(19,5),
+    @exc decimal(19,5),
+    @rcm tinyint,
+    @dec int,
+    @vchr char(21),
+    @dex int,
+    @user char(18),
+    @acct char(129),
+    @I_intertype char(5),
+    @I_dref char(31),
+    @status int OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Account int, @Rate decimal(19,7)
+    SET @Rate = CASE WHEN ISNULL(@exc, 0) = 0 THEN 1 ELSE @exc END
+    IF @type = 2
+        DELETE FROM [dbo].[eDM00140] WHERE [VCHRNMBR] = @vchr AND [DEX_ROW_ID] = @dex
+    ELSE
+    BEGIN
+        SELECT @Account = [ACTINDX] FROM [dbo].[GL00100] WHERE [ACTNUMST] = @acct
+        UPDATE [dbo].[eDM00140] SET [ACTINDX] = @Account, [DSTINDX] = @Account, [CRDTAMNT] = ISNULL(@cr, 0), [DEBITAMT] = ISNULL(@dr, 0),
+            [ORCRDAMT] = ROUND(CASE WHEN @rcm = 1 THEN ISNULL(@cr, 0) * @Rate ELSE ISNULL(@cr, 0) / @Rate END, ISNULL(@dec, 2)),
+            [ORDBTAMT] = ROUND(CASE WHEN @rcm = 1 THEN ISNULL(@dr, 0) * @Rate ELSE ISNULL(@dr, 0) / @Rate END, ISNULL(@dec, 2)),
+            [DistRef] = ISNULL(@I_dref, [DistRef])
+            WHERE [VCHRNMBR] = @vchr AND [DEX_ROW_ID] = @dex AND @Account IS NOT NULL
+    END
+    SET @status = CASE WHEN @@ROWCOUNT = 1 THEN 1 ELSE 0 END
+    SELECT @status AS [complete]
+END
+GO
