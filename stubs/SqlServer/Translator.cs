@@ -674,10 +674,13 @@ namespace SqlServerStandIn
             return _ctx.AnyColumnType(col);
         }
 
+        readonly HashSet<Source> _resolving = new HashSet<Source>(); // derived tables being typed: a column named as in its own subquery must not loop
+
         SqlType SourceColumnType(Source src, string col)
         {
             if (src.Table != null) return _ctx.ColumnType(src.Table, col);
-            return SubqueryType(src.S, src.E, col);
+            if (!_resolving.Add(src)) return null;
+            try { return SubqueryType(src.S, src.E, col); } finally { _resolving.Remove(src); }
         }
 
         /// <summary>Type of the named (or, with name null, the first) item of the SELECT in t[s..e).</summary>

@@ -1,4 +1,7 @@
 using System;
+using RequisitionsManagement;
+using RequisitionsManagement.Models.DAL;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
 using Unity;
 using ValriTix.Shared;
@@ -24,12 +27,17 @@ namespace Procedures.Tests
 
         public SqlServerStandIn Server { get; private set; }
 
-        /// <summary>The unit of work of the given interface, built as DependancyContainer builds it.</summary>
-        public static T Resolve<T, TImplementation>() where TImplementation : T
+        /// <summary>A unit of work, built as DependancyContainer registers them and what they take.</summary>
+        public static T Resolve<T>()
         {
             var container = new UnityContainer();
             container.RegisterType<ILoggingService, LoggingService>();
-            container.RegisterType<T, TImplementation>();
+            container.RegisterType<IConfigurationManager, ConfigurationManagerWrapper>();
+            container.RegisterType<IUnitOfWork, UnitOfWork>();
+            container.RegisterType<IInvoiceUnitOfWork, InvoiceUnitOfWork>();
+            container.RegisterType<IExpenseUnitOfWork, ExpenseUnitOfWork>();
+            container.RegisterType<ISalesUnitOfWork, SalesUnitOfWork>();
+            container.RegisterType<ICompanyDetailUnitOfWork, CompanyDetailUnitOfWork>();
             return container.Resolve<T>();
         }
 

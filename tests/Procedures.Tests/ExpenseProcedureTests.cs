@@ -24,7 +24,7 @@ namespace Procedures.Tests
 
         private static IExpenseUnitOfWork Resolve()
         {
-            return Database.Resolve<IExpenseUnitOfWork, ExpenseUnitOfWork>();
+            return Database.Resolve<IExpenseUnitOfWork>();
         }
 
         private string NewExpense(string user)

@@ -24,7 +24,7 @@ namespace Procedures.Tests
 
         private static IUnitOfWork Resolve()
         {
-            return Database.Resolve<IUnitOfWork, UnitOfWork>();
+            return Database.Resolve<IUnitOfWork>();
         }
 
         private static string NewRequisition(string user, string vendor)

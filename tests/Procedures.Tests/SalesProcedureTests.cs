@@ -23,7 +23,7 @@ namespace Procedures.Tests
 
         private static ISalesUnitOfWork Resolve()
         {
-            return Database.Resolve<ISalesUnitOfWork, SalesUnitOfWork>();
+            return Database.Resolve<ISalesUnitOfWork>();
         }
 
         [Fact]

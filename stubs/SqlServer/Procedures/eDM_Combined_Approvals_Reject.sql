@@ -1,8 +1,8 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): @I_user rejects
 -- voucher @I_voucher at list order @I_listorder: recorded in eDM0009 (Status 2), the voucher leaves
 -- every approver's list (eDM0004_vw) and the in-progress list marks it rejected (Status 2).
--- Returns whom to tell: the e-mail address (eDM0001) of each earlier approver of its chain
--- (eDM10025) with his list type (mailtype).
+-- Returns whom to tell: each earlier approver of its chain (eDM10025, mailname: the user) with his
+-- list type (mailtype).
 CREATE PROCEDURE [dbo].[eDM_Combined_Approvals_Reject]
     @I_voucher char(20),
     @I_user char(15),
@@ -19,8 +19,8 @@ BEGIN
               AND a.[eDM_List_ID] = [eDM0004_vw].[eDM_List_ID])
     DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
     UPDATE [dbo].[eDM_QuPrgs_vw] SET [Status] = 2 WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
-    SELECT CAST(RTRIM(ISNULL(u.[EMail], c.[USERID])) AS varchar(15)) AS [mailname], CAST(c.[eDM_List_Type_DDL] AS int) AS [mailtype]
-        FROM [dbo].[eDM10025] c LEFT JOIN [dbo].[eDM0001] u ON u.[USERID] = c.[USERID]
+    SELECT CAST(RTRIM(c.[USERID]) AS varchar(15)) AS [mailname], CAST(c.[eDM_List_Type_DDL] AS int) AS [mailtype]
+        FROM [dbo].[eDM10025] c
         WHERE c.[VCHRNMBR] = @I_voucher AND c.[SERIES] = @I_series AND c.[eDM_List_Order] < @I_listorder
         ORDER BY c.[eDM_List_Order]
 END

@@ -1,6 +1,7 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): saves a web
--- user (eDM0001): e-mail, company, password and its date (@I_passworddate yyyymmdd); an existing
--- user keeps his approver flag. @O_iErrorState 0 when saved, 1 without a user ID.
+-- user (eDM0001): e-mail, company, the encoded password (as bytes), its date (@I_passworddate
+-- yyyymmdd), no forced change, and the user's Windows name (eDM_Approver). @O_iErrorState 0 when
+-- saved, 1 without a user ID.
 CREATE PROCEDURE [dbo].[edmEnterUserNamesSaveRecord]
     @I_cUserIDIN varchar(18),
     @I_cPassword varchar(255),
@@ -19,12 +20,12 @@ BEGIN
         RETURN 1
     END
     IF EXISTS (SELECT 1 FROM [dbo].[eDM0001] WHERE [USERID] = @I_cUserIDIN)
-        UPDATE [dbo].[eDM0001] SET [EMail] = ISNULL(@I_email, [EMail]), [INTERID] = ISNULL(@I_interid, [INTERID]), [eDM_Password] = @I_cPassword,
+        UPDATE [dbo].[eDM0001] SET [EMail] = ISNULL(@I_email, [EMail]), [INTERID] = ISNULL(@I_interid, [INTERID]), [eDM_Password] = CAST(@I_cPassword AS binary(102)), [eDM_Approver] = ISNULL(@I_windowsuser, [eDM_Approver]),
                [eDM_Password_Date] = CAST(@I_passworddate AS datetime), [eDM_Force_Password] = 0
             WHERE [USERID] = @I_cUserIDIN
     ELSE
         INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
-        VALUES (@I_cUserIDIN, ISNULL(@I_email, ''), ISNULL(@I_interid, ''), @I_cPassword, 0, CAST(@I_passworddate AS datetime), 0)
+        VALUES (@I_cUserIDIN, ISNULL(@I_email, ''), ISNULL(@I_interid, ''), CAST(@I_cPassword AS binary(102)), ISNULL(@I_windowsuser, ''), CAST(@I_passworddate AS datetime), 0)
     SET @O_iErrorState = 0
     RETURN 0
 END
