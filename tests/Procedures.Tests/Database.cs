@@ -16,7 +16,7 @@ namespace Procedures.Tests
     /// </summary>
     public class Database : IDisposable
     {
-        public const int Port = 14341;
+        public const int Port = 14342;
 
         public Database()
         {

@@ -67,13 +67,15 @@ namespace Procedures.Tests
                 Assert.Empty(unitOfWork.RequisitionApprovalsRepository.GetMyPendingRequisitions("DIR1"));
             }
 
-            foreach (var approver in new[] { "MGR1", "DIR1" })
+            // the manager's approval goes to the director (message 1), the director's back to the requester (3)
+            foreach (var step in new[] { Tuple.Create("MGR1", 1, "DIR1"), Tuple.Create("DIR1", 3, "RQ1") })
             {
-                _server.Execute("UPDATE [dbo].[eDM10402] SET [Approved] = 1 WHERE [eDM_Requisition_ID] = @p0 AND [USERID] = @p1", id, approver);
+                _server.Execute("UPDATE [dbo].[eDM10402] SET [Approved] = 1 WHERE [eDM_Requisition_ID] = @p0 AND [USERID] = @p1", id, step.Item1);
                 using (var unitOfWork = Resolve())
                 {
-                    var acted = unitOfWork.RequisitionApprovalsRepository.SubmitApprovals(approver).ToList();
-                    Assert.Single(acted);
+                    var note = unitOfWork.RequisitionApprovalsRepository.SubmitApprovals(step.Item1).Single();
+                    Assert.Equal(step.Item2, note.MessageType);
+                    Assert.Equal(step.Item3, note.NotificationTo.Trim());
                 }
             }
 

@@ -53,11 +53,11 @@ namespace Procedures.Tests
         {
             foreach (var user in new[] { "MAIL1", "MAIL2" })
                 _server.Execute("INSERT INTO [dbo].[eDM00042] ([eDM_User_ID], [ITEMNMBR], [VENDORID], [eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [USERID], [eDM_List_ID], [eDM_List_Order], [INTERID], [eDM_Email_Type]) " +
-                    "VALUES (@p0, 'PAPER', 'V1', 'REQ-9', 1, '2024-05-02', @p0, 'BUY', 1, 'MAILC', 'Approval')", user);
+                    "VALUES (@p0, 'PAPER', 'V1', 'REQ-9', 1, '2024-05-02', @p1, 'BUY', 1, 'MAILC', '4')", "ACT" + user, user);
 
             var unit = Database.Resolve<IUnitOfWork>();
             Assert.Equal(new[] { "MAIL1", "MAIL2" }, unit.RequisitionSetupRepository.GetConsolidatedEmailsUsers("MAILC").ToArray());
-            unit.RequisitionRepository.preEmaildelete("MAIL1");
+            unit.RequisitionRepository.preEmaildelete("ACTMAIL1");
             Assert.Equal(new[] { "MAIL2" }, unit.RequisitionSetupRepository.GetConsolidatedEmailsUsers("MAILC").ToArray());
 
             string error = null;

@@ -1,11 +1,11 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): clears the
--- expense e-mails stored for @user (eDM00043) before a new round; success 1 when done.
+-- expense e-mails @user stored for sending (eDM00043) before a new round; success 1 when done.
 CREATE PROCEDURE [dbo].[eDM_Delete_Stored_Emails_Exps]
     @user char(15)
 AS
 BEGIN
     SET NOCOUNT ON
-    DELETE FROM [dbo].[eDM00043] WHERE [USERID] = @user
+    DELETE FROM [dbo].[eDM00043] WHERE [eDM_User_ID] = @user
     SELECT CASE WHEN @@ERROR = 0 THEN 1 ELSE 0 END AS [success]
 END
 GO

@@ -3,9 +3,10 @@
 -- Approved or Rejected become processed (Status 2 approved, 3 rejected). A rejection sends the
 -- requisition back to its requester (Status 1) and closes the other open rows. An approval whose
 -- step has no open row left opens the next step (its rows visible, received now), or, at the last
--- step, makes the requisition ready for the ERP (Status 2). Returns one row per requisition acted
--- on, for the notifications: the requisition, requester, approver, company, its new status, and
--- whether it was approved or rejected.
+-- step, makes the requisition ready for the ERP (Status 2). Returns one row per notification of a requisition acted
+-- on, for the notifications: MessageType 1 (approved, to the next approvers), 2 (rejected, to
+-- the requester) or 3 (fully approved, to the requester), the user to notify and his e-mail
+-- address (eDM0001), the approver, and the text.
 CREATE PROCEDURE [dbo].[eDM_sp_SubmitApprovalsSelection]
     @UserID varchar(15)
 AS
@@ -33,10 +34,19 @@ BEGIN
         WHERE [eDM_Requisition_ID] IN (SELECT [eDM_Requisition_ID] FROM #acted WHERE [Rejected] = 0)
           AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM10402] o WHERE o.[eDM_Requisition_ID] = [eDM10400].[eDM_Requisition_ID] AND o.[Processed] = 0)
 
-    SELECT a.[eDM_Requisition_ID], h.[USERID] AS [Requestor], CAST(@UserID AS nvarchar(15)) AS [USERID], h.[INTERID],
-           h.[Status], CAST(CASE WHEN a.[Rejected] = 1 THEN 0 ELSE 1 END AS bit) AS [Approved], a.[Rejected]
-        FROM #acted a JOIN [dbo].[eDM10400] h ON h.[eDM_Requisition_ID] = a.[eDM_Requisition_ID]
-        ORDER BY a.[eDM_Requisition_ID]
+    SELECT CAST(a.[eDM_Requisition_ID] AS varchar(21)) AS [RequisitionID], t.[MessageType], CAST(ISNULL(u.[EMail], '') AS varchar(255)) AS [eMailTo],
+           CAST(t.[NotificationTo] AS varchar(15)) AS [NotificationTo], CAST(@UserID AS varchar(15)) AS [NotificationFrom],
+           CAST(CASE t.[MessageType] WHEN 1 THEN 'Requisition ' + RTRIM(a.[eDM_Requisition_ID]) + ' waits for your approval'
+                WHEN 2 THEN 'Requisition ' + RTRIM(a.[eDM_Requisition_ID]) + ' was rejected by ' + RTRIM(@UserID)
+                ELSE 'Requisition ' + RTRIM(a.[eDM_Requisition_ID]) + ' is approved' END AS varchar(255)) AS [MessageText]
+        FROM #acted a
+        JOIN (SELECT x.[eDM_Requisition_ID], CASE WHEN x.[Rejected] = 1 THEN 2 WHEN h.[Status] = 2 THEN 3 ELSE 1 END AS [MessageType],
+                     CASE WHEN x.[Rejected] = 1 OR h.[Status] = 2 THEN h.[USERID] ELSE n.[USERID] END AS [NotificationTo]
+                FROM #acted x JOIN [dbo].[eDM10400] h ON h.[eDM_Requisition_ID] = x.[eDM_Requisition_ID]
+                LEFT JOIN [dbo].[eDM10402] n ON n.[eDM_Requisition_ID] = x.[eDM_Requisition_ID] AND n.[Visible] = 1 AND n.[Processed] = 0
+                    AND x.[Rejected] = 0 AND h.[Status] <> 2) t ON t.[eDM_Requisition_ID] = a.[eDM_Requisition_ID]
+        LEFT JOIN [dbo].[eDM0001] u ON u.[USERID] = t.[NotificationTo]
+        ORDER BY a.[eDM_Requisition_ID], t.[NotificationTo]
     DROP TABLE #acted
 END
 GO
