@@ -16,7 +16,7 @@ namespace Procedures.Tests
     /// </summary>
     public class Database : IDisposable
     {
-        public const int Port = 14342;
+        public const int Port = 14343;
 
         public Database()
         {
