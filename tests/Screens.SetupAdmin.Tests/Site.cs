@@ -14,7 +14,7 @@ using Xunit;
 namespace Screens.SetupAdmin.Tests
 {
     /// <summary>
-    /// The SQL Server stand-in on the port App.config names, with the procedures' own tables, the
+    /// The SQL Server stand-in on the port App.config names, with the procedures' own tables (the helper loads them), the
     /// program's start chain (the container as MVC's resolver) and a user ADM of company DEMO.
     /// </summary>
     public class Site : IDisposable
@@ -27,8 +27,7 @@ namespace Screens.SetupAdmin.Tests
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
             DependancyContainer.Initialise();
-            string tables = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "SqlServer", "Procedures", "_Tables.sql");
-            Server = SqlServerStandIn.OnPort(Port, tables);
+            Server = SqlServerStandIn.OnPort(Port);
             Server.Execute("INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) VALUES (1, 'Demo Company', 'DEMO')");
             Server.Execute("INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('ADM', 'Admin', 'adm@localhost', 'DEMO', 0)");
             Server.Execute("INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (1, 'Demo Company', 'DEMO', 'ADM')");
