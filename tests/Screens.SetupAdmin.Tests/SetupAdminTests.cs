@@ -131,7 +131,7 @@ namespace Screens.SetupAdmin.Tests
         }
 
         [Fact]
-        public void The_list_column_headers_are_saved_with_their_labels_and_visibility()
+        public void The_requisition_and_invoice_list_column_headers_are_saved_each_in_its_own_series()
         {
             _site.Server.Execute("INSERT INTO [dbo].[eDM_QueryColumn_ForHdrDisplay] ([ColumnName], [Visible], [Position], [DisplayLabel], [SERIES]) VALUES ('RequisitionNo', 1, 1, 'Req No', 20)");
             var header = (RequisitionSetupHdrViewModel)((ViewResult)Site.Controller<RequisitionAdminController>().Header()).Model;
@@ -144,6 +144,14 @@ namespace Screens.SetupAdmin.Tests
 
             Assert.Equal("Number", again.RequisitionNo.Trim());
             Assert.False(again.RequisitionNoV);
+
+            _site.Server.Execute("INSERT INTO [dbo].[eDM_QueryColumn_ForHdrDisplay] ([ColumnName], [Visible], [Position], [DisplayLabel], [SERIES]) VALUES ('VoucherNo', 1, 1, 'Voucher', 4)");
+            var invoice = (InvoiceSetupHdrViewModel)((ViewResult)Site.Controller<InvoiceAdminController>().Header()).Model;
+            invoice.VoucherNo = "Voucher No";
+            Site.Controller<InvoiceAdminController>().SaveHdr(invoice);
+            var invoiceAgain = (InvoiceSetupHdrViewModel)((ViewResult)Site.Controller<InvoiceAdminController>().Header()).Model;
+
+            Assert.Equal("Voucher No", invoiceAgain.VoucherNo.Trim());
         }
 
         [Fact]
@@ -160,7 +168,7 @@ namespace Screens.SetupAdmin.Tests
         }
 
         [Fact]
-        public void The_user_defined_fields_of_a_new_sale_make_the_sale_and_are_read_back_and_a_wrong_date_is_reported()
+        public void The_user_defined_fields_of_a_new_sale_make_the_sale_and_are_read_back()
         {
             var session = new SessionStateItemCollection();
             session["user"] = "ADM";

@@ -258,91 +258,91 @@ namespace RequisitionsManagement.Controllers
                     string lbl_OrderCost = string.Empty;
                     // Each column is fetched, changed and saved on its own, so if a later one
                     // fails, the columns already saved stay changed.
-                    var str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("VoucherNo");
+                    var str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("VoucherNo", 4);
                     str.DisplayLabel = model.VoucherNo;
                     str.Visible = model.VoucherNoV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CreditorName");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CreditorName", 4);
                     str.DisplayLabel = model.CreditorName;
                     str.Visible = model.CreditorNameV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("DocNo");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("DocNo", 4);
                     str.DisplayLabel = model.DocNo;
                     str.Visible = model.DocNoV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("GLDescription");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("GLDescription", 4);
                     str.DisplayLabel = model.GLDescription;
                     str.Visible = model.GLDescriptionV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CompanyID");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CompanyID", 4);
                     str.DisplayLabel = model.CompanyID;
                     str.Visible = model.CompanyIDV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CompanyName");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CompanyName", 4);
                     str.DisplayLabel = model.CompanyName;
                     str.Visible = model.CompanyNameV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("DocDate");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("DocDate", 4);
                     str.DisplayLabel = model.DocDate;
                     str.Visible = model.DocDateV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("Currency");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("Currency", 4);
                     str.DisplayLabel = model.Currency;
                     str.Visible = model.CurrencyV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("TotalCost");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("TotalCost", 4);
                     str.DisplayLabel = model.TotalCost;
                     str.Visible = model.TotalCostV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CreditorID");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CreditorID", 4);
                     str.DisplayLabel = model.CreditorID;
                     str.Visible = model.CreditorIDV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("GLCode");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("GLCode", 4);
                     str.DisplayLabel = model.GLCode;
                     str.Visible = model.GLCodeV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("Approve");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("Approve", 4);
                     str.DisplayLabel = model.Approve;
                     str.Visible = model.ApproveV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("Reject");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("Reject", 4);
                     str.DisplayLabel = model.Reject;
                     str.Visible = model.RejectV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("DecPlacesCurr");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("DecPlacesCurr", 4);
                     str.DisplayLabel = model.DecPlacesCurr;
                     str.Visible = model.DecPlacesCurrV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);
                     _unitOfWork.Save();
 
-                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CommentCnt");
+                    str = _unitOfWork.RequisitionSetupRepositoryHdr.Get("CommentCnt", 4);
                     str.DisplayLabel = model.CommentCnt;
                     str.Visible = model.CommentCntV;
                     _unitOfWork.RequisitionSetupRepositoryHdr.Update(str);

@@ -34,5 +34,10 @@ namespace RequisitionsManagement.Models.DAL
             // ToList reads the rows at call time rather than on later enumeration.
             return context.QueryColumn_ForHdrDisplays.Where(hdr => hdr.SERIES == series).ToList();
         }
+
+        public QueryColumn_ForHdrDisplay Get(string column, int series)
+        {
+            return context.QueryColumn_ForHdrDisplays.Where(hdr => hdr.ColumnName.Trim() == column.Trim() && hdr.SERIES == series).FirstOrDefault();
+        }
     }
 }

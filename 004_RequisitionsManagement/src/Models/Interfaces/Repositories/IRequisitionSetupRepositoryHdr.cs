@@ -38,5 +38,9 @@ namespace RequisitionsManagement.Models.Interfaces.Repositories
         /// Delegate predicate evaluated in memory.
         /// </summary>
         QueryColumn_ForHdrDisplay First(Func<QueryColumn_ForHdrDisplay, bool> exp);
+        /// <summary>
+        /// Looks up one setting by column name in one series (the invoice list's headers are series 4).
+        /// </summary>
+        QueryColumn_ForHdrDisplay Get(String column, int series);
     }
 }
