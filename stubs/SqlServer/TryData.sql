@@ -73,3 +73,41 @@ INSERT INTO [dbo].[eDM00016] ([UNIQKEY], [eDM_Display_Vendor_Name], [eDM_Display
 VALUES ('1', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 1, 0)
 INSERT INTO [dbo].[GL00200] ([BUDGETID], [BUDCOMNT]) VALUES ('B2025', 'Budget 2025')
 GO
+
+-- the column headers of the requisition (SERIES 20) and invoice (SERIES 4) lists, as the admin
+-- screens' Header pages edit them
+INSERT INTO [dbo].[eDM_QueryColumn_ForHdrDisplay] ([ColumnName], [Visible], [Position], [DisplayLabel], [SERIES])
+VALUES ('RequisitionNo', 1, 1, 'Requisition No', 20),
+    ('CreditorName', 1, 2, 'Creditor Name', 20),
+    ('ItemNumber', 1, 3, 'Item Number', 20),
+    ('GLDescription', 1, 4, 'GL Description', 20),
+    ('Requestor', 1, 5, 'Requestor', 20),
+    ('CompanyID', 1, 6, 'CompanyID', 20),
+    ('CompanyName', 1, 7, 'Company Name', 20),
+    ('DateReq', 1, 8, 'Date Req', 20),
+    ('Currency', 1, 9, 'Currency', 20),
+    ('TotalCost', 1, 10, 'Total Cost', 20),
+    ('CreditorID', 1, 11, 'CreditorID', 20),
+    ('ItemDescription', 1, 12, 'Item Description', 20),
+    ('GLCode', 1, 13, 'GL Code', 20),
+    ('Approve', 1, 14, 'Approve', 20),
+    ('Reject', 1, 15, 'Reject', 20),
+    ('DecPlacesCurr', 1, 16, 'Dec Places Curr', 20),
+    ('AttachmentURL', 1, 17, 'AttachmentURL', 20),
+    ('CommentCnt', 1, 18, 'Comment Cnt', 20),
+    ('VoucherNo', 1, 1, 'Voucher No', 4),
+    ('CreditorName', 1, 2, 'Creditor Name', 4),
+    ('DocNo', 1, 3, 'Doc No', 4),
+    ('GLDescription', 1, 4, 'GL Description', 4),
+    ('CompanyID', 1, 5, 'CompanyID', 4),
+    ('CompanyName', 1, 6, 'Company Name', 4),
+    ('DocDate', 1, 7, 'Doc Date', 4),
+    ('Currency', 1, 8, 'Currency', 4),
+    ('TotalCost', 1, 9, 'Total Cost', 4),
+    ('CreditorID', 1, 10, 'CreditorID', 4),
+    ('GLCode', 1, 11, 'GL Code', 4),
+    ('Approve', 1, 12, 'Approve', 4),
+    ('Reject', 1, 13, 'Reject', 4),
+    ('DecPlacesCurr', 1, 14, 'Dec Places Curr', 4),
+    ('CommentCnt', 1, 15, 'Comment Cnt', 4)
+GO
