@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Filters;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Helpers;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 
 namespace RequisitionsManagement.Controllers

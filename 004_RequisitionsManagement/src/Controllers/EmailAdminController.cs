@@ -9,15 +9,13 @@ using System.Web.Mvc;
 using System;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Enums;
 using RequisitionsManagement.Resources.Views.EmailAdmin;
 using RequisitionsManagement.ViewModel;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Resources.Controllers.BaseController;
 using ValriTix.Shared.Interfaces;
 using ValriTix.Shared;
-using mproveAnalytics.Filters;
+using RequisitionsManagement.Filters;
 
 namespace RequisitionsManagement.Controllers
 {

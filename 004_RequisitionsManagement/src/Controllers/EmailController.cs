@@ -6,9 +6,7 @@ using System.Web.Mvc;
 
 
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Models.DTO;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Attributes;
 using ValriTix.Shared.Interfaces;
 
 namespace RequisitionsManagement.Controllers

@@ -1,10 +1,8 @@
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 
-using RequisitionsManagement.Auth;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Interfaces.MISC;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Reports.HolidayReports;
