@@ -11,13 +11,10 @@ using System.Data.SqlClient;
 using ImageViewing;
 using System.Web.Security;
 using System.Text;
-using RequisitionsManagement.IMSModels;
 using System.Web.Script.Serialization;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
-using RequisitionsManagement.Utils.Enums;
-using RequisitionsManagement.Services;
 
 
 namespace RequisitionsManagement.Controllers
@@ -100,7 +97,7 @@ namespace RequisitionsManagement.Controllers
 							return RedirectToAction("Index", "Home");
 						}
 						string result = string.Empty;
-						retVal = _unitOfWork.UserRepository.GetMarketPlaceUser(marketUser.Trim(), out result, out erpMessage);
+						retVal = _unitOfWork.UserRepository.GetMarketPlaceUser(marketUser.Trim(), ref result, ref erpMessage);
 						if (!retVal)
 						{
 							Logger.Error("En error ocurred validating the user. {0}", ex, erpMessage);
@@ -120,7 +117,7 @@ namespace RequisitionsManagement.Controllers
 					}
 					
 					string requisitionID = string.Empty;
-					retVal = _unitOfWork.MarketPlaceRequisitionRepository.CreateRequisition(marketUser, out requisitionID, out erpMessage);
+					retVal = _unitOfWork.MarketPlaceRequisitionRepository.CreateRequisition(marketUser, ref requisitionID, ref erpMessage);
 					if (!retVal)
 					{
 						Logger.Error("En error ocurred creating the requisition header. {0}", erpMessage);
@@ -132,7 +129,7 @@ namespace RequisitionsManagement.Controllers
 					{
 						retVal = _unitOfWork.MarketPlaceRequisitionRepository.InsertRequisitionLine(requisitionID.Trim(), requisitionLine.VendorID.Trim(), requisitionLine.ItemNumber.Trim(),
 																requisitionLine.ItemDescription.Trim(), requisitionLine.Currency.Trim(), requisitionLine.Quantity,
-																requisitionLine.UnitOfMeasure.Trim(), requisitionLine.UnitPrice, out erpMessage);
+																requisitionLine.UnitOfMeasure.Trim(), requisitionLine.UnitPrice, ref erpMessage);
 						if (!retVal) {
 							Logger.Error("En error ocurred inserting a requisition line... {0} ", erpMessage);
 						}
@@ -230,7 +227,7 @@ namespace RequisitionsManagement.Controllers
 				string statusText = "";
 				MPMessageReader mpMessageReader = new MPMessageReader(receivedMessage);
 				MarketPlaceErrorHandling mpErrorHandling = new MarketPlaceErrorHandling();
-				status = mpErrorHandling.HandshakeStatus(mpMessageReader.GetHandShakeStatus(), out errorMessage);
+				status = mpErrorHandling.HandshakeStatus(mpMessageReader.GetHandShakeStatus(), ref errorMessage);
 				if (!status)
 				{
 					statusText = mpMessageReader.GetHandShakeStatusText();

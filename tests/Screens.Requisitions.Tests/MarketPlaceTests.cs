@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+using RequisitionsManagement.Controllers;
+using Xunit;
+
+namespace Screens.Requisitions.Tests
+{
+    [Collection("site")]
+    public class MarketPlaceTests
+    {
+        private readonly Site site;
+
+        public MarketPlaceTests(Site site)
+        {
+            this.site = site;
+        }
+
+        private static string Basket(string cookie, params string[] items)
+        {
+            return "<cXML><Message><PunchOutOrderMessage><BuyerCookie>" + cookie + "</BuyerCookie>" + string.Concat(items) + "</PunchOutOrderMessage></Message></cXML>";
+        }
+
+        private static string Item(string vendor, string part, string quantity, string price)
+        {
+            return "<ItemIn quantity=\"" + quantity + "\"><ItemID><SupplierPartID>" + part + "</SupplierPartID></ItemID><ItemDetail><UnitPrice><Money currency=\"GBP\">" + price +
+                "</Money></UnitPrice><Description>Paper " + part + "</Description><UnitOfMeasure>EA</UnitOfMeasure></ItemDetail><SupplierID>" + vendor + "</SupplierID></ItemIn>";
+        }
+
+        private static ActionResult Callback(Browser browser, string basket, string cookie)
+        {
+            var form = new NameValueCollection { { "oracleCart", HttpUtility.UrlEncode(basket) } };
+            return Site.Controller<MarketPlaceController>(browser, form, new HttpCookie(cookie)).PunchoutCallback();
+        }
+
+        [Fact]
+        public void The_basket_posted_back_becomes_a_requisition_of_the_user_with_its_lines()
+        {
+            site.AddUser("MPBUYER", "MPC");
+            var browser = new Browser();
+            browser.Session["user"] = "MPBUYER";
+
+            var result = (RedirectToRouteResult)Callback(browser, Basket("COOKIE1", Item("V1", "A4", "2", "3.50"), Item("V2", "A3", "1", "10")), "COOKIE1");
+
+            Assert.Equal("Requisition", result.RouteValues["controller"]);
+            var id = (string)result.RouteValues["id"];
+            using (var db = new System.Data.SqlClient.SqlConnection(site.Server.ConnectionString))
+            {
+                db.Open();
+                var cmd = new System.Data.SqlClient.SqlCommand("SELECT [USERID], [INTERID], [CURNCYID] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", db);
+                cmd.Parameters.AddWithValue("@id", id);
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("MPBUYER", r.GetString(0).Trim());
+                    Assert.Equal("MPC", r.GetString(1).Trim());
+                }
+                cmd = new System.Data.SqlClient.SqlCommand("SELECT [VENDORID], [ITEMNMBR], [QUANTITY], [EXTDCOST] FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @id ORDER BY [ORD]", db);
+                cmd.Parameters.AddWithValue("@id", id);
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("V1", r.GetString(0).Trim());
+                    Assert.Equal(7m, r.GetDecimal(3));
+                    Assert.True(r.Read());
+                    Assert.Equal("A3", r.GetString(1).Trim());
+                    Assert.False(r.Read());
+                }
+            }
+        }
+
+        [Fact]
+        public void A_basket_without_the_browsers_cookie_or_without_items_makes_no_requisition()
+        {
+            var browser = new Browser();
+            browser.Session["user"] = "MPBUYER";
+
+            var home = (RedirectToRouteResult)Callback(browser, Basket("COOKIE2", Item("V1", "A4", "1", "1")), "OTHER");
+            Assert.Equal("Home", home.RouteValues["controller"]);
+
+            var summary = (RedirectToRouteResult)Callback(browser, Basket("COOKIE3"), "COOKIE3");
+            Assert.Equal("RequisitionSummary", summary.RouteValues["controller"]);
+        }
+
+        /// <summary>The market place (App.config's PunchOutURL) answering one request with @answer.</summary>
+        private static Task<string> MarketPlace(string answer)
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:18353/punchout/");
+            listener.Start();
+            return Task.Run(() =>
+            {
+                try
+                {
+                    var context = listener.GetContext();
+                    var request = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    var bytes = System.Text.Encoding.UTF8.GetBytes(answer);
+                    context.Response.KeepAlive = false;
+                    context.Response.ContentLength64 = bytes.Length;
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                    return request;
+                }
+                finally
+                {
+                    listener.Close();
+                }
+            });
+        }
+
+        private static object Field(JsonResult json, string name)
+        {
+            return json.Data.GetType().GetProperty(name).GetValue(json.Data);
+        }
+
+        [Fact]
+        public void Connecting_sends_the_handshake_and_gives_the_start_page()
+        {
+            var browser = new Browser();
+            browser.Session["user"] = "MPBUYER";
+            var market = MarketPlace("<cXML><Response><Status code=\"200\" text=\"OK\"/><PunchOutSetupResponse><StartPage><URL>http://127.0.0.1/shop?s=1</URL></StartPage></PunchOutSetupResponse></Response></cXML>");
+
+            var json = (JsonResult)Site.Controller<MarketPlaceController>(browser).ConnectToMarketPlace();
+
+            Assert.Equal(true, Field(json, "Status"));
+            Assert.Equal("http://127.0.0.1/shop?s=1", Field(json, "DestinationURL"));
+            var sent = market.Result;
+            Assert.Contains("<BuyerCookie>", sent);
+            Assert.Contains("http://127.0.0.1:8080/MarketPlace/PunchoutCallback", sent);
+        }
+
+        [Fact]
+        public void A_refused_handshake_gives_the_reason_and_no_start_page()
+        {
+            var browser = new Browser();
+            browser.Session["user"] = "MPBUYER";
+            var market = MarketPlace("<cXML><Response><Status code=\"401\" text=\"Unauthorized\">bad secret</Status></Response></cXML>");
+
+            var json = (JsonResult)Site.Controller<MarketPlaceController>(browser).ConnectToMarketPlace();
+            market.Wait();
+
+            Assert.Equal(false, Field(json, "Status"));
+            Assert.Equal("", Field(json, "DestinationURL"));
+            Assert.Contains("Unauthorized bad secret", (string)Field(json, "ErrorMessage"));
+        }
+    }
+}
