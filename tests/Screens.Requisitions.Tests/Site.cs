@@ -83,6 +83,8 @@ namespace Screens.Requisitions.Tests
 
             public override NameValueCollection Form { get { return form; } }
 
+            public override NameValueCollection Params { get { return form; } }
+
             public override Stream InputStream
             {
                 get

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using RequisitionsManagement.Models.Metadata;
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;

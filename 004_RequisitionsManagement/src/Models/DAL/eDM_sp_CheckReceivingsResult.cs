@@ -13,5 +13,59 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _POPRCTNM;
+		
+		private int _RCPTLNNM;
+		
+		private int _POLNENUM;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_POPRCTNM", DbType="VarChar(17) NOT NULL", CanBeNull=false)]
+		public string POPRCTNM
+		{
+			get
+			{
+				return this._POPRCTNM;
+			}
+			set
+			{
+				if ((this._POPRCTNM != value))
+				{
+					this._POPRCTNM = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RCPTLNNM", DbType="Int NOT NULL")]
+		public int RCPTLNNM
+		{
+			get
+			{
+				return this._RCPTLNNM;
+			}
+			set
+			{
+				if ((this._RCPTLNNM != value))
+				{
+					this._RCPTLNNM = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_POLNENUM", DbType="Int NOT NULL")]
+		public int POLNENUM
+		{
+			get
+			{
+				return this._POLNENUM;
+			}
+			set
+			{
+				if ((this._POLNENUM != value))
+				{
+					this._POLNENUM = value;
+				}
+			}
+		}
+		
 	}
 }

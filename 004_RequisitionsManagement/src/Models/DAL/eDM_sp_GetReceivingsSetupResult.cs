@@ -13,5 +13,23 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private System.Nullable<int> _AllowCostOverride;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AllowCostOverride", DbType="Int")]
+		public System.Nullable<int> AllowCostOverride
+		{
+			get
+			{
+				return this._AllowCostOverride;
+			}
+			set
+			{
+				if ((this._AllowCostOverride != value))
+				{
+					this._AllowCostOverride = value;
+				}
+			}
+		}
+		
 	}
 }
