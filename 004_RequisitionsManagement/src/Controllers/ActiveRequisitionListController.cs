@@ -12,7 +12,6 @@ using RequisitionsManagement;
 using System.Reflection;
 using RequisitionsManagement.Utils;
 using System.IO;
-using log4net;
 using RequisitionsManagement.Reports;
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
@@ -32,7 +31,7 @@ namespace RequisitionsManagement.Controllers
         private readonly IEMailsHandler _eMailsHandler;
 
         public ActiveRequisitionListController(ILoggingService logger, Models.Interfaces.UnitOfWork.IUnitOfWork unitOfWork,
-             IeDMQueriesUnitOfWork queriesUnitOfWork, IEMailsHandler eMailsHandler)
+             IeDMQueriesUnitOfWork queriesUnitOfWork, IEMailsHandler eMailsHandler, IInvoiceUnitOfWork invoiceUnitOfWork, ICompanyDetailUnitOfWork companyDetailUnitOfWork)
             : base(logger)
         {
             if (unitOfWork == null)
@@ -45,6 +44,8 @@ namespace RequisitionsManagement.Controllers
             this._unitOfWork = unitOfWork;
             this._queriesUnitOfWork = queriesUnitOfWork;
             this._eMailsHandler = eMailsHandler;
+            this._invoiceUnitOfWork = invoiceUnitOfWork;
+            this._companyDetailUnitOfWork = companyDetailUnitOfWork;
         }
 
         public ViewResult Index()
@@ -407,7 +408,7 @@ namespace RequisitionsManagement.Controllers
                             {
                                 //Notification by email if SendToGPVATError (NRBLNotf)                                
                                 _eMailsHandler.UserId=user_id;
-                                _eMailsHandler.OnNotifyError(myReqs.eDM_Requisition_ID.Trim(), result != null ? result.ErrorDesc.Trim() : string.Empty, EmailSetupType.ExpenseApprovalRequired);
+                                _eMailsHandler.OnNotifyError(myReqs.eDM_Requisition_ID.Trim(), result != null ? result.ErrorDesc.Trim() : string.Empty, EmailSetupType.Requisition);
                                 throw new ValriTixException(Resources.Views.Logger.LoggerStrings.MSG9);
                             }
                             catch (ValriTixException ex)

@@ -17,6 +17,24 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private System.Nullable<decimal> _TotalReqAmount;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalReqAmount", DbType="Decimal(38,5)")]
+		public System.Nullable<decimal> TotalReqAmount
+		{
+			get
+			{
+				return this._TotalReqAmount;
+			}
+			set
+			{
+				if ((this._TotalReqAmount != value))
+				{
+					this._TotalReqAmount = value;
+				}
+			}
+		}
+		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RequisitionID", DbType="VarChar(21)")]
 		public string RequisitionID
 		{

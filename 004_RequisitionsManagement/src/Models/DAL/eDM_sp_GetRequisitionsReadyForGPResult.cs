@@ -13,5 +13,23 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _eDM_Requisition_ID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_eDM_Requisition_ID", DbType="NVarChar(21) NOT NULL", CanBeNull=false)]
+		public string eDM_Requisition_ID
+		{
+			get
+			{
+				return this._eDM_Requisition_ID;
+			}
+			set
+			{
+				if ((this._eDM_Requisition_ID != value))
+				{
+					this._eDM_Requisition_ID = value;
+				}
+			}
+		}
+		
 	}
 }

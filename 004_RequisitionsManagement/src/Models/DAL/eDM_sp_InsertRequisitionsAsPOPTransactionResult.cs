@@ -13,5 +13,23 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _ErrorDesc;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ErrorDesc", DbType="VarChar(255)")]
+		public string ErrorDesc
+		{
+			get
+			{
+				return this._ErrorDesc;
+			}
+			set
+			{
+				if ((this._ErrorDesc != value))
+				{
+					this._ErrorDesc = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -1,0 +1,13 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): the
+-- requisitions ready to go into the ERP (Status 2) that @UserID requested or approved.
+CREATE PROCEDURE [dbo].[eDM_sp_GetRequisitionsReadyForGP]
+    @UserID varchar(15)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT h.[eDM_Requisition_ID], h.[INTERID], h.[USERID] FROM [dbo].[eDM10400] h
+        WHERE h.[Status] = 2 AND (h.[USERID] = @UserID OR EXISTS (SELECT 1 FROM [dbo].[eDM10402] a
+            WHERE a.[eDM_Requisition_ID] = h.[eDM_Requisition_ID] AND a.[USERID] = @UserID))
+        ORDER BY h.[eDM_Requisition_ID]
+END
+GO
