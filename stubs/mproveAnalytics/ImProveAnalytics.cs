@@ -18,6 +18,7 @@ namespace mproveAnalytics
         List<eDM_QuerySale> GetSalesQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QuerySalesGP> GetSalesGPQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error);
+        List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error);
     }
 
     public class mProveAnalytics : ImProveAnalytics
@@ -40,6 +41,11 @@ namespace mproveAnalytics
         public List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error)
         {
             return Run<eDM_QuerySalItem>(details, ref error);
+        }
+
+        public List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error)
+        {
+            return Run<eDM_QueryReceipt>(details, ref error);
         }
 
         /// <summary>The WHERE clause of the lines, with {n} placeholders for the values added to args.</summary>
