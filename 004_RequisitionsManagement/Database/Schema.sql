@@ -2385,3 +2385,24 @@ CREATE TABLE [dbo].[GL00200] (
     CONSTRAINT [PK_GL00200] PRIMARY KEY ([BUDGETID])
 )
 GO
+
+-- The expense attachments' files where the image back end keeps them in the company's database
+-- (Utils/FilestreamHelper, back ends 3 and 7)
+CREATE TABLE [dbo].[eDM_ExpenseFiles] (
+    [FILEGUID] uniqueidentifier NOT NULL,
+    [eDM_Expense_ID] nvarchar(21) NOT NULL,
+    [ORD] int NOT NULL,
+    [Extension] nvarchar(10) NOT NULL,
+    [USERID] nvarchar(15) NOT NULL,
+    [FileData] varbinary(max) NOT NULL,
+    CONSTRAINT [PK_eDM_ExpenseFiles] PRIMARY KEY ([FILEGUID])
+)
+GO
+
+-- eDM_QueryExpense: the expenses that the analytics engine's saved queries select from (one row an
+-- expense and approver; Creator is the requester)
+CREATE VIEW [dbo].[eDM_QueryExpense] AS
+SELECT h.[eDM_Expense_ID] AS [Document_Number], h.[INTERID] AS [Company_ID], h.[USERID] AS [Creator],
+       a.[USERID] AS [Approver], h.[DOCDATE] AS [Document_Date], h.[Status], h.[CURNCYID] AS [Currency_ID]
+    FROM [dbo].[eDM10600] h LEFT JOIN [dbo].[eDM10602] a ON a.[eDM_Expense_ID] = h.[eDM_Expense_ID]
+GO

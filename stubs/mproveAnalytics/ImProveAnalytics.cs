@@ -19,6 +19,7 @@ namespace mproveAnalytics
         List<eDM_QuerySalesGP> GetSalesGPQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error);
         List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error);
+        List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query);
     }
 
     public class mProveAnalytics : ImProveAnalytics
@@ -94,6 +95,11 @@ namespace mproveAnalytics
             {
                 return context.ExecuteQuery<T>(query, args.ToArray()).ToList();
             }
+        }
+
+        public List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QueryExpense>(details, ref query);
         }
     }
 }
