@@ -32,6 +32,15 @@ namespace Screens.Sales.Tests
             for (int i = 0; i < statuses.Length; i++)
                 Server.Execute("INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (@p0, @p1)", i, statuses[i]);
             Server.Execute("INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (1, 'Order')");
+            // The accounts that eDM_sp_GetMySales reads, as the procedures' _Tables.sql has them
+            // (until the stand-in's helper loads that file itself).
+            try
+            {
+                Server.Execute("CREATE TABLE [dbo].[GL00100] ([ACTINDX] int NOT NULL, [ACTNUMST] char(129) NOT NULL, [ACTDESCR] char(51) NOT NULL, [ACTIVE] tinyint NOT NULL, CONSTRAINT [PK_GL00100] PRIMARY KEY ([ACTINDX]))");
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public SqlServerStandIn Server { get; private set; }
@@ -44,10 +53,10 @@ namespace Screens.Sales.Tests
         }
 
         /// <summary>An approval row of @approver on the sale (step 1), with its hold value.</summary>
-        public void AddApproval(string id, string approver, string requestor, int hold, int status = 1, bool approved = false)
+        public void AddApproval(string id, string approver, string requestor, int hold, int status = 1, bool approved = false, int step = 1, bool visible = true)
         {
             Server.Execute("INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) " +
-                "VALUES (@p0, 1, 1, @p1, 'L1', @p2, @p3, '2024-03-01', '1900-01-01', 1, @p4, 100, 'TWO', @p5, 0, 0, 1)", id, approver, hold, status, requestor, approved);
+                "VALUES (@p0, @p6, @p6, @p1, 'L1', @p2, @p3, '2024-03-01', '1900-01-01', @p6, @p4, 100, 'TWO', @p5, 0, 0, @p7)", id, approver, hold, status, requestor, approved, step, visible);
         }
 
         public object Scalar(string sql, params object[] values)

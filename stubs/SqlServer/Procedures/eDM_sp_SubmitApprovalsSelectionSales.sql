@@ -1,0 +1,52 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): carries out
+-- the approver's choices. The user's visible, unprocessed approval rows (eDM10302) that are ticked
+-- Approved or Rejected become processed (Status 2 approved, 3 rejected). A rejection sends the
+-- sales document back to its requester (Status 1) and closes the other open rows. An approval whose
+-- step has no open row left opens the next step (its rows visible, received now), or, at the last
+-- step, makes the sales document ready for the ERP (Status 2). Returns one row per notification of a sales document acted
+-- on, for the notifications: MessageType 1 (approved, to the next approvers), 2 (rejected, to
+-- the requester) or 3 (fully approved, to the requester), the user to notify and his e-mail
+-- address (eDM0001), the approver, and the text.
+CREATE PROCEDURE [dbo].[eDM_sp_SubmitApprovalsSelectionSales]
+    @UserID varchar(15)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT [eDM_Sales_ID], [ApprovalsOrder], [Rejected] INTO #acted FROM [dbo].[eDM10302]
+        WHERE [USERID] = @UserID AND [Visible] = 1 AND [Processed] = 0 AND ([Approved] = 1 OR [Rejected] = 1)
+
+    UPDATE [dbo].[eDM10302] SET [Processed] = 1, [Status] = CASE WHEN [Rejected] = 1 THEN 3 ELSE 2 END, [eDM_Approval_Date] = GETDATE()
+        WHERE [USERID] = @UserID AND [Visible] = 1 AND [Processed] = 0 AND ([Approved] = 1 OR [Rejected] = 1)
+
+    UPDATE [dbo].[eDM10302] SET [Visible] = 0
+        WHERE [Processed] = 0 AND [eDM_Sales_ID] IN (SELECT [eDM_Sales_ID] FROM #acted WHERE [Rejected] = 1)
+    UPDATE [dbo].[eDM10300] SET [Status] = 1
+        WHERE [eDM_Sales_ID] IN (SELECT [eDM_Sales_ID] FROM #acted WHERE [Rejected] = 1)
+
+    UPDATE [dbo].[eDM10302] SET [Visible] = 1, [eDM_Received_Date] = GETDATE()
+        WHERE [Processed] = 0 AND [Visible] = 0
+          AND [eDM_Sales_ID] IN (SELECT a.[eDM_Sales_ID] FROM #acted a WHERE a.[Rejected] = 0
+                AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM10302] o WHERE o.[eDM_Sales_ID] = a.[eDM_Sales_ID]
+                    AND o.[ApprovalsOrder] = a.[ApprovalsOrder] AND o.[Processed] = 0))
+          AND [ApprovalsOrder] = (SELECT MIN(n.[ApprovalsOrder]) FROM [dbo].[eDM10302] n
+                WHERE n.[eDM_Sales_ID] = [eDM10302].[eDM_Sales_ID] AND n.[Processed] = 0)
+    UPDATE [dbo].[eDM10300] SET [Status] = 2
+        WHERE [eDM_Sales_ID] IN (SELECT [eDM_Sales_ID] FROM #acted WHERE [Rejected] = 0)
+          AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM10302] o WHERE o.[eDM_Sales_ID] = [eDM10300].[eDM_Sales_ID] AND o.[Processed] = 0)
+
+    SELECT CAST(a.[eDM_Sales_ID] AS varchar(21)) AS [SalesID], t.[MessageType], CAST(ISNULL(u.[EMail], '') AS varchar(255)) AS [eMailTo],
+           CAST(t.[NotificationTo] AS varchar(15)) AS [NotificationTo], CAST(@UserID AS varchar(15)) AS [NotificationFrom],
+           CAST(CASE t.[MessageType] WHEN 1 THEN 'Sales document ' + RTRIM(a.[eDM_Sales_ID]) + ' waits for your approval'
+                WHEN 2 THEN 'Sales document ' + RTRIM(a.[eDM_Sales_ID]) + ' was rejected by ' + RTRIM(@UserID)
+                ELSE 'Sales document ' + RTRIM(a.[eDM_Sales_ID]) + ' is approved' END AS varchar(255)) AS [MessageText]
+        FROM #acted a
+        JOIN (SELECT x.[eDM_Sales_ID], CASE WHEN x.[Rejected] = 1 THEN 2 WHEN h.[Status] = 2 THEN 3 ELSE 1 END AS [MessageType],
+                     CASE WHEN x.[Rejected] = 1 OR h.[Status] = 2 THEN h.[USERID] ELSE n.[USERID] END AS [NotificationTo]
+                FROM #acted x JOIN [dbo].[eDM10300] h ON h.[eDM_Sales_ID] = x.[eDM_Sales_ID]
+                LEFT JOIN [dbo].[eDM10302] n ON n.[eDM_Sales_ID] = x.[eDM_Sales_ID] AND n.[Visible] = 1 AND n.[Processed] = 0
+                    AND x.[Rejected] = 0 AND h.[Status] <> 2) t ON t.[eDM_Sales_ID] = a.[eDM_Sales_ID]
+        LEFT JOIN [dbo].[eDM0001] u ON u.[USERID] = t.[NotificationTo]
+        ORDER BY a.[eDM_Sales_ID], t.[NotificationTo]
+    DROP TABLE #acted
+END
+GO

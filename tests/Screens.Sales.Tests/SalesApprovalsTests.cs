@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Web.Mvc;
+using RequisitionsManagement.Controllers;
+using Xunit;
+
+namespace Screens.Sales.Tests
+{
+    /// <summary>Approving and rejecting the sales waiting for the user.</summary>
+    [Collection("sales")]
+    public class SalesApprovalsTests
+    {
+        private readonly SalesSite _site;
+
+        public SalesApprovalsTests(SalesSite site)
+        {
+            _site = site;
+        }
+
+        private long Number(string sql, params object[] values)
+        {
+            return Convert.ToInt64(_site.Scalar(sql, values));
+        }
+
+        private static Tuple<bool, string> Answer(ActionResult result)
+        {
+            return (Tuple<bool, string>)((JsonResult)result).Data;
+        }
+
+        [Fact]
+        public void The_approver_sees_the_sale_approves_it_and_submitting_passes_it_to_the_next_step()
+        {
+            _site.AddSale("SA-1", "SAREQ", 3);
+            _site.AddApproval("SA-1", "SAAPP", "SAREQ", 0, 3);
+            _site.AddApproval("SA-1", "SANEXT", "SAREQ", 0, 3, step: 2, visible: false);
+
+            var rows = (Array)SalesSite.Json(SalesSite.Controller<SalesApprovalsController>("SAAPP", "query=").GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
+            var marked = Answer(SalesSite.Controller<SalesApprovalsController>("SAAPP").ApproveSales("SA-1"));
+            SalesSite.Controller<SalesApprovalsController>("SAAPP").SubmitApprovals();
+
+            var cells = (string[])rows.Cast<object>().Single().GetType().GetProperty("cell").GetValue(rows.GetValue(0));
+            Assert.Equal(new[] { "SA-1", "SAREQ", "Two Ltd", "CUST1" }, cells.Take(4));
+            Assert.True(marked.Item1, marked.Item2);
+            Assert.Equal(2L, Number("SELECT [Status] FROM [dbo].[eDM10302] WHERE [eDM_Sales_ID] = 'SA-1' AND [USERID] = 'SAAPP' AND [Processed] = 1"));
+            Assert.Equal(1L, Number("SELECT [Visible] FROM [dbo].[eDM10302] WHERE [eDM_Sales_ID] = 'SA-1' AND [USERID] = 'SANEXT'"));
+            Assert.Equal(3L, Number("SELECT [Status] FROM [dbo].[eDM10300] WHERE [eDM_Sales_ID] = 'SA-1'"));
+        }
+
+        [Fact]
+        public void Rejecting_to_the_creator_marks_the_row_and_keeps_the_reason_and_a_sale_not_waiting_for_the_user_fails()
+        {
+            _site.AddSale("SR-1", "SRREQ", 3);
+            _site.AddApproval("SR-1", "SRAPP", "SRREQ", 0, 3);
+
+            var rejected = Answer(SalesSite.Controller<SalesApprovalsController>("SRAPP").RejectSales("SR-1", "Wrong customer", 2));
+            var other = Answer(SalesSite.Controller<SalesApprovalsController>("SROTHER").RejectSales("SR-1", "No", 2));
+
+            Assert.True(rejected.Item1, rejected.Item2);
+            Assert.Equal(1L, Number("SELECT COUNT(*) FROM [dbo].[eDM10302] WHERE [eDM_Sales_ID] = 'SR-1' AND [Rejected] = 1 AND [eDM_Approval_Hold] = 0"));
+            Assert.Equal("Wrong customer", (string)_site.Scalar("SELECT [Note] FROM [dbo].[eDM_SalesInternalComments] WHERE [eDM_Sales_ID] = 'SR-1'"));
+            Assert.False(other.Item1);
+        }
+
+        [Fact]
+        public void The_rejection_page_offers_the_previous_approver_only_below_the_first_step()
+        {
+            _site.AddSale("RP-1", "RPREQ", 3);
+            _site.AddApproval("RP-1", "RPONE", "RPREQ", 0, 3, step: 1, approved: true);
+            _site.AddApproval("RP-1", "RPTWO", "RPREQ", 0, 3, step: 2);
+
+            var first = SalesSite.Controller<SalesApprovalsController>("RPONE").Rejection("RP-1");
+            var second = SalesSite.Controller<SalesApprovalsController>("RPTWO").Rejection("RP-1");
+
+            Assert.Equal(1, first.ViewBag.amifirst);
+            Assert.Equal(0, second.ViewBag.amifirst);
+        }
+    }
+}
