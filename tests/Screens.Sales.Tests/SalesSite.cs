@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -32,14 +33,18 @@ namespace Screens.Sales.Tests
             for (int i = 0; i < statuses.Length; i++)
                 Server.Execute("INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (@p0, @p1)", i, statuses[i]);
             Server.Execute("INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (1, 'Order')");
-            // The accounts that eDM_sp_GetMySales reads, as the procedures' _Tables.sql has them
-            // (until the stand-in's helper loads that file itself).
-            try
+            // The procedures' own tables (stubs/SqlServer/Procedures/_Tables.sql), a batch at a time:
+            // a table the stand-in's helper has already made is left as it is.
+            string tables = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "SqlServer", "Procedures", "_Tables.sql");
+            foreach (var batch in Regex.Split(File.ReadAllText(tables), @"^\s*GO\s*$", RegexOptions.Multiline))
             {
-                Server.Execute("CREATE TABLE [dbo].[GL00100] ([ACTINDX] int NOT NULL, [ACTNUMST] char(129) NOT NULL, [ACTDESCR] char(51) NOT NULL, [ACTIVE] tinyint NOT NULL, CONSTRAINT [PK_GL00100] PRIMARY KEY ([ACTINDX]))");
-            }
-            catch (Exception)
-            {
+                try
+                {
+                    if (batch.Contains("CREATE")) Server.Execute(batch);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 

@@ -11,8 +11,6 @@ using System.Web;
 using System.Web.Mvc;
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
-using RequisitionsManagement.Extension;
-using RequisitionsManagement.Exceptions;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;

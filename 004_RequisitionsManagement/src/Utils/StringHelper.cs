@@ -15,5 +15,14 @@ namespace RequisitionsManagement.Utils
         {
             return HttpUtility.JavaScriptStringEncode(value);
         }
+
+        /// <summary>
+        /// The key of a grid row made of several values joined by underscores (a batch's number,
+        /// source and company; a sales document's number and sale), escaped as GetSafeJSString does.
+        /// </summary>
+        public static string GetSafeJSStringBTCH(string value)
+        {
+            return HttpUtility.JavaScriptStringEncode(value);
+        }
     }
 }

@@ -13,5 +13,41 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		
+		private string _CURNCYID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CURNCYID", DbType="Char(15)")]
+		public string CURNCYID
+		{
+			get
+			{
+				return this._CURNCYID;
+			}
+			set
+			{
+				if ((this._CURNCYID != value))
+				{
+					this._CURNCYID = value;
+				}
+			}
+		}
+		
+		private string _CRNCYSYM;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CRNCYSYM", DbType="Char(3)")]
+		public string CRNCYSYM
+		{
+			get
+			{
+				return this._CRNCYSYM;
+			}
+			set
+			{
+				if ((this._CRNCYSYM != value))
+				{
+					this._CRNCYSYM = value;
+				}
+			}
+		}
 	}
 }

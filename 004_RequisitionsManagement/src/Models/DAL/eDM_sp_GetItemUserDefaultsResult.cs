@@ -13,5 +13,23 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		
+		private string _FunctionalCurrency;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FunctionalCurrency", DbType="Char(15)")]
+		public string FunctionalCurrency
+		{
+			get
+			{
+				return this._FunctionalCurrency;
+			}
+			set
+			{
+				if ((this._FunctionalCurrency != value))
+				{
+					this._FunctionalCurrency = value;
+				}
+			}
+		}
 	}
 }

@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using RequisitionsManagement.Controllers;
+using Xunit;
+
+namespace Screens.Sales.Tests
+{
+    /// <summary>The approved sales: the list as requester and approver, copying a posted sale.</summary>
+    [Collection("sales")]
+    public class ApprovedSalesTests
+    {
+        private readonly SalesSite _site;
+
+        public ApprovedSalesTests(SalesSite site)
+        {
+            _site = site;
+        }
+
+        /// <summary>A processed sale of @requestor approved by @approver, its lines 1 and 2, line 1 posted as @sop.</summary>
+        private void AddPostedSale(string id, string requestor, string approver, string sop)
+        {
+            _site.AddSale(id, requestor, 4);
+            _site.AddApproval(id, approver, requestor, 0, 2, approved: true);
+            for (int line = 1; line <= 2; line++)
+                _site.Server.Execute("INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES (@p0, @p1, 'ITEM', 'GBP', 1, 50, 50, 50, 1)", id, line);
+            _site.Server.Execute("INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES (@p0, 1, @p1, 1, '2024-03-05')", id, sop);
+        }
+
+        private static string[][] Rows(string user)
+        {
+            var controller = SalesSite.Controller<ApprovedSalesController>(user, "query=&slctAdm=0");
+            var rows = (Array)SalesSite.Json(controller.GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
+            return rows.Cast<object>().Select(r => (string[])r.GetType().GetProperty("cell").GetValue(r)).ToArray();
+        }
+
+        [Fact]
+        public void The_list_shows_the_posted_sale_to_its_requester_and_its_approver_and_only_the_last_approver_may_e_mail_it()
+        {
+            AddPostedSale("AS-1", "ASREQ", "ASAPP", "SOPAS1");
+
+            var approver = Rows("ASAPP").Single();
+            var requester = Rows("ASREQ").Single();
+
+            Assert.Equal(new[] { "SOPAS1_AS-1", "AS-1", "Two Ltd", "Approver" }, approver.Take(4));
+            Assert.Equal("SOPAS1", approver[6]);
+            Assert.Equal("1", approver[15]);
+            Assert.Equal("Requestor", requester[3]);
+            Assert.Equal("0", requester[15]);
+            Assert.Empty(Rows("ASOTHER"));
+        }
+
+        [Fact]
+        public void Copying_a_posted_sale_takes_the_lines_of_that_document_and_an_unknown_sale_gives_no_number()
+        {
+            AddPostedSale("AC-1", "ACREQ", "ACAPP", "SOPAC1");
+
+            var copied = SalesSite.Controller<ApprovedSalesController>("ACREQ").CopySale("SOPAC1", "AC-1");
+            var unknown = SalesSite.Controller<ApprovedSalesController>("ACREQ").CopySale("SOPAC1", "AC-9");
+
+            var id = (string)SalesSite.Json(copied, "Salnumber");
+            Assert.Equal(true, SalesSite.Json(copied, "success"));
+            Assert.Equal(1L, Convert.ToInt64(_site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM10301] WHERE [eDM_Sales_ID] = @p0", id)));
+            Assert.Equal("", SalesSite.Json(unknown, "Salnumber"));
+        }
+    }
+}
