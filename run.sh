@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 root=$(pwd)
 state="$root/run"
 web="$root/004_RequisitionsManagement/src"
-mkdir -p "$state/mail" "$state/nginx"
+mkdir -p "$state/mail" "$state/nginx" "$web/Docs"
 export MONO_IOMAP=all
 
 dotnet build Enterprise.slnx -v q -nologo
@@ -18,7 +18,7 @@ trap stop EXIT INT TERM
 # the SQL Server stand-in (stubs/SqlServer) on a fresh file with the schema and the try data
 rm -f "$state/dynamics.db" "$state/dynamics.db-wal" "$state/dynamics.db-shm"
 dotnet stubs/SqlServer/bin/SqlServerStandIn.dll 14330 "$state/dynamics.db" \
-    004_RequisitionsManagement/Database/Schema.sql stubs/SqlServer/TryData.sql > "$state/sqlserver.log" 2>&1 &
+    004_RequisitionsManagement/Database/Schema.sql stubs/mproveAnalytics/QueryViews.sql stubs/SqlServer/TryData.sql > "$state/sqlserver.log" 2>&1 &
 pids+=($!)
 for i in $(seq 1 100); do grep -q "listening" "$state/sqlserver.log" && break; kill -0 "${pids[-1]}" 2>/dev/null || { cat "$state/sqlserver.log"; exit 1; }; sleep 0.2; done
 

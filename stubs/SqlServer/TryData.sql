@@ -60,3 +60,26 @@ GO
 -- run.sh serves, reached through the ConnectionDetails1.* settings of Web.config)
 INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) VALUES (3, '', '', '', '')
 GO
+
+-- the sales screens: the approval statuses and sales types they name, DEMO's sale in approval
+-- (SAL-TRY1), a sale of BOB waiting for DEMO's approval (SAL-TRY2), and a sale DEMO approved that
+-- is posted as sales document SOPTRY1 (SAL-TRY3)
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (0, 'New')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (1, 'Saved')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (2, 'Submitted')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (3, 'In process')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (4, 'Processed')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (5, 'Approved')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (6, 'On hold')
+INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (1, 'Order')
+INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (2, 'Invoice')
+INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY1', 1, 'CUST1', 'GBP', 'PO-1', '2026-12-01', '2026-12-31', '2026-12-01', 120, 120, 3, 'DEMO', 'DEMO')
+INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY2', 1, 'CUST1', 'GBP', 'PO-2', '2026-12-02', '2026-12-31', '2026-12-02', 80, 80, 3, 'DEMO', 'BOB')
+INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY3', 1, 'CUST1', 'GBP', 'PO-3', '2026-11-20', '2026-12-20', '2026-11-20', 60, 60, 4, 'DEMO', 'BOB')
+INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES ('SAL-TRY2', 1, 'ITEM1', 'Widget', 'GBP', 2, 80, 80, 40, 1)
+INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES ('SAL-TRY3', 1, 'ITEM1', 'Widget', 'GBP', 1, 60, 60, 60, 1)
+INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY1', 1, 1, 'BOB', 'L1', 0, 3, '2026-12-01', '1900-01-01', 1, 'DEMO', 120, 'DEMO', 0, 0, 0, 1)
+INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY2', 1, 1, 'DEMO', 'L1', 0, 3, '2026-12-02', '1900-01-01', 1, 'BOB', 80, 'DEMO', 0, 0, 0, 1)
+INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
+INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
+GO

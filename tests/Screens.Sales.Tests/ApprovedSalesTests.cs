@@ -28,7 +28,7 @@ namespace Screens.Sales.Tests
 
         private static string[][] Rows(string user)
         {
-            var controller = SalesSite.Controller<ApprovedSalesController>(user, "query=&slctAdm=0");
+            var controller = SalesSite.Controller<ApprovedSalesController>(user, "query=_" + user + "&slctAdm=0");
             var rows = (Array)SalesSite.Json(controller.GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
             return rows.Cast<object>().Select(r => (string[])r.GetType().GetProperty("cell").GetValue(r)).ToArray();
         }

@@ -34,7 +34,7 @@ namespace Screens.Sales.Tests
             _site.AddApproval("SA-1", "SAAPP", "SAREQ", 0, 3);
             _site.AddApproval("SA-1", "SANEXT", "SAREQ", 0, 3, step: 2, visible: false);
 
-            var rows = (Array)SalesSite.Json(SalesSite.Controller<SalesApprovalsController>("SAAPP", "query=").GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
+            var rows = (Array)SalesSite.Json(SalesSite.Controller<SalesApprovalsController>("SAAPP", "query=_SAAPP").GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
             var marked = Answer(SalesSite.Controller<SalesApprovalsController>("SAAPP").ApproveSales("SA-1"));
             SalesSite.Controller<SalesApprovalsController>("SAAPP").SubmitApprovals();
 

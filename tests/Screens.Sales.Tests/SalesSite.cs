@@ -35,17 +35,19 @@ namespace Screens.Sales.Tests
             Server.Execute("INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (1, 'Order')");
             // The procedures' own tables (stubs/SqlServer/Procedures/_Tables.sql), a batch at a time:
             // a table the stand-in's helper has already made is left as it is.
-            string tables = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "SqlServer", "Procedures", "_Tables.sql");
-            foreach (var batch in Regex.Split(File.ReadAllText(tables), @"^\s*GO\s*$", RegexOptions.Multiline))
-            {
-                try
+            // Then the analytics stand-in's query views.
+            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..");
+            foreach (var file in new[] { Path.Combine(root, "stubs", "SqlServer", "Procedures", "_Tables.sql"), Path.Combine(root, "stubs", "mproveAnalytics", "QueryViews.sql") })
+                foreach (var batch in Regex.Split(File.ReadAllText(file), @"^\s*GO\s*$", RegexOptions.Multiline))
                 {
-                    if (batch.Contains("CREATE")) Server.Execute(batch);
+                    try
+                    {
+                        if (batch.Contains("CREATE")) Server.Execute(batch);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
-                catch (Exception)
-                {
-                }
-            }
         }
 
         public SqlServerStandIn Server { get; private set; }

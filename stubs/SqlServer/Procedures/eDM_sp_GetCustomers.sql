@@ -1,0 +1,10 @@
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): the active
+-- customers (RM00101).
+CREATE PROCEDURE [dbo].[eDM_sp_GetCustomers]
+    @COMPANY varchar(5) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT [CUSTNMBR], [CUSTNAME], [CUSTCLAS], [CNTCPRSN], [DUETYPE], [DUEDTDS] FROM [dbo].[RM00101] WHERE [INACTIVE] = 0 ORDER BY [CUSTNMBR]
+END
+GO
