@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Web.Mvc;
-using RequisitionsManagement.Resources.Shared;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using ValriTix.Shared.Interfaces;
