@@ -2376,3 +2376,12 @@ CREATE TABLE [dbo].[eDM00044] (
     CONSTRAINT [PK_eDM00044] PRIMARY KEY ([eDM_User_ID], [eDM_Sales_ID], [eDM_Email_Type])
 )
 GO
+
+-- eDM_QueryInvoice: the invoices that the analytics engine's saved invoice queries select from (one
+-- row an invoice in a user's history; Approver is that user; Document_Status Posted once posted)
+CREATE VIEW [dbo].[eDM_QueryInvoice] AS
+SELECT [VCHRNMBR] AS [Voucher_Number], [INTERID] AS [Company_ID], [VENDORID] AS [Vendor_ID], [DOCNUMBR] AS [Document_Number],
+       [DOCDATE] AS [Document_Date], [USERID] AS [Approver],
+       CASE WHEN RTRIM([PTDUSRID]) = '' THEN 'Approved' ELSE 'Posted' END AS [Document_Status]
+    FROM [dbo].[InvoiceHistoryQuery]
+GO

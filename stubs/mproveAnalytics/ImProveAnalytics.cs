@@ -1,13 +1,99 @@
-// Stand-in for the maker's analytics library: the engine that runs saved queries. No file brought
-// into the build calls a member of it yet; the controllers' calls (GetWhereClause,
-// Get...QueryResults) are added with them.
+// Stand-in for the maker's analytics library: the engine that runs saved queries. A query is the
+// list of its lines (eDMQueryDetails): field lines (FieldName compared with FromString, or between
+// From and To values), brackets "(" and ")", joined by each line's link (a closing bracket's link is
+// its QueryOperation). It is turned into a parameterised WHERE clause and run on the database view
+// named after the result class (DYNAMICSConnectionString).
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.Linq;
+using System.Linq;
+using System.Text;
+
 namespace mproveAnalytics
 {
     public interface ImProveAnalytics
     {
+        List<eDM_QueryConsolidated> GetConsolidatedQueryResults(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QuerySale> GetSalesQueryResults(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QuerySalesGP> GetSalesGPQueryResults(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error);
+        List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query);
     }
 
     public class mProveAnalytics : ImProveAnalytics
     {
+        public List<eDM_QueryConsolidated> GetConsolidatedQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QueryConsolidated>(details, ref query);
+        }
+
+        public List<eDM_QuerySale> GetSalesQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QuerySale>(details, ref query);
+        }
+
+        public List<eDM_QuerySalesGP> GetSalesGPQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QuerySalesGP>(details, ref query);
+        }
+
+        public List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error)
+        {
+            return Run<eDM_QuerySalItem>(details, ref error);
+        }
+
+        public List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QueryInvoice>(details, ref query);
+        }
+
+        /// <summary>The WHERE clause of the lines, with {n} placeholders for the values added to args.</summary>
+        internal static string WhereClause(List<eDMQueryDetails> details, List<object> args)
+        {
+            var sql = new StringBuilder();
+            string link = null;
+            foreach (var d in details)
+            {
+                string type = mProveQuery.QueryTypeStr(d.QueryType);
+                if (type == ")")
+                {
+                    sql.Append(")");
+                    link = mProveQuery.QueryOperationSTR(d.QueryOperation);
+                    continue;
+                }
+                if (link != null) sql.Append(" " + link + " ");
+                link = null;
+                if (type == "(")
+                {
+                    sql.Append("(");
+                    continue;
+                }
+                string column = "[" + d.FieldName.Trim().Replace("]", "") + "]";
+                object from = type == "Date" ? (object)d.FromDate : type == "Decimal" ? (object)d.FromDecimal : d.FromString;
+                object to = type == "Date" ? (object)d.ToDate : type == "Decimal" ? (object)d.ToDecimal : d.ToString;
+                args.Add(from);
+                if (mProveQuery.QueryOperationSTR(d.QueryOperation) == "Between")
+                {
+                    args.Add(to);
+                    sql.Append(column + " BETWEEN {" + (args.Count - 2) + "} AND {" + (args.Count - 1) + "}");
+                }
+                else
+                    sql.Append(column + " = {" + (args.Count - 1) + "}");
+                link = mProveQuery.LinkOperationSTR(d.LinkOperation);
+            }
+            return sql.ToString();
+        }
+
+        List<T> Run<T>(List<eDMQueryDetails> details, ref string query)
+        {
+            var args = new List<object>();
+            string where = WhereClause(details, args);
+            query = "SELECT * FROM [dbo].[" + typeof(T).Name + "]" + (where == string.Empty ? string.Empty : " WHERE " + where);
+            using (var context = new DataContext(ConfigurationManager.ConnectionStrings["DYNAMICSConnectionString"].ConnectionString))
+            {
+                return context.ExecuteQuery<T>(query, args.ToArray()).ToList();
+            }
+        }
     }
 }

@@ -43,6 +43,8 @@ namespace Screens.Invoices.Tests
         {
             var session = new SessionStateItemCollection();
             session["user"] = user;
+            // Read by the grids' field settings; no file of the program sets it yet (see the README)
+            session["showLang"] = "false";
             var request = new HttpRequest("", "http://127.0.0.1/", form);
             var http = new HttpContext(request, new HttpResponse(new StringWriter()));
             SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("s", session,

@@ -15,5 +15,23 @@ namespace RequisitionsManagement.Utils
         {
             return HttpUtility.JavaScriptStringEncode(value);
         }
+
+        /// <summary>
+        /// The key of an invoice's grid row (voucher number and company), escaped as GetSafeJSString
+        /// does, with each forward slash of a voucher number written as %2F so the key can travel in
+        /// an address; ResetForwardSlash turns it back.
+        /// </summary>
+        public static string GetSafeJSStringINV(string value)
+        {
+            return HttpUtility.JavaScriptStringEncode(value).Replace("/", "%2F");
+        }
+
+        /// <summary>
+        /// A voucher number from an invoice row's key with its forward slashes back (%2F becomes /).
+        /// </summary>
+        public static string ResetForwardSlash(string value)
+        {
+            return value == null ? null : value.Replace("%2F", "/");
+        }
     }
 }
