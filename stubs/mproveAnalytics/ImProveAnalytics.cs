@@ -20,6 +20,7 @@ namespace mproveAnalytics
         List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error);
         List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error);
         List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query);
     }
 
     public class mProveAnalytics : ImProveAnalytics
@@ -47,6 +48,11 @@ namespace mproveAnalytics
         public List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error)
         {
             return Run<eDM_QueryReceipt>(details, ref error);
+        }
+
+        public List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QueryInvoice>(details, ref query);
         }
 
         /// <summary>The WHERE clause of the lines, with {n} placeholders for the values added to args.</summary>
