@@ -89,7 +89,7 @@ namespace RequisitionsManagement.Reports
             }
 
             var eDM30044ReportList = salesunitofwork.SOPReportRepository.GetSOPReport(_SOPNumber, _interID, docType);
-            var eDM30044ReportTable = eDM30044ReportList.ToDataTable();
+            var eDM30044ReportTable = ToDataTable(eDM30044ReportList);
 
 
 
@@ -238,7 +238,7 @@ namespace RequisitionsManagement.Reports
 
 
             var eDM30044ReportList = salesUnitOfWork.SOPReportRepository.GetSOPReport(_SOPNumber, _interID, docType);
-            var eDM30044ReportTable = eDM30044ReportList.ToDataTable();
+            var eDM30044ReportTable = ToDataTable(eDM30044ReportList);
             var reportDataSource2 = new Microsoft.Reporting.WebForms.ReportDataSource("Reqs_eDM30044Report", eDM30044ReportTable);
 
 
