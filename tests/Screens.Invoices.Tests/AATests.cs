@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
 using RequisitionsManagement.Resources.Views.AA;
@@ -37,6 +38,7 @@ namespace Screens.Invoices.Tests
             var init = AA("AAUSER").InitialiseAACodes("AA-1", "TWO", "1", "16384", (int)index.ViewBag.actidx);
             var amount = AA("AAUSER", "AMOUNT=75").SaveAALine("1", "AA-1", "TWO", "1", 16384);
             var code = AA("AAUSER", "aaTrxDimCode=SALES").SaveAALineRow("DEPT", "AA-1", "TWO", "1", 16384, 1);
+            var codes = AA("AAUSER", "slctID=AA-1&slctCompany=TWO&slcttype=1&ord=16384&rowid=1").getAALineRow("aaTrxDim", "asc", 1, 10);
             var submit = AA("AAUSER", "slctID=AA-1&slctCompany=TWO&slcttype=1&ord=16384&totamt=75").SubmitAAs();
 
             Assert.Equal(AAStrings.Invoice, index.ViewBag.typlabel);
@@ -45,6 +47,7 @@ namespace Screens.Invoices.Tests
             Assert.Equal(true, Json(amount, "isOk"));
             Assert.Equal(true, Json(code, "isOk"));
             Assert.Equal("", Json(submit, "Error"));
+            Assert.Equal(new[] { "1", "DEPT", "SALES" }, (string[])((System.Collections.IEnumerable)Json(codes, "rows")).Cast<object>().Select(r => r.GetType().GetProperty("cell").GetValue(r, null)).Single());
             Assert.Equal(true, Json(submit, "isOk"));
             Assert.Equal(1, _db.Execute("UPDATE [dbo].[eDM_Postings] SET [Voided] = 0 WHERE [DocumentID] = 'AA-1' AND [Ledger] = 'AA' AND [Amount] = 75"));
         }
