@@ -6,6 +6,7 @@ using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Utils;
+using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 using System.Data.Linq;
 using System.Configuration;

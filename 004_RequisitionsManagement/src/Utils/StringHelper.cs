@@ -1,3 +1,4 @@
+using System;
 using System.Web;
 
 namespace RequisitionsManagement.Utils
@@ -14,6 +15,16 @@ namespace RequisitionsManagement.Utils
         public static string GetSafeJSString(this string value)
         {
             return HttpUtility.JavaScriptStringEncode(value);
+        }
+    
+
+        /// <summary>
+        /// Whether the text holds the value under the given comparison (the lookups' and searches'
+        /// case-insensitive match).
+        /// </summary>
+        public static bool Contains(this string source, string value, StringComparison comparison)
+        {
+            return source.IndexOf(value, comparison) >= 0;
         }
     }
 }

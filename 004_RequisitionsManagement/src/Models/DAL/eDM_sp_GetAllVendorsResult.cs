@@ -13,5 +13,41 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _VENDORID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VENDORID", DbType="Char(15) NOT NULL", CanBeNull=false)]
+		public string VENDORID
+		{
+			get
+			{
+				return this._VENDORID;
+			}
+			set
+			{
+				if ((this._VENDORID != value))
+				{
+					this._VENDORID = value;
+				}
+			}
+		}
+		
+		private string _VendorName;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VendorName", Name="VENDNAME", DbType="Char(65) NOT NULL", CanBeNull=false)]
+		public string VendorName
+		{
+			get
+			{
+				return this._VendorName;
+			}
+			set
+			{
+				if ((this._VendorName != value))
+				{
+					this._VendorName = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -13,5 +13,41 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _ITEMNMBR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ITEMNMBR", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string ITEMNMBR
+		{
+			get
+			{
+				return this._ITEMNMBR;
+			}
+			set
+			{
+				if ((this._ITEMNMBR != value))
+				{
+					this._ITEMNMBR = value;
+				}
+			}
+		}
+		
+		private string _ITEMDESC;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ITEMDESC", DbType="Char(101) NOT NULL", CanBeNull=false)]
+		public string ITEMDESC
+		{
+			get
+			{
+				return this._ITEMDESC;
+			}
+			set
+			{
+				if ((this._ITEMDESC != value))
+				{
+					this._ITEMDESC = value;
+				}
+			}
+		}
+		
 	}
 }

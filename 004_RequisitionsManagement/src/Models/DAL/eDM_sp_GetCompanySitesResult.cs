@@ -31,5 +31,23 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		private string _LOCNDSCR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LOCNDSCR", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string LOCNDSCR
+		{
+			get
+			{
+				return this._LOCNDSCR;
+			}
+			set
+			{
+				if ((this._LOCNDSCR != value))
+				{
+					this._LOCNDSCR = value;
+				}
+			}
+		}
+		
 	}
 }

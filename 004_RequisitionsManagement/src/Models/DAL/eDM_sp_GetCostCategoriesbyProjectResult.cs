@@ -49,5 +49,23 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		private string _PACOSTCATNME;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PACOSTCATNME", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string PACOSTCATNME
+		{
+			get
+			{
+				return this._PACOSTCATNME;
+			}
+			set
+			{
+				if ((this._PACOSTCATNME != value))
+				{
+					this._PACOSTCATNME = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -13,5 +13,41 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _CURNCYID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CURNCYID", DbType="Char(15) NOT NULL", CanBeNull=false)]
+		public string CURNCYID
+		{
+			get
+			{
+				return this._CURNCYID;
+			}
+			set
+			{
+				if ((this._CURNCYID != value))
+				{
+					this._CURNCYID = value;
+				}
+			}
+		}
+		
+		private string _CRNCYDSC;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CRNCYDSC", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string CRNCYDSC
+		{
+			get
+			{
+				return this._CRNCYDSC;
+			}
+			set
+			{
+				if ((this._CRNCYDSC != value))
+				{
+					this._CRNCYDSC = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -49,5 +49,23 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		private string _ACTDESCR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTDESCR", DbType="Char(51) NOT NULL", CanBeNull=false)]
+		public string ACTDESCR
+		{
+			get
+			{
+				return this._ACTDESCR;
+			}
+			set
+			{
+				if ((this._ACTDESCR != value))
+				{
+					this._ACTDESCR = value;
+				}
+			}
+		}
+		
 	}
 }

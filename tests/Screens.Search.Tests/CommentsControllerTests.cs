@@ -1,0 +1,75 @@
+using System.Collections;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Web.Mvc;
+using RequisitionsManagement.Controllers;
+using TestSupport;
+using Xunit;
+
+namespace Screens.Search.Tests
+{
+    /// <summary>
+    /// The comments of a requisition through CommentsController as the container builds it,
+    /// against the SQL Server stand-in.
+    /// </summary>
+    [Collection("site")]
+    public class CommentsControllerTests
+    {
+        private readonly SqlServerStandIn _db;
+
+        public CommentsControllerTests(SearchSite site)
+        {
+            _db = site.Server;
+        }
+
+        private static object Post(string user, string query)
+        {
+            var comments = SearchSite.Controller<CommentsController>(user, query);
+            return ((JsonResult)comments.UpdateRequisitionComment()).Data;
+        }
+
+        private string Note(string requisition)
+        {
+            using (var conn = new SqlConnection(_db.ConnectionString))
+            using (var cmd = new SqlCommand("SELECT [Note] FROM [dbo].[eDM_RequisitionInternalComments] WHERE [eDM_Requisition_ID] = @p0", conn))
+            {
+                cmd.Parameters.AddWithValue("@p0", requisition);
+                conn.Open();
+                return (string)cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void A_workflow_comment_on_a_new_requisition_makes_its_draft_and_is_listed()
+        {
+            var added = Post("CANN", "slctReqnumber=CREQ-1&ctype=workflow&cbody=Please+check&lnid=&task=add&slctCompany=TWO&slctReqtype=1");
+            var list = SearchSite.Controller<CommentsController>("CANN", "slctReqnumber=CREQ-1&ctype=workflow");
+            var data = ((JsonResult)list.GetRequisitionComments()).Data;
+            var rows = ((IEnumerable)SearchSite.Field(data, "CommentsList")).Cast<object>().ToList();
+
+            Assert.Equal(true, SearchSite.Field(added, "IsSuccess"));
+            Assert.Equal("True", SearchSite.Field(data, "CommentsExist"));
+            Assert.Equal(1, SearchSite.Field(data, "UserAccessLevel"));
+            Assert.Equal("Please check", SearchSite.Field(Assert.Single(rows), "Note"));
+            Assert.Equal("CANN", ((string)SearchSite.Field(rows[0], "USERID")).Trim());
+        }
+
+        [Fact]
+        public void Only_the_author_may_edit_or_delete_a_comment()
+        {
+            var added = Post("EANN", "slctReqnumber=CREQ-2&ctype=workflow&cbody=Mine&lnid=&task=add&slctCompany=TWO&slctReqtype=1");
+            var id = SearchSite.Field(SearchSite.Field(added, "Result"), "CommentID");
+
+            var edit = Post("EBOB", "slctReqnumber=CREQ-2&ctype=workflow&cbody=Changed&lnid=&task=edit&cid=" + id);
+            var delete = Post("EBOB", "slctReqnumber=CREQ-2&ctype=workflow&lnid=&task=delete&cid=" + id);
+            var own = Post("EANN", "slctReqnumber=CREQ-2&ctype=workflow&cbody=Mine+too&lnid=&task=edit&cid=" + id);
+
+            Assert.Equal(false, SearchSite.Field(edit, "IsSuccess"));
+            Assert.Equal("You do not have permission to edit this comment", SearchSite.Field(edit, "Message"));
+            Assert.Equal(false, SearchSite.Field(delete, "IsSuccess"));
+            Assert.Equal("You do not have permission to delete this comment", SearchSite.Field(delete, "Message"));
+            Assert.Equal(true, SearchSite.Field(own, "IsSuccess"));
+            Assert.Equal("Mine too", Note("CREQ-2"));
+        }
+    }
+}
