@@ -2376,3 +2376,16 @@ CREATE TABLE [dbo].[eDM00044] (
     CONSTRAINT [PK_eDM00044] PRIMARY KEY ([eDM_User_ID], [eDM_Sales_ID], [eDM_Email_Type])
 )
 GO
+
+-- The expense attachments' files where the image back end keeps them in the company's database
+-- (Utils/FilestreamHelper, back ends 3 and 7)
+CREATE TABLE [dbo].[eDM_ExpenseFiles] (
+    [FILEGUID] uniqueidentifier NOT NULL,
+    [eDM_Expense_ID] nvarchar(21) NOT NULL,
+    [ORD] int NOT NULL,
+    [Extension] nvarchar(10) NOT NULL,
+    [USERID] nvarchar(15) NOT NULL,
+    [FileData] varbinary(max) NOT NULL,
+    CONSTRAINT [PK_eDM_ExpenseFiles] PRIMARY KEY ([FILEGUID])
+)
+GO

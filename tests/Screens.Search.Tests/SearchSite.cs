@@ -38,17 +38,20 @@ namespace Screens.Search.Tests
         /// </summary>
         public static T Controller<T>(string user, string query = "") where T : Controller
         {
+            // A request of the application at "/" (Url.Content and Server.MapPath read its root).
+            var request = new System.Web.Hosting.SimpleWorkerRequest("/", AppDomain.CurrentDomain.BaseDirectory, "", query, new StringWriter());
             var session = new SessionStateItemCollection();
             session["user"] = user;
             session["orginalUser"] = user;
             session["ProxLoginOp"] = 0;
-            var http = new HttpContext(new HttpRequest("", "http://127.0.0.1/", query), new HttpResponse(new StringWriter()));
+            var http = new HttpContext(request);
             SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("s", session,
                 new HttpStaticObjectsCollection(), 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = http;
 
             var controller = (T)DependencyResolver.Current.GetService(typeof(T));
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(http), new RouteData(), controller);
+            controller.ControllerContext = new ControllerContext(new RootedContext(http), new RouteData(), controller);
+            controller.Url = new UrlHelper(controller.ControllerContext.RequestContext);
             return controller;
         }
 
@@ -61,6 +64,30 @@ namespace Screens.Search.Tests
         public void Dispose()
         {
             Server.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The request's context with the host's path mapping: "~/..." and "/..." under the test's
+    /// folder, the web root (Mono's own MapPath needs the ASP.NET host).
+    /// </summary>
+    public class RootedContext : HttpContextWrapper
+    {
+        public RootedContext(HttpContext http) : base(http)
+        {
+        }
+
+        public override HttpServerUtilityBase Server
+        {
+            get { return new RootedServer(); }
+        }
+
+        private class RootedServer : HttpServerUtilityBase
+        {
+            public override string MapPath(string path)
+            {
+                return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path.TrimStart('~', '/'));
+            }
         }
     }
 
