@@ -38,6 +38,19 @@ namespace Screens.Search.Tests
         }
 
         [Fact]
+        public void The_vendor_lookup_lists_the_active_vendors_whose_id_or_name_holds_the_text()
+        {
+            foreach (var vendor in new[] { new object[] { "VB200", "Acme Parts", 1 }, new object[] { "ACME01", "First Supplies", 1 }, new object[] { "VC300", "Acme Old", 2 }, new object[] { "VD400", "Other", 1 } })
+                _db.Execute("INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS]) VALUES (@p0, @p1, 'MAIN', 'GBP', '', @p2)", vendor);
+            var lookup = SearchSite.Controller<LookupActionController>("LANN", "stype=vendor&scompany=TWO");
+
+            var model = (LookupModel)((PartialViewResult)lookup.LookupGrid(null, null, null, " acme ")).Model;
+
+            Assert.Equal(new[] { "ACME01", "VB200" }, model.LookupViewModel.Select(r => r.rec_id.Trim()));
+            Assert.Equal("Acme Parts", model.LookupViewModel[1].rec_desc.Trim());
+        }
+
+        [Fact]
         public void An_unknown_lookup_type_gives_no_grid()
         {
             var lookup = SearchSite.Controller<LookupActionController>("LANN", "stype=nothing");
