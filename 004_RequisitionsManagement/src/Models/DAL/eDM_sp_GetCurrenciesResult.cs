@@ -49,5 +49,24 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private string _CRNCYDSC;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CRNCYDSC", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string CRNCYDSC
+		{
+			get
+			{
+				return this._CRNCYDSC;
+			}
+			set
+			{
+				if ((this._CRNCYDSC != value))
+				{
+					this._CRNCYDSC = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -49,8 +49,23 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="ACTDESCR", DbType="Char(51)")]
-		public string ACTDESCR { get; set; }
+		private string _ACTDESCR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTDESCR", DbType="Char(51) NOT NULL", CanBeNull=false)]
+		public string ACTDESCR
+		{
+			get
+			{
+				return this._ACTDESCR;
+			}
+			set
+			{
+				if ((this._ACTDESCR != value))
+				{
+					this._ACTDESCR = value;
+				}
+			}
+		}
 		
 	}
 }
