@@ -32,12 +32,12 @@ namespace Procedures.Tests
             _server.Execute("INSERT INTO [dbo].[PA01301] ([PAPROJNUMBER], [PACOSTCATID], [ITEMNMBR], [PABILLTYPE]) VALUES ('P1', 'STOCK', '', 1), ('P1', 'LABOUR', '', 2)");
 
             var details = Database.Resolve<ICompanyDetailUnitOfWork>();
-            details.CompanyDetailRepositoryIII.placeOnHoliday("HOL1", "REP1", 1);
+            details.CompanyDetailRepositoryIII.placeOnHoliday("HOL1", "REP1", 0);
             Assert.NotEqual("At Work", details.CompanyDetailRepositoryIII.holidayStatus("HOL1"));
             Assert.Equal("REP1", details.CompanyDetailRepositoryIII.getReplacement("HOL1"));
             Assert.True(details.InvoiceApproveSubmitRepository.checkHolidays("HOL1", "V-200", 4));
             Assert.Equal(new[] { "V-200" }, Database.Resolve<IInvoiceUnitOfWork>().InvoiceRepository.GetMyPendingInvoices("REP1", 0).Select(i => i.VCHRNMBR.Trim()).ToArray());
-            details.CompanyDetailRepositoryIII.placeOnHoliday("HOL1", "", 0);
+            details.CompanyDetailRepositoryIII.placeOnHoliday("HOL1", "", 1);
             Assert.Equal("At Work", Database.Resolve<ICompanyDetailUnitOfWork>().CompanyDetailRepositoryIII.holidayStatus("HOL1"));
 
             var unit = Database.Resolve<IUnitOfWork>();

@@ -104,6 +104,8 @@ namespace Screens.Summaries.Tests
                 "10, 4, 0, 1, 10, 1, 1, '2024-03-04', 0, 0, '2024-03-01', 0)");
             Requisition("PREQ-1", "PBob", 4);
             Approval("eDM10402", "eDM_Requisition_ID", "PREQ-1", "PAnn", true);
+            _db.Execute("INSERT INTO [dbo].[eDM10401] ([eDM_Requisition_ID], [ORD], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST]) VALUES ('PREQ-1', 1, 1, 50, 50, 50)");
+            _db.Execute("INSERT INTO [dbo].[eDM_RequisitionsPOPLink] ([eDM_Requisition_ID], [Requisition_ORD], [PONUMBER], [IntegrationTimestamp]) VALUES ('PREQ-1', 1, 'PO1', '2024-03-05')");
             Expense("PEXP-1", "PAnn", 4);
             _db.Execute("INSERT INTO [dbo].[eDM_ExpensesGPLink] ([eDM_Expense_ID], [Expense_ORD], [GPNo], [ORD], [Destination], [IntegrationTimestamp]) VALUES ('PEXP-1', 1, 'VCH1', 1, 1, '2024-03-05')");
             var browser = ScreensSite.LoggedIn("PAnn");

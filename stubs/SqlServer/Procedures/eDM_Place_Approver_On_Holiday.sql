@@ -1,5 +1,5 @@
--- Stand-in for the ERP database's stored procedure (see README.md beside this file): @I_flag 1 puts
--- @I_approver on holiday with @I_replacement taking his approvals (eDM40004), 0 brings him back.
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): @I_flag 0 puts
+-- @I_approver on holiday with @I_replacement taking his approvals (eDM40004), 1 brings him back (as ManageHolidays calls it).
 -- Returns the approvers on holiday.
 CREATE PROCEDURE [dbo].[eDM_Place_Approver_On_Holiday]
     @I_approver char(15),
@@ -9,7 +9,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DELETE FROM [dbo].[eDM40004] WHERE [USERID] = @I_approver
-    IF @I_flag = 1
+    IF @I_flag = 0
         INSERT INTO [dbo].[eDM40004] ([USERID], [eDM_Approver], [USERDATE]) VALUES (@I_approver, @I_replacement, CAST(CONVERT(varchar(8), GETDATE(), 112) AS datetime))
     SELECT [USERID], [eDM_Approver], [USERDATE], [DEX_ROW_ID] FROM [dbo].[eDM40004] ORDER BY [USERID]
 END
