@@ -7,7 +7,6 @@ using System.Configuration;
 using System.IO;
 using System.Net;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Models.Base;
 using System.Reflection;
 using log4net;
 

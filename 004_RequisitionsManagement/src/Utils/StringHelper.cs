@@ -15,5 +15,21 @@ namespace RequisitionsManagement.Utils
         {
             return HttpUtility.JavaScriptStringEncode(value);
         }
+
+        private static readonly System.Random random = new System.Random();
+
+        /// <summary>
+        /// A random text of the given length, of capital letters and digits (the market place
+        /// cookie's name).
+        /// </summary>
+        public static string RandomString(int length)
+        {
+            const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
+            var text = new char[length];
+            lock (random)
+                for (int i = 0; i < length; i++)
+                    text[i] = chars[random.Next(chars.Length)];
+            return new string(text);
+        }
     }
 }
