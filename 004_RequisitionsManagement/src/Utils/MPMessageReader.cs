@@ -82,5 +82,12 @@ namespace RequisitionsManagement.Utils
             }
             return lines;
         }
+
+        /// <summary>A message kept in a file (RequisitionSummary's ConnectToMarketPlaceMOCK reads a
+        /// saved one); the number is the caller's and is not used.</summary>
+        public MPMessageReader(string fileName, int source)
+        {
+            document = XDocument.Load(fileName);
+        }
     }
 }
