@@ -18,7 +18,7 @@ trap stop EXIT INT TERM
 # the SQL Server stand-in (stubs/SqlServer) on a fresh file with the schema and the try data
 rm -f "$state/dynamics.db" "$state/dynamics.db-wal" "$state/dynamics.db-shm"
 dotnet stubs/SqlServer/bin/SqlServerStandIn.dll 14330 "$state/dynamics.db" \
-    004_RequisitionsManagement/Database/Schema.sql stubs/SqlServer/TryData.sql > "$state/sqlserver.log" 2>&1 &
+    004_RequisitionsManagement/Database/Schema.sql stubs/SqlServer/Procedures/_Tables.sql stubs/SqlServer/TryData.sql > "$state/sqlserver.log" 2>&1 &
 pids+=($!)
 for i in $(seq 1 100); do grep -q "listening" "$state/sqlserver.log" && break; kill -0 "${pids[-1]}" 2>/dev/null || { cat "$state/sqlserver.log"; exit 1; }; sleep 0.2; done
 

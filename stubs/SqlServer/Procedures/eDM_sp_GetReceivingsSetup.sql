@@ -5,6 +5,6 @@ CREATE PROCEDURE [dbo].[eDM_sp_GetReceivingsSetup]
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT TOP (1) [ReceiveAllActive], [UseItemStandardCost], [AllowCostOverride] FROM [dbo].[eDM_RequisitionsSetup] ORDER BY [setupID]
+    SELECT TOP (1) [ReceiveAllActive], [UseItemStandardCost], CAST([AllowCostOverride] AS int) AS [AllowCostOverride] FROM [dbo].[eDM_RequisitionsSetup] ORDER BY [setupID]
 END
 GO
