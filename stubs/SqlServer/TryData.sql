@@ -60,3 +60,75 @@ GO
 -- run.sh serves, reached through the ConnectionDetails1.* settings of Web.config)
 INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) VALUES (3, '', '', '', '')
 GO
+
+-- the settings rows of the admin screens (RequisitionAdmin, ExpenseAdmin, SalesAdmin, InvoiceAdmin:
+-- every column shown) and a budget of the ledger that RequisitionAdmin offers
+INSERT INTO [dbo].[eDM_RequisitionsSetup] ([DisplayDescription], [DisplayItemNumber], [DisplayVendorName], [DisplayVendorID], [DisplayRequiredBy], [DisplaySiteID], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], [DisplayQuantity], [DisplayUnitOfMeasure], [DisplayUnitPrice], [DisplayTotalPrice], [DisplayBudgetAmount], [DisplayTaxAmount], [BudgetCheckActive], [BudgetOverrideActive], [AutoEmailPOToVendor], [ApproveAllActive], [ReceiveAllActive], [UseItemStandardCost], [AllowCostOverride])
+VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)
+INSERT INTO [dbo].[eDM_ExpensesSetup] ([DisplayDescription], [DisplayExpenseDate], [DisplayExpenseType], [DisplayHasRcpt], [DisplayMileage], [DisplayExchangeRate], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], [DisplayBillable], [DisplayReimburse], [DisplayCustomer], [DisplayExpenseTotal], [DisplayBudgetAmount], [DisplayTaxAmount], [DisplayAACode], [BudgetCheckActive], [BudgetOverrideActive], [AutoEmail], [ApproveAllActive])
+VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)
+INSERT INTO [dbo].[eDM_SalesSetup] ([DisplayDescription], [DisplayItemNumber], [DisplayComment], [DisplaySiteID], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], [DisplayQuantity], [DisplayUnitOfMeasure], [DisplayUnitPrice], [DisplayTotalPrice], [DisplayTaxAmount], [AutoEmailSOP], [ApproveAllActive], [UseItemStandardCost], [AllowCostOverride], [SaleDocumentID])
+VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, '')
+INSERT INTO [dbo].[eDM00016] ([UNIQKEY], [eDM_Display_Vendor_Name], [eDM_Display_Vendor_ID], [eDM_Display_DocNo], [eDM_Display_DocAmnt], [eDM_Display_DocDate], [eDM_Display_DueDate], [eDM_Display_Description], [eDM_Display_PO_No], [eDM_Display_Currency], [eDM_Display_VchrNo], [eDM_Display_DocType], [eDM_Display_GLCode], [eDM_Display_GLDesc], [eDM_Display_Company], [eDM_Display_BudgetAmount], [eDM_Display_TaxAmount], [eDM_Label_Vendor_Name], [eDM_Label_Vendor_ID], [eDM_Label_DocNo], [eDM_Label_DocAmnt], [eDM_Label_DocDate], [eDM_Label_DueDate], [eDM_Label_Description], [eDM_Label_PO_No], [eDM_Label_Currency], [eDM_Label_VchrNo], [eDM_Label_DocType], [eDM_Label_GLCode], [eDM_Label_GLDesc], [eDM_Label_Company], [eDM_Label_BudgetAmount], [eDM_Label_TaxAmount], [eDM_ApproveAllActive], [eDM_DefaultScreen])
+VALUES ('1', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 1, 0)
+INSERT INTO [dbo].[GL00200] ([BUDGETID], [BUDCOMNT]) VALUES ('B2025', 'Budget 2025')
+GO
+
+-- the column headers of the requisition (SERIES 20) and invoice (SERIES 4) lists, as the admin
+-- screens' Header pages edit them
+INSERT INTO [dbo].[eDM_QueryColumn_ForHdrDisplay] ([ColumnName], [Visible], [Position], [DisplayLabel], [SERIES])
+VALUES ('RequisitionNo', 1, 1, 'Requisition No', 20),
+    ('CreditorName', 1, 2, 'Creditor Name', 20),
+    ('ItemNumber', 1, 3, 'Item Number', 20),
+    ('GLDescription', 1, 4, 'GL Description', 20),
+    ('Requestor', 1, 5, 'Requestor', 20),
+    ('CompanyID', 1, 6, 'CompanyID', 20),
+    ('CompanyName', 1, 7, 'Company Name', 20),
+    ('DateReq', 1, 8, 'Date Req', 20),
+    ('Currency', 1, 9, 'Currency', 20),
+    ('TotalCost', 1, 10, 'Total Cost', 20),
+    ('CreditorID', 1, 11, 'CreditorID', 20),
+    ('ItemDescription', 1, 12, 'Item Description', 20),
+    ('GLCode', 1, 13, 'GL Code', 20),
+    ('Approve', 1, 14, 'Approve', 20),
+    ('Reject', 1, 15, 'Reject', 20),
+    ('DecPlacesCurr', 1, 16, 'Dec Places Curr', 20),
+    ('AttachmentURL', 1, 17, 'AttachmentURL', 20),
+    ('CommentCnt', 1, 18, 'Comment Cnt', 20),
+    ('VoucherNo', 1, 1, 'Voucher No', 4),
+    ('CreditorName', 1, 2, 'Creditor Name', 4),
+    ('DocNo', 1, 3, 'Doc No', 4),
+    ('GLDescription', 1, 4, 'GL Description', 4),
+    ('CompanyID', 1, 5, 'CompanyID', 4),
+    ('CompanyName', 1, 6, 'Company Name', 4),
+    ('DocDate', 1, 7, 'Doc Date', 4),
+    ('Currency', 1, 8, 'Currency', 4),
+    ('TotalCost', 1, 9, 'Total Cost', 4),
+    ('CreditorID', 1, 10, 'CreditorID', 4),
+    ('GLCode', 1, 11, 'GL Code', 4),
+    ('Approve', 1, 12, 'Approve', 4),
+    ('Reject', 1, 13, 'Reject', 4),
+    ('DecPlacesCurr', 1, 14, 'Dec Places Curr', 4),
+    ('CommentCnt', 1, 15, 'Comment Cnt', 4)
+-- the sales screens: the approval statuses and sales types they name, DEMO's sale in approval
+-- (SAL-TRY1), a sale of BOB waiting for DEMO's approval (SAL-TRY2), and a sale DEMO approved that
+-- is posted as sales document SOPTRY1 (SAL-TRY3)
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (0, 'New')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (1, 'Saved')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (2, 'Submitted')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (3, 'In process')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (4, 'Processed')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (5, 'Approved')
+INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (6, 'On hold')
+INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (1, 'Order')
+INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (2, 'Invoice')
+INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY1', 1, 'CUST1', 'GBP', 'PO-1', '2026-12-01', '2026-12-31', '2026-12-01', 120, 120, 3, 'DEMO', 'DEMO')
+INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY2', 1, 'CUST1', 'GBP', 'PO-2', '2026-12-02', '2026-12-31', '2026-12-02', 80, 80, 3, 'DEMO', 'BOB')
+INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY3', 1, 'CUST1', 'GBP', 'PO-3', '2026-11-20', '2026-12-20', '2026-11-20', 60, 60, 4, 'DEMO', 'BOB')
+INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES ('SAL-TRY2', 1, 'ITEM1', 'Widget', 'GBP', 2, 80, 80, 40, 1)
+INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES ('SAL-TRY3', 1, 'ITEM1', 'Widget', 'GBP', 1, 60, 60, 60, 1)
+INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY1', 1, 1, 'BOB', 'L1', 0, 3, '2026-12-01', '1900-01-01', 1, 'DEMO', 120, 'DEMO', 0, 0, 0, 1)
+INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY2', 1, 1, 'DEMO', 'L1', 0, 3, '2026-12-02', '1900-01-01', 1, 'BOB', 80, 'DEMO', 0, 0, 0, 1)
+INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
+INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
+GO
