@@ -60,3 +60,15 @@ GO
 -- run.sh serves, reached through the ConnectionDetails1.* settings of Web.config)
 INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) VALUES (3, '', '', '', '')
 GO
+
+-- holidays (ManageHolidays): the company's currency, and a second approver of DEMO's list to stand
+-- in for DEMO (password "demo" too); DEMO may also work as APPROVER when proxy login is on
+INSERT INTO [dbo].[eDM40002] ([INTERID], [CURNCYID], [CRNCYSYM]) VALUES ('DEMO', 'GBP', '£')
+INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
+VALUES ('APPROVER', 'approver@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'APPROVER', GETDATE(), 0)
+INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('APPROVER', 'Approver', 'approver@localhost', 'DEMO', 0)
+INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 1, 'DEMO', 1)
+INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 2, 'APPROVER', 1)
+INSERT INTO [dbo].[eDMP0001] ([USERID], [ImpersonatedUserId], [USERDATE], [eDMInvoiceOption], [eDMOption], [eDMExpenseOption], [eDMSalesOption], [eDM_Show_Receipts], [STRTDATE], [ENDDATE])
+VALUES ('DEMO', 'APPROVER', GETDATE(), 1, 1, 1, 1, 0, GETDATE(), '2099-12-31')
+GO
