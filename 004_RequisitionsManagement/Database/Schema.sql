@@ -2140,6 +2140,7 @@ GO
 CREATE TABLE [dbo].[eDM_RequisitionsBudgets] (
     [setupID] int NOT NULL,
     [INTERID] nvarchar(5) NOT NULL,
+    [BUDGETID] char(15) NULL,
     CONSTRAINT [PK_eDM_RequisitionsBudgets] PRIMARY KEY ([setupID], [INTERID])
 )
 GO
@@ -2375,4 +2376,42 @@ CREATE TABLE [dbo].[eDM00044] (
     [eDM_Email_Type] char(13) NOT NULL,
     CONSTRAINT [PK_eDM00044] PRIMARY KEY ([eDM_User_ID], [eDM_Sales_ID], [eDM_Email_Type])
 )
+GO
+
+-- GL00200: the ledger's budget master (only the columns eDM_sp_GetCompanyBudgets reads)
+CREATE TABLE [dbo].[GL00200] (
+    [BUDGETID] char(15) NOT NULL,
+    [BUDCOMNT] char(31) NOT NULL DEFAULT '',
+    CONSTRAINT [PK_GL00200] PRIMARY KEY ([BUDGETID])
+)
+GO
+
+-- The expense attachments' files where the image back end keeps them in the company's database
+-- (Utils/FilestreamHelper, back ends 3 and 7)
+CREATE TABLE [dbo].[eDM_ExpenseFiles] (
+    [FILEGUID] uniqueidentifier NOT NULL,
+    [eDM_Expense_ID] nvarchar(21) NOT NULL,
+    [ORD] int NOT NULL,
+    [Extension] nvarchar(10) NOT NULL,
+    [USERID] nvarchar(15) NOT NULL,
+    [FileData] varbinary(max) NOT NULL,
+    CONSTRAINT [PK_eDM_ExpenseFiles] PRIMARY KEY ([FILEGUID])
+)
+GO
+
+-- eDM_QueryExpense: the expenses that the analytics engine's saved queries select from (one row an
+-- expense and approver; Creator is the requester)
+CREATE VIEW [dbo].[eDM_QueryExpense] AS
+SELECT h.[eDM_Expense_ID] AS [Document_Number], h.[INTERID] AS [Company_ID], h.[USERID] AS [Creator],
+       a.[USERID] AS [Approver], h.[DOCDATE] AS [Document_Date], h.[Status], h.[CURNCYID] AS [Currency_ID]
+    FROM [dbo].[eDM10600] h LEFT JOIN [dbo].[eDM10602] a ON a.[eDM_Expense_ID] = h.[eDM_Expense_ID]
+GO
+
+-- eDM_QueryInvoice: the invoices that the analytics engine's saved invoice queries select from (one
+-- row an invoice in a user's history; Approver is that user; Document_Status Posted once posted)
+CREATE VIEW [dbo].[eDM_QueryInvoice] AS
+SELECT [VCHRNMBR] AS [Voucher_Number], [INTERID] AS [Company_ID], [VENDORID] AS [Vendor_ID], [DOCNUMBR] AS [Document_Number],
+       [DOCDATE] AS [Document_Date], [USERID] AS [Approver],
+       CASE WHEN RTRIM([PTDUSRID]) = '' THEN 'Approved' ELSE 'Posted' END AS [Document_Status]
+    FROM [dbo].[InvoiceHistoryQuery]
 GO

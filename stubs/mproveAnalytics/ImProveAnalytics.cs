@@ -18,6 +18,9 @@ namespace mproveAnalytics
         List<eDM_QuerySale> GetSalesQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QuerySalesGP> GetSalesGPQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error);
+        List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error);
+        List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query);
     }
 
     public class mProveAnalytics : ImProveAnalytics
@@ -40,6 +43,16 @@ namespace mproveAnalytics
         public List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error)
         {
             return Run<eDM_QuerySalItem>(details, ref error);
+        }
+
+        public List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error)
+        {
+            return Run<eDM_QueryReceipt>(details, ref error);
+        }
+
+        public List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QueryInvoice>(details, ref query);
         }
 
         /// <summary>The WHERE clause of the lines, with {n} placeholders for the values added to args.</summary>
@@ -88,6 +101,11 @@ namespace mproveAnalytics
             {
                 return context.ExecuteQuery<T>(query, args.ToArray()).ToList();
             }
+        }
+
+        public List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query)
+        {
+            return Run<eDM_QueryExpense>(details, ref query);
         }
     }
 }

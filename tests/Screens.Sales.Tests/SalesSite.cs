@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -32,6 +33,21 @@ namespace Screens.Sales.Tests
             for (int i = 0; i < statuses.Length; i++)
                 Server.Execute("INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (@p0, @p1)", i, statuses[i]);
             Server.Execute("INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (1, 'Order')");
+            // The procedures' own tables (stubs/SqlServer/Procedures/_Tables.sql), a batch at a time:
+            // a table the stand-in's helper has already made is left as it is.
+            // Then the analytics stand-in's query views.
+            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..");
+            foreach (var file in new[] { Path.Combine(root, "stubs", "SqlServer", "Procedures", "_Tables.sql"), Path.Combine(root, "stubs", "mproveAnalytics", "QueryViews.sql") })
+                foreach (var batch in Regex.Split(File.ReadAllText(file), @"^\s*GO\s*$", RegexOptions.Multiline))
+                {
+                    try
+                    {
+                        if (batch.Contains("CREATE")) Server.Execute(batch);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
         }
 
         public SqlServerStandIn Server { get; private set; }
@@ -44,10 +60,10 @@ namespace Screens.Sales.Tests
         }
 
         /// <summary>An approval row of @approver on the sale (step 1), with its hold value.</summary>
-        public void AddApproval(string id, string approver, string requestor, int hold, int status = 1, bool approved = false)
+        public void AddApproval(string id, string approver, string requestor, int hold, int status = 1, bool approved = false, int step = 1, bool visible = true)
         {
             Server.Execute("INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) " +
-                "VALUES (@p0, 1, 1, @p1, 'L1', @p2, @p3, '2024-03-01', '1900-01-01', 1, @p4, 100, 'TWO', @p5, 0, 0, 1)", id, approver, hold, status, requestor, approved);
+                "VALUES (@p0, @p6, @p6, @p1, 'L1', @p2, @p3, '2024-03-01', '1900-01-01', @p6, @p4, 100, 'TWO', @p5, 0, 0, @p7)", id, approver, hold, status, requestor, approved, step, visible);
         }
 
         public object Scalar(string sql, params object[] values)

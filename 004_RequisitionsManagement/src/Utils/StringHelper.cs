@@ -1,3 +1,4 @@
+using System;
 using System.Web;
 
 namespace RequisitionsManagement.Utils
@@ -30,6 +31,52 @@ namespace RequisitionsManagement.Utils
                 for (int i = 0; i < length; i++)
                     text[i] = chars[random.Next(chars.Length)];
             return new string(text);
+        }
+
+        /// <summary>
+        /// The key of a grid row made of several values joined by underscores (a batch's number,
+        /// source and company; a sales document's number and sale), escaped as GetSafeJSString does.
+        /// </summary>
+        public static string GetSafeJSStringBTCH(string value)
+        {
+            return HttpUtility.JavaScriptStringEncode(value);
+        }
+
+        /// <summary>
+        /// The key of an approved expense's grid row (its number in the ERP), escaped as
+        /// GetSafeJSString does.
+        /// </summary>
+        public static string GetSafeJSStringEXP(string value)
+        {
+            return HttpUtility.JavaScriptStringEncode(value);
+        }
+
+        /// <summary>
+        /// The key of an invoice's grid row (voucher number and company), escaped as GetSafeJSString
+        /// does, with each forward slash of a voucher number written as %2F so the key can travel in
+        /// an address; ResetForwardSlash turns it back.
+        /// </summary>
+        public static string GetSafeJSStringINV(string value)
+        {
+            return HttpUtility.JavaScriptStringEncode(value).Replace("/", "%2F");
+        }
+
+        /// <summary>
+        /// A voucher number from an invoice row's key with its forward slashes back (%2F becomes /).
+        /// </summary>
+        public static string ResetForwardSlash(string value)
+        {
+            return value == null ? null : value.Replace("%2F", "/");
+        }
+    
+
+        /// <summary>
+        /// Whether the text holds the value under the given comparison (the lookups' and searches'
+        /// case-insensitive match).
+        /// </summary>
+        public static bool Contains(this string source, string value, StringComparison comparison)
+        {
+            return source.IndexOf(value, comparison) >= 0;
         }
     }
 }

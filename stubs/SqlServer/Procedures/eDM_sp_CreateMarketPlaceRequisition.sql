@@ -1,7 +1,7 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): opens a
 -- draft requisition of @UserID for a market place order under the next requisition number (as
--- eDM_sp_GetNextRequisitionIDForUser numbers them), dated today, in @CurrencyID. @Status 0 with
--- the number, or 1 with @ErrorMessage.
+-- eDM_sp_GetNextRequisitionIDForUser numbers them), dated today, in @CurrencyID. @Status 1 with
+-- the number, or 0 with @ErrorMessage (as MarketPlaceRequisitionRepository reads it).
 CREATE PROCEDURE [dbo].[eDM_sp_CreateMarketPlaceRequisition]
     @UserID nvarchar(15),
     @CompanyID nvarchar(5),
@@ -16,7 +16,7 @@ BEGIN
     DECLARE @Last int
     IF NOT EXISTS (SELECT 1 FROM [dbo].[eDMCompanies] WHERE [INTERID] = @CompanyID)
     BEGIN
-        SELECT @RequisitionID = '', @Status = 1, @ErrorMessage = 'Company ' + RTRIM(@CompanyID) + ' does not exist'
+        SELECT @RequisitionID = '', @Status = 0, @ErrorMessage = 'Company ' + RTRIM(@CompanyID) + ' does not exist'
         RETURN 1
     END
     SELECT @Last = MAX(CAST(SUBSTRING([ID], 4, 18) AS int)) FROM (
@@ -27,7 +27,7 @@ BEGIN
     SET @RequisitionID = 'REQ' + RIGHT('0000000000' + CAST(ISNULL(@Last, 0) + 1 AS varchar(10)), 10)
     INSERT INTO [dbo].[eDM10400] ([eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID], [TaxAmount], [OriginatingTaxAmount])
     VALUES (@RequisitionID, ISNULL(@DocumentType, 1), CAST(CONVERT(varchar(8), GETDATE(), 112) AS datetime), 0, 0, @CurrencyID, 0, @CompanyID, @UserID, 0, 0)
-    SELECT @Status = 0, @ErrorMessage = ''
+    SELECT @Status = 1, @ErrorMessage = ''
     RETURN 0
 END
 GO

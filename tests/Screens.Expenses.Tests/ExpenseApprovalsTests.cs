@@ -1,0 +1,74 @@
+using System.Web.Mvc;
+using RequisitionsManagement.Controllers;
+using Xunit;
+
+namespace Screens.Expenses.Tests
+{
+    /// <summary>The expenses to approve (ExpenseApprovals) as the container builds the controller.</summary>
+    [Collection("site")]
+    public class ExpenseApprovalsTests
+    {
+        private readonly ExpenseSite _site;
+
+        public ExpenseApprovalsTests(ExpenseSite site)
+        {
+            _site = site;
+        }
+
+        private void AddUser(string user)
+        {
+            _site.Server.Execute("INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES (@p0, @p0, 'a@example.com', 'TWO', 0)", user);
+        }
+
+        [Fact]
+        public void The_list_shows_the_expenses_waiting_for_the_users_approval_only()
+        {
+            _site.AddExpense("AP-1", "AREQ", 3);
+            _site.AddApproval("AP-1", "AAPP", 1);
+            _site.AddExpense("AP-2", "AREQ", 3);
+            _site.AddApproval("AP-2", "AOTHER", 1);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1, [Requestor] = 'AREQ' WHERE [eDM_Expense_ID] IN ('AP-1', 'AP-2')");
+
+            var grid = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("AAPP", "query=&slctAdm=0").GetExpenses("eDM_Expense_ID", "asc", 1, 10)).Data;
+
+            var cell = (string[])ExpenseSite.Get(Assert.Single((object[])ExpenseSite.Get(grid, "rows")), "cell");
+            Assert.Equal(new[] { "AP-1", "AREQ", "Two Ltd" }, new[] { cell[0], cell[1], cell[2] });
+            Assert.Equal(1, ExpenseSite.Get(grid, "records"));
+        }
+
+        [Fact]
+        public void The_page_offers_mark_all_without_an_expense_set_up_and_final_approval_to_the_administrator()
+        {
+            AddUser("ADMIN");
+            AddUser("IAPP");
+
+            var admin = ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN").Index();
+            var other = ExpenseSite.Controller<ExpenseApprovalsController>("IAPP").Index();
+
+            Assert.Equal(1, admin.ViewBag.ShowMarkAllButtons);
+            Assert.Equal(1, admin.ViewBag.expadminsoptn);
+            Assert.Null(other.ViewBag.expadminsoptn);
+            Assert.Equal("TWO", other.ViewBag.usercmpn_id);
+        }
+
+        [Fact]
+        public void Approving_then_submitting_closes_the_users_step_and_opens_the_next_one()
+        {
+            _site.AddExpense("SB-1", "SREQ", 3);
+            _site.AddApproval("SB-1", "SAPP", 1);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1 WHERE [eDM_Expense_ID] = 'SB-1'");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10602] ([eDM_Expense_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) " +
+                "VALUES ('SB-1', 2, 2, 'SNEXT', 'L2', 1, 1, '2024-03-01', '1900-01-01', 2, 'SREQ', 120, 'TWO', 0, 0, 0, 0)");
+
+            var approved = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("SAPP").ApproveExpense("SB-1", 0)).Data;
+            var ticked = _site.Scalar("SELECT [Approved] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SAPP'");
+            var submitted = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("SAPP", "slctAdm=0").SubmitApprovals()).Data;
+
+            Assert.Equal(true, ExpenseSite.Get(approved, "success"));
+            Assert.Equal(true, System.Convert.ToBoolean(ticked));
+            Assert.Equal(true, ExpenseSite.Get(submitted, "success"));
+            Assert.Equal(true, System.Convert.ToBoolean(_site.Scalar("SELECT [Processed] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SAPP'")));
+            Assert.Equal(true, System.Convert.ToBoolean(_site.Scalar("SELECT [Visible] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'SB-1' AND [USERID] = 'SNEXT'")));
+        }
+    }
+}
