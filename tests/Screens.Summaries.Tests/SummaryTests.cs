@@ -43,7 +43,7 @@ namespace Screens.Summaries.Tests
                 "VALUES (@p0, 1, '2024-03-01', 40, 40, @p2, 'TWO', @p1)", id, creator, status);
         }
 
-        /// <summary>An approval step of the user (eDM10402 requisitions, eDM10602 expenses), waiting or approved.</summary>
+        /// <summary>An approval step of the user (eDM10402 requisitions, eDM10602 expenses, eDM10302 sales), waiting or approved.</summary>
         private void Approval(string table, string idColumn, string id, string user, bool approved)
         {
             _db.Execute("INSERT INTO [dbo].[" + table + "] ([" + idColumn + "], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], " +
@@ -53,13 +53,16 @@ namespace Screens.Summaries.Tests
         }
 
         [Fact]
-        public void To_approve_counts_the_invoices_batches_requisitions_and_expenses_waiting_for_the_user()
+        public void To_approve_counts_the_invoices_batches_requisitions_expenses_and_sales_waiting_for_the_user()
         {
             Invoice("eDM0004_vw", "AINV-1", "AAnn", 0, "B1");
             Requisition("AREQ-1", "ABob", 3);
             Approval("eDM10402", "eDM_Requisition_ID", "AREQ-1", "AAnn", false);
             Expense("AEXP-1", "ABob", 3);
             Approval("eDM10602", "eDM_Expense_ID", "AEXP-1", "AAnn", false);
+            _db.Execute("INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) " +
+                "VALUES ('ASAL-1', 2, 'CUST1', 'PO1', '2024-03-01', '2024-03-31', '2024-03-01', 80, 80, 3, 'TWO', 'ABob')");
+            Approval("eDM10302", "eDM_Sales_ID", "ASAL-1", "AAnn", false);
             var browser = ScreensSite.LoggedIn("AAnn");
 
             var view = ScreensSite.Controller<ApprovalSummaryController>(browser).Index();
@@ -67,8 +70,9 @@ namespace Screens.Summaries.Tests
             Assert.Equal(1, view.ViewBag.QtyInvApp);
             Assert.Equal(1, view.ViewBag.QtyReqApp);
             Assert.Equal(1, view.ViewBag.QtyExpApp);
+            Assert.Equal(1, view.ViewBag.QtySalApp);
             Assert.Equal(1, view.ViewBag.QtyBatch);
-            Assert.Equal(3, browser.Session["toApp"]);
+            Assert.Equal(4, browser.Session["toApp"]);
             Assert.Equal("thumbs3", view.ViewBag.alignOption);
         }
 
