@@ -28,3 +28,18 @@ UNION ALL
 SELECT h.[eDM_Sales_ID], 'Sale', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status]
     FROM [dbo].[eDM10300] h LEFT JOIN [dbo].[eDM10302] a ON a.[eDM_Sales_ID] = h.[eDM_Sales_ID]
 GO
+-- eDM_QueryExpense: the expenses that the analytics engine's saved queries select from (one row an
+-- expense and approver; Creator is the requester)
+CREATE VIEW [dbo].[eDM_QueryExpense] AS
+SELECT h.[eDM_Expense_ID] AS [Document_Number], h.[INTERID] AS [Company_ID], h.[USERID] AS [Creator],
+       a.[USERID] AS [Approver], h.[DOCDATE] AS [Document_Date], h.[Status], h.[CURNCYID] AS [Currency_ID]
+    FROM [dbo].[eDM10600] h LEFT JOIN [dbo].[eDM10602] a ON a.[eDM_Expense_ID] = h.[eDM_Expense_ID]
+GO
+-- eDM_QueryInvoice: the invoices that the analytics engine's saved invoice queries select from (one
+-- row an invoice in a user's history; Approver is that user; Document_Status Posted once posted)
+CREATE VIEW [dbo].[eDM_QueryInvoice] AS
+SELECT [VCHRNMBR] AS [Voucher_Number], [INTERID] AS [Company_ID], [VENDORID] AS [Vendor_ID], [DOCNUMBR] AS [Document_Number],
+       [DOCDATE] AS [Document_Date], [USERID] AS [Approver],
+       CASE WHEN RTRIM([PTDUSRID]) = '' THEN 'Approved' ELSE 'Posted' END AS [Document_Status]
+    FROM [dbo].[InvoiceHistoryQuery]
+GO

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -26,14 +25,6 @@ namespace Screens.Invoices.Tests
             AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
             DependancyContainer.Initialise();
             Server = SqlServerStandIn.OnPort(Port);
-            // The procedure stand-ins' tables, unless the helper has loaded them already
-            try { Server.Execute("SELECT COUNT(*) FROM [dbo].[GL00100]"); }
-            catch (Exception)
-            {
-                string tables = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "SqlServer", "Procedures", "_Tables.sql");
-                foreach (var batch in Regex.Split(File.ReadAllText(tables), @"^\s*GO\s*$", RegexOptions.Multiline))
-                    if (batch.Trim().Length > 0) Server.Execute(batch);
-            }
         }
 
         public SqlServerStandIn Server { get; private set; }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -33,21 +32,6 @@ namespace Screens.Sales.Tests
             for (int i = 0; i < statuses.Length; i++)
                 Server.Execute("INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (@p0, @p1)", i, statuses[i]);
             Server.Execute("INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (1, 'Order')");
-            // The procedures' own tables (stubs/SqlServer/Procedures/_Tables.sql), a batch at a time:
-            // a table the stand-in's helper has already made is left as it is.
-            // Then the analytics stand-in's query views.
-            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..");
-            foreach (var file in new[] { Path.Combine(root, "stubs", "SqlServer", "Procedures", "_Tables.sql"), Path.Combine(root, "stubs", "mproveAnalytics", "QueryViews.sql") })
-                foreach (var batch in Regex.Split(File.ReadAllText(file), @"^\s*GO\s*$", RegexOptions.Multiline))
-                {
-                    try
-                    {
-                        if (batch.Contains("CREATE")) Server.Execute(batch);
-                    }
-                    catch (Exception)
-                    {
-                    }
-                }
         }
 
         public SqlServerStandIn Server { get; private set; }

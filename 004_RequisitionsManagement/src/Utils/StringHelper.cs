@@ -39,7 +39,7 @@ namespace RequisitionsManagement.Utils
         /// </summary>
         public static string GetSafeJSStringBTCH(string value)
         {
-            return HttpUtility.JavaScriptStringEncode(value);
+            return GetSafeJSString(value);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace RequisitionsManagement.Utils
         /// </summary>
         public static string GetSafeJSStringEXP(string value)
         {
-            return HttpUtility.JavaScriptStringEncode(value);
+            return GetSafeJSString(value);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace RequisitionsManagement.Utils
         /// </summary>
         public static string GetSafeJSStringINV(string value)
         {
-            return HttpUtility.JavaScriptStringEncode(value).Replace("/", "%2F");
+            return GetSafeJSString(value).Replace("/", "%2F");
         }
 
         /// <summary>
