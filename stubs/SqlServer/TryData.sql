@@ -143,3 +143,102 @@ INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID],
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
 INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
 GO
+
+-- the ERP's currencies: GBP the functional currency (MC40000) and EUR with its rate to GBP
+-- (MC00100: functional amount = amount x rate)
+INSERT INTO [dbo].[MC40000] ([FUNLCURR]) VALUES ('GBP')
+INSERT INTO [dbo].[MC40200] ([CURNCYID], [CURRNIDX], [NOTEINDX], [CRNCYDSC], [CRNCYSYM], [CNYSYMAR_1], [CNYSYMAR_2], [CNYSYMAR_3], [CYSYMPLC], [INCLSPAC], [NEGSYMBL], [NGSMAMPC], [NEGSMPLC], [DECSYMBL], [DECPLCUR], [THOUSSYM], [CURTEXT_1], [CURTEXT_2], [CURTEXT_3], [ISOCURRC], [CURLNGID], [DEX_ROW_TS])
+VALUES ('GBP', 1, 0, 'Pound Sterling', '£', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'GBP', 0, '2025-01-01'),
+    ('EUR', 2, 0, 'Euro', '€', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'EUR', 0, '2025-01-01')
+INSERT INTO [dbo].[MC00100] ([CURNCYID], [EXCHDATE], [XCHGRATE]) VALUES ('EUR', '2025-01-01', 0.85)
+GO
+
+-- the ERP's master data: a customer (CUST1, the try sales') and a vendor (V1), each with its
+-- address and e-mail (SY01200), accounts, a site, an item with its price, units and vendor, the
+-- VAT schedule of item, site, vendor and customer, an expense type, an analysis dimension with codes
+INSERT INTO [dbo].[RM00101] ([CUSTNMBR], [CUSTNAME], [CUSTCLAS], [CNTCPRSN], [DUETYPE], [DUEDTDS], [ADRSCODE], [CURNCYID], [TAXSCHID], [SALSTERR], [INACTIVE])
+VALUES ('CUST1', 'Acme Retail Ltd', '', 'Ann Buyer', 1, 30, 'PRIMARY', 'GBP', 'UKVAT', '', 0)
+INSERT INTO [dbo].[RM00102] ([CUSTNMBR], [ADRSCODE], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIP], [COUNTRY])
+VALUES ('CUST1', 'PRIMARY', '1 High Street', '', '', 'Leeds', 'West Yorkshire', 'LS1 1AA', 'United Kingdom')
+INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS]) VALUES ('V1', 'Office Supplies Ltd', 'PRIMARY', 'GBP', 'UKVAT', 1)
+INSERT INTO [dbo].[PM00300] ([VENDORID], [ADRSCODE], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY])
+VALUES ('V1', 'PRIMARY', '2 Mill Lane', '', '', 'York', 'North Yorkshire', 'YO1 1AA', 'United Kingdom')
+INSERT INTO [dbo].[SY01200] ([Master_Type], [Master_ID], [ADRSCODE], [INET1], [INET2], [INET3], [INET4], [INET5], [INET6], [INET7], [INET8], [Messenger_Address], [DEX_ROW_TS], [INETINFO], [EmailToAddress], [EmailCcAddress], [EmailBccAddress])
+VALUES ('VEN', 'V1', 'PRIMARY', 'orders@vendor.localhost', '', '', '', '', '', '', '', '', '2025-01-01', '', 'orders@vendor.localhost', '', ''),
+    ('CUS', 'CUST1', 'PRIMARY', 'accounts@customer.localhost', '', '', '', '', '', '', '', '', '2025-01-01', '', 'accounts@customer.localhost', '', '')
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE])
+VALUES (1, '000-4100-00', 'Sales', 1), (2, '000-6100-00', 'Stationery', 1), (3, '000-6200-00', 'Travel', 1),
+    (4, '000-2100-00', 'Accounts Payable', 1), (5, '000-2200-00', 'VAT', 1)
+INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD])
+VALUES ('MAIN', 'Main warehouse', '3 Dock Road', '', '', 'Hull', 'East Yorkshire', 'HU1 1AA', 'United Kingdom', 'UKVAT')
+INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE])
+VALUES ('ITEM1', 'Widget', 1, 2, 2, 40, 40, '', 'EACH', '', '', 'EA', 'EA', 'UKVAT', 0)
+INSERT INTO [dbo].[IV00102] ([ITEMNMBR], [LOCNCODE], [PRIMVNDR]) VALUES ('ITEM1', 'MAIN', 'V1')
+INSERT INTO [dbo].[IV00103] ([ITEMNMBR], [VENDORID], [CURNCYID], [Last_Originating_Cost]) VALUES ('ITEM1', 'V1', 'GBP', 40)
+INSERT INTO [dbo].[IV40201] ([UOMSCHDL], [UOFM], [QTYBSUOM]) VALUES ('EACH', 'EA', 1), ('EACH', 'BOX', 10)
+INSERT INTO [dbo].[TX00102] ([TAXSCHID], [TAXDTLID]) VALUES ('UKVAT', 'VAT20')
+INSERT INTO [dbo].[TX00201] ([TAXDTLID], [TXDTLDSC], [TXDTLPCT], [TXDTLBSE], [TXDTLTYP], [ACTINDX]) VALUES ('VAT20', 'VAT 20%', 20, 3, 2, 5)
+INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID], [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE])
+VALUES ('TRAVEL', 'Travel', 0, '', 1, 0, '', 0, 0, 1, 0, 0, 0, 0, 3, 'UKVAT', 0)
+INSERT INTO [dbo].[AAG00400] ([aaTrxDimID], [aaTrxDim], [aaTrxDimDescr]) VALUES (1, 'DEPT', 'Department')
+INSERT INTO [dbo].[AAG00401] ([aaTrxDimID], [aaTrxDimCodeID], [aaTrxDimCode], [aaTrxDimCodeDescr], [aaTrxDimCodeDescr2], [NOTEINDX], [INACTIVE])
+VALUES (1, 1, 'SALES', 'Sales department', '', 0, 0), (1, 2, 'ADMIN', 'Administration', '', 0, 0)
+GO
+
+-- DEMO's approver limits (eDM40001: may add accounts to payables and purchasing invoices), DEMO's
+-- employee set-up (eDME0008, no expense administrator), the company's expense set-up (eDME0001,
+-- analysis off) and the requisition types (RequisitionUserSetup lists them; type 2, project based,
+-- for project users only)
+INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('DEMO', '', 1, 1, 0)
+INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 0, 0, 0, '', '')
+INSERT INTO [dbo].[eDME0001] ([KEYNUMBR], [eDM_Mileage_UofM], [eDM_Multicurrency], [eDM_Analytical_Accountin], [eDM_AutoCreateCreditors]) VALUES (1, 0, 1, 0, 0)
+INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (1, 'Standard')
+INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (2, 'Project')
+GO
+
+-- BOB, who made the try documents (password "demo" too), and the approval list L1 they go
+-- through: BOB, then DEMO at the next list order; a requisition (REQ-TRY1) and an expense
+-- (EXP-TRY1) of BOB in approval (Status 3), each with a line and an open approval step of DEMO's
+-- (Status 0, visible)
+INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
+VALUES ('BOB', 'bob@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'BOB', GETDATE(), 0)
+INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('BOB', 'Bob Requester', 'bob@localhost', 'DEMO', 0)
+INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 0, 'BOB', 1)
+INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 1, 'DEMO', 1)
+INSERT INTO [dbo].[eDM10400] ([eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID], [TaxAmount], [OriginatingTaxAmount])
+VALUES ('REQ-TRY1', 1, '2026-12-03', 80, 80, 'GBP', 3, 'DEMO', 'BOB', 16, 16)
+INSERT INTO [dbo].[eDM10401] ([eDM_Requisition_ID], [ORD], [VENDORID], [VENDNAME], [ITEMNMBR], [ITEMDESC], [ACTINDX], [PAPROJNUMBER], [PACOSTCATID], [REQDATE], [LOCNCODE], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UOFM], [UNITCOST], [DPCurrency], [DPCurrencyOriginating], [DPQuantity], [TaxAmount], [OriginatingTaxAmount], [ItemTaxScheduleID], [SiteTaxScheduleID])
+VALUES ('REQ-TRY1', 1, 'V1', 'Office Supplies Ltd', 'ITEM1', 'Widget', 2, '', '', '2026-12-10', 'MAIN', 'GBP', 2, 80, 80, 'EA', 40, 2, 2, 2, 16, 16, 'UKVAT', 'UKVAT')
+INSERT INTO [dbo].[eDM10402] ([eDM_Requisition_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible])
+VALUES ('REQ-TRY1', 1, 1, 'DEMO', 'L1', 0, 0, '2026-12-03', '1900-01-01', 1, 'BOB', 80, 'DEMO', 0, 0, 0, 1)
+INSERT INTO [dbo].[eDM10600] ([eDM_Expense_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID], [TaxAmount], [OriginatingTaxAmount])
+VALUES ('EXP-TRY1', 1, '2026-12-03', 45, 45, 'GBP', 3, 'DEMO', 'BOB', 0, 0)
+INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [CUSTNMBR], [AA_Dim_Code], [AA_Analysis_Code], [PAPROJNUMBER], [PACOSTCATID], [DSCRIPTN], [ACTINDX], [EXTDCOST], [OREXTCST], [DPCurrency], [DPCurrencyOriginating], [TaxAmount], [OriginatingTaxAmount])
+VALUES ('EXP-TRY1', 1, 'TRAVEL', '2026-12-02', 1, 0, 0, 0, 'GBP', 1, 1, 0, '', '', '', '', '', 'Train fare', 3, 45, 45, 2, 2, 0, 0)
+INSERT INTO [dbo].[eDM10602] ([eDM_Expense_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible])
+VALUES ('EXP-TRY1', 1, 1, 'DEMO', 'L1', 0, 0, '2026-12-03', '1900-01-01', 1, 'BOB', 45, 'DEMO', 0, 0, 0, 1)
+GO
+
+-- a payables invoice of V1 (voucher VCH-TRY1, series 4) on DEMO's list to approve (eDM0004_vw,
+-- Status 0), its approval chain (eDM10025) and explorer row (eDM_Combined_Approvals, as
+-- eDM_Update_Explorer makes it), its distributions (PM10100, and eDM00140 as
+-- eDM_Approval_Accounts_Init copies them); and an invoice DEMO approved (VCH-TRY0: InvoiceHistoryQuery,
+-- eDM30004)
+INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc], [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists], [eDM_Document_Path], [SERIES], [CommentAdded], [EDMAPR], [EDMREJ], [eDM_List_ID], [eDM_List_Order], [NOTEINDX], [eDM_AppName], [BACHNUMB], [ORIGAMT], [XCHGRATE], [Approval_Date], [eDM_List_Type_DDL], [eDM_Received_Date])
+VALUES ('VCH-TRY1', 'VCH-TRY1', 'INV-TRY1', 'V1', 'Office Supplies Ltd', '120.00', '2026-12-01', '2026-12-31', '000-6100-00', 'Stationery', 'N', 'Paper and toner', '', 'GBP', 'Invoice', 'DEMO', 'Demo Company', 'DEMO', 0, 0, '', 4, 0, '0', '0', 'L1', 1, 0, 'Invoice approval', 'BTRY1', '120.00', '1', '1900-01-01', 0, '2026-12-02')
+INSERT INTO [dbo].[eDM10025] ([VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approver], [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date], [eDM_List_Type_DDL], [INTERID])
+VALUES ('VCH-TRY1', 1, 4, 'DEMO', 'DEMO', 'L1', 1, '1900-01-01', 0, 'DEMO')
+INSERT INTO [dbo].[eDM_Combined_Approvals] ([DOCNUMBR], [VCHRNMBR], [eDM_AppName], [VENDORID], [DOCAMNT], [ORIGAMTSTR], [ORIGAMT], [XCHGRATE], [eDOCDATE], [eDUEDATE], [Approval_Date], [PORDNMBR], [eDMBrSort], [EDMAPR], [EDMREJ], [CURNCYID], [CurSymbol], [Status], [eDM_Approval_Hold], [USERID], [DEX_ROW_ID], [SERIES], [eDM_List_ID], [eDM_List_Order], [DOCDATE], [DUEDATE], [VENDNAME], [DocumentType], [eDM_Document_Path], [FSLink], [eDM_Image_Exists], [TRXDSCRN], [eDM_Message_Sent], [NOTEINDX], [eDM_List_Type_DDL], [GL_Code], [GL_Desc], [BACHNUMB], [BCHSOURC], [eDM_Received_Date])
+VALUES ('INV-TRY1', 'VCH-TRY1', 'Invoice approval', 'V1', '120.00', '120.00', '120.00', '1', '01/12/2026', '31/12/2026', '1900-01-01', '', 0, '0', '0', 'GBP', '£', 0, 0, 'DEMO', 1, 4, 'L1', 1, '2026-12-01', '2026-12-31', 'Office Supplies Ltd', 'Invoice', '', 0, 0, 'Paper and toner', 0, 0, 0, '000-6100-00', 'Stationery', 'BTRY1', 'PM', '2026-12-02')
+INSERT INTO [dbo].[PM10100] ([VCHRNMBR], [DSTSQNUM], [CNTRLTYP], [CRDTAMNT], [DEBITAMT], [DSTINDX], [DISTTYPE], [CHANGED], [USERID], [PSTGSTUS], [VENDORID], [TRXSORCE], [PSTGDATE], [INTERID], [CURNCYID], [CURRNIDX], [ORCRDAMT], [ORDBTAMT], [APTVCHNM], [APTODCTY], [SPCLDIST], [DistRef], [RATETPID], [EXGTBLID], [XCHGRATE], [EXCHDATE], [TIME1], [RTCLCMTD], [DECPLACS], [EXPNDATE], [ICCURRID], [ICCURRIX], [DENXRATE], [MCTRXSTT], [CorrespondingUnit])
+VALUES ('VCH-TRY1', 16384, 0, 0, 100, 2, 6, 0, 'DEMO', 0, 'V1', '', '2026-12-01', 'DEMO', 'GBP', 1, 0, 100, '', 0, 0, 'Paper and toner', '', '', 1, '2026-12-01', '1900-01-01', 0, 2, '1900-01-01', '', 0, 0, 0, 'DEMO'),
+    ('VCH-TRY1', 32768, 0, 0, 20, 5, 10, 0, 'DEMO', 0, 'V1', '', '2026-12-01', 'DEMO', 'GBP', 1, 0, 20, '', 0, 0, 'VAT', '', '', 1, '2026-12-01', '1900-01-01', 0, 2, '1900-01-01', '', 0, 0, 0, 'DEMO'),
+    ('VCH-TRY1', 49152, 0, 120, 0, 4, 2, 0, 'DEMO', 0, 'V1', '', '2026-12-01', 'DEMO', 'GBP', 1, 120, 0, '', 0, 0, 'Payables', '', '', 1, '2026-12-01', '1900-01-01', 0, 2, '1900-01-01', '', 0, 0, 0, 'DEMO')
+INSERT INTO [dbo].[eDM00140] ([VCHRNMBR], [DOCTYPE], [SERIES], [DSTINDX], [DSTSQNUM], [CRDTAMNT], [DEBITAMT], [ORCRDAMT], [ORDBTAMT], [ACTINDX], [CURRNIDX], [INTERID], [CRNCYSYM], [CNTRLTYP], [APTVCHNM], [SPCLDIST], [OrigSeqNum], [XCHGRATE], [RTCLCMTD], [DISTTYPE], [DistRef])
+SELECT [VCHRNMBR], 1, 4, [DSTINDX], [DSTSQNUM], [CRDTAMNT], [DEBITAMT], [ORCRDAMT], [ORDBTAMT], [DSTINDX], [CURRNIDX], [INTERID], '£', [CNTRLTYP], [APTVCHNM], [SPCLDIST], [DSTSQNUM], [XCHGRATE], [RTCLCMTD], [DISTTYPE], [DistRef]
+    FROM [dbo].[PM10100] WHERE [VCHRNMBR] = 'VCH-TRY1'
+INSERT INTO [dbo].[InvoiceHistoryQuery] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc], [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists], [eDM_Document_Path], [eDM_List_ID], [NOTEINDX], [BACHNUMB], [POSTEDDT], [PTDUSRID], [eDM_Count_Series], [DOCAMNT], [SERIES], [CommentAdded], [eDM_List_Order], [ORDOCAMT], [XCHGRATE], [DOCTYPE], [eDM_Approval_Date], [eDM_List_Type_DDL], [eDM_Message_Sent], [eDM_Received_Date], [paid])
+VALUES ('VCH-TRY0_DEMO', 'VCH-TRY0', 'INV-TRY0', 'V1', 'Office Supplies Ltd', '2026-11-01', '2026-11-30', '000-6100-00', 'Stationery', 'N', 'Envelopes', '', 'GBP', 'Invoice', 'DEMO', 'Demo Company', 'DEMO', 2, 0, '', 'L1', 0, 'BTRY0', '1900-01-01', '', 1, 60, 4, 0, 1, 60, 1, 1, '2026-11-02', 0, 0, '2026-11-01', 0)
+INSERT INTO [dbo].[eDM30004] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [BACHNUMB], [DOCAMNT], [ORDOCAMT], [CURNCYID], [XCHGRATE], [DOCTYPE], [SERIES], [USERID], [Status], [eDM_List_ID], [eDM_List_Order], [POSTEDDT], [PTDUSRID], [eDM_Approval_Date], [eDM_Document_Path], [DOCDATE], [DUEDATE], [eDM_List_Type_DDL], [eDM_Count_Series], [eDMBrSort], [eDM_Image_Exists], [eDM_Message_Sent], [eDM_Received_Date], [TRXDSCRN], [PORDNMBR], [NOTEINDX])
+VALUES ('INV-TRY0', 'V1', 'VCH-TRY0', 'BTRY0', 60, 60, 'GBP', 1, 1, 4, 'DEMO', 2, 'L1', 1, '1900-01-01', '', '2026-11-02', '', '2026-11-01', '2026-11-30', 0, '1', 0, 0, 0, '2026-11-01', 'Envelopes', '', 0)
+GO
