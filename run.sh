@@ -26,8 +26,8 @@ for i in $(seq 1 100); do grep -q "listening" "$state/sqlserver.log" && break; k
 mono stubs/Smtp/bin/Debug/net48/SmtpStandIn.exe 2525 "$state/mail" > "$state/smtp.log" 2>&1 &
 pids+=($!)
 
-# the web application, and the document store stand-in (stubs/DocumentStore) beside it
-fastcgi-mono-server4 /applications=/:"$web",/DocumentStore:"$root/stubs/DocumentStore" /socket=tcp:127.0.0.1:9000 /printlog=True > "$state/fastcgi.log" 2>&1 &
+# the web application, and the document store and market place stand-ins (stubs/DocumentStore, stubs/MarketPlace) beside it
+fastcgi-mono-server4 /applications=/:"$web",/DocumentStore:"$root/stubs/DocumentStore",/MarketPlaceStandIn:"$root/stubs/MarketPlace" /socket=tcp:127.0.0.1:9000 /printlog=True > "$state/fastcgi.log" 2>&1 &
 pids+=($!)
 
 cat > "$state/nginx/nginx.conf" <<CONF

@@ -6,7 +6,10 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
+using System.Xml.Linq;
+using MarketPlaceStandIn;
 using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Utils;
 using Xunit;
 
 namespace Screens.Requisitions.Tests
@@ -87,8 +90,8 @@ namespace Screens.Requisitions.Tests
             Assert.Equal("RequisitionSummary", summary.RouteValues["controller"]);
         }
 
-        /// <summary>The market place (App.config's PunchOutURL) answering one request with @answer.</summary>
-        private static Task<string> MarketPlace(string answer)
+        /// <summary>The market place (App.config's PunchOutURL) answering one request with @answer's answer to it.</summary>
+        private static Task<string> MarketPlace(Func<string, string> answer)
         {
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:18353/punchout/");
@@ -99,7 +102,7 @@ namespace Screens.Requisitions.Tests
                 {
                     var context = listener.GetContext();
                     var request = new StreamReader(context.Request.InputStream).ReadToEnd();
-                    var bytes = System.Text.Encoding.UTF8.GetBytes(answer);
+                    var bytes = System.Text.Encoding.UTF8.GetBytes(answer(request));
                     context.Response.KeepAlive = false;
                     context.Response.ContentLength64 = bytes.Length;
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -119,27 +122,11 @@ namespace Screens.Requisitions.Tests
         }
 
         [Fact]
-        public void Connecting_sends_the_handshake_and_gives_the_start_page()
-        {
-            var browser = new Browser();
-            browser.Session["user"] = "MPBUYER";
-            var market = MarketPlace("<cXML><Response><Status code=\"200\" text=\"OK\"/><PunchOutSetupResponse><StartPage><URL>http://127.0.0.1/shop?s=1</URL></StartPage></PunchOutSetupResponse></Response></cXML>");
-
-            var json = (JsonResult)Site.Controller<MarketPlaceController>(browser).ConnectToMarketPlace();
-
-            Assert.Equal(true, Field(json, "Status"));
-            Assert.Equal("http://127.0.0.1/shop?s=1", Field(json, "DestinationURL"));
-            var sent = market.Result;
-            Assert.Contains("<BuyerCookie>", sent);
-            Assert.Contains("http://127.0.0.1:8080/MarketPlace/PunchoutCallback", sent);
-        }
-
-        [Fact]
         public void A_refused_handshake_gives_the_reason_and_no_start_page()
         {
             var browser = new Browser();
             browser.Session["user"] = "MPBUYER";
-            var market = MarketPlace("<cXML><Response><Status code=\"401\" text=\"Unauthorized\">bad secret</Status></Response></cXML>");
+            var market = MarketPlace(_ => "<cXML><Response><Status code=\"401\" text=\"Unauthorized\">bad secret</Status></Response></cXML>");
 
             var json = (JsonResult)Site.Controller<MarketPlaceController>(browser).ConnectToMarketPlace();
             market.Wait();
@@ -147,6 +134,40 @@ namespace Screens.Requisitions.Tests
             Assert.Equal(false, Field(json, "Status"));
             Assert.Equal("", Field(json, "DestinationURL"));
             Assert.Contains("Unauthorized bad secret", (string)Field(json, "ErrorMessage"));
+        }
+
+        [Fact]
+        public void The_market_place_stand_in_takes_the_handshake_and_its_basket_becomes_a_requisition()
+        {
+            site.AddUser("MPSHOP", "MPS");
+            var browser = new Browser();
+            browser.Session["user"] = "MPSHOP";
+            var market = MarketPlace(request => PunchOut.SetUp(request, "http://127.0.0.1:18353/punchout/"));
+
+            var json = (JsonResult)Site.Controller<MarketPlaceController>(browser).ConnectToMarketPlace();
+            market.Wait();
+            var start = (string)Field(json, "DestinationURL");
+            Assert.StartsWith("http://127.0.0.1:18353/punchout/?session=", start);
+
+            var catalogue = XElement.Parse("<catalogue currency=\"GBP\"><item part=\"P1\" vendor=\"V1\" uom=\"EA\" price=\"2.5\">Pens</item>" +
+                "<item part=\"P2\" vendor=\"V2\" uom=\"EA\" price=\"4\">Pads</item></catalogue>");
+            var basket = PunchOut.Basket(start.Substring(start.IndexOf("session=") + 8), catalogue, new NameValueCollection { { "qty_P1", "4" }, { "qty_P2", "0" } });
+            var cookie = new MPMessageReader(basket).GetCookieName();
+            var result = (RedirectToRouteResult)Callback(browser, basket, cookie);
+
+            using (var db = new System.Data.SqlClient.SqlConnection(site.Server.ConnectionString))
+            {
+                db.Open();
+                var cmd = new System.Data.SqlClient.SqlCommand("SELECT [ITEMNMBR], [EXTDCOST] FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @id", db);
+                cmd.Parameters.AddWithValue("@id", (string)result.RouteValues["id"]);
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("P1", r.GetString(0).Trim());
+                    Assert.Equal(10m, r.GetDecimal(1));
+                    Assert.False(r.Read());
+                }
+            }
         }
     }
 }

@@ -224,6 +224,7 @@ namespace RequisitionsManagement.Controllers
 				Stream dataStream = objResponse.GetResponseStream();
 				StreamReader objStreamReader = new StreamReader(dataStream);
 				receivedMessage = objStreamReader.ReadToEnd();
+				objResponse.Close(); // gives the connection back: unclosed, the third punch-out waited for one until it timed out
 				string statusText = "";
 				MPMessageReader mpMessageReader = new MPMessageReader(receivedMessage);
 				MarketPlaceErrorHandling mpErrorHandling = new MarketPlaceErrorHandling();

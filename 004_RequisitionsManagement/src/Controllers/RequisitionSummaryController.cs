@@ -189,6 +189,7 @@ namespace RequisitionsManagement.Controllers
                 postOutputStream = sessionResponse.GetResponseStream();
                  writer = new StreamReader(postOutputStream);
                 postResultText = writer.ReadToEnd();
+                sessionResponse.Close(); // gives the connection back: unclosed, the third punch-out waited for one until it timed out
 
 
                 //read the MP 
