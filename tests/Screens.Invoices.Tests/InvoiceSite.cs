@@ -34,7 +34,7 @@ namespace Screens.Invoices.Tests
         {
             var session = new SessionStateItemCollection();
             session["user"] = user;
-            // Read by the grids' field settings; no file of the program sets it yet (see the README)
+            // Read by the grids' field settings; the sign-in sets it from Web.config, which these controllers skip
             session["showLang"] = "false";
             var request = new HttpRequest("", "http://127.0.0.1/", form);
             var http = new HttpContext(request, new HttpResponse(new StringWriter()));

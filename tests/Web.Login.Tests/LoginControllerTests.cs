@@ -54,6 +54,7 @@ namespace Web.Login.Tests
             Assert.Equal("HAnn", browser.Session["user"]);
             Assert.Equal(1, view.ViewBag.QtyReqApp);
             Assert.Equal(1, browser.Session["toApp"]);
+            Assert.Equal("false", browser.Session["showLang"]);
         }
 
         [Fact]

@@ -157,6 +157,8 @@ namespace RequisitionsManagement.Controllers
             Session["Timesheets"]      = eDMoption.FirstOrDefault().eDMTimesheetOption;
             Session["RestrictLocn"]    = eDMoption.FirstOrDefault().eDM_Site_Restriction;
             Session["SalesOption"]     = eDMoption.FirstOrDefault().eDMSalesMapping; 
+            // Web.config's showLang, as the lists' field settings read it.
+            Session["showLang"]        = WebConfigurationManager.AppSettings["showLang"];
         }
 
         public void handleProxyLoginOptions(Models.Interfaces.UnitOfWork.IInvoiceUnitOfWork invoiceUnitOfWork) {
