@@ -1,7 +1,11 @@
 using System;
+using System.Globalization;
+using System.Linq;
 using System.Security.Principal;
+using System.Threading;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Resources.Views.Login;
 using TestSupport;
 using Xunit;
@@ -55,6 +59,33 @@ namespace Web.Login.Tests
             Assert.Equal(1, view.ViewBag.QtyReqApp);
             Assert.Equal(1, browser.Session["toApp"]);
             Assert.Equal("false", browser.Session["showLang"]);
+        }
+
+        [Fact]
+        public void After_choosing_a_language_each_request_shows_and_reads_dates_in_it()
+        {
+            _site.AddUser("CAnn", "Secret7");
+            var browser = new Browser();
+            LogIn(browser, "CAnn", "Secret7");
+            var login = LoginSite.Controller<LoginController>(browser);
+            login.Url = new UrlHelper(login.ControllerContext.RequestContext);
+            login.ChangeCulture("de-DE", "/");
+            CultureInfo culture = CultureInfo.CurrentCulture, uiCulture = CultureInfo.CurrentUICulture;
+            try
+            {
+                LoginSite.Controller<UserDefinedController>(browser, "slctSalnumber=CSAL-1&slctCompany=TWO&slctSaltype=1&uT1=&uT2=&uT3=&udT1=01/12/2026&udT2=" +
+                    "&udf1=&udf2=&udf3=&udf4=&udf5=&cust=C1&custpo=&docdate=01.12.2026&sduedate=&curr=GBP").UpdateSalesUDFs();
+                var read = ((JsonResult)LoginSite.Controller<UserDefinedController>(browser, "slctSalnumber=CSAL-1&scompany=TWO").GetSalesUDFs()).Data;
+
+                Assert.Equal("01.12.2026", read.GetType().GetProperty("udT1").GetValue(read));
+                using (var db = new SalesDataModelDataContext(_db.ConnectionString))
+                    Assert.Equal(new DateTime(2026, 12, 1), db.Sales.Single(s => s.eDM_Sales_ID == "CSAL-1").DOCDATE);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+            }
         }
 
         [Fact]

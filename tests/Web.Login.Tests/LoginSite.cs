@@ -65,7 +65,7 @@ namespace Web.Login.Tests
         /// <summary>
         /// The controller as MVC's controller factory gets it from the program's resolver, on a
         /// request of the browser's session (HttpContext.Current too: the program's HTTP wrappers
-        /// read it).
+        /// read it), after the program's request-state handler.
         /// </summary>
         public static T Controller<T>(Browser browser, string query = "", System.Security.Principal.IIdentity identity = null) where T : Controller
         {
@@ -75,6 +75,7 @@ namespace Web.Login.Tests
             if (identity != null)
                 http.User = new System.Security.Principal.GenericPrincipal(identity, new string[0]);
             HttpContext.Current = http;
+            new Application().AcquireRequestState();
 
             var controller = (T)DependencyResolver.Current.GetService(typeof(T));
             controller.ControllerContext = new ControllerContext(new HttpContextWrapper(http), new RouteData(), controller);
@@ -99,6 +100,15 @@ namespace Web.Login.Tests
         public void Dispose()
         {
             Server.Dispose();
+        }
+    }
+
+    /// <summary>The program's application: its handler that runs each request in the session's culture.</summary>
+    public class Application : MvcApplication
+    {
+        public void AcquireRequestState()
+        {
+            Application_AcquireRequestState(this, EventArgs.Empty);
         }
     }
 
