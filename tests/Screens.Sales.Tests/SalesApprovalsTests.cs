@@ -47,6 +47,47 @@ namespace Screens.Sales.Tests
         }
 
         [Fact]
+        public void Unmark_all_after_an_approve_leaves_the_users_sales_unticked()
+        {
+            _site.AddSale("UM-1", "UMREQ", 3);
+            _site.AddApproval("UM-1", "UMONE", "UMREQ", 0, 3);
+            _site.AddApproval("UM-1", "UMTWO", "UMREQ", 0, 3, step: 2, visible: false);
+            SalesSite.Controller<SalesApprovalsController>("UMONE").ApproveSales("UM-1");
+            SalesSite.Controller<SalesApprovalsController>("UMONE").SubmitApprovals();
+
+            var marked = Answer(SalesSite.Controller<SalesApprovalsController>("UMTWO").ApproveSales("UM-1"));
+            var unmarked = Answer(SalesSite.Controller<SalesApprovalsController>("UMTWO").UnmarkAll());
+
+            Assert.True(marked.Item1, marked.Item2);
+            Assert.True(unmarked.Item1, unmarked.Item2);
+            Assert.Equal(0L, Number("SELECT COUNT(*) FROM [dbo].[eDM10302] WHERE [USERID] IN ('UMONE', 'UMTWO') AND [Approved] = 1 AND [Processed] = 0"));
+        }
+
+        [Fact]
+        public void A_processed_sale_is_neither_counted_nor_listed_nor_processed_again_and_a_failed_posting_is_not_taken_for_one()
+        {
+            _site.AddSale("PS-1", "PSREQ", 3);
+            _site.AddApproval("PS-1", "PSAPP", "PSREQ", 0, 3);
+            _site.Server.Execute("INSERT INTO [dbo].[eDM_SalesSetup] ([SaleDocumentID], [DisplayDescription], [DisplayItemNumber], [DisplayComment], [DisplaySiteID], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], " +
+                "[DisplayQuantity], [DisplayUnitOfMeasure], [DisplayUnitPrice], [DisplayTotalPrice], [DisplayTaxAmount], [AutoEmailSOP], [ApproveAllActive], [UseItemStandardCost], [AllowCostOverride]) VALUES ('PSDOC'" + string.Concat(Enumerable.Repeat(", 0", 19)) + ")");
+            SalesSite.Controller<SalesApprovalsController>("PSAPP").ApproveSales("PS-1");
+            var failed = Answer(SalesSite.Controller<SalesApprovalsController>("PSAPP").SubmitApprovals());
+            _site.Server.Execute("INSERT INTO [dbo].[SOP40200] ([DOCID], [SOPTYPE], [SOPNUMBE]) VALUES ('PSDOC', 2, 'PS0001')");
+            SalesSite.Controller<SalesApprovalsController>("PSAPP").SubmitApprovals();
+            SalesSite.Controller<SalesApprovalsController>("PSAPP").SubmitApprovals();
+
+            var home = (ViewResult)SalesSite.Controller<HomeController>("PSAPP").Index();
+            var rows = (Array)SalesSite.Json(SalesSite.Controller<SalesApprovalsController>("PSAPP", "query=_PSAPP").GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
+
+            Assert.False(failed.Item1);
+            Assert.Contains("PSDOC is not set up", failed.Item2);
+            Assert.Equal(4L, Number("SELECT [Status] FROM [dbo].[eDM10300] WHERE [eDM_Sales_ID] = 'PS-1'"));
+            Assert.Equal(1L, Number("SELECT COUNT(*) FROM [dbo].[eDM_SalesInternalComments] WHERE [eDM_Sales_ID] = 'PS-1' AND [Note] = 'Sale processed into GP.'"));
+            Assert.Equal(0, home.ViewBag.QtySalApp);
+            Assert.Empty(rows);
+        }
+
+        [Fact]
         public void Rejecting_to_the_creator_marks_the_row_and_keeps_the_reason_and_a_sale_not_waiting_for_the_user_fails()
         {
             _site.AddSale("SR-1", "SRREQ", 3);

@@ -3,20 +3,26 @@
 -- digits) of the employee's vendor (eDME0008), its lines on their accounts. The posting is
 -- recorded in eDM_Postings (ledger PM, a row a line), each line is linked to the voucher in
 -- eDM_ExpensesGPLink and the expense becomes processed (Status 4). Returns one row per error
--- (ExpenseID, ErrorCode, ErrorDesc), none when it was posted.
+-- (ExpenseID, ErrorCode, ErrorDesc), none when it was posted; the errors are also kept in
+-- eDM_ProcessingErrors (DocumentType 'Expense', the expense's earlier ones cleared), where the
+-- approval screens read them.
 CREATE PROCEDURE [dbo].[eDM_sp_InsertExpensesAsPMTransaction]
     @ExpenseID varchar(21)
 AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @Status int, @User nvarchar(15), @Vendor char(15), @Last int, @Voucher varchar(21)
+    DELETE FROM [dbo].[eDM_ProcessingErrors] WHERE [VoucherNumber] = @ExpenseID AND [DocumentType] = 'Expense'
     SELECT @Status = [Status], @User = [USERID] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = @ExpenseID
     SELECT @Vendor = [VENDORID] FROM [dbo].[eDME0008] WHERE [USERID] = @User
     IF ISNULL(@Status, -1) <> 2 OR ISNULL(@Vendor, '') = ''
     BEGIN
-        SELECT CAST(@ExpenseID AS varchar(21)) AS [ExpenseID], CASE WHEN ISNULL(@Status, -1) <> 2 THEN 1 ELSE 2 END AS [ErrorCode],
-               CAST(CASE WHEN ISNULL(@Status, -1) <> 2 THEN 'Expense ' + RTRIM(@ExpenseID) + ' is not ready for the ERP'
-                    ELSE 'The employee ' + RTRIM(@User) + ' has no vendor' END AS varchar(255)) AS [ErrorDesc]
+        INSERT INTO [dbo].[eDM_ProcessingErrors] ([VoucherNumber], [DocumentType], [ErrorCode], [ErrorDesc])
+        VALUES (@ExpenseID, 'Expense', CASE WHEN ISNULL(@Status, -1) <> 2 THEN 1 ELSE 2 END,
+               CASE WHEN ISNULL(@Status, -1) <> 2 THEN 'Expense ' + RTRIM(@ExpenseID) + ' is not ready for the ERP'
+                    ELSE 'The employee ' + RTRIM(@User) + ' has no vendor' END)
+        SELECT CAST([VoucherNumber] AS varchar(21)) AS [ExpenseID], [ErrorCode], CAST([ErrorDesc] AS varchar(255)) AS [ErrorDesc]
+            FROM [dbo].[eDM_ProcessingErrors] WHERE [VoucherNumber] = @ExpenseID AND [DocumentType] = 'Expense'
         RETURN 1
     END
     SELECT @Last = MAX(CAST(SUBSTRING([ERPNumber], 4, 15) AS int)) FROM [dbo].[eDM_Postings] WHERE [Ledger] = 'PM'

@@ -3,22 +3,29 @@
 -- ('PO' and nine digits, past the highest posted). The posting is recorded in eDM_Postings
 -- (ledger POP, one row a line, PO line = requisition line), each line is linked to its order in
 -- eDM_RequisitionsPOPLink, and the requisition becomes processed (Status 4). Returns one row per
--- error (ErrorDesc), none when it was posted.
+-- error (ErrorDesc), none when it was posted; the errors are also kept in eDM_ProcessingErrors
+-- (DocumentType 'Requisition', the requisition's earlier ones cleared), where the approval screens read them.
 CREATE PROCEDURE [dbo].[eDM_sp_InsertRequisitionsAsPOPTransaction]
     @RequisitionID varchar(21)
 AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @Status int, @Vendor nvarchar(15), @Last int, @PO varchar(17)
+    DELETE FROM [dbo].[eDM_ProcessingErrors] WHERE [VoucherNumber] = @RequisitionID AND [DocumentType] = 'Requisition'
     SELECT @Status = [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @RequisitionID
     IF ISNULL(@Status, -1) <> 2
     BEGIN
+        INSERT INTO [dbo].[eDM_ProcessingErrors] ([VoucherNumber], [DocumentType], [ErrorCode], [ErrorDesc])
+        VALUES (@RequisitionID, 'Requisition', 1, 'Requisition ' + RTRIM(@RequisitionID) + ' is not ready for the ERP')
         SELECT CAST(@RequisitionID AS varchar(21)) AS [RequisitionID], 0 AS [ORD],
                CAST('Requisition ' + RTRIM(@RequisitionID) + ' is not ready for the ERP' AS varchar(255)) AS [ErrorDesc]
         RETURN 1
     END
     IF EXISTS (SELECT 1 FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @RequisitionID AND ISNULL([VENDORID], '') = '')
     BEGIN
+        INSERT INTO [dbo].[eDM_ProcessingErrors] ([VoucherNumber], [DocumentType], [ErrorCode], [ErrorDesc])
+        SELECT @RequisitionID, 'Requisition', 2, 'Line ' + CAST([ORD] AS varchar(10)) + ' has no vendor'
+            FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @RequisitionID AND ISNULL([VENDORID], '') = ''
         SELECT CAST(@RequisitionID AS varchar(21)) AS [RequisitionID], [ORD],
                CAST('Line ' + CAST([ORD] AS varchar(10)) + ' has no vendor' AS varchar(255)) AS [ErrorDesc]
             FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @RequisitionID AND ISNULL([VENDORID], '') = ''

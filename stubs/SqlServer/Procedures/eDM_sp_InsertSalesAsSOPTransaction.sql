@@ -3,21 +3,27 @@
 -- the sales set-up's document ID (eDM_SalesSetup, SOP40200), numbered by that document ID's next
 -- number (which moves on). The posting is recorded in eDM_Postings (ledger SOP, a row a line),
 -- each line is linked to it in eDM_SalesSOPLink and the sales document becomes processed
--- (Status 4). Returns one row per error (SaleID, ErrorCode, ErrorDesc), none when it was posted.
+-- (Status 4). Returns one row per error (SaleID, ErrorCode, ErrorDesc), none when it was posted;
+-- the errors are also kept in eDM_ProcessingErrors (DocumentType 'Sale', the document's earlier
+-- ones cleared), where the approval screens read them.
 CREATE PROCEDURE [dbo].[eDM_sp_InsertSalesAsSOPTransaction]
     @SalesID varchar(21)
 AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @Status int, @DocID char(15), @Number varchar(21), @Digits int
+    DELETE FROM [dbo].[eDM_ProcessingErrors] WHERE [VoucherNumber] = @SalesID AND [DocumentType] = 'Sale'
     SELECT @Status = [Status] FROM [dbo].[eDM10300] WHERE [eDM_Sales_ID] = @SalesID
     SELECT TOP (1) @DocID = [SaleDocumentID] FROM [dbo].[eDM_SalesSetup] ORDER BY [setupID]
     SELECT @Number = RTRIM([SOPNUMBE]) FROM [dbo].[SOP40200] WHERE [DOCID] = @DocID
     IF ISNULL(@Status, -1) <> 2 OR @Number IS NULL
     BEGIN
-        SELECT CAST(@SalesID AS varchar(25)) AS [SaleID], CASE WHEN ISNULL(@Status, -1) <> 2 THEN 1 ELSE 2 END AS [ErrorCode],
-               CAST(CASE WHEN ISNULL(@Status, -1) <> 2 THEN 'Sales document ' + RTRIM(@SalesID) + ' is not ready for the ERP'
-                    ELSE 'The sales document ID ' + RTRIM(ISNULL(@DocID, '')) + ' is not set up' END AS varchar(4000)) AS [ErrorDesc]
+        INSERT INTO [dbo].[eDM_ProcessingErrors] ([VoucherNumber], [DocumentType], [ErrorCode], [ErrorDesc])
+        VALUES (@SalesID, 'Sale', CASE WHEN ISNULL(@Status, -1) <> 2 THEN 1 ELSE 2 END,
+               CASE WHEN ISNULL(@Status, -1) <> 2 THEN 'Sales document ' + RTRIM(@SalesID) + ' is not ready for the ERP'
+                    ELSE 'The sales document ID ' + RTRIM(ISNULL(@DocID, '')) + ' is not set up' END)
+        SELECT CAST([VoucherNumber] AS varchar(25)) AS [SaleID], [ErrorCode], CAST([ErrorDesc] AS varchar(4000)) AS [ErrorDesc]
+            FROM [dbo].[eDM_ProcessingErrors] WHERE [VoucherNumber] = @SalesID AND [DocumentType] = 'Sale'
         RETURN 1
     END
     INSERT INTO [dbo].[eDM_Postings] ([Ledger], [DocumentID], [ORD], [ERPNumber], [PartyID], [ITEMNMBR], [ACTINDX],

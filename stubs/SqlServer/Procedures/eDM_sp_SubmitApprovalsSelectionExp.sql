@@ -1,6 +1,6 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): carries out
 -- the approver's choices. The user's visible, unprocessed approval rows (eDM10602) that are ticked
--- Approved or Rejected become processed (Status 2 approved, 3 rejected). A rejection sends the
+-- Approved or Rejected become processed (Status 2 approved, 3 rejected) and no longer visible. A rejection sends the
 -- expense back to its requester (Status 1) and closes the other open rows. An approval whose
 -- step has no open row left opens the next step (its rows visible, received now), or, at the last
 -- step, makes the expense ready for the ERP (Status 2). Returns one row per notification of an expense acted
@@ -15,7 +15,7 @@ BEGIN
     SELECT DISTINCT [eDM_Expense_ID], [ApprovalsOrder], [Rejected] INTO #acted FROM [dbo].[eDM10602]
         WHERE [USERID] = @UserID AND [Visible] = 1 AND [Processed] = 0 AND ([Approved] = 1 OR [Rejected] = 1)
 
-    UPDATE [dbo].[eDM10602] SET [Processed] = 1, [Status] = CASE WHEN [Rejected] = 1 THEN 3 ELSE 2 END, [eDM_Approval_Date] = GETDATE()
+    UPDATE [dbo].[eDM10602] SET [Processed] = 1, [Visible] = 0, [Status] = CASE WHEN [Rejected] = 1 THEN 3 ELSE 2 END, [eDM_Approval_Date] = GETDATE()
         WHERE [USERID] = @UserID AND [Visible] = 1 AND [Processed] = 0 AND ([Approved] = 1 OR [Rejected] = 1)
 
     UPDATE [dbo].[eDM10602] SET [Visible] = 0
