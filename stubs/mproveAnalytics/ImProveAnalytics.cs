@@ -76,7 +76,8 @@ namespace mproveAnalytics
                     sql.Append("(");
                     continue;
                 }
-                string column = "[" + d.FieldName.Trim().Replace("]", "") + "]";
+                // the enquiry page's field ("Company ID") is the view's column of that name with underscores
+                string column = "[" + d.FieldName.Trim().Replace("]", "").Replace(' ', '_') + "]";
                 object from = type == "Date" ? (object)d.FromDate : type == "Decimal" ? (object)d.FromDecimal : d.FromString;
                 object to = type == "Date" ? (object)d.ToDate : type == "Decimal" ? (object)d.ToDecimal : d.ToString;
                 args.Add(from);

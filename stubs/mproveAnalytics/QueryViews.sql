@@ -1,25 +1,27 @@
 -- Stand-in for the maker's analytics library: the database views its saved queries run on, one a
 -- result class (QueryResults.cs), a row a document and approver, with the fields a query line
--- names (Creator, Approver, ...). Loaded after Schema.sql and the procedures' _Tables.sql.
+-- names (Creator, Approver, ...): an enquiry field's column is its name with underscores for spaces
+-- (mProveQuery's "Company ID" is [Company_ID]). Loaded after Schema.sql and the procedures' _Tables.sql.
 CREATE VIEW [dbo].[eDM_QuerySale] AS
-SELECT h.[eDM_Sales_ID] AS [Document_Number], h.[USERID] AS [Creator], a.[USERID] AS [Approver], h.[INTERID] AS [Company],
-       h.[CUSTNMBR] AS [Customer], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[CURNCYID] AS [Currency], h.[Status] AS [Status]
+SELECT h.[eDM_Sales_ID] AS [Document_Number], h.[USERID] AS [Creator], a.[USERID] AS [Approver], h.[INTERID] AS [Company_ID],
+       h.[CUSTNMBR] AS [Customer], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[CURNCYID] AS [Currency_ID], h.[Status] AS [Status]
     FROM [dbo].[eDM10300] h LEFT JOIN [dbo].[eDM10302] a ON a.[eDM_Sales_ID] = h.[eDM_Sales_ID]
 GO
 -- the sales documents of the ERP, which the finance view queries as user 'Fin'
 CREATE VIEW [dbo].[eDM_QuerySalesGP] AS
-SELECT DISTINCT p.[SOPNUMBE] AS [Voucher_Number], 'Fin' AS [Creator], 'Fin' AS [Approver], p.[InterID] AS [Company],
+SELECT DISTINCT p.[SOPNUMBE] AS [Voucher_Number], 'Fin' AS [Creator], 'Fin' AS [Approver], p.[InterID] AS [Company_ID],
        p.[CUSTNMBR] AS [Customer], p.[DOCDATE] AS [Document_Date]
     FROM [dbo].[eDMSOPPrint] p
 GO
 CREATE VIEW [dbo].[eDM_QuerySalItem] AS
-SELECT l.[eDM_Sales_ID] AS [Document_Number], l.[ITEMNMBR] AS [ITEMNMBR], h.[USERID] AS [Requisitioner], h.[INTERID] AS [Company]
+SELECT l.[eDM_Sales_ID] AS [Document_Number], l.[ITEMNMBR] AS [ITEMNMBR], l.[ITEMNMBR] AS [Item_Number], l.[ITEMDESC] AS [Item_Description],
+       h.[USERID] AS [Requisitioner], h.[INTERID] AS [Company_ID]
     FROM [dbo].[eDM10301] l JOIN [dbo].[eDM10300] h ON h.[eDM_Sales_ID] = l.[eDM_Sales_ID]
 GO
 -- requisitions, expenses and sales together
 CREATE VIEW [dbo].[eDM_QueryConsolidated] AS
 SELECT h.[eDM_Requisition_ID] AS [Document_Number], 'Requisition' AS [Document_Type], h.[USERID] AS [Creator], a.[USERID] AS [Approver],
-       h.[INTERID] AS [Company], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[Status] AS [Status]
+       h.[INTERID] AS [Company_ID], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[Status] AS [Status]
     FROM [dbo].[eDM10400] h LEFT JOIN [dbo].[eDM10402] a ON a.[eDM_Requisition_ID] = h.[eDM_Requisition_ID]
 UNION ALL
 SELECT h.[eDM_Expense_ID], 'Expense', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status]

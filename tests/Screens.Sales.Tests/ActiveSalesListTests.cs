@@ -36,6 +36,22 @@ namespace Screens.Sales.Tests
         }
 
         [Fact]
+        public void A_saved_enquiry_on_an_offered_field_narrows_the_list()
+        {
+            _site.AddSale("EQ-1", "EQUSER", 3);
+            _site.AddSale("EQ-2", "EQUSER", 3);
+            _site.Server.Execute("UPDATE [dbo].[eDM10300] SET [INTERID] = 'OTHER' WHERE [eDM_Sales_ID] = 'EQ-2'");
+            _site.Server.Execute("INSERT INTO [dbo].[eDMQuery] ([USERID], [QueryName], [QueryObject]) VALUES ('EQUSER', 'two', 'SAL')");
+            _site.Server.Execute("INSERT INTO [dbo].[eDMQueryDetails] ([USERID], [QueryName], [LineNumber], [FieldName], [QueryType], [QueryOperation], [LinkOperation], [FromDate], [ToDate], [FromDecimal], [ToDecimal], [FromString], [ToString]) " +
+                "VALUES ('EQUSER', 'two', 1, 'Company ID', 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'TWO', '')");
+            var controller = SalesSite.Controller<ActiveSalesListController>("EQUSER", "query=two");
+
+            var rows = (System.Array)SalesSite.Json(controller.GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
+
+            Assert.Equal("EQ-1", Cells(rows.Cast<object>().Single())[0]);
+        }
+
+        [Fact]
         public void Restoring_a_sale_the_user_put_on_hold_returns_it_to_approval_and_any_other_sale_is_left()
         {
             _site.AddSale("RS-1", "RSREQ", 6);
