@@ -1,6 +1,6 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): @UserID's
 -- sales documents that are through approval (ready for the ERP, processed, or approved: Status 2, 4, 5).
-CREATE PROCEDURE [dbo].[eDM_sp_GetApprovedSales documents]
+CREATE PROCEDURE [dbo].[eDM_sp_GetApprovedSales]
     @UserID varchar(15)
 AS
 BEGIN

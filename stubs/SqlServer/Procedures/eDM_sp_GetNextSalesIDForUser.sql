@@ -1,7 +1,7 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): reserves the
 -- next sales document number for @USERID ('SAL' and ten digits, one past the highest number held by
 -- a sales document, a posted sales document or a reservation) and returns it.
-CREATE PROCEDURE [dbo].[eDM_sp_GetNextSales documentIDForUser]
+CREATE PROCEDURE [dbo].[eDM_sp_GetNextSalesIDForUser]
     @USERID varchar(15)
 AS
 BEGIN

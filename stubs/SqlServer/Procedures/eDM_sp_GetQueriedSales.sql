@@ -1,6 +1,6 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): @UserID's
 -- sales documents in progress (in approval, on hold or awaiting an approver: Status 3, 6, 7).
-CREATE PROCEDURE [dbo].[eDM_sp_GetQueriedSales documents]
+CREATE PROCEDURE [dbo].[eDM_sp_GetQueriedSales]
     @UserID varchar(15)
 AS
 BEGIN

@@ -1,6 +1,6 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): the
 -- sales documents ready to go into the ERP (Status 2) that @UserID requested or approved.
-CREATE PROCEDURE [dbo].[eDM_sp_GetSales documentsReadyForGP]
+CREATE PROCEDURE [dbo].[eDM_sp_GetSalesReadyForGP]
     @UserID varchar(15)
 AS
 BEGIN

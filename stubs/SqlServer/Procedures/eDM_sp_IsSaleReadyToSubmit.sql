@@ -1,7 +1,7 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): returns, as
 -- its status, how many lines of the sales document can be ordered (a quantity and an item or
 -- description); 0 means it is not ready.
-CREATE PROCEDURE [dbo].[eDM_sp_IsSales documentReadyToSubmit]
+CREATE PROCEDURE [dbo].[eDM_sp_IsSaleReadyToSubmit]
     @SalesID nvarchar(21)
 AS
 BEGIN

@@ -4,7 +4,7 @@
 -- (ApprovalsOrder counts the list orders from 1; the first step is made visible). With no approver
 -- above the requester the sales document is ready for the ERP at once (Status 2), else it is in
 -- approval (Status 3). Returns one row per error (ErrorID, ErrorMessage), none when it went.
-CREATE PROCEDURE [dbo].[eDM_sp_SubmitSales document]
+CREATE PROCEDURE [dbo].[eDM_sp_SubmitSales]
     @SalesID nvarchar(21)
 AS
 BEGIN
