@@ -1,6 +1,6 @@
 // Plain stand-in for the report renderer's local report: it does not read the layout (.rdlc)
 // beyond checking it exists; Render("PDF", ...) gives a plain PDF that lists the layout's name, the
-// parameters and every row of every data set, one line a row.
+// parameters and every row of every data set, one line a row (ReportViewer shows the same in a page).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -46,22 +46,43 @@ namespace Microsoft.Reporting.WebForms
             encoding = null;
             fileNameExtension = "pdf";
             streams = new string[0];
-            var found = new List<Warning>();
-            if (ReportPath == null || !File.Exists(ReportPath.Replace('\\', Path.DirectorySeparatorChar)))
-                found.Add(new Warning { Message = "Report layout not found: " + ReportPath });
-            warnings = found.ToArray();
+            warnings = Warnings().ToArray();
 
-            var lines = new List<string> { Path.GetFileName((ReportPath ?? string.Empty).Replace('\\', '/')) };
-            lines.AddRange(_parameters.Select(p => p.Name + ": " + p.Value));
+            var lines = new List<string> { Name };
+            lines.AddRange(ParameterLines);
             foreach (var source in DataSources)
             {
                 lines.Add(source.Name);
-                var table = source.Value as DataTable;
-                if (table == null) continue;
-                foreach (DataRow row in table.Rows)
-                    lines.Add(string.Join(" | ", table.Columns.Cast<DataColumn>().Select(c => Convert.ToString(row[c]).Trim()).Where(v => v != string.Empty)));
+                lines.AddRange(Rows(source).Select(r => string.Join(" | ", r.Where(v => v != string.Empty))));
             }
             return Pdf(lines);
+        }
+
+        /// <summary>The layout's file name.</summary>
+        internal string Name
+        {
+            get { return Path.GetFileName((ReportPath ?? string.Empty).Replace('\\', '/')); }
+        }
+
+        /// <summary>The parameters, "name: value" each.</summary>
+        internal IEnumerable<string> ParameterLines
+        {
+            get { return _parameters.Select(p => p.Name + ": " + p.Value); }
+        }
+
+        internal IEnumerable<Warning> Warnings()
+        {
+            if (ReportPath == null || !File.Exists(ReportPath.Replace('\\', Path.DirectorySeparatorChar)))
+                yield return new Warning { Message = "Report layout not found: " + ReportPath };
+        }
+
+        /// <summary>A data set's rows (a DataTable's), each row's values trimmed.</summary>
+        internal static IEnumerable<string[]> Rows(ReportDataSource source)
+        {
+            var table = source.Value as DataTable;
+            if (table == null) yield break;
+            foreach (DataRow row in table.Rows)
+                yield return table.Columns.Cast<DataColumn>().Select(c => Convert.ToString(row[c]).Trim()).ToArray();
         }
 
         /// <summary>One page a 60 lines, Helvetica 9 pt.</summary>
