@@ -2398,3 +2398,37 @@ CREATE TABLE [dbo].[eDM_ExpenseFiles] (
     CONSTRAINT [PK_eDM_ExpenseFiles] PRIMARY KEY ([FILEGUID])
 )
 GO
+
+-- eDM_AnalyticsQuery: each user's documents that the analytics pages (Reports/Analytics.aspx) list:
+-- the requisitions, expenses and sales the user created (Role Creator) or has an approval step of
+-- (Approver), and the invoices of the user's approval history
+CREATE VIEW [dbo].[eDM_AnalyticsQuery] AS
+SELECT h.[USERID], 'Creator' AS [Role], 'Requisition' AS [Document_Type], h.[eDM_Requisition_ID] AS [Document_Number], h.[INTERID] AS [Company],
+       h.[DOCDATE] AS [Document_Date], h.[CURNCYID] AS [Currency], h.[ORSUBTOT] AS [Amount], h.[Status]
+    FROM [dbo].[eDM10400] h
+UNION ALL
+SELECT DISTINCT a.[USERID], 'Approver', 'Requisition', h.[eDM_Requisition_ID], h.[INTERID], h.[DOCDATE], h.[CURNCYID], h.[ORSUBTOT], h.[Status]
+    FROM [dbo].[eDM10402] a JOIN [dbo].[eDM10400] h ON h.[eDM_Requisition_ID] = a.[eDM_Requisition_ID]
+UNION ALL
+SELECT h.[USERID], 'Creator', 'Expense', h.[eDM_Expense_ID], h.[INTERID], h.[DOCDATE], h.[CURNCYID], h.[ORSUBTOT], h.[Status]
+    FROM [dbo].[eDM10600] h
+UNION ALL
+SELECT DISTINCT a.[USERID], 'Approver', 'Expense', h.[eDM_Expense_ID], h.[INTERID], h.[DOCDATE], h.[CURNCYID], h.[ORSUBTOT], h.[Status]
+    FROM [dbo].[eDM10602] a JOIN [dbo].[eDM10600] h ON h.[eDM_Expense_ID] = a.[eDM_Expense_ID]
+UNION ALL
+SELECT h.[USERID], 'Creator', 'Sale', h.[eDM_Sales_ID], h.[INTERID], h.[DOCDATE], h.[CURNCYID], h.[ORSUBTOT], h.[Status]
+    FROM [dbo].[eDM10300] h
+UNION ALL
+SELECT DISTINCT a.[USERID], 'Approver', 'Sale', h.[eDM_Sales_ID], h.[INTERID], h.[DOCDATE], h.[CURNCYID], h.[ORSUBTOT], h.[Status]
+    FROM [dbo].[eDM10302] a JOIN [dbo].[eDM10300] h ON h.[eDM_Sales_ID] = a.[eDM_Sales_ID]
+UNION ALL
+SELECT [USERID], 'Approver', 'Invoice', [VCHRNMBR], [INTERID], [DOCDATE], [CURNCYID], [DOCAMNT], [Status]
+    FROM [dbo].[InvoiceHistoryQuery]
+GO
+
+-- eDM_AnalyticsTotals: each user's number and amount of documents of each type (eDM_AnalyticsQuery)
+CREATE VIEW [dbo].[eDM_AnalyticsTotals] AS
+SELECT [USERID], [Document_Type], COUNT(*) AS [Documents], SUM([Amount]) AS [Amount]
+    FROM [dbo].[eDM_AnalyticsQuery]
+    GROUP BY [USERID], [Document_Type]
+GO

@@ -242,3 +242,14 @@ VALUES ('VCH-TRY0_DEMO', 'VCH-TRY0', 'INV-TRY0', 'V1', 'Office Supplies Ltd', '2
 INSERT INTO [dbo].[eDM30004] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [BACHNUMB], [DOCAMNT], [ORDOCAMT], [CURNCYID], [XCHGRATE], [DOCTYPE], [SERIES], [USERID], [Status], [eDM_List_ID], [eDM_List_Order], [POSTEDDT], [PTDUSRID], [eDM_Approval_Date], [eDM_Document_Path], [DOCDATE], [DUEDATE], [eDM_List_Type_DDL], [eDM_Count_Series], [eDMBrSort], [eDM_Image_Exists], [eDM_Message_Sent], [eDM_Received_Date], [TRXDSCRN], [PORDNMBR], [NOTEINDX])
 VALUES ('INV-TRY0', 'V1', 'VCH-TRY0', 'BTRY0', 60, 60, 'GBP', 1, 1, 4, 'DEMO', 2, 'L1', 1, '1900-01-01', '', '2026-11-02', '', '2026-11-01', '2026-11-30', 0, '1', 0, 0, 0, '2026-11-01', 'Envelopes', '', 0)
 GO
+
+-- the analytics pages (Reports/Analytics.aspx: eDM_AnalyticsQuery, eDM_AnalyticsTotals): besides
+-- the sale SAL-TRY1, the invoice VCH-TRY0 and the steps DEMO approves above, an expense of DEMO's
+-- own (EXP-TRY9) that APPROVER approved and that went into the ERP (Status 4)
+INSERT INTO [dbo].[eDM10600] ([eDM_Expense_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID], [TaxAmount], [OriginatingTaxAmount])
+VALUES ('EXP-TRY9', 1, '2026-11-15', 30, 30, 'GBP', 4, 'DEMO', 'DEMO', 0, 0)
+INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [CUSTNMBR], [AA_Dim_Code], [AA_Analysis_Code], [PAPROJNUMBER], [PACOSTCATID], [DSCRIPTN], [ACTINDX], [EXTDCOST], [OREXTCST], [DPCurrency], [DPCurrencyOriginating], [TaxAmount], [OriginatingTaxAmount])
+VALUES ('EXP-TRY9', 1, 'TRAVEL', '2026-11-14', 1, 0, 0, 0, 'GBP', 1, 1, 0, '', '', '', '', '', 'Taxi', 3, 30, 30, 2, 2, 0, 0)
+INSERT INTO [dbo].[eDM10602] ([eDM_Expense_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible])
+VALUES ('EXP-TRY9', 1, 2, 'APPROVER', 'DEMO', 0, 2, '2026-11-15', '2026-11-16', 1, 'DEMO', 30, 'DEMO', 1, 0, 1, 0)
+GO
