@@ -21,6 +21,8 @@ namespace mproveAnalytics
         List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error);
         List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QueryInvoiceToApprove> GetInvoicesToApproveQueryResults(List<eDMQueryDetails> details, ref string error);
+        string GetWhereClause(List<eDMQueryDetails> details, ref string query);
     }
 
     public class mProveAnalytics : ImProveAnalytics
@@ -106,6 +108,30 @@ namespace mproveAnalytics
         public List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query)
         {
             return Run<eDM_QueryExpense>(details, ref query);
+        }
+
+        public List<eDM_QueryInvoiceToApprove> GetInvoicesToApproveQueryResults(List<eDMQueryDetails> details, ref string error)
+        {
+            return Run<eDM_QueryInvoiceToApprove>(details, ref error);
+        }
+
+        /// <summary>
+        /// The WHERE clause of the lines as text, each value written in as a SQL literal (text quoted,
+        /// its quotes doubled): for a procedure that takes the restriction as text (the invoice
+        /// approvals' eDM_sp_MarkApprovals_Inv, over the view eDM_QueryInvoiceToApprove).
+        /// </summary>
+        public string GetWhereClause(List<eDMQueryDetails> details, ref string query)
+        {
+            var args = new List<object>();
+            string where = WhereClause(details, args);
+            return string.Format(where, args.Select(Literal).ToArray());
+        }
+
+        static string Literal(object value)
+        {
+            if (value is DateTime) return "'" + ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
+            if (value is decimal) return ((decimal)value).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return value == null ? "NULL" : "'" + value.ToString().Replace("'", "''") + "'";
         }
     }
 }

@@ -260,13 +260,7 @@ namespace RequisitionsManagement.Controllers
 
         public string setGLCodeStr(string glcode, int series)
         {
-            string rt = glcode;
-            if (series == 12)
-            {
-                if(glcode.Trim() == "missing")
-                rt = Resources.Views.ApprovedInvoicesStrings.MSG5;
-            }
-            return rt;
+            return StringHelper.setGLCodeStr(glcode, series);
         }
         public string setPosted(string user, DateTime posteddate)
         {

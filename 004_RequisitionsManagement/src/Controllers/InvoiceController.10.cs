@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Models.BAL;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Models.Lib;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -2,9 +2,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.eDM;
-using RequisitionsManagement.Models.Requisition;
-using RequisitionsManagement.Resources.Views.Shared.ControlsStrings;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,17 +10,9 @@ using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using System.Web.UI.WebControls;
 using ImageViewing;
-using RequisitionsManagement.Models.mProveWF;
-using RequisitionsManagement.Resources.Views.Shared.GeneralStrings;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Resources.Views.Budget;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using mProveUtils;
 using RequisitionsManagement.Resources.Views.Logger;
-using RequisitionsManagement.Models.Finance.RoundingDiffsDataContractTableAdapters;
-using RequisitionsManagement.Resources.Views.Invoice;
-using RequisitionsManagement.Models.Lists;
-using RequisitionsManagement.Resources.Views.Shared.Global;
 using mproveAnalytics;
 
 namespace RequisitionsManagement.Controllers

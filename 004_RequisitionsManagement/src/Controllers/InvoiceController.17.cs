@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using RequisitionsManagement.Models.BLL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 
 namespace RequisitionsManagement.Controllers

@@ -7,11 +7,9 @@ using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using System.Configuration;
 using log4net;
-using RequisitionsManagement.Helpers;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using System.Linq;
-using RequisitionsManagement.Validation;
 using RequisitionsManagement.Resources.Views.Logger;
 
 namespace RequisitionsManagement.Controllers

@@ -3,17 +3,10 @@ using System.Configuration;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using RequisitionsManagement.Helper_Classes;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.RManagementService;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.DAO;
-using RequisitionsManagement.Models.ExceptionHandling;
-using mWallet.Helper_Classes;
 using System.Data.SqlClient;
-using RequisitionsManagement.Resources.Views.Home;
-using RequisitionsManagement.Resources.Views.Invoice;
 using RequisitionsManagement.Resources.Views.Logger;
 
 namespace RequisitionsManagement.Controllers
@@ -41,7 +34,7 @@ namespace RequisitionsManagement.Controllers
                 int decPlcs = Convert.ToInt32(Request.Params.Get("dplaces"));
                 if (_unitOfWork.RequisitionLineRepository.CheckForEnhancedVAT(company))
                 {
-                    _unitOfWork.CompanyRepository.GetVatValues(company, id, GLline, acctno, netamt, trxamt, Account, out AccountVatAmt, out AccountTotAmt, out TaxAmt, out TotHdrVATAmt, out VATCode, out VATDesc);
+                    _unitOfWork.CompanyRepository.GetVatValues(company, id, GLline, acctno, netamt, trxamt, Account, ref AccountVatAmt, ref AccountTotAmt, ref TaxAmt, ref TotHdrVATAmt, ref VATCode, ref VATDesc);
                     AccountVatAmt = Math.Round(AccountVatAmt.Value, decPlcs);
                     AccountTotAmt = Math.Round(AccountTotAmt.Value, decPlcs);
                     TaxAmt = Math.Round(TaxAmt.Value, decPlcs);
@@ -89,7 +82,7 @@ namespace RequisitionsManagement.Controllers
                 decimal? TotHdrDocAmt = 0;
                 decimal? TotHdrTaxAmt = 0;
                 decimal? TotHdrPurchAmt = 0;
-                _invoiceUnitOfWork.InvoiceRepository.GetTotalVATForPM(company, No, out TotHdrVATAmt, out TotHdrDocAmt, out TotHdrTaxAmt, out TotHdrPurchAmt);
+                _invoiceUnitOfWork.InvoiceRepository.GetTotalVATForPM(company, No, ref TotHdrVATAmt, ref TotHdrDocAmt, ref TotHdrTaxAmt, ref TotHdrPurchAmt);
 
                 var result = new { TotHdrVATAmt = TotHdrVATAmt.Value.ToString("0.00"), TotHdrDocAmt = TotHdrDocAmt.Value.ToString("0.00"), TotHdrTaxAmt = TotHdrTaxAmt.Value.ToString("0.00"), TotHdrPurchAmt = TotHdrPurchAmt.Value.ToString("0.00") };
                 return Json(result, JsonRequestBehavior.AllowGet);

@@ -6,16 +6,9 @@ using System.Web.UI;
 
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Repositories;
 using RequisitionsManagement.Resources.Views;
 
 using System.Configuration;
-using RequisitionsManagement.Additionals;
-using RequisitionsManagement.Helpers;
-using cryptService;
-using RequisitionsManagement.Logger;
-using RequisitionsManagement.ReportService;
-using mprove.Analytics.Logic;
 using RequisitionsManagement.Filters;
 namespace RequisitionsManagement.Controllers
 {

@@ -9,15 +9,12 @@ using System.Web.Mvc;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Utils;
 using RequisitionsManagement.ViewModel;
-using WebCrypto.Utils;
 using RequisitionsManagement.Filters;
 using System.IO.Compression;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Models.Repositories;
 using RequisitionsManagement.Models;
-using MHance.Oficina.Comunidad;
 using mproveAnalytics;
 namespace RequisitionsManagement.Controllers
 {

@@ -5,16 +5,9 @@ using System.Web.Mvc;
 using System.Globalization;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.ViewModel;
-using RequisitionsManagement.Models.Logging;
 using RequisitionsManagement.Filters;
-using RequisitionsManagement.Models.Types;
-using RequisitionsManagement.Models.MVC;
 using mproveAnalytics;
-using RequisitionsManagement.Models.Interfaces;
-using RequisitionsManagement.Models.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Entities;
-using RequisitionsManagement.Models.Constants;
 using System.Xml.Serialization;
 
 namespace RequisitionsManagement.Controllers

@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using mproveAnalytics;
 using System.Data.Linq;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Interfaces.Data_Core;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.ViewModel;
 using RequisitionsManagement.Utils;

@@ -8,11 +8,7 @@ using ImageViewing;
 using mproveAnalytics;
 using RequisitionsManagement.Filters;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Resources.Controllers;
-using mProveWFTools.GeneralTools;
-using RequisitionsManagement.Models.Services;
 using RequisitionsManagement.Resources.Views.Logger;
-using RequisitionsManagement.Resources.Controllers.Invoice;
 using System.Collections.Generic;
 
 

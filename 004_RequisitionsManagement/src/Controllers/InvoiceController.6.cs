@@ -9,24 +9,12 @@ using System.Configuration;
 using RequisitionsManagement.Resources.Views.Logger;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using RequisitionsManagement.DynamicGrid;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.DAO;
 using RequisitionsManagement.Filters;
-using RequisitionsManagement.MultiSearch;
-using RequisitionsManagement.Resources.Controllers;
-using RequisitionsManagement.Class.UserEvents;
-using RequisitionsManagement.Models.DAL.ColumnsActions;
-using RequisitionsManagement.Models.DAL.CustomActions;
-using RequisitionsManagement.Models.DAO.ColumnsSaver;
-using MHance.Web.Log;
-using MHance.Web.Log.Model;
-using RequisitionsManagement.Models.Entities;
 
 namespace RequisitionsManagement.Controllers
 {
-    [OutputCache(VaryByParam = "*", Duration = 0, NoStore = true)]
     public partial class InvoiceController : BaseController
     {
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Web.Mvc;
-using RequisitionsManagement.Models.Classes;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.DAL;
@@ -11,7 +10,6 @@ using MailSend;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Resources.Views.Logger;
 using ValriTix.Shared.Interfaces;
-using RequisitionsManagement.Models.Enums.AppTypes;
 
 
 namespace RequisitionsManagement.Controllers

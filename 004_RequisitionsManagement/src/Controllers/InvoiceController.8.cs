@@ -6,13 +6,11 @@ using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using Elmah;
-using RequisitionsManagement.Mailer;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Utils.Filters;
 
 namespace RequisitionsManagement.Controllers
 {

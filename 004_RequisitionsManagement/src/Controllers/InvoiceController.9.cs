@@ -1,6 +1,4 @@
-using ValriTix.Web.Mvc.DropBox;
 using Unity;
-using renvoLixDBClass;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.Repositories;
@@ -14,7 +12,6 @@ using System.Web.Mvc;
 
 namespace RequisitionsManagement.Controllers
 {
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
     public partial class InvoiceController : BaseController
     {
         public ViewResult SubmitCallEmail()

@@ -78,5 +78,37 @@ namespace RequisitionsManagement.Utils
         {
             return source.IndexOf(value, comparison) >= 0;
         }
+
+        /// <summary>
+        /// An invoice's GL code or description as the invoice lists show it: a purchasing invoice's
+        /// (series 12) "missing" account is told by the approved invoices' message for it.
+        /// </summary>
+        public static string setGLCodeStr(string glcode, int series)
+        {
+            string rt = glcode;
+            if (series == 12)
+            {
+                if(glcode.Trim() == "missing")
+                rt = Resources.Views.ApprovedInvoicesStrings.MSG5;
+            }
+            return rt;
+        }
+
+        /// <summary>
+        /// The status of an invoice to approve as its list shows it (its approval step's name).
+        /// </summary>
+        public static string setStatusName(string appName)
+        {
+            return appName == null ? string.Empty : appName.Trim();
+        }
+
+        /// <summary>
+        /// "1" when the approver can restore the invoice (it is in query or rejected), else "0".
+        /// </summary>
+        public static string setRestore(string appName)
+        {
+            string name = setStatusName(appName);
+            return name == "In Query" || name == "Rejected" ? "1" : "0";
+        }
     }
 }

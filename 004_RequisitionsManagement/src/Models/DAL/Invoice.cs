@@ -8,7 +8,7 @@ namespace RequisitionsManagement.Models.DAL
     /// Maintains row data for the view: eDM0004_vw
     /// </summary>
     [Table(Name = "dbo.eDM0004_vw")]
-    public class Invoice
+    public partial class Invoice
     {
         /// <summary>
         /// Document Number.
