@@ -43,3 +43,13 @@ SELECT [VCHRNMBR] AS [Voucher_Number], [INTERID] AS [Company_ID], [VENDORID] AS 
        CASE WHEN RTRIM([PTDUSRID]) = '' THEN 'Approved' ELSE 'Posted' END AS [Document_Status]
     FROM [dbo].[InvoiceHistoryQuery]
 GO
+-- eDM_QueryInvoiceToApprove: the invoices waiting for approvers that the invoice approvals' queries
+-- select from (one row an invoice on an approver's list, eDM0004_vw; In Progress while it waits or
+-- is ready to sign, In Query once queried; the batch source from its approval rows)
+CREATE VIEW [dbo].[eDM_QueryInvoiceToApprove] AS
+SELECT v.[VCHRNMBR] AS [Voucher_Number], v.[DOCNUMBR] AS [INVOICENUMBER], v.[INTERID] AS [Company_ID], v.[VENDORID] AS [Vendor_ID],
+       v.[DOCDATE] AS [Document_Date], v.[USERID] AS [Approver], CASE WHEN v.[Status] <= 1 THEN 'In Progress' ELSE 'In Query' END AS [Document_Status],
+       v.[BACHNUMB] AS [Batch_Number],
+       ISNULL((SELECT MAX(c.[BCHSOURC]) FROM [dbo].[eDM_Combined_Approvals] c WHERE c.[VCHRNMBR] = v.[VCHRNMBR] AND c.[USERID] = v.[USERID]), '') AS [Batch_Source]
+    FROM [dbo].[eDM0004_vw] v
+GO

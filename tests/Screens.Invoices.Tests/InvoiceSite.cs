@@ -44,6 +44,7 @@ namespace Screens.Invoices.Tests
 
             var controller = (T)DependencyResolver.Current.GetService(typeof(T));
             controller.ControllerContext = new ControllerContext(new HttpContextWrapper(http), new RouteData(), controller);
+            controller.Url = new UrlHelper(controller.ControllerContext.RequestContext, new RouteCollection());
             return controller;
         }
 

@@ -369,7 +369,7 @@ namespace RequisitionsManagement.Controllers
                         approvalType = 3;
 
                     var outSuccess = _invoiceUnitOfWork.InvoiceRepository.setApprovalAll(user_id, approvalType, outQuery);
-                    if (!outSuccess)
+                    if (outSuccess)
                     {
                         webMethod = false;
                         err = "Failed to mark invoices.";
@@ -463,7 +463,7 @@ namespace RequisitionsManagement.Controllers
                 // Type 1 is used here for marking all, the same as the non-"0" case in
                 // ApproveBatch.
                 var outSuccess = _invoiceUnitOfWork.InvoiceRepository.setApprovalAll(user_id,1, outQuery);
-                if (!outSuccess)
+                if (outSuccess)
                 {
                     webMethod = false;
                     err = "Failed to mark invoices.";
@@ -552,7 +552,7 @@ namespace RequisitionsManagement.Controllers
                 // Type 2 clears marks. The filter is the same approver and In Progress filter used
                 // by ApproveAll.
                 var outSuccess = _invoiceUnitOfWork.InvoiceRepository.setApprovalAll(user_id, 2, outQuery);
-                if (!outSuccess)
+                if (outSuccess)
                 {
                     webMethod = false;
                     err = "Failed to unmark invoices.";

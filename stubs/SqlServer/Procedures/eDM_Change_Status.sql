@@ -2,7 +2,8 @@
 -- voucher @Vchr at list order @pos: the approval is recorded (eDM0009, Status 1) and the voucher
 -- leaves the user's list (eDM0004_vw); the next approver of its chain (eDM10025, the next higher
 -- list order) gets it on his list, received now. @nextpos is that list order, 0 when the chain is
--- done (the voucher leaves the in-progress list, eDM_QuPrgs_vw, as approved: Status 1).
+-- done (the voucher leaves the in-progress list, eDM_QuPrgs_vw, as approved: Status 1). The
+-- approval also goes into @user's invoice history (InvoiceHistoryQuery, InvoiceHistory: not posted).
 CREATE PROCEDURE [dbo].[eDM_Change_Status]
     @Vchr char(21),
     @Series smallint,
@@ -24,6 +25,20 @@ BEGIN
         [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date])
     SELECT TOP (1) [DOCNUMBR], [VENDORID], [VCHRNMBR], 1, [SERIES], @user, 0, 1, [eDM_AppName], @eDM_list_id, @pos, GETDATE()
         FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
+    INSERT INTO [dbo].[InvoiceHistoryQuery] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],
+        [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists],
+        [eDM_Document_Path], [eDM_List_ID], [NOTEINDX], [BACHNUMB], [POSTEDDT], [PTDUSRID], [eDM_Count_Series], [eDMBrSort], [DOCAMNT], [SERIES],
+        [CommentAdded], [eDM_List_Order], [ORDOCAMT], [XCHGRATE], [DOCTYPE], [eDM_Approval_Date], [eDM_List_Type_DDL], [eDM_Message_Sent],
+        [eDM_Received_Date], [paid])
+    SELECT TOP (1) [ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],
+        [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], @user, 1, [eDM_Image_Exists],
+        [eDM_Document_Path], [eDM_List_ID], [NOTEINDX], [BACHNUMB], '1900-01-01', '', 1, '', CAST(ISNULL([DOCAMNT], '0') AS decimal(19,5)), [SERIES],
+        ISNULL([CommentAdded], 0), @pos, CAST(ISNULL([ORIGAMT], '0') AS decimal(19,5)), CAST(ISNULL([XCHGRATE], '1') AS decimal(19,7)), 1, GETDATE(),
+        [eDM_List_Type_DDL], 0, [eDM_Received_Date], 0
+        FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
+    INSERT INTO [dbo].[InvoiceHistory] SELECT * FROM [dbo].[InvoiceHistoryQuery]
+        WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user AND [eDM_List_Order] = @pos
+          AND NOT EXISTS (SELECT 1 FROM [dbo].[InvoiceHistory] h WHERE h.[VCHRNMBR] = @Vchr AND h.[SERIES] = @Series AND h.[USERID] = @user AND h.[eDM_List_Order] = @pos)
 
     IF @nextpos > 0
         INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],

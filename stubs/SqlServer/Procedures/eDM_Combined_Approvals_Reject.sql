@@ -1,8 +1,9 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): @I_user rejects
 -- voucher @I_voucher at list order @I_listorder: recorded in eDM0009 (Status 2), the voucher leaves
--- every approver's list (eDM0004_vw) and the in-progress list marks it rejected (Status 2).
--- Returns whom to tell: each earlier approver of its chain (eDM10025, mailname: the user) with his
--- list type (mailtype).
+-- every approver's list (eDM0004_vw) and the in-progress list marks it rejected (Status 2); ticked
+-- back to the previous approver (EDMREJ '2') it goes on the list of the approver before him in its
+-- chain (eDM10025) instead, when there is one. Returns whom to tell: each earlier approver of its
+-- chain (mailname: the user) with his list type (mailtype).
 CREATE PROCEDURE [dbo].[eDM_Combined_Approvals_Reject]
     @I_voucher char(20),
     @I_user char(15),
@@ -11,14 +12,34 @@ CREATE PROCEDURE [dbo].[eDM_Combined_Approvals_Reject]
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @Prev char(15), @prevpos int
+    IF EXISTS (SELECT 1 FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user AND RTRIM([EDMREJ]) = '2')
+        SELECT TOP (1) @prevpos = [eDM_List_Order], @Prev = [USERID] FROM [dbo].[eDM10025]
+            WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [eDM_List_Order] < @I_listorder ORDER BY [eDM_List_Order] DESC
     INSERT INTO [dbo].[eDM0009] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approval_Hold], [Status], [eDM_AppName],
         [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date])
     SELECT TOP (1) [DOCNUMBR], [VENDORID], [VCHRNMBR], 1, [SERIES], @I_user, 0, 2, [eDM_AppName], [eDM_List_ID], @I_listorder, GETDATE()
         FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
           AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM0009] a WHERE a.[VCHRNMBR] = @I_voucher AND a.[SERIES] = @I_series AND a.[eDM_List_Order] = @I_listorder
               AND a.[eDM_List_ID] = [eDM0004_vw].[eDM_List_ID])
-    DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
-    UPDATE [dbo].[eDM_QuPrgs_vw] SET [Status] = 2 WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
+    IF @Prev IS NOT NULL
+    BEGIN
+        INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],
+            [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists],
+            [eDM_Document_Path], [SERIES], [CommentAdded], [EDMAPR], [EDMREJ], [eDM_List_ID], [eDM_List_Order], [NOTEINDX], [eDM_AppName],
+            [BACHNUMB], [ORIGAMT], [XCHGRATE], [Approval_Date], [eDM_List_Type_DDL], [eDM_Received_Date])
+        SELECT TOP (1) [ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],
+            [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], @Prev, 0, [eDM_Image_Exists],
+            [eDM_Document_Path], [SERIES], [CommentAdded], '0', '0', [eDM_List_ID], @prevpos, [NOTEINDX], [eDM_AppName],
+            [BACHNUMB], [ORIGAMT], [XCHGRATE], GETDATE(), [eDM_List_Type_DDL], GETDATE()
+            FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
+        DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
+    END
+    ELSE
+    BEGIN
+        DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
+        UPDATE [dbo].[eDM_QuPrgs_vw] SET [Status] = 2 WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series
+    END
     SELECT CAST(RTRIM(c.[USERID]) AS varchar(15)) AS [mailname], CAST(c.[eDM_List_Type_DDL] AS int) AS [mailtype]
         FROM [dbo].[eDM10025] c
         WHERE c.[VCHRNMBR] = @I_voucher AND c.[SERIES] = @I_series AND c.[eDM_List_Order] < @I_listorder

@@ -1,7 +1,8 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): ticks or
--- unticks (@I_checktype 1/0) the approval (@I_apptype 1) or rejection (2) of a voucher on @I_user's
--- invoice list (eDM0004_vw); ticking one clears the other. Returns ErrorID 0, or 1 when the user
--- has no such invoice to approve.
+-- unticks (@I_checktype 1/0) the approval (@I_apptype 1) or rejection of a voucher on @I_user's
+-- invoice list (eDM0004_vw): @I_apptype 2 back to the creator (EDMREJ '1'), 3 back to the previous
+-- approver (EDMREJ '2'); ticking one clears the other. Returns ErrorID 0, or 1 when the user has no
+-- such invoice to approve.
 CREATE PROCEDURE [dbo].[eDM_Update_ApprovalsCheck]
     @I_voucher char(20),
     @I_doctype smallint,
@@ -14,7 +15,8 @@ BEGIN
     SET NOCOUNT ON
     UPDATE [dbo].[eDM0004_vw] SET
         [EDMAPR] = CASE WHEN @I_apptype = 1 THEN CAST(@I_checktype AS varchar(7)) WHEN @I_checktype = 1 THEN '0' ELSE [EDMAPR] END,
-        [EDMREJ] = CASE WHEN @I_apptype = 2 THEN CAST(@I_checktype AS varchar(7)) WHEN @I_checktype = 1 THEN '0' ELSE [EDMREJ] END
+        [EDMREJ] = CASE WHEN @I_apptype >= 2 THEN CASE WHEN @I_checktype = 1 THEN CAST(@I_apptype - 1 AS varchar(7)) ELSE '0' END
+                        WHEN @I_checktype = 1 THEN '0' ELSE [EDMREJ] END
         WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
     IF @@ROWCOUNT = 0
         SELECT 1 AS [ErrorID], CAST('No such invoice' AS varchar(20)) AS [ErrorMessage]

@@ -1,0 +1,141 @@
+using System.Collections;
+using System.Linq;
+using System.Web.Mvc;
+using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
+using TestSupport;
+using Xunit;
+
+namespace Screens.Invoices.Tests
+{
+    /// <summary>Invoices waiting for their approvers and batches of them, through InvoiceController and BatchController.</summary>
+    [Collection("site")]
+    public class InvoiceApprovalTests
+    {
+        private readonly SqlServerStandIn _db;
+
+        public InvoiceApprovalTests(InvoiceSite site)
+        {
+            _db = site.Server;
+            _db.Execute("INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) SELECT 2, 'Two Ltd', 'TWO' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDMCompanies] WHERE [INTERID] = 'TWO');" +
+                "INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) SELECT 0, '', '', '', '' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[SetupDM]);" +
+                "INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server], [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred]) " +
+                "SELECT 1, 'Approved', 'Approved by ', 'Direct', 'http://', '127.0.0.1', 2599, '', '', '', '', 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[EmailSetup] WHERE [DOCTYPE] = 1);" +
+                "INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], [eDM_Main_Web_Location], [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type]) " +
+                "SELECT '1', '127.0.0.1', '', 'http://127.0.0.1/', '', 'http://127.0.0.1/', 0, 0, 0, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM0005])");
+        }
+
+        /// <summary>An invoice of company TWO on the list of the first of its approvers (one list order each), in a batch.</summary>
+        private void Invoice(string voucher, string batch, params string[] approvers)
+        {
+            _db.Execute("INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc], [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists], [eDM_Document_Path], [SERIES], [CommentAdded], [EDMAPR], [EDMREJ], [eDM_List_ID], [eDM_List_Order], [NOTEINDX], [eDM_AppName], [BACHNUMB], [ORIGAMT], [XCHGRATE], [Approval_Date], [eDM_List_Type_DDL], [eDM_Received_Date]) " +
+                "VALUES (@p0 + '_TWO', @p0, 'D' + @p0, 'V1', 'Vendor One', '120.00', '2024-03-01', '2024-03-31', '000-6100-00', 'Stationery', 'N', 'Paper', '', 'GBP', 'Invoice', 'TWO', 'Two Ltd', @p1, 0, 0, '', 4, 0, '0', '0', 'L1', 1, CAST(@p0 AS int), 'In Progress', @p2, '120.00', '1', '2024-03-02', 1, '2024-03-02')", voucher, approvers[0], batch);
+            for (int i = 0; i < approvers.Length; i++)
+                _db.Execute("INSERT INTO [dbo].[eDM_Combined_Approvals] ([DOCNUMBR], [VCHRNMBR], [eDM_AppName], [VENDORID], [Approval_Date], [PORDNMBR], [eDMBrSort], [EDMAPR], [EDMREJ], [CURNCYID], [Status], [eDM_Approval_Hold], [USERID], [DEX_ROW_ID], [SERIES], [eDM_List_ID], [eDM_List_Order], [DOCDATE], [DUEDATE], [VENDNAME], [DocumentType], [eDM_Document_Path], [FSLink], [eDM_Image_Exists], [TRXDSCRN], [NOTEINDX], [eDM_List_Type_DDL], [BACHNUMB], [BCHSOURC], [eDM_Received_Date]) " +
+                    "VALUES ('D' + @p0, @p0, 'In Progress', 'V1', '2024-03-02', '', 0, '0', '0', 'GBP', 0, 0, @p1, 1, 4, 'L1', @p2, '2024-03-01', '2024-03-31', 'Vendor One', 'Invoice', '', 0, 0, 'Paper', CAST(@p0 AS int), 1, @p3, 'PM', '2024-03-02');" +
+                    "INSERT INTO [dbo].[eDM10025] ([VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approver], [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date], [eDM_List_Type_DDL], [INTERID]) VALUES (@p0, 1, 4, @p1, '', 'L1', @p2, '1900-01-01', 1, 'TWO');" +
+                    "INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) SELECT 2, 'Two Ltd', 'TWO', @p1 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDMUserCompanies] WHERE [USERID] = @p1)",
+                    voucher, approvers[i], i + 1, batch);
+        }
+
+        private static string[][] Rows(ActionResult result)
+        {
+            return ((IEnumerable)InvoiceSite.Json(result, "rows")).Cast<object>().Select(r => (string[])r.GetType().GetProperty("cell").GetValue(r, null)).ToArray();
+        }
+
+        /// <summary>The row keys (voucher_company) of the user's invoices to approve, as the list page asks for them.</summary>
+        private static string[] Listed(string user)
+        {
+            var index = InvoiceSite.Controller<InvoiceController>(user, "slctCall=0").Index();
+            var list = InvoiceSite.Controller<InvoiceController>(user, "slctCall=0&query=" + (string)index.ViewBag.queryname).getInvoices("VCHRNMBR", "asc", 1, 50);
+            return Rows(list).Select(r => r[4]).ToArray();
+        }
+
+        [Fact]
+        public void The_approver_sees_the_invoices_waiting_for_him_and_the_total_he_ticked()
+        {
+            Invoice("701", "B70", "IAPP1", "IAPP2");
+            Invoice("702", "B70", "IAPP9");
+
+            var listed = Listed("IAPP1");
+            InvoiceSite.Controller<InvoiceController>("IAPP1", "slctInvnumber=701_TWO&slctApp=1&slctapptype=1").updateApproval();
+            var totals = InvoiceSite.Controller<InvoiceController>("IAPP1").GetTotals();
+
+            Assert.Equal(new[] { "701_TWO" }, listed);
+            Assert.Equal(120m, decimal.Parse((string)InvoiceSite.Json(totals, "Done")));
+        }
+
+        [Fact]
+        public void An_approved_and_submitted_invoice_goes_into_the_history_and_on_to_the_next_approver()
+        {
+            Invoice("711", "B71", "IAPP3", "IAPP4");
+
+            var ticked = InvoiceSite.Controller<InvoiceController>("IAPP3", "slctInvnumber=711_TWO&slctApp=1&slctapptype=1").updateApproval();
+            var submitted = InvoiceSite.Controller<InvoiceController>("IAPP3").SubmitApprovals();
+
+            Assert.Equal(true, InvoiceSite.Json(ticked, "Status"));
+            Assert.Equal(true, InvoiceSite.Json(submitted, "result"));
+            Assert.Empty(Listed("IAPP3"));
+            Assert.Equal(new[] { "711_TWO" }, Listed("IAPP4"));
+            Assert.Equal("711", DependencyResolver.Current.GetService<IInvoiceUnitOfWork>().InvoiceHistoryRepository.GetMyHistoryInvoices("IAPP3").Single().VCHRNMBR.Trim());
+        }
+
+        [Fact]
+        public void Changing_the_account_of_an_invoice_line_saves_it()
+        {
+            Invoice("731", "B73", "IAPP7");
+            _db.Execute("INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (731, '731-6100-00', 'Paper', 1), (732, '731-6200-00', 'Postage', 1);" +
+                "INSERT INTO [dbo].[eDM00140] ([VCHRNMBR], [DOCTYPE], [SERIES], [DSTINDX], [DSTSQNUM], [CRDTAMNT], [DEBITAMT], [ORCRDAMT], [ORDBTAMT], [ACTINDX], [CURRNIDX], [INTERID], [CRNCYSYM], [CNTRLTYP], [APTVCHNM], [SPCLDIST], [OrigSeqNum], [XCHGRATE], [RTCLCMTD], [DISTTYPE], [DistRef]) " +
+                "VALUES ('731', 1, 4, 731, 16384, 0, 120, 0, 120, 731, 1, 'TWO', '£', 0, '', 0, 0, 1, 0, 6, 'Paper')");
+            const string line = "Invnum=731&cmp=TWO&GLline=";
+            var dex = (string)InvoiceSite.Json(InvoiceSite.Controller<InvoiceController>("IAPP7", line + "0").GetGLCodesLine(), "DEX_ROW_ID");
+
+            var changed = InvoiceSite.Controller<InvoiceController>("IAPP7", "slctInvnumber=731&slctCompany=TWO&GLnum=731-6200-00&GLline=" + dex).UpdateGLLinePOP();
+            var after = InvoiceSite.Controller<InvoiceController>("IAPP7", line + dex).GetGLCodesLine();
+
+            Assert.Equal(true, InvoiceSite.Json(changed, "success"));
+            Assert.Equal("731-6200-00", InvoiceSite.Json(after, "ACTNUMST"));
+            Assert.Equal("120", InvoiceSite.Json(after, "DEBITAMT"));
+        }
+
+        [Fact]
+        public void A_rejected_invoice_leaves_the_list_with_the_reason_in_its_note()
+        {
+            Invoice("741", "B74", "IAPP8");
+
+            var page = InvoiceSite.Controller<InvoiceController>("IAPP8").Rejection("741_TWO");
+            var rejected = InvoiceSite.Controller<InvoiceController>("IAPP8").RejectInvoice("741_TWO", "Wrong amount", 1);
+            InvoiceSite.Controller<InvoiceController>("IAPP8").SubmitApprovals();
+
+            Assert.Equal("741_TWO", page.ViewBag.invoice_id);
+            Assert.Equal(true, InvoiceSite.Json(rejected, "success"));
+            Assert.Empty(Listed("IAPP8"));
+            Assert.Contains("Wrong amount", DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().NotesRepository.GetByID(741).TXTFIELD);
+        }
+
+        [Fact]
+        public void A_batch_lists_its_invoices_and_approving_it_ticks_them_all_and_no_other()
+        {
+            Invoice("751", "B75", "IAPP10");
+            Invoice("752", "B75", "IAPP10");
+            Invoice("753", "B76", "IAPP10");
+
+            var approved = InvoiceSite.Controller<BatchController>("IAPP10", "slctBatch=B75&btchsource=PM&slctApp=1").ApproveBatch();
+            var batches = Rows(InvoiceSite.Controller<BatchController>("IAPP10").getBatches("BACHNUMB", "asc", 1, 10));
+
+            Assert.Equal(true, InvoiceSite.Json(approved, "webmethod"));
+            Assert.Equal(new[] { "B75 2 2", "B76 1 0" }, batches.Select(b => b[1].Trim() + " " + b[4] + " " + b[7].Trim()));
+        }
+
+        [Fact]
+        public void An_invoice_not_yet_on_the_users_list_is_not_his_to_approve()
+        {
+            Invoice("721", "B72", "IAPP5", "IAPP6");
+
+            var ticked = InvoiceSite.Controller<InvoiceController>("IAPP6", "slctInvnumber=721_TWO&slctApp=1&slctapptype=1").updateApproval();
+
+            Assert.Equal(false, InvoiceSite.Json(ticked, "Status"));
+            Assert.Empty(Listed("IAPP6"));
+        }
+    }
+}
