@@ -42,7 +42,7 @@ namespace Screens.Invoices.Tests
             Assert.Equal(1, InvoiceSite.Json(grid, "records"));
             var row = (string[])((IEnumerable)InvoiceSite.Json(grid, "data")).Cast<object>().Select(r => r.GetType().GetProperty("cell").GetValue(r, null)).Single();
             Assert.Equal("000-6100-00", row[2].Trim());
-            Assert.Equal("Purchases", row[4]);
+            Assert.Equal("PURCH", row[4]);
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Screens.Invoices.Tests
             _db.Execute("INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) SELECT 2, 'Two Ltd', 'TWO' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDMCompanies] WHERE [INTERID] = 'TWO');" +
                 "INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) SELECT 0, '', '', '', '' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[SetupDM]);" +
                 "INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server], [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred]) " +
-                "SELECT 1, 'Approved', 'Approved by ', 'Direct', 'http://', '127.0.0.1', 2599, '', '', '', '', 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[EmailSetup] WHERE [DOCTYPE] = 1);" +
+                "SELECT [DOCTYPE], 'Subject', 'Body ', 'Direct', 'http://', '127.0.0.1', 2599, '', '', '', '', 0 FROM (SELECT 1 AS [DOCTYPE] UNION ALL SELECT 2) t WHERE NOT EXISTS (SELECT 1 FROM [dbo].[EmailSetup] WHERE [DOCTYPE] = t.[DOCTYPE]);" +
                 "INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], [eDM_Main_Web_Location], [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type]) " +
                 "SELECT '1', '127.0.0.1', '', 'http://127.0.0.1/', '', 'http://127.0.0.1/', 0, 0, 0, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM0005])");
         }
@@ -104,7 +104,7 @@ namespace Screens.Invoices.Tests
             Invoice("741", "B74", "IAPP8");
 
             var page = InvoiceSite.Controller<InvoiceController>("IAPP8").Rejection("741_TWO");
-            var rejected = InvoiceSite.Controller<InvoiceController>("IAPP8").RejectInvoice("741_TWO", "Wrong amount", 1);
+            var rejected = InvoiceSite.Controller<InvoiceController>("IAPP8").RejectInvoice("741_TWO", "Wrong amount", 2);
             InvoiceSite.Controller<InvoiceController>("IAPP8").SubmitApprovals();
 
             Assert.Equal("741_TWO", page.ViewBag.invoice_id);

@@ -1,9 +1,11 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): @I_user rejects
 -- voucher @I_voucher at list order @I_listorder: recorded in eDM0009 (Status 2), the voucher leaves
--- every approver's list (eDM0004_vw) and the in-progress list marks it rejected (Status 2); ticked
--- back to the previous approver (EDMREJ '2') it goes on the list of the approver before him in its
--- chain (eDM10025) instead, when there is one. Returns whom to tell: each earlier approver of its
--- chain (mailname: the user) with his list type (mailtype).
+-- every approver's list (eDM0004_vw) and the in-progress list marks it rejected (Status 2). As the
+-- rejection was ticked (EDMREJ, the rejection page's option): '1' in query, it stays on the user's
+-- list held (Status 2, In Query; on hold in eDM0009) until restored; '3' back to the previous
+-- approver, it goes on the list of the approver before him in its chain (eDM10025) when there is
+-- one. Returns whom to tell: each earlier approver of its chain (mailname: the user) with his list
+-- type (mailtype).
 CREATE PROCEDURE [dbo].[eDM_Combined_Approvals_Reject]
     @I_voucher char(20),
     @I_user char(15),
@@ -12,17 +14,21 @@ CREATE PROCEDURE [dbo].[eDM_Combined_Approvals_Reject]
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Prev char(15), @prevpos int
-    IF EXISTS (SELECT 1 FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user AND RTRIM([EDMREJ]) = '2')
+    DECLARE @Prev char(15), @prevpos int, @Rej varchar(7)
+    SELECT TOP (1) @Rej = RTRIM([EDMREJ]) FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
+    IF @Rej = '3'
         SELECT TOP (1) @prevpos = [eDM_List_Order], @Prev = [USERID] FROM [dbo].[eDM10025]
             WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [eDM_List_Order] < @I_listorder ORDER BY [eDM_List_Order] DESC
     INSERT INTO [dbo].[eDM0009] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approval_Hold], [Status], [eDM_AppName],
         [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date])
-    SELECT TOP (1) [DOCNUMBR], [VENDORID], [VCHRNMBR], 1, [SERIES], @I_user, 0, 2, [eDM_AppName], [eDM_List_ID], @I_listorder, GETDATE()
+    SELECT TOP (1) [DOCNUMBR], [VENDORID], [VCHRNMBR], 1, [SERIES], @I_user, CASE WHEN @Rej = '1' THEN 1 ELSE 0 END, 2, [eDM_AppName], [eDM_List_ID], @I_listorder, GETDATE()
         FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
           AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM0009] a WHERE a.[VCHRNMBR] = @I_voucher AND a.[SERIES] = @I_series AND a.[eDM_List_Order] = @I_listorder
               AND a.[eDM_List_ID] = [eDM0004_vw].[eDM_List_ID])
-    IF @Prev IS NOT NULL
+    IF @Rej = '1'
+        UPDATE [dbo].[eDM0004_vw] SET [Status] = 2, [EDMREJ] = '0', [eDM_AppName] = 'In Query'
+            WHERE [VCHRNMBR] = @I_voucher AND [SERIES] = @I_series AND [USERID] = @I_user
+    ELSE IF @Prev IS NOT NULL
     BEGIN
         INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc],
             [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists],

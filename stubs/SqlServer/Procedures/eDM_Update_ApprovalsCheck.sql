@@ -1,7 +1,7 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): ticks or
 -- unticks (@I_checktype 1/0) the approval (@I_apptype 1) or rejection of a voucher on @I_user's
--- invoice list (eDM0004_vw): @I_apptype 2 back to the creator (EDMREJ '1'), 3 back to the previous
--- approver (EDMREJ '2'); ticking one clears the other. Returns ErrorID 0, or 1 when the user has no
+-- invoice list (eDM0004_vw): @I_apptype 2 and up tick the rejection option @I_apptype - 1 (EDMREJ '1'
+-- in query, '2' back to the creator, '3' back to the previous approver); ticking one clears the other. Returns ErrorID 0, or 1 when the user has no
 -- such invoice to approve.
 CREATE PROCEDURE [dbo].[eDM_Update_ApprovalsCheck]
     @I_voucher char(20),
