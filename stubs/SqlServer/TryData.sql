@@ -143,3 +143,38 @@ INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID],
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
 INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
 GO
+
+-- Invoice approvals, batches: batch BTRY1 (source PM) with two invoices waiting for DEMO, whose
+-- approval chain is DEMO then APPROVER; their distributions in payables (PM10100) and the accounts
+-- they are coded to. They are company TWO's (DEMO and APPROVER work in it too): the approvers' list
+-- (eDM0004_vw) holds a company id of up to 3 characters (VarChar(3), as Invoice maps it).
+INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) VALUES (9, 'Two Ltd', 'TWO')
+INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (9, 'Two Ltd', 'TWO', 'DEMO'), (9, 'Two Ltd', 'TWO', 'APPROVER')
+-- analytical accounting off (eDME0001), so an invoice is submitted without analysis codes
+INSERT INTO [dbo].[eDME0001] ([KEYNUMBR], [eDM_Mileage_UofM], [eDM_Multicurrency], [eDM_Analytical_Accountin], [eDM_AutoCreateCreditors])
+SELECT 1, 0, 0, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDME0001])
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (9101, '910-6100-00', 'Stationery', 1), (9102, '910-6200-00', 'Postage', 1), (9103, '910-2100-00', 'Accounts payable', 1)
+INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc], [MtchPO], [TRXDSCRN],
+    [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists], [eDM_Document_Path], [SERIES], [CommentAdded],
+    [EDMAPR], [EDMREJ], [eDM_List_ID], [eDM_List_Order], [NOTEINDX], [eDM_AppName], [BACHNUMB], [ORIGAMT], [XCHGRATE], [Approval_Date], [eDM_List_Type_DDL], [eDM_Received_Date])
+VALUES ('00000000000009101_TWO', '00000000000009101', 'BINV-9101', 'PAPERCO', 'Paper Company', '240.00', '2025-01-10', '2025-02-10', '910-6100-00', 'Stationery', 'N', 'Paper',
+        '', 'GBP', 'Invoice', 'TWO', 'Two Ltd', 'DEMO', 0, 0, '', 4, 0, '0', '0', 'DEMO', 1, 9101, 'In Progress', 'BTRY1', '240.00', '1', '2025-01-11', 1, '2025-01-11'),
+       ('00000000000009102_TWO', '00000000000009102', 'BINV-9102', 'PAPERCO', 'Paper Company', '60.00', '2025-01-12', '2025-02-12', '910-6100-00', 'Stationery', 'N', 'Toner',
+        '', 'GBP', 'Invoice', 'TWO', 'Two Ltd', 'DEMO', 0, 0, '', 4, 0, '0', '0', 'DEMO', 1, 9102, 'In Progress', 'BTRY1', '60.00', '1', '2025-01-13', 1, '2025-01-13')
+INSERT INTO [dbo].[eDM_Combined_Approvals] ([DOCNUMBR], [VCHRNMBR], [eDM_AppName], [VENDORID], [Approval_Date], [PORDNMBR], [eDMBrSort], [EDMAPR], [EDMREJ], [CURNCYID],
+    [Status], [eDM_Approval_Hold], [USERID], [DEX_ROW_ID], [SERIES], [eDM_List_ID], [eDM_List_Order], [DOCDATE], [DUEDATE], [VENDNAME], [DocumentType],
+    [eDM_Document_Path], [FSLink], [eDM_Image_Exists], [TRXDSCRN], [NOTEINDX], [eDM_List_Type_DDL], [BACHNUMB], [BCHSOURC], [eDM_Received_Date], [DOCAMNT])
+SELECT v.[DOCNUMBR], v.[VCHRNMBR], v.[eDM_AppName], v.[VENDORID], v.[Approval_Date], '', 0, '0', '0', 'GBP', 0, 0, u.[USERID], u.[ORD], 4, 'DEMO', u.[ORD],
+       v.[DOCDATE], v.[DUEDATE], v.[VENDNAME], 'Invoice', '', 0, 0, v.[TRXDSCRN], v.[NOTEINDX], 1, 'BTRY1', 'PM', v.[eDM_Received_Date], v.[DOCAMNT]
+    FROM [dbo].[eDM0004_vw] v JOIN (SELECT 'DEMO' AS [USERID], 1 AS [ORD] UNION ALL SELECT 'APPROVER', 2) u ON 1 = 1 WHERE v.[BACHNUMB] = 'BTRY1'
+INSERT INTO [dbo].[eDM10025] ([VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approver], [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date], [eDM_List_Type_DDL], [INTERID])
+SELECT [VCHRNMBR], 1, 4, [USERID], '', 'DEMO', [eDM_List_Order], '1900-01-01', 1, 'TWO' FROM [dbo].[eDM_Combined_Approvals] WHERE [BACHNUMB] = 'BTRY1'
+INSERT INTO [dbo].[PM10100] ([VCHRNMBR], [DSTSQNUM], [CNTRLTYP], [CRDTAMNT], [DEBITAMT], [DSTINDX], [DISTTYPE], [CHANGED], [USERID], [PSTGSTUS], [VENDORID], [TRXSORCE],
+    [PSTGDATE], [INTERID], [CURNCYID], [CURRNIDX], [ORCRDAMT], [ORDBTAMT], [APTVCHNM], [APTODCTY], [SPCLDIST], [DistRef], [RATETPID], [EXGTBLID], [XCHGRATE],
+    [EXCHDATE], [TIME1], [RTCLCMTD], [DECPLACS], [EXPNDATE], [ICCURRID], [ICCURRIX], [DENXRATE], [MCTRXSTT], [CorrespondingUnit])
+SELECT [VCHRNMBR], 16384, 0, 0, CAST([DOCAMNT] AS decimal(19,5)), 9101, 6, 0, 'DEMO', 0, [VENDORID], '', [DOCDATE], 'TWO', 'GBP', 1, 0, CAST([DOCAMNT] AS decimal(19,5)),
+       '', 0, 0, [TRXDSCRN], '', '', 1, [DOCDATE], [DOCDATE], 0, 2, '1900-01-01', '', 0, 0, 0, '' FROM [dbo].[eDM0004_vw] WHERE [BACHNUMB] = 'BTRY1'
+UNION ALL
+SELECT [VCHRNMBR], 32768, 0, CAST([DOCAMNT] AS decimal(19,5)), 0, 9103, 2, 0, 'DEMO', 0, [VENDORID], '', [DOCDATE], 'TWO', 'GBP', 1, CAST([DOCAMNT] AS decimal(19,5)), 0,
+       '', 0, 0, '', '', '', 1, [DOCDATE], [DOCDATE], 0, 2, '1900-01-01', '', 0, 0, 0, '' FROM [dbo].[eDM0004_vw] WHERE [BACHNUMB] = 'BTRY1'
+GO
