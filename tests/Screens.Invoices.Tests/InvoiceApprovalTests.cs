@@ -114,6 +114,21 @@ namespace Screens.Invoices.Tests
         }
 
         [Fact]
+        public void An_invoice_placed_in_query_leaves_the_list_until_the_approver_restores_it()
+        {
+            Invoice("761", "B77", "IAPP11");
+
+            InvoiceSite.Controller<InvoiceController>("IAPP11").RejectInvoice("761_TWO", "Which order?", 1);
+            InvoiceSite.Controller<InvoiceController>("IAPP11").SubmitApprovals();
+            var held = Listed("IAPP11");
+            var restored = InvoiceSite.Controller<InvoiceController>("IAPP11", "inv=761_TWO").RestoreInvoice();
+
+            Assert.Empty(held);
+            Assert.Equal(true, InvoiceSite.Json(restored, "success"));
+            Assert.Equal(new[] { "761_TWO" }, Listed("IAPP11"));
+        }
+
+        [Fact]
         public void A_batch_lists_its_invoices_and_approving_it_ticks_them_all_and_no_other()
         {
             Invoice("751", "B75", "IAPP10");

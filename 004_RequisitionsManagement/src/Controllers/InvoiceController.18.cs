@@ -129,7 +129,7 @@ namespace RequisitionsManagement.Controllers
             try
             {
                 _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(company);                
-                var user = _invoiceUnitOfWork.InvoiceRepository.GetMyPendingInvoices(userid, 1).Where(x => x.VCHRNMBR == svch).FirstOrDefault();
+                var user = _invoiceUnitOfWork.InvoiceRepository.GetMyPendingInvoices(userid, 1).Where(x => x.VCHRNMBR.Trim() == svch).FirstOrDefault();
                 if (user != null)
                 {
                     success = _companyDetailUnitOfWork.InvoiceApproveSubmitRepository.restoreRejection(svch, userid, (short)user.SERIES, user.eDM_List_Order);
