@@ -7,11 +7,9 @@ using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using System.Configuration;
 using log4net;
-using RequisitionsManagement.Helpers;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.Interfaces.Repositories;
 using System.Linq;
-using RequisitionsManagement.Validation;
 using RequisitionsManagement.Resources.Views.Logger;
 
 namespace RequisitionsManagement.Controllers
@@ -131,7 +129,7 @@ namespace RequisitionsManagement.Controllers
             try
             {
                 _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(company);                
-                var user = _invoiceUnitOfWork.InvoiceRepository.GetMyPendingInvoices(userid, 1).Where(x => x.VCHRNMBR == svch).FirstOrDefault();
+                var user = _invoiceUnitOfWork.InvoiceRepository.GetMyPendingInvoices(userid, 1).Where(x => x.VCHRNMBR.Trim() == svch).FirstOrDefault();
                 if (user != null)
                 {
                     success = _companyDetailUnitOfWork.InvoiceApproveSubmitRepository.restoreRejection(svch, userid, (short)user.SERIES, user.eDM_List_Order);
