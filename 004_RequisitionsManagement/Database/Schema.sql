@@ -1945,7 +1945,11 @@ CREATE TABLE [dbo].[eDMUsers] (
     [USERNAME] char(31) NOT NULL,
     [EMail] char(255) NOT NULL,
     [DefaultCompanyID] char(5) NOT NULL,
-    [PAUser] int NOT NULL
+    [PAUser] int NOT NULL,
+    [REC_ID] int IDENTITY(1,1) NOT NULL,
+    [USERDESC] char(31) NOT NULL DEFAULT '',
+    [USERTYPE] smallint NOT NULL DEFAULT 0,
+    [LOCATNID] char(11) NOT NULL DEFAULT ''
 )
 GO
 
@@ -2344,6 +2348,35 @@ CREATE TABLE [dbo].[eDMQuery] (
     [USERID] char(15) NOT NULL,
     [QueryName] char(50) NOT NULL,
     [QueryObject] char(5) NOT NULL,
+    [ID] int IDENTITY(1,1) NOT NULL,
+    [Description] varchar(255) NOT NULL DEFAULT '',
+    [DataSourceURL] varchar(255) NOT NULL DEFAULT '',
+    [WebServiceURL] varchar(255) NOT NULL DEFAULT '',
+    [Database] varchar(255) NOT NULL DEFAULT '',
+    [Parameters] varchar(255) NOT NULL DEFAULT '',
+    [ParameterTypes] varchar(255) NOT NULL DEFAULT '',
+    [Logic] varchar(255) NOT NULL DEFAULT '',
+    [DataKey] varchar(255) NOT NULL DEFAULT '',
+    [DataIdKey] varchar(255) NOT NULL DEFAULT '',
+    [TABLENAME] varchar(255) NOT NULL DEFAULT '',
+    [ReportPath] varchar(255) NOT NULL DEFAULT '',
+    [Particulars] varchar(255) NOT NULL DEFAULT '',
+    [Departments] varchar(255) NOT NULL DEFAULT '',
+    [Vendors] varchar(255) NOT NULL DEFAULT '',
+    [DocumentType] varchar(255) NOT NULL DEFAULT '',
+    [TransactionTypes] varchar(255) NOT NULL DEFAULT '',
+    [Statuses] varchar(255) NOT NULL DEFAULT '',
+    [PostingStatuses] varchar(255) NOT NULL DEFAULT '',
+    [RowLimit] int NOT NULL DEFAULT 0,
+    [CalculationTime] int NOT NULL DEFAULT 0,
+    [SERIAL_NO] int NOT NULL DEFAULT 0,
+    [IsCalculation] bit NOT NULL DEFAULT 0,
+    [IsDataReturned] bit NOT NULL DEFAULT 0,
+    [IsCosting] bit NOT NULL DEFAULT 0,
+    [IsTemplate] bit NOT NULL DEFAULT 0,
+    [PostImagewithTransaction] bit NOT NULL DEFAULT 0,
+    [ShowTransactions] bit NOT NULL DEFAULT 0,
+    [ShowImages] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_eDMQuery] PRIMARY KEY ([USERID], [QueryName])
 )
 GO

@@ -10,11 +10,9 @@ using System.Reflection;
 //for using Regular Expressions
 using System.Data.SqlTypes;
 
-using EnumerableExtension = RequisitionsManagement.Models.EnumerableExtension;
 
 namespace RequisitionsManagement.Controllers
 {
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
     public partial class SearchRecordsController : BaseController
     {
 
@@ -29,10 +27,10 @@ namespace RequisitionsManagement.Controllers
             // stext matches every row with a non-null name or id, so rows with both fields null
             // drop out of the total.
             totalRecords = vary.Where(ac =>
-                (ac.pacostcatnme != null) &&
-                (ac.pacostcatnme.ToLower().Contains(stext.ToLower())) ||
-                (ac.pacostcatid != null) &&
-                (ac.pacostcatid.ToLower().Contains(stext.ToLower()))).Count();
+                (ac.PACOSTCATNME != null) &&
+                (ac.PACOSTCATNME.ToLower().Contains(stext.ToLower())) ||
+                (ac.PACOSTCATID != null) &&
+                (ac.PACOSTCATID.ToLower().Contains(stext.ToLower()))).Count();
 
             var weight = sord == string.Empty ? "desc" : sord;
             // An empty sidx or "rec_id" sorts by the id column; any other value sorts by the name
@@ -68,25 +66,25 @@ namespace RequisitionsManagement.Controllers
                                         cell = new[]
 			                            {
 				                            Convert.ToString(++i),
-                                            Convert.ToString(s.pacostcatid),
-                                            Convert.ToString(s.pacostcatnme),
+                                            Convert.ToString(s.PACOSTCATID),
+                                            Convert.ToString(s.PACOSTCATNME),
 			                            }
                                     }).Skip((ipage - 1)*irows).Take(irows).ToArray()
                                 : (
                                     from s in vary
                                     orderby propertyInfo.GetValue(s, null)
                                     where
-                                        (s.pacostcatid != null && s.pacostcatid.ToLower().Contains(stext.ToLower()))
+                                        (s.PACOSTCATID != null && s.PACOSTCATID.ToLower().Contains(stext.ToLower()))
                                         ||
-                                        (s.pacostcatnme != null && s.pacostcatnme.ToLower().Contains(stext.ToLower()))
+                                        (s.PACOSTCATNME != null && s.PACOSTCATNME.ToLower().Contains(stext.ToLower()))
                                     select new
                                     {
                                         id = ++j,
                                         cell = new[]
 			                            {
 				                            Convert.ToString(++i),
-                                            Convert.ToString(s.pacostcatid),
-                                            Convert.ToString(s.pacostcatnme),
+                                            Convert.ToString(s.PACOSTCATID),
+                                            Convert.ToString(s.PACOSTCATNME),
 			                            }
                                     }).Skip((ipage - 1)*irows).Take(irows).ToArray())
                         )
@@ -100,25 +98,25 @@ namespace RequisitionsManagement.Controllers
                                         cell = new[]
 			                            {
 				                            Convert.ToString(++i),
-                                            Convert.ToString(s.pacostcatid),
-                                            Convert.ToString(s.pacostcatnme),
+                                            Convert.ToString(s.PACOSTCATID),
+                                            Convert.ToString(s.PACOSTCATNME),
 			                            }
                                     }).Skip((ipage - 1)*irows).Take(irows).ToArray()
                                             : (
                                     from s in vary
                                     orderby propertyInfo.GetValue(s, null) descending 
                                     where
-                                    (s.pacostcatid != null && s.pacostcatid.ToLower().Contains(stext.ToLower()))
+                                    (s.PACOSTCATID != null && s.PACOSTCATID.ToLower().Contains(stext.ToLower()))
                                     ||
-                                    (s.pacostcatnme != null && s.pacostcatnme.ToLower().Contains(stext.ToLower()))
+                                    (s.PACOSTCATNME != null && s.PACOSTCATNME.ToLower().Contains(stext.ToLower()))
                                     select new
                                     {
                                         id = ++j,
                                         cell = new[]
 			                            {
 				                            Convert.ToString(++i),
-                                            Convert.ToString(s.pacostcatid),
-                                            Convert.ToString(s.pacostcatnme),
+                                            Convert.ToString(s.PACOSTCATID),
+                                            Convert.ToString(s.PACOSTCATNME),
 			                            }
                                     }).Skip((ipage - 1)*irows).Take(irows).ToArray())
                         )

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Utils;
-using RequisitionsManagement.Models.Exception;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 
 namespace RequisitionsManagement.Controllers

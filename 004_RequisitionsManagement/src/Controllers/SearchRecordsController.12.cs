@@ -1,7 +1,5 @@
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Exceptions;
-using RequisitionsManagement.Models.Helpers;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -16,12 +14,8 @@ namespace RequisitionsManagement.Controllers
     /// Responses are never cached, so each grid request re-reads current delivery sites and
     /// queries.
     /// </summary>
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
-        private readonly IUnitOfWork _unitOfWork;
-        private readonly IeDMQueriesUnitOfWork _queriesUnitOfWork;
-        private readonly ISalesUnitOfWork _salesUnitOfWork;
 
         /// <summary>
         /// Fills results with one page of a company's delivery sites and returns the total row

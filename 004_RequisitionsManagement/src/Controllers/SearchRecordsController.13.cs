@@ -9,20 +9,15 @@ namespace RequisitionsManagement.Controllers
     using System.Web.Mvc;
     using System.Web.Routing;
     using mproveAnalytics;
-    using mproveAnalytics.Datatypes;
-    using mproveAnalytics.Validations;
     using Models.Interfaces.UnitOfWork;
-    using Models.Infrastructure.UnitOfWork;
     using Models.ViewModels;
 
     /// <summary>
     /// Caching is switched off so every grid request reads the current saved queries rather than a
     /// stored response.
     /// </summary>
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
-        private readonly IeDMQueriesUnitOfWork _queriesUnitOfWork;
 
         /// <summary>
         /// Method to Search the queries .

@@ -7,24 +7,14 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Web.Mvc;
 using mproveAnalytics;
-using RequisitionsManagement.Helpers;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Repositories.ServiceRepositories;
-using RequisitionsManagement.ViewModels;
 
-using Enums = RequisitionsManagement.Models.Enums;
 
-using RM=RequisitionsManagement.Models.Repositories.ServiceRepositories;
 
-using SQLRepositories = RequisitionsManagement.Models.Repositories.SQLRepositories;
 
-using ServicesDAL = RequisitionsManagement.Models.Repositories.ServiceRepositories.ServicesDAL;
 
-using Constants = RequisitionsManagement.Models.Constants;
-using ActiveRoles = RequisitionsManagement.Models.ActiveRoles;
 
-using RequisitionsManagement.Models.Repositories.SQLRepositories;
 
 #endregion
 
@@ -36,14 +26,10 @@ namespace RequisitionsManagement.Controllers
     /// Output caching is switched off so each grid request reads current data rather than a stored
     /// page.
     /// </summary>
-    [OutputCache(VaryByParam = "*", Duration = 0, NoStore = true)]
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
         #region Variables, Repositories and Services
 
-        private readonly IUnitOfWork                            _unitOfWork;
-        private readonly IeDMQueriesUnitOfWork                  _queriesUnitOfWork;
-        private readonly IExpenseUnitOfWork                     _expenseUnitOfWork;
 
         #endregion
 

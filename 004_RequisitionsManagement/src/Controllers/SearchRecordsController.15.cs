@@ -1,7 +1,5 @@
-using RequisitionsManagement.Models.BLL;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Repositories.UnitOfWork;
 using System;
 using System.Collections.Generic;
 using System.Linq;

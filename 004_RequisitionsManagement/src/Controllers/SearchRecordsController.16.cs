@@ -12,12 +12,8 @@ namespace RequisitionsManagement.Controllers
     /// Disables output caching so every grid request re-runs the search instead of returning a
     /// stored page.
     /// </summary>
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
-        private readonly IExpenseUnitOfWork _expenseUnitOfWork;
-        private readonly ISalesUnitOfWork _salesUnitOfWork;
-        private readonly IInvoiceUnitOfWork _invoiceUnitOfWork;
 
         /// <summary>
         /// Returns the number of customers matching stext, and writes one page of jqGrid-style rows

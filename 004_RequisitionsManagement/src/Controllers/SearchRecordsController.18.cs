@@ -12,8 +12,7 @@ namespace RequisitionsManagement.Controllers
     /// Responses must never be cached or stored, since results depend on the signed-in user's
     /// session and on data that can change between lookups.
     /// </summary>
-    [System.Web.Mvc.OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
         /// <summary>
         /// Exact, case-insensitive match of an item number for the user's company; returns the

@@ -4,11 +4,9 @@ using System.Reflection;
 using System.Web.Mvc;
 using System.Web;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Models.ViewModel.Result;
 using RequisitionsManagement.Utils;
-using static RequisitionsManagement.Utils.EnumHelper;
 using System.Web.Services;
-using AuthorizeUser.Exceptions;
+using System.Security;
 using RequisitionsManagement.Models.DAL;
 
 namespace RequisitionsManagement.Controllers
@@ -16,17 +14,8 @@ namespace RequisitionsManagement.Controllers
   /// <summary>
   /// Controller to handle record searches.  Used as an API for all dialog search searches.
   /// </summary>
-  [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
   public partial class SearchRecordsController : BaseController
   {
-    /// <summary>
-    /// Index - do not use
-    /// </summary>
-    public ActionResult Index()
-    {
-      return View();
-    }
-
     /// <summary>
     /// Perform the search based on the search constraints.  Uses this classes command search pattern.
     /// </summary>

@@ -1,32 +1,14 @@
-using ValriTix.Web.Libraries;
-using ValriTix.Web.Common;
-using ValriTix.Web.Logging;
 using System;
 using System.Web;
 using System.Web.Mvc;
-using RequisitionsManagement.IBLL.DependencyResolution;
 
 using Unity;
-using ValriTix.ERS.ReportDownloader.BLL.Models.Requisitions;
-using ValriTix.ERS.ReportDownloader.BLL.Models;
-using ValriTix.Security.ThreatCatchers;
 using RequisitionsManagement.Common;
-using ValriTix.Web.Libraries.Miscellaneous;
-using RequisitionsManagement.Controllers.BaseControllers;
 
 using System.Dynamic;
 using MailSend;
 using ImageViewing;
-using RequisitionsManagement.BLL.Mapper;
 
-using RequisitionsManagement.Infrastructure.Utilities;
-using RequisitionsManagement.IBLL;
-using RequisitionsManagement.IBLL.Services;
-using RequisitionsManagement.BLL.BusinessManagers;
-using RequisitionsManagement.Contracts.Helpers;
-using RequisitionsManagement.Contracts.Entities;
-using RequisitionsManagement.Contracts.Requests;
-using RequisitionsManagement.Contracts.Responses;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Utils;
 using System;
-using RequisitionsManagement.Helpers;
 using System.Web.Mvc;
 using System.Data.SqlClient;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
 using RequisitionsManagement.Models.DAL;
-using System.Linq.Dynamic;
 using RequisitionsManagement.Utils;
 using System.Web.Caching;
 using System.Web.UI.WebControls;
@@ -16,8 +15,7 @@ namespace RequisitionsManagement.Controllers
     /// Nothing is cached, so every keystroke search runs the stored procedure again and sees
     /// current data.
     /// </summary>
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
         /// <summary>
         /// Returns users whose trimmed ID or name contains stext, ignoring case. stext must not be

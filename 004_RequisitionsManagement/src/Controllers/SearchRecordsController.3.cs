@@ -3,22 +3,16 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Filters;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Security;
 using System.Data.SqlClient;
 using RequisitionsManagement.Common;
 using System.Resources;
-using ReqManagement.DataManager;
 using System.Web.UI.WebControls;
-using RequisitionsManagement.Resource;
 using MailSend;
 using System.Net.Mail;
 using Unity;
-using RequisitionsManagement.ViewModels.PartialPageModel;
-using WebMatrix.WebData;
 using System.Security.Principal;
 using Microsoft.Reporting.WebForms;
 using log4net.Util;
-using RequisitionsManagement.Services;
 
 namespace RequisitionsManagement.Controllers
 {

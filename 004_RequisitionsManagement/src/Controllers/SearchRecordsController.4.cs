@@ -6,31 +6,14 @@ namespace RequisitionsManagement.Controllers
     using log4net.Repository.Hierarchy;
     using Unity;
     using Microsoft.Reporting.WebForms;
-    using MProveExpAudit;
-    using Newtonsoft.Json;
-    using RequisitionsManagement.BusinessLogic.Global;
-    using RequisitionsManagement.BusinessLogic.Managers;
-    using RequisitionsManagement.BusinessLogic.Repositories;
-    using RequisitionsManagement.BusinessLogic.Specific;
-    using RequisitionsManagement.BusinessLogic.UnitOfWork.Infrastructure;
-    using RequisitionsManagement.BusinessLogic.ViewModels;
-    using RequisitionsManagement.Dao;
     using RequisitionsManagement.Models;
-    using RequisitionsManagement.Models.ModelVariables;
     using RequisitionsManagement.Resources.Views;
-    using mhance.Library.Ef;
-    using mproveAnalytics.DAO;
     using System;
     using System.Data.SqlClient;
     using System.Web.Mvc;
     using System.Web;
     using System.Data.Entity;
     using System.Xml.Serialization;
-    using System.Data.Objects;
-    using FS = RequisitionsManagement.BusinessLogic.Global.Enumerators.FilterStatus;
-    using ST = RequisitionsManagement.Resources.Views.Generic;
-    using RequisitionsManagement.Helpers;
-    using FR = RequisitionsManagement.Resources.Custom.Filters;
 
     #region Search Controller
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Web.Mvc;
-using RequisitionsManagement.Code;
-using RequisitionsManagement.Code.DataAccess;
 using RequisitionsManagement.Controllers;
 using RequisitionsManagement.Models;
 
@@ -11,9 +9,8 @@ namespace RequisitionsManagement.Controllers
     /// <summary>
     /// Caching is off so each popup is built from the current request's parameters.
     /// </summary>
-    [OutputCache(Duration = 0, VaryByParam = "*", NoStore = true)]
 
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
         #region Index
         

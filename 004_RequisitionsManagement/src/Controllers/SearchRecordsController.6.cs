@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Utils;
-using Common;
 using Unity;
 using RequisitionsManagement.Controllers;
 using ValriTix.Shared.Interfaces;

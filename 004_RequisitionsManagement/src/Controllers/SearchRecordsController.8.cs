@@ -2,7 +2,6 @@ namespace RequisitionsManagement.Controllers
 {
     using RequisitionsManagement.Models.DAL;
     using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-    using RequisitionsManagement.ViewModels;
     using System;
     using System.Linq;
     using System.Reflection;
@@ -13,10 +12,8 @@ namespace RequisitionsManagement.Controllers
     /// Output caching is switched off so every grid request runs a fresh search and no response is
     /// stored, even when the parameters repeat.
     /// </summary>
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class SearchRecordsController : BaseController
+    public partial class SearchRecordsController : BaseController
     {
-        readonly IUnitOfWork _unitOfWork;
         /// <summary>
         /// Search the Vendor Records
         /// </summary>

@@ -2,17 +2,11 @@ namespace RequisitionsManagement.Controllers
 {
     using System.Web.Mvc;
     using ValriTix.Shared;
-    using RequisitionsManagement.Models.DataModels;
     using System;
     using RequisitionsManagement.Models.Interfaces.UnitOfWork;
     using RequisitionsManagement.ExtensionMethods;
     using System.Web;
-    using RequisitionsManagement.Models.DataModels.Queries;
-    using RequisitionsManagement.Models.DataModels.ShippingDetails;
     using ValriTix.Shared.Interfaces;
-    using PagedList;
-    using RequisitionsManagement.SortingFilteringPagingExtensions;
-    using System.Data.Objects.SqlClient;
 
     [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
     public partial class SearchRecordsController : BaseController

@@ -78,5 +78,13 @@ namespace RequisitionsManagement.Utils
         {
             return source.IndexOf(value, comparison) >= 0;
         }
+
+        /// <summary>
+        /// Whether the two texts are the same, ignoring case (the record search's record types).
+        /// </summary>
+        public static bool EqualsIgnore(string value, string other)
+        {
+            return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
+        }
     }
 }

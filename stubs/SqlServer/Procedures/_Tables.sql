@@ -11,6 +11,7 @@ CREATE TABLE [dbo].[IV00101] (        -- items
     [CURRCOST] decimal(19,5) NOT NULL, [ITMCLSCD] char(11) NOT NULL, [UOMSCHDL] char(11) NOT NULL,
     [PRCLEVEL] char(11) NOT NULL, [PriceGroup] char(11) NOT NULL, [SELNGUOM] char(9) NOT NULL,
     [PRCHSUOM] char(9) NOT NULL, [ITMTSHID] char(15) NOT NULL, [INACTIVE] tinyint NOT NULL,
+    [ITNMDSCR] char(101) NOT NULL DEFAULT '',
     CONSTRAINT [PK_IV00101] PRIMARY KEY ([ITEMNMBR])
 )
 GO
@@ -41,6 +42,7 @@ GO
 CREATE TABLE [dbo].[PM00200] (        -- vendors
     [VENDORID] char(15) NOT NULL, [VENDNAME] char(65) NOT NULL, [VADDCDPR] char(15) NOT NULL,
     [CURNCYID] char(15) NOT NULL, [TAXSCHID] char(15) NOT NULL, [VENDSTTS] smallint NOT NULL,
+    [TXRGNNUM] char(25) NOT NULL DEFAULT '', [ADDRESS1] char(61) NOT NULL DEFAULT '', [CITY] char(35) NOT NULL DEFAULT '',
     CONSTRAINT [PK_PM00200] PRIMARY KEY ([VENDORID])
 )
 GO
@@ -54,6 +56,9 @@ GO
 CREATE TABLE [dbo].[GL00100] (        -- accounts, with their account number string
     [ACTINDX] int NOT NULL, [ACTNUMST] char(129) NOT NULL, [ACTDESCR] char(51) NOT NULL,
     [ACTIVE] tinyint NOT NULL,
+    [ACTNUMBR_1] char(9) NOT NULL DEFAULT '', [ACTNUMBR_2] char(9) NOT NULL DEFAULT '', [ACTNUMBR_3] char(9) NOT NULL DEFAULT '',
+    [ACTNUMBR_4] char(9) NOT NULL DEFAULT '', [ACTNUMBR_5] char(9) NOT NULL DEFAULT '', [ACTNUMBR_6] char(9) NOT NULL DEFAULT '',
+    [ACTNUMBR_7] char(9) NOT NULL DEFAULT '', [ACTNUMBR_8] char(9) NOT NULL DEFAULT '', [ACTNUMBR_9] char(9) NOT NULL DEFAULT '',
     CONSTRAINT [PK_GL00100] PRIMARY KEY ([ACTINDX])
 )
 GO
@@ -61,6 +66,11 @@ CREATE TABLE [dbo].[PA01201] (        -- projects
     [PAPROJNUMBER] char(15) NOT NULL, [PAprojname] char(31) NOT NULL, [CUSTNMBR] char(15) NOT NULL,
     [PACONTNUMBER] char(11) NOT NULL,
     CONSTRAINT [PK_PA01201] PRIMARY KEY ([PAPROJNUMBER])
+)
+GO
+CREATE TABLE [dbo].[eDM_CostCenters] ( -- cost centres (the record search's; no ERP table here holds them)
+    [PACOSTCTRID] char(15) NOT NULL, [PACOSTCTRNME] char(31) NOT NULL,
+    CONSTRAINT [PK_eDM_CostCenters] PRIMARY KEY ([PACOSTCTRID])
 )
 GO
 CREATE TABLE [dbo].[PA01001] (        -- cost categories (PATU 1: inventory)
@@ -79,6 +89,10 @@ CREATE TABLE [dbo].[RM00101] (        -- customers
     [CNTCPRSN] char(61) NOT NULL, [DUETYPE] smallint NOT NULL, [DUEDTDS] smallint NOT NULL,
     [ADRSCODE] char(15) NOT NULL, [CURNCYID] char(15) NOT NULL, [TAXSCHID] char(15) NOT NULL, [SALSTERR] char(15) NOT NULL,
     [INACTIVE] tinyint NOT NULL,
+    [ADDRESS1] char(61) NOT NULL DEFAULT '', [ADDRESS2] char(61) NOT NULL DEFAULT '', [ADDRESS3] char(61) NOT NULL DEFAULT '',
+    [ADDRESS4] char(61) NOT NULL DEFAULT '', [CITY] char(35) NOT NULL DEFAULT '', [COUNTY] char(61) NOT NULL DEFAULT '',
+    [STATE] char(29) NOT NULL DEFAULT '', [ZIP] char(11) NOT NULL DEFAULT '', [COUNTRY] char(61) NOT NULL DEFAULT '',
+    [PHONE1] char(21) NOT NULL DEFAULT '', [PYMTRMID] char(21) NOT NULL DEFAULT '',
     CONSTRAINT [PK_RM00101] PRIMARY KEY ([CUSTNMBR])
 )
 GO

@@ -11,7 +11,8 @@ BEGIN
     SELECT [ITEMNMBR], [ITEMDESC], [ITEMTYPE],
            CAST(CASE [ITEMTYPE] WHEN 1 THEN 'Sales Inventory' WHEN 2 THEN 'Discontinued' WHEN 3 THEN 'Kit'
                 WHEN 4 THEN 'Misc Charges' WHEN 5 THEN 'Services' ELSE 'Flat Fee' END AS varchar(15)) AS [ITEMTYPENAME],
-           [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM]
+           [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM],
+           [ITEMNMBR] AS [ITCATID]
         FROM [dbo].[IV00101]
         WHERE [INACTIVE] = 0 AND (ISNULL(@REQUISITIONTYPE, 0) <> 2 OR [ITEMTYPE] IN (4, 5, 6))
         ORDER BY [ITEMNMBR]

@@ -14,7 +14,8 @@ BEGIN
         SELECT @COMPANY = [INTERID] FROM [dbo].[eDMCompanies] WHERE [CMPANYID] = @COMPANYID
     SELECT i.[ITEMNMBR], i.[ITEMDESC], i.[PRCHSUOM] AS [UOFM], i.[CURRCOST], i.[DECPLQTY], i.[DECPLCUR],
            CAST(CASE WHEN EXISTS (SELECT 1 FROM [dbo].[eDM40401] f WHERE f.[USERID] = @USERID AND f.[INTERID] = @COMPANY
-                AND f.[ITEMNMBR] = i.[ITEMNMBR]) THEN 1 ELSE 0 END AS bit) AS [Favourite]
+                AND f.[ITEMNMBR] = i.[ITEMNMBR]) THEN 1 ELSE 0 END AS bit) AS [Favourite],
+           i.[ITNMDSCR], CAST(ROW_NUMBER() OVER (ORDER BY i.[ITEMNMBR]) AS int) AS [rec_id]
         FROM [dbo].[IV00101] i
         WHERE i.[INACTIVE] = 0 AND (ISNULL(@REQUISITIONTYPE, 0) <> 2 OR i.[ITEMTYPE] IN (4, 5, 6))
         ORDER BY 7 DESC, i.[ITEMNMBR]

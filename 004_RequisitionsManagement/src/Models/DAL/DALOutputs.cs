@@ -413,6 +413,24 @@ namespace RequisitionsManagement.Models.DAL
                 }
             }
         }
+        
+        private int _rec_id;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_rec_id", DbType="Int NOT NULL")]
+        public int rec_id
+        {
+            get
+            {
+                return this._rec_id;
+            }
+            set
+            {
+                if ((this._rec_id != value))
+                {
+                    this._rec_id = value;
+                }
+            }
+        }
     }
 
     /// <summary>

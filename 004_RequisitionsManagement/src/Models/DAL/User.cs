@@ -140,5 +140,77 @@ namespace RequisitionsManagement.Models.DAL
 		partial void OnDefaultCompanyIDChanged();
 		partial void OnPAUserChanging(int value);
 		partial void OnPAUserChanged();
+		
+		private int _REC_ID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_REC_ID", DbType="Int NOT NULL IDENTITY", IsDbGenerated=true, AutoSync=AutoSync.OnInsert)]
+		public int REC_ID
+		{
+			get
+			{
+				return this._REC_ID;
+			}
+			set
+			{
+				if ((this._REC_ID != value))
+				{
+					this._REC_ID = value;
+				}
+			}
+		}
+		
+		private string _USERDESC;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_USERDESC", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string USERDESC
+		{
+			get
+			{
+				return this._USERDESC;
+			}
+			set
+			{
+				if ((this._USERDESC != value))
+				{
+					this._USERDESC = value;
+				}
+			}
+		}
+		
+		private short _USERTYPE;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_USERTYPE", DbType="SmallInt NOT NULL")]
+		public short USERTYPE
+		{
+			get
+			{
+				return this._USERTYPE;
+			}
+			set
+			{
+				if ((this._USERTYPE != value))
+				{
+					this._USERTYPE = value;
+				}
+			}
+		}
+		
+		private string _LOCATNID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LOCATNID", DbType="Char(11) NOT NULL", CanBeNull=false)]
+		public string LOCATNID
+		{
+			get
+			{
+				return this._LOCATNID;
+			}
+			set
+			{
+				if ((this._LOCATNID != value))
+				{
+					this._LOCATNID = value;
+				}
+			}
+		}
 	}
 }

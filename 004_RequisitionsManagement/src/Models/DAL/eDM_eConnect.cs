@@ -11,7 +11,8 @@ namespace RequisitionsManagement.Models.DAL
 
 	/// <summary>
 	/// The data context the search lookups take: the company's items for a user, its vendors and
-	/// the GL accounts, by company number.
+	/// the GL accounts, by company number; the whole lists of users, expense types, customers, sales
+	/// territories and analysis codes; a company's cost centres.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="DYNAMICS")]
 	public partial class eDM_eConnect : System.Data.Linq.DataContext
@@ -55,6 +56,55 @@ namespace RequisitionsManagement.Models.DAL
 		{
 			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
 			return ((ISingleResult<eDM_sp_GetGLAccountsResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.eDM_sp_GetUsers")]
+		public ISingleResult<eDM_sp_GetUsersResult> eDM_sp_GetUsers()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<eDM_sp_GetUsersResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.eDM_sp_GetExpenseTypes")]
+		public ISingleResult<eDM_sp_GetExpenseTypesResult> eDM_sp_GetExpenseTypes()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<eDM_sp_GetExpenseTypesResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.eDM_sp_GetAllExpenseTypes")]
+		public ISingleResult<eDM_sp_GetAllExpenseTypesResult> eDM_sp_GetAllExpenseTypes()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<eDM_sp_GetAllExpenseTypesResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.eDM_sp_GetCustomers")]
+		public ISingleResult<eDM_sp_GetCustomersResult> eDM_sp_GetCustomers()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<eDM_sp_GetCustomersResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.eDM_sp_GetSalesTerritories")]
+		public ISingleResult<eDM_sp_GetSalesTerritoriesResult> eDM_sp_GetSalesTerritories()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<eDM_sp_GetSalesTerritoriesResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.eDM_sp_GetAACodesbyPosition")]
+		public ISingleResult<eDM_sp_GetAACodesbyPositionResult> eDM_sp_GetAACodesbyPosition()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<eDM_sp_GetAACodesbyPositionResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.eDM_sp_GetAllCostCenters")]
+		public ISingleResult<eDM_sp_GetAllCostCentersResult> eDM_sp_GetAllCostCenters([global::System.Data.Linq.Mapping.ParameterAttribute(Name="COMPANY", DbType="VarChar(5)")] string cOMPANY)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), cOMPANY);
+			return ((ISingleResult<eDM_sp_GetAllCostCentersResult>)(result.ReturnValue));
 		}
 	}
 }

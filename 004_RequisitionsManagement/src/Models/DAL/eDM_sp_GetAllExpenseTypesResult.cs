@@ -278,5 +278,23 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private byte _ACTIVE;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTIVE", DbType="TinyInt NOT NULL")]
+		public byte ACTIVE
+		{
+			get
+			{
+				return this._ACTIVE;
+			}
+			set
+			{
+				if ((this._ACTIVE != value))
+				{
+					this._ACTIVE = value;
+				}
+			}
+		}
 	}
 }

@@ -49,5 +49,59 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		
+		private string _TXRGNNUM;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TXRGNNUM", DbType="Char(25) NOT NULL", CanBeNull=false)]
+		public string TXRGNNUM
+		{
+			get
+			{
+				return this._TXRGNNUM;
+			}
+			set
+			{
+				if ((this._TXRGNNUM != value))
+				{
+					this._TXRGNNUM = value;
+				}
+			}
+		}
+		
+		private string _Address1;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Address1", Name="ADDRESS1", DbType="Char(61) NOT NULL", CanBeNull=false)]
+		public string Address1
+		{
+			get
+			{
+				return this._Address1;
+			}
+			set
+			{
+				if ((this._Address1 != value))
+				{
+					this._Address1 = value;
+				}
+			}
+		}
+		
+		private string _CITY;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CITY", DbType="Char(35) NOT NULL", CanBeNull=false)]
+		public string CITY
+		{
+			get
+			{
+				return this._CITY;
+			}
+			set
+			{
+				if ((this._CITY != value))
+				{
+					this._CITY = value;
+				}
+			}
+		}
 	}
 }

@@ -49,5 +49,59 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		
+		private string _UOFM;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UOFM", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string UOFM
+		{
+			get
+			{
+				return this._UOFM;
+			}
+			set
+			{
+				if ((this._UOFM != value))
+				{
+					this._UOFM = value;
+				}
+			}
+		}
+		
+		private string _ITNMDSCR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ITNMDSCR", DbType="Char(101) NOT NULL", CanBeNull=false)]
+		public string ITNMDSCR
+		{
+			get
+			{
+				return this._ITNMDSCR;
+			}
+			set
+			{
+				if ((this._ITNMDSCR != value))
+				{
+					this._ITNMDSCR = value;
+				}
+			}
+		}
+		
+		private int _rec_id;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_rec_id", DbType="Int NOT NULL")]
+		public int rec_id
+		{
+			get
+			{
+				return this._rec_id;
+			}
+			set
+			{
+				if ((this._rec_id != value))
+				{
+					this._rec_id = value;
+				}
+			}
+		}
 	}
 }

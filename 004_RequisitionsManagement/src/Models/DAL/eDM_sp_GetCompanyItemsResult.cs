@@ -264,6 +264,24 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private string _ITCATID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ITCATID", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string ITCATID
+		{
+			get
+			{
+				return this._ITCATID;
+			}
+			set
+			{
+				if ((this._ITCATID != value))
+				{
+					this._ITCATID = value;
+				}
+			}
+		}
 	}
 }
 #pragma warning restore 1591

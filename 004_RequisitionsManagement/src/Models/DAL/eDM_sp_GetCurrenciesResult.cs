@@ -68,5 +68,77 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		
+		private System.Nullable<int> _DECPLCUR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DECPLCUR", DbType="Int")]
+		public System.Nullable<int> DECPLCUR
+		{
+			get
+			{
+				return this._DECPLCUR;
+			}
+			set
+			{
+				if ((this._DECPLCUR != value))
+				{
+					this._DECPLCUR = value;
+				}
+			}
+		}
+		
+		private int _TRXNCURNCY;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TRXNCURNCY", DbType="Int NOT NULL")]
+		public int TRXNCURNCY
+		{
+			get
+			{
+				return this._TRXNCURNCY;
+			}
+			set
+			{
+				if ((this._TRXNCURNCY != value))
+				{
+					this._TRXNCURNCY = value;
+				}
+			}
+		}
+		
+		private double _XCHGRATE;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_XCHGRATE", DbType="Float NOT NULL")]
+		public double XCHGRATE
+		{
+			get
+			{
+				return this._XCHGRATE;
+			}
+			set
+			{
+				if ((this._XCHGRATE != value))
+				{
+					this._XCHGRATE = value;
+				}
+			}
+		}
+		
+		private int _DEFAULT_CURRENCY;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DEFAULT_CURRENCY", DbType="Int NOT NULL")]
+		public int DEFAULT_CURRENCY
+		{
+			get
+			{
+				return this._DEFAULT_CURRENCY;
+			}
+			set
+			{
+				if ((this._DEFAULT_CURRENCY != value))
+				{
+					this._DEFAULT_CURRENCY = value;
+				}
+			}
+		}
 	}
 }

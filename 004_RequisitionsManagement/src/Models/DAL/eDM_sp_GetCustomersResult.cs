@@ -126,5 +126,239 @@ namespace RequisitionsManagement.Models.DAL
                 }
             }
         }
+        
+        private string _ADDRESS1;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ADDRESS1", DbType="Char(61) NOT NULL", CanBeNull=false)]
+        public string ADDRESS1
+        {
+            get
+            {
+                return this._ADDRESS1;
+            }
+            set
+            {
+                if ((this._ADDRESS1 != value))
+                {
+                    this._ADDRESS1 = value;
+                }
+            }
+        }
+        
+        private string _ADDRESS2;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ADDRESS2", DbType="Char(61) NOT NULL", CanBeNull=false)]
+        public string ADDRESS2
+        {
+            get
+            {
+                return this._ADDRESS2;
+            }
+            set
+            {
+                if ((this._ADDRESS2 != value))
+                {
+                    this._ADDRESS2 = value;
+                }
+            }
+        }
+        
+        private string _ADDRESS3;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ADDRESS3", DbType="Char(61) NOT NULL", CanBeNull=false)]
+        public string ADDRESS3
+        {
+            get
+            {
+                return this._ADDRESS3;
+            }
+            set
+            {
+                if ((this._ADDRESS3 != value))
+                {
+                    this._ADDRESS3 = value;
+                }
+            }
+        }
+        
+        private string _ADDRESS4;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ADDRESS4", DbType="Char(61) NOT NULL", CanBeNull=false)]
+        public string ADDRESS4
+        {
+            get
+            {
+                return this._ADDRESS4;
+            }
+            set
+            {
+                if ((this._ADDRESS4 != value))
+                {
+                    this._ADDRESS4 = value;
+                }
+            }
+        }
+        
+        private string _CITY;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CITY", DbType="Char(35) NOT NULL", CanBeNull=false)]
+        public string CITY
+        {
+            get
+            {
+                return this._CITY;
+            }
+            set
+            {
+                if ((this._CITY != value))
+                {
+                    this._CITY = value;
+                }
+            }
+        }
+        
+        private string _COUNTY;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_COUNTY", DbType="Char(61) NOT NULL", CanBeNull=false)]
+        public string COUNTY
+        {
+            get
+            {
+                return this._COUNTY;
+            }
+            set
+            {
+                if ((this._COUNTY != value))
+                {
+                    this._COUNTY = value;
+                }
+            }
+        }
+        
+        private string _STATE;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_STATE", DbType="Char(29) NOT NULL", CanBeNull=false)]
+        public string STATE
+        {
+            get
+            {
+                return this._STATE;
+            }
+            set
+            {
+                if ((this._STATE != value))
+                {
+                    this._STATE = value;
+                }
+            }
+        }
+        
+        private string _ZIP;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ZIP", DbType="Char(11) NOT NULL", CanBeNull=false)]
+        public string ZIP
+        {
+            get
+            {
+                return this._ZIP;
+            }
+            set
+            {
+                if ((this._ZIP != value))
+                {
+                    this._ZIP = value;
+                }
+            }
+        }
+        
+        private string _COUNTRY;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_COUNTRY", DbType="Char(61) NOT NULL", CanBeNull=false)]
+        public string COUNTRY
+        {
+            get
+            {
+                return this._COUNTRY;
+            }
+            set
+            {
+                if ((this._COUNTRY != value))
+                {
+                    this._COUNTRY = value;
+                }
+            }
+        }
+        
+        private string _PHONE1;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PHONE1", DbType="Char(21) NOT NULL", CanBeNull=false)]
+        public string PHONE1
+        {
+            get
+            {
+                return this._PHONE1;
+            }
+            set
+            {
+                if ((this._PHONE1 != value))
+                {
+                    this._PHONE1 = value;
+                }
+            }
+        }
+        
+        private string _PYMTRMID;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PYMTRMID", DbType="Char(21) NOT NULL", CanBeNull=false)]
+        public string PYMTRMID
+        {
+            get
+            {
+                return this._PYMTRMID;
+            }
+            set
+            {
+                if ((this._PYMTRMID != value))
+                {
+                    this._PYMTRMID = value;
+                }
+            }
+        }
+        
+        private string _TERRITORY;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TERRITORY", DbType="Char(15) NOT NULL", CanBeNull=false)]
+        public string TERRITORY
+        {
+            get
+            {
+                return this._TERRITORY;
+            }
+            set
+            {
+                if ((this._TERRITORY != value))
+                {
+                    this._TERRITORY = value;
+                }
+            }
+        }
+        
+        private int _rec_id;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_rec_id", DbType="Int NOT NULL")]
+        public int rec_id
+        {
+            get
+            {
+                return this._rec_id;
+            }
+            set
+            {
+                if ((this._rec_id != value))
+                {
+                    this._rec_id = value;
+                }
+            }
+        }
     }
 }

@@ -278,5 +278,41 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private byte _ACTIVE;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTIVE", DbType="TinyInt NOT NULL")]
+		public byte ACTIVE
+		{
+			get
+			{
+				return this._ACTIVE;
+			}
+			set
+			{
+				if ((this._ACTIVE != value))
+				{
+					this._ACTIVE = value;
+				}
+			}
+		}
+		
+		private string _ExpType;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExpType", DbType="Char(15) NOT NULL", CanBeNull=false)]
+		public string ExpType
+		{
+			get
+			{
+				return this._ExpType;
+			}
+			set
+			{
+				if ((this._ExpType != value))
+				{
+					this._ExpType = value;
+				}
+			}
+		}
 	}
 }

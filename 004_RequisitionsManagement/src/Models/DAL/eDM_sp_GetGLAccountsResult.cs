@@ -67,5 +67,167 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		
+		private string _ACTNUMBR_1;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_1", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_1
+		{
+			get
+			{
+				return this._ACTNUMBR_1;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_1 != value))
+				{
+					this._ACTNUMBR_1 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_2;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_2", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_2
+		{
+			get
+			{
+				return this._ACTNUMBR_2;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_2 != value))
+				{
+					this._ACTNUMBR_2 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_3;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_3", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_3
+		{
+			get
+			{
+				return this._ACTNUMBR_3;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_3 != value))
+				{
+					this._ACTNUMBR_3 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_4;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_4", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_4
+		{
+			get
+			{
+				return this._ACTNUMBR_4;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_4 != value))
+				{
+					this._ACTNUMBR_4 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_5;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_5", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_5
+		{
+			get
+			{
+				return this._ACTNUMBR_5;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_5 != value))
+				{
+					this._ACTNUMBR_5 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_6;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_6", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_6
+		{
+			get
+			{
+				return this._ACTNUMBR_6;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_6 != value))
+				{
+					this._ACTNUMBR_6 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_7;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_7", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_7
+		{
+			get
+			{
+				return this._ACTNUMBR_7;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_7 != value))
+				{
+					this._ACTNUMBR_7 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_8;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_8", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_8
+		{
+			get
+			{
+				return this._ACTNUMBR_8;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_8 != value))
+				{
+					this._ACTNUMBR_8 = value;
+				}
+			}
+		}
+		
+		private string _ACTNUMBR_9;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ACTNUMBR_9", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string ACTNUMBR_9
+		{
+			get
+			{
+				return this._ACTNUMBR_9;
+			}
+			set
+			{
+				if ((this._ACTNUMBR_9 != value))
+				{
+					this._ACTNUMBR_9 = value;
+				}
+			}
+		}
 	}
 }

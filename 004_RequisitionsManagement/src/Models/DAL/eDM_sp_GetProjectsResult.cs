@@ -111,6 +111,114 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private string _NAMECUST;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NAMECUST", DbType="Char(65) NOT NULL", CanBeNull=false)]
+		public string NAMECUST
+		{
+			get
+			{
+				return this._NAMECUST;
+			}
+			set
+			{
+				if ((this._NAMECUST != value))
+				{
+					this._NAMECUST = value;
+				}
+			}
+		}
+		
+		private string _CITYCUST;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CITYCUST", DbType="Char(35) NOT NULL", CanBeNull=false)]
+		public string CITYCUST
+		{
+			get
+			{
+				return this._CITYCUST;
+			}
+			set
+			{
+				if ((this._CITYCUST != value))
+				{
+					this._CITYCUST = value;
+				}
+			}
+		}
+		
+		private string _STATECUST;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_STATECUST", DbType="Char(29) NOT NULL", CanBeNull=false)]
+		public string STATECUST
+		{
+			get
+			{
+				return this._STATECUST;
+			}
+			set
+			{
+				if ((this._STATECUST != value))
+				{
+					this._STATECUST = value;
+				}
+			}
+		}
+		
+		private string _PROJ_NUMBER;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PROJ_NUMBER", DbType="Char(15) NOT NULL", CanBeNull=false)]
+		public string PROJ_NUMBER
+		{
+			get
+			{
+				return this._PROJ_NUMBER;
+			}
+			set
+			{
+				if ((this._PROJ_NUMBER != value))
+				{
+					this._PROJ_NUMBER = value;
+				}
+			}
+		}
+		
+		private string _PROJ_NAME;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PROJ_NAME", DbType="Char(31) NOT NULL", CanBeNull=false)]
+		public string PROJ_NAME
+		{
+			get
+			{
+				return this._PROJ_NAME;
+			}
+			set
+			{
+				if ((this._PROJ_NAME != value))
+				{
+					this._PROJ_NAME = value;
+				}
+			}
+		}
+		
+		private string _PROJNAME_PROJNUMBER;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PROJNAME_PROJNUMBER", DbType="VarChar(49) NOT NULL", CanBeNull=false)]
+		public string PROJNAME_PROJNUMBER
+		{
+			get
+			{
+				return this._PROJNAME_PROJNUMBER;
+			}
+			set
+			{
+				if ((this._PROJNAME_PROJNUMBER != value))
+				{
+					this._PROJNAME_PROJNUMBER = value;
+				}
+			}
+		}
 	}
 }
 #pragma warning restore 1591

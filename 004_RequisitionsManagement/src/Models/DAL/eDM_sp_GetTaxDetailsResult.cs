@@ -107,5 +107,23 @@ namespace RequisitionsManagement.Models.DAL
                 }
             }
         }
+        
+        private short _TAXSTPTP;
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TAXSTPTP", DbType="SmallInt NOT NULL")]
+        public short TAXSTPTP
+        {
+            get
+            {
+                return this._TAXSTPTP;
+            }
+            set
+            {
+                if ((this._TAXSTPTP != value))
+                {
+                    this._TAXSTPTP = value;
+                }
+            }
+        }
     }
 }
