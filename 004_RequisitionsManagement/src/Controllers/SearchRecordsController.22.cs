@@ -17,6 +17,7 @@ using System.Data.SqlClient;
 
 namespace RequisitionsManagement.Controllers
 {
+    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
     public partial class SearchRecordsController : BaseController
     {
         // GET: /SearchRecords/
