@@ -142,4 +142,46 @@ INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID],
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY2', 1, 1, 'DEMO', 'L1', 0, 3, '2026-12-02', '1900-01-01', 1, 'BOB', 80, 'DEMO', 0, 0, 0, 1)
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
 INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
+-- Master data for the look-ups (vendors, items, a site, accounts, a customer and territory, an
+-- expense type, a cost category and centre); each row only where no other try data has it
+INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS], [TXRGNNUM], [ADDRESS1], [CITY]) SELECT 'VACME', 'Acme Supplies', 'PRIMARY', 'GBP', '', 1, 'GB100200300', '1 High Street', 'London' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PM00200] WHERE [VENDORID] = 'VACME')
+INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS], [TXRGNNUM], [ADDRESS1], [CITY]) SELECT 'VBOLT', 'Bolt Hardware', 'PRIMARY', 'GBP', '', 1, 'GB400500600', '2 Mill Lane', 'Leeds' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PM00200] WHERE [VENDORID] = 'VBOLT')
+INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE], [ITNMDSCR]) SELECT 'ITEM1', 'Widget', 1, 1, 3, 40, 40, '', 'EACH', '', '', 'EACH', 'EACH', '', 0, 'Widget, steel' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[IV00101] WHERE [ITEMNMBR] = 'ITEM1')
+INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE], [ITNMDSCR]) SELECT 'PAPER-A4', 'A4 paper, box of 5 reams', 1, 1, 3, 18, 19.5, '', 'BOX', '', '', 'BOX', 'BOX', '', 0, 'Paper' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[IV00101] WHERE [ITEMNMBR] = 'PAPER-A4')
+INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD]) SELECT 'MAIN', 'Main warehouse', '5 Dock Road', '', '', 'Bristol', 'Avon', 'BS1 1AA', 'United Kingdom', '' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[IV40700] WHERE [LOCNCODE] = 'MAIN')
+INSERT INTO [dbo].[IV00102] ([ITEMNMBR], [LOCNCODE], [PRIMVNDR]) SELECT 'PAPER-A4', 'MAIN', 'VACME' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[IV00102] WHERE [ITEMNMBR] = 'PAPER-A4' AND [LOCNCODE] = 'MAIN')
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE], [ACTNUMBR_1], [ACTNUMBR_2], [ACTNUMBR_3]) SELECT 1, '000-6100-00', 'Office supplies', 1, '000', '6100', '00' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[GL00100] WHERE [ACTINDX] = 1)
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE], [ACTNUMBR_1], [ACTNUMBR_2], [ACTNUMBR_3]) SELECT 2, '000-6200-00', 'Travel', 1, '000', '6200', '00' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[GL00100] WHERE [ACTINDX] = 2)
+INSERT INTO [dbo].[RM00303] ([SALSTERR], [SLTERDSC], [SLPRSNID]) SELECT 'NORTH', 'North region', '' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[RM00303] WHERE [SALSTERR] = 'NORTH')
+INSERT INTO [dbo].[RM00101] ([CUSTNMBR], [CUSTNAME], [CUSTCLAS], [CNTCPRSN], [DUETYPE], [DUEDTDS], [ADRSCODE], [CURNCYID], [TAXSCHID], [SALSTERR], [INACTIVE], [ADDRESS1], [CITY], [ZIP], [COUNTRY]) SELECT 'CUST1', 'Contoso Retail', '', 'Ann Buyer', 0, 0, 'PRIMARY', 'GBP', '', 'NORTH', 0, '9 Market Square', 'York', 'YO1 7HH', 'United Kingdom' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[RM00101] WHERE [CUSTNMBR] = 'CUST1')
+INSERT INTO [dbo].[RM00102] ([CUSTNMBR], [ADRSCODE], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIP], [COUNTRY]) SELECT 'CUST1', 'PRIMARY', '9 Market Square', '', '', 'York', '', 'YO1 7HH', 'United Kingdom' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[RM00102] WHERE [CUSTNMBR] = 'CUST1' AND [ADRSCODE] = 'PRIMARY')
+INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID], [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE]) SELECT 'TRAVEL', 'Travel', 0, '', 1, 0, '', 0, 500, 0, 0, 0, 0, 0, 2, '', 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDME0002] WHERE [eDM_ExpenseType_ID] = 'TRAVEL')
+INSERT INTO [dbo].[PA01001] ([PACOSTCATID], [PACOSTCATNME], [PATU]) SELECT 'MATERIALS', 'Materials', 1 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PA01001] WHERE [PACOSTCATID] = 'MATERIALS')
+INSERT INTO [dbo].[eDM_CostCenters] ([PACOSTCTRID], [PACOSTCTRNME]) SELECT 'CC100', 'Head office' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM_CostCenters] WHERE [PACOSTCTRID] = 'CC100')
+INSERT INTO [dbo].[eDME0005] ([eDM_ExpenseType_ID], [LNITMSEQ], [FIELDNAM], [Visible], [eDM_Mandetory], [eDM_New_Name], [eDM_Hint], [eDM_Hint_Description])
+    SELECT [t], [n], [f], 1, 0, [f], 0, '' FROM (SELECT 'TRAVEL' AS [t], 1 AS [n], 'Expense type' AS [f] UNION ALL
+    SELECT 'TRAVEL', 2, 'Reference' UNION ALL
+    SELECT 'TRAVEL', 3, 'Mileage' UNION ALL
+    SELECT 'TRAVEL', 4, 'Location' UNION ALL
+    SELECT 'TRAVEL', 5, 'Period' UNION ALL
+    SELECT 'TRAVEL', 6, 'Site' UNION ALL
+    SELECT 'TRAVEL', 7, 'Department' UNION ALL
+    SELECT 'TRAVEL', 8, 'Task code' UNION ALL
+    SELECT 'TRAVEL', 9, 'Task' UNION ALL
+    SELECT 'TRAVEL', 10, 'Contract' UNION ALL
+    SELECT 'TRAVEL', 11, 'Channel' UNION ALL
+    SELECT 'TRAVEL', 12, 'Geographical' UNION ALL
+    SELECT 'TRAVEL', 13, 'Product group' UNION ALL
+    SELECT 'TRAVEL', 14, 'Product' UNION ALL
+    SELECT 'TRAVEL', 15, 'Customer' UNION ALL
+    SELECT 'TRAVEL', 16, 'Blank' UNION ALL
+    SELECT 'TRAVEL', 17, 'Blank 1' UNION ALL
+    SELECT 'TRAVEL', 18, 'Blank 2' UNION ALL
+    SELECT 'TRAVEL', 19, 'Blank 3' UNION ALL
+    SELECT 'TRAVEL', 20, 'Uploads' UNION ALL
+    SELECT 'TRAVEL', 21, 'Uploads count') AS [fields]
+    WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDME0005] WHERE [eDM_ExpenseType_ID] = 'TRAVEL')
+INSERT INTO [dbo].[MC40200] ([CURNCYID], [CURRNIDX], [NOTEINDX], [CRNCYDSC], [CRNCYSYM], [CNYSYMAR_1], [CNYSYMAR_2], [CNYSYMAR_3], [CYSYMPLC], [INCLSPAC], [NEGSYMBL], [NGSMAMPC], [NEGSMPLC], [DECSYMBL], [DECPLCUR], [THOUSSYM], [CURTEXT_1], [CURTEXT_2], [CURTEXT_3], [ISOCURRC], [CURLNGID], [DEX_ROW_TS])
+    SELECT 'GBP', 1, 0, 'Pound sterling', '£', 0, 0, 0, 1, 0, 0, 0, 0, 0, 3, 0, 'Pounds', 'Pence', '', 'GBP', 0, '2026-01-01' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[MC40200] WHERE [CURNCYID] = 'GBP')
+INSERT INTO [dbo].[MC40000] ([FUNLCURR]) SELECT 'GBP' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[MC40000])
 GO

@@ -121,7 +121,7 @@ namespace RequisitionsManagement.Controllers
                     PropertyInfo propertyInfo = results.GetValue(0).GetType().GetProperty("cell");
                     string[] avalues = (string[])propertyInfo.GetValue(results.GetValue(0), null);
                     //values contains all propoerties data of user with defaults
-                    expusers = _expenseUnitOfWork.ExpenseTypesRepository.GetExpTypeUser(company, userid, avalues[3]).ToList();
+                    expusers = _expenseUnitOfWork.ExpenseTypesRepository.GetExpTypeUser(company, userid, avalues[0]).ToList();
                     try
                     {
 

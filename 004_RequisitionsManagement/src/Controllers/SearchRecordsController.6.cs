@@ -485,8 +485,8 @@ namespace RequisitionsManagement.Controllers
             eDM_sp_GetItemUserDefaultsResult tmpObj = null;
             
             
-            // When exactly one item matched, the defaults are read using the fourth grid cell
-            // (index 3) of that row, which carries the item number. Otherwise the raw request
+            // When exactly one item matched, the defaults are read using the first grid cell
+            // (index 0) of that row, which carries the item number. Otherwise the raw request
             // value is passed straight through. The row type is anonymous, so its "cell" property
             // has to be read through reflection.
             if (sitem != "" && results != null && results.Length == 1)
@@ -495,7 +495,7 @@ namespace RequisitionsManagement.Controllers
 
                 String[] itmsrc = (String[])propertyInfo.GetValue(results.GetValue(0), null);
 
-                tmpObj = _unitOfWork.ItemRepository.GetDefaults(scompany, suser, itmsrc[3]);
+                tmpObj = _unitOfWork.ItemRepository.GetDefaults(scompany, suser, itmsrc[0]);
             }
                 
             else
