@@ -110,5 +110,13 @@ namespace RequisitionsManagement.Utils
             string name = setStatusName(appName);
             return name == "In Query" || name == "Rejected" ? "1" : "0";
         }
+
+        /// <summary>
+        /// Whether the two texts are the same, ignoring case (the record search's record types).
+        /// </summary>
+        public static bool EqualsIgnore(string value, string other)
+        {
+            return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
+        }
     }
 }
