@@ -16,17 +16,8 @@ using System.Net.Mail;
 using MailSend;
 using System.Globalization;
 using mproveAnalytics;
-using RequisitionsManagement.Models.Interfaces.Query;
-using System.Data.Objects.SqlClient;
-using RequisitionsManagement.Helpers;
 using RequisitionsManagement.Models.Interfaces;
-using RequisitionsManagement.Models.Query;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Data;
-using RequisitionsManagement.Data.Interfaces;
-using RequisitionsManagement.Models.Repositories;
-using RequisitionsManagement.Views.Invoice;
-using ReportStateObjects = RequisitionsManagement.Models.ReportsStateObjects;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -36,7 +27,7 @@ namespace RequisitionsManagement.Controllers
     /// </summary>
     [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
 
-    public class SalesController : BaseController
+    public partial class SalesController : BaseController
     {
       
         [SessionExpireFilter]

@@ -1,7 +1,6 @@
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Models.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -129,7 +128,7 @@ namespace RequisitionsManagement.Controllers
             Tuple<string, int> key = new Tuple<string, int>(slctSalnum, Convert.ToInt32(slctSalLnum));
 
 
-            SalesLine saleLine = _salesUnitOfWork.SalesLineRepository.GetByID(key);
+            SaleLine saleLine = _salesUnitOfWork.SalesLineRepository.GetByID(key);
 
             if (saleLine == null)
             {

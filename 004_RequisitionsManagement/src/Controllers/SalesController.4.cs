@@ -4,17 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using System.Reflection;
-using RequisitionsManagement.Properties;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Common;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Filters;
-using RequisitionsManagement.Helpers;
-using RequisitionsManagement.Models.Common.Enumerators;
-using RequisitionsManagement.Models.Common.ActionResultClasses;
 #endregion
 
 namespace RequisitionsManagement.Controllers
@@ -29,14 +24,14 @@ namespace RequisitionsManagement.Controllers
             var sCmpny = Request.Params["slctCompany"];
             var user_id = (string)HttpContext.Session["user"];
             _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(sCmpny.Trim());
-            decimal decPlacesDef = _unitOfWork.CompanyRepository.GetDefaultDecimalPlaces(sCmpny.Trim());
+            decimal decPlacesDef = _unitOfWork.CompanyRepository.GetDefaultDecimalPlaces(sCmpny.Trim()).DECPLCUR;
             
             var salLines = _salesUnitOfWork.SalesLineRepository.GetSalesLines(sSalNo);
 
             List<SalesApprovalsHeader_TEMP> sales = _salesUnitOfWork.SalesApprovalsRepository.GetMyPendingSales(user_id).ToList();
 
             var sale = _salesUnitOfWork.SalesRepository.GetByID(sSalNo);
-            List<SaleFavourite> favourites = sale != null ? _salesUnitOfWork.SalesFavouriteItemRepository.GetByCompanyByUserByType(sale.INTERID, sale.USERID, sale.DOCTYPE) : null;
+            IEnumerable<SalesFavouriteItem> favourites = sale != null ? _salesUnitOfWork.SalesFavouriteItemRepository.GetByCompanyByUserByType(sale.INTERID, sale.USERID, sale.DOCTYPE) : null;
            
             if (sCmpny != null)
             { 

@@ -7,7 +7,6 @@ namespace RequisitionsManagement.Controllers
     using RequisitionsManagement.Models.DAL;
     using RequisitionsManagement.Models;
     using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-    using RequisitionsManagement.Models.ViewModel;
     using System.Reflection;
     using mproveAnalytics;
     #endregion

@@ -425,7 +425,7 @@ namespace RequisitionsManagement.Controllers
 
                 //Sale Line
 
-                var pcur = _unitOfWork.CompanyRepository.GetCompanyCurrencies(Sale.INTERID.Trim()).Where(c => c.Currency_ID.Trim() == currency.Trim()).FirstOrDefault();
+                var pcur = _unitOfWork.CompanyRepository.GetCompanyCurrencies(Sale.INTERID.Trim()).Where(c => c.CURNCYID.Trim() == currency.Trim()).FirstOrDefault();
                 int dpcurrency = (int)pcur.DECPLCUR;
 
                 SaleLine saleLine = new SaleLine();
@@ -505,7 +505,7 @@ namespace RequisitionsManagement.Controllers
                 try
                 {
                     Sale _Sale = _salesUnitOfWork.SalesRepository.GetByID(sal_id);
-                    var pcur = _unitOfWork.CompanyRepository.GetCompanyCurrencies(_Sale.INTERID.Trim()).Where(c => c.Currency_ID.Trim() == currency.Trim()).FirstOrDefault();
+                    var pcur = _unitOfWork.CompanyRepository.GetCompanyCurrencies(_Sale.INTERID.Trim()).Where(c => c.CURNCYID.Trim() == currency.Trim()).FirstOrDefault();
                     dp_currency = (int)pcur.DECPLCUR;
                 }
                 catch { }

@@ -4,15 +4,11 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models.DAL;
-using accounting;
 using ValriTix.Shared.Interfaces;
 using System.Collections;
 using System.Web.UI.WebControls;
 using RequisitionsManagement.Utils;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.ReportModel;
-using Newtonsoft.Json.Linq;
-using RequisitionsManagement.Attributes;
 using System.Web.Configuration;
 using Microsoft.Reporting.WebForms;
 using RequisitionsManagement.Controllers;
@@ -24,7 +20,6 @@ using System.Data;
 using RequisitionsManagement.Models;
 using System.Data.SqlClient;
 using System.Net.Mime;
-using mproveAnalytics.Utils;
 
 
 namespace RequisitionsManagement.Controllers
@@ -381,7 +376,7 @@ namespace RequisitionsManagement.Controllers
                 {
 
                     var accounts = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(id, doctype, series, "false");
-                    var account = accounts.Where(x => x.ACTINDX == acct).FirstOrDefault();
+                    var account = accounts.Where(x => x.DSTINDX == acct).FirstOrDefault();
 
                     aaCondition = account.AAinst.ToString();
 

@@ -3,17 +3,11 @@ using System.Linq;
 using System.Web;
 using System.Web.Routing;
 using System.Web.Mvc;
-using RequisitionsManagement.Constants;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Repositories;
-using infusion;
-using infusion.NAV;
 using System.Drawing.Imaging;
-using RequisitionsManagement.Models.Services;
 using Elmah;
-using RequisitionManagement.Libraries.Localization;
 using Microsoft.Reporting.WebForms;
 using ValriTix.Shared.Interfaces;
 

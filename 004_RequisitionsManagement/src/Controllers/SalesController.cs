@@ -3,24 +3,17 @@ using System.Data.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
-using MHance.Presentation.Shared.Extensions;
-using MHance.Presentation.Shared.Filters.CustomFilters;
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
-using MHance.Web.Extensions;
-using MHance.Web.Security.Authorization;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.DependencyInjection;
 using RequisitionsManagement.Utils;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 
 using mproveAnalytics;
-using RequisitionsManagement.ViewModels.Expense;
 using RequisitionsManagement.ActionResults;
 
 namespace RequisitionsManagement.Controllers
 {
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
     public partial class SalesController : BaseController
     {
         #region Fields

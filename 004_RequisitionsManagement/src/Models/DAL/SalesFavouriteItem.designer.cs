@@ -321,6 +321,15 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		/// <summary>The favourite's label in the favourites list: its item number and description (not a column).</summary>
+		public string SignatureLabel
+		{
+			get
+			{
+				return (this.ITEMNMBR ?? string.Empty).Trim() + " - " + (this.ITEMDESC ?? string.Empty).Trim();
+			}
+		}
+		
 		public event PropertyChangingEventHandler PropertyChanging;
 		
 		public event PropertyChangedEventHandler PropertyChanged;

@@ -13,5 +13,22 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _UOFM;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UOFM", DbType="Char(9)")]
+		public string UOFM
+		{
+			get
+			{
+				return this._UOFM;
+			}
+			set
+			{
+				if ((this._UOFM != value))
+				{
+					this._UOFM = value;
+				}
+			}
+		}
 	}
 }

@@ -68,5 +68,23 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		
+		private int _DECPLCUR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DECPLCUR", DbType="Int")]
+		public int DECPLCUR
+		{
+			get
+			{
+				return this._DECPLCUR;
+			}
+			set
+			{
+				if ((this._DECPLCUR != value))
+				{
+					this._DECPLCUR = value;
+				}
+			}
+		}
 	}
 }
