@@ -25,6 +25,12 @@ CREATE TABLE [dbo].[IV00103] (        -- item vendors and their last cost
     CONSTRAINT [PK_IV00103] PRIMARY KEY ([ITEMNMBR], [VENDORID])
 )
 GO
+CREATE TABLE [dbo].[IV00108] (        -- the price list: an item's price a price level, currency and unit
+    [ITEMNMBR] char(31) NOT NULL, [CURNCYID] char(15) NOT NULL, [PRCLEVEL] char(11) NOT NULL,
+    [UOFM] char(9) NOT NULL, [UOMPRICE] decimal(19,5) NOT NULL,
+    CONSTRAINT [PK_IV00108] PRIMARY KEY ([ITEMNMBR], [CURNCYID], [PRCLEVEL], [UOFM])
+)
+GO
 CREATE TABLE [dbo].[IV40201] (        -- units of measure of a schedule
     [UOMSCHDL] char(11) NOT NULL, [UOFM] char(9) NOT NULL, [QTYBSUOM] decimal(19,5) NOT NULL,
     CONSTRAINT [PK_IV40201] PRIMARY KEY ([UOMSCHDL], [UOFM])
