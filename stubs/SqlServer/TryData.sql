@@ -143,3 +143,24 @@ INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID],
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
 INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
 GO
+
+-- the sale's own screen (Sales/Index): the functional currency GBP, a customer, two items with their
+-- prices in the price list (IV00108, at their price level RETAIL), a site, VAT at 20% on both
+-- (the item's and the site's tax schedule VAT) and a sales account
+INSERT INTO [dbo].[MC40000] ([FUNLCURR]) VALUES ('GBP')
+INSERT INTO [dbo].[MC40200] ([CURNCYID], [CURRNIDX], [NOTEINDX], [CRNCYDSC], [CRNCYSYM], [CNYSYMAR_1], [CNYSYMAR_2], [CNYSYMAR_3], [CYSYMPLC], [INCLSPAC], [NEGSYMBL], [NGSMAMPC], [NEGSMPLC], [DECSYMBL], [DECPLCUR], [THOUSSYM], [CURTEXT_1], [CURTEXT_2], [CURTEXT_3], [ISOCURRC], [CURLNGID], [DEX_ROW_TS])
+VALUES ('GBP', 1, 0, 'Pound sterling', '£', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'GBP', 0, '2024-01-01')
+INSERT INTO [dbo].[RM00101] ([CUSTNMBR], [CUSTNAME], [CUSTCLAS], [CNTCPRSN], [DUETYPE], [DUEDTDS], [ADRSCODE], [CURNCYID], [TAXSCHID], [SALSTERR], [INACTIVE])
+VALUES ('CUST1', 'First Customer Ltd', '', 'Ann Buyer', 1, 30, 'MAIN', 'GBP', 'VAT', '', 0)
+INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE])
+VALUES ('ITEM1', 'Widget', 1, 0, 2, 25, 25, '', 'EACH', 'RETAIL', '', 'EACH', 'EACH', 'VAT', 0),
+    ('ITEM2', 'Gadget', 1, 0, 2, 8, 8, '', 'EACH', 'RETAIL', '', 'EACH', 'EACH', 'VAT', 0)
+INSERT INTO [dbo].[IV40201] ([UOMSCHDL], [UOFM], [QTYBSUOM]) VALUES ('EACH', 'EACH', 1), ('EACH', 'BOX', 10)
+INSERT INTO [dbo].[IV00108] ([ITEMNMBR], [CURNCYID], [PRCLEVEL], [UOFM], [UOMPRICE])
+VALUES ('ITEM1', 'GBP', 'RETAIL', 'EACH', 40), ('ITEM1', 'GBP', 'RETAIL', 'BOX', 380), ('ITEM2', 'GBP', 'RETAIL', 'EACH', 12.5)
+INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD])
+VALUES ('MAIN', 'Main warehouse', '1 High Street', '', '', 'Leeds', '', 'LS1 1AA', 'UK', 'VAT')
+INSERT INTO [dbo].[TX00102] ([TAXSCHID], [TAXDTLID]) VALUES ('VAT', 'V20')
+INSERT INTO [dbo].[TX00201] ([TAXDTLID], [TXDTLDSC], [TXDTLPCT], [TXDTLBSE], [TXDTLTYP], [ACTINDX]) VALUES ('V20', 'VAT 20%', 20, 3, 1, 2)
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (1, '000-4100-00', 'Sales', 1)
+GO
