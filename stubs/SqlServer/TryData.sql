@@ -163,4 +163,6 @@ VALUES ('MAIN', 'Main warehouse', '1 High Street', '', '', 'Leeds', '', 'LS1 1AA
 INSERT INTO [dbo].[TX00102] ([TAXSCHID], [TAXDTLID]) VALUES ('VAT', 'V20')
 INSERT INTO [dbo].[TX00201] ([TAXDTLID], [TXDTLDSC], [TXDTLPCT], [TXDTLBSE], [TXDTLTYP], [ACTINDX]) VALUES ('V20', 'VAT 20%', 20, 3, 1, 2)
 INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (1, '000-4100-00', 'Sales', 1)
+-- APPROVER approves DEMO's sales (To approve -> Sales): the sales module
+INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('APPROVER', 4)
 GO

@@ -42,11 +42,11 @@ namespace Screens.Sales.Tests
         private static string Line(string sale, string item, int qty, decimal price, decimal total)
         {
             return "oper=add&slctSalnumber=" + sale + "&slctCompany=TWO&slctSaltype=1&itemnumber=" + item + "&item_desc=" + item + "&itemcomment=&custno=CUST1&custpono=PO9" +
-                "&gl_code=0&site_id=&project_number=&costcatid=&uofm=EACH&qty=" + qty + "&unit_price=" + price + "&total_price=" + total + "&currency=GBP&docdate=&notax=false";
+                "&gl_code=1&site_id=&project_number=&costcatid=&uofm=EACH&qty=" + qty + "&unit_price=" + price + "&total_price=" + total + "&currency=GBP&docdate=&notax=false";
         }
 
         [Fact]
-        public void A_sale_of_two_lines_is_saved_totalled_and_submitted_and_waits_for_its_approver()
+        public void A_sale_of_two_lines_is_saved_totalled_and_submitted_and_its_approver_can_approve_it()
         {
             Seller("SEREQ", "SEAPP");
             var id = (string)Screen<SalesController>("SEREQ", "").Index().ViewBag.sales_id;
@@ -58,6 +58,7 @@ namespace Screens.Sales.Tests
             var total = ((dynamic)((JsonResult)Screen<SalesController>("SEREQ", "slctSalnumber=" + id + "&dplaces=2").GetSalesTotal()).Data).value;
             var submitted = Screen<SalesController>("SEREQ", "slctSalnumber=" + id).SubmitSales();
             var waiting = (Array)SalesSite.Json(SalesSite.Controller<SalesApprovalsController>("SEAPP", "query=_SEAPP").GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
+            var approved = (Tuple<bool, string>)((JsonResult)SalesSite.Controller<SalesApprovalsController>("SEAPP").ApproveSales(id)).Data;
 
             foreach (var answer in new[] { header, first, second })
                 Assert.True(((dynamic)((JsonResult)answer).Data).success, ((dynamic)((JsonResult)answer).Data).message);
@@ -67,6 +68,7 @@ namespace Screens.Sales.Tests
             Assert.Equal(3L, Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10300] WHERE [eDM_Sales_ID] = @p0", id)));
             var cells = (string[])waiting.Cast<object>().Single().GetType().GetProperty("cell").GetValue(waiting.GetValue(0));
             Assert.Equal(new[] { id, "SEREQ" }, cells.Take(2));
+            Assert.True(approved.Item1, approved.Item2);
         }
 
         [Fact]
