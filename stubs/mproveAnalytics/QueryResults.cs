@@ -21,7 +21,7 @@ namespace mproveAnalytics
     /// <summary>A sales line the item search finds (the sales screen copies the chosen rows).</summary>
     public class eDM_QuerySalItem
     {
-        public long RowID { get; set; }
+        public int RowID { get; set; }
         public string Document_Number { get; set; }
         public string ITEMNMBR { get; set; }
         public string Currency_ID { get; set; }

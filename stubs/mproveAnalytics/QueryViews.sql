@@ -14,7 +14,7 @@ SELECT DISTINCT p.[SOPNUMBE] AS [Voucher_Number], 'Fin' AS [Creator], 'Fin' AS [
 GO
 -- the sales lines, which the item search copies into a sale (RowID numbers the rows)
 CREATE VIEW [dbo].[eDM_QuerySalItem] AS
-SELECT CAST(ROW_NUMBER() OVER (ORDER BY l.[eDM_Sales_ID], l.[ORD]) AS bigint) AS [RowID], l.[eDM_Sales_ID] AS [Document_Number], l.[ITEMNMBR] AS [ITEMNMBR],
+SELECT ROW_NUMBER() OVER (ORDER BY l.[eDM_Sales_ID], l.[ORD]) AS [RowID], l.[eDM_Sales_ID] AS [Document_Number], l.[ITEMNMBR] AS [ITEMNMBR],
        h.[USERID] AS [Requisitioner], h.[INTERID] AS [Company], l.[CURNCYID] AS [Currency_ID], l.[ITEMNMBR] AS [Item_Number],
        l.[ITEMDESC] AS [Item_Description], l.[PACOSTCATID] AS [Cost_Category], l.[LOCNCODE] AS [Location], l.[PAPROJNUMBER] AS [Project_Number],
        l.[QUANTITY] AS [Quantity], l.[UOFM] AS [Unit_Of_Measure], l.[UNITCOST] AS [UnitCost], l.[ACTINDX] AS [Account],
