@@ -21,6 +21,7 @@ namespace mproveAnalytics
         List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error);
         List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QueryExpItem> GetQueryExpItemResults(List<eDMQueryDetails> details, ref string error);
     }
 
     public class mProveAnalytics : ImProveAnalytics
@@ -101,6 +102,11 @@ namespace mproveAnalytics
             {
                 return context.ExecuteQuery<T>(query, args.ToArray()).ToList();
             }
+        }
+
+        public List<eDM_QueryExpItem> GetQueryExpItemResults(List<eDMQueryDetails> details, ref string error)
+        {
+            return Run<eDM_QueryExpItem>(details, ref error);
         }
 
         public List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query)

@@ -23,4 +23,37 @@ namespace mproveAnalytics
         public string Document_Number { get; set; }
         public string ITEMNMBR { get; set; }
     }
+
+    // an expense line that a user's saved item query selects, as the expense screen offers it again
+    public class eDM_QueryExpItem
+    {
+        public int RowID { get; set; }
+        public string Document_Number { get; set; }
+        public string Requisitioner { get; set; }
+        public string Expense_Type_ID { get; set; }
+        public string Description { get; set; }
+        public string Currency_ID { get; set; }
+        public decimal XCHGRATE { get; set; }
+        public string Cost_Category { get; set; }
+        public string Project_Number { get; set; }
+        public decimal Mileage { get; set; }
+        public System.DateTime Document_Date { get; set; }
+        public decimal Document_Amount { get; set; }
+        public int? Account { get; set; }
+        public string GLCode { get; set; }
+        public short Has_Receipt { get; set; }
+        public short Billable { get; set; }
+        public short Reimbursable { get; set; }
+        public string Customer { get; set; }
+        public string AACode1 { get; set; }
+        public string AACode2 { get; set; }
+        public string USERDEF1 { get; set; }
+        public int? USERDEFINT1 { get; set; }
+        public System.DateTime? USERDEFDAT1 { get; set; }
+        public short? USERDEFCHK1 { get; set; }
+        public string USERDEF2 { get; set; }
+        public int? USERDEFINT2 { get; set; }
+        public System.DateTime? USERDEFDAT2 { get; set; }
+        public short? USERDEFCHK2 { get; set; }
+    }
 }

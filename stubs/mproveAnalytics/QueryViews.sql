@@ -43,3 +43,17 @@ SELECT [VCHRNMBR] AS [Voucher_Number], [INTERID] AS [Company_ID], [VENDORID] AS 
        CASE WHEN RTRIM([PTDUSRID]) = '' THEN 'Approved' ELSE 'Posted' END AS [Document_Status]
     FROM [dbo].[InvoiceHistoryQuery]
 GO
+-- eDM_QueryExpItem: the expense lines that a user's saved item query selects (one row a line;
+-- Requisitioner is the expense's creator, GLCode the line account's number)
+CREATE VIEW [dbo].[eDM_QueryExpItem] AS
+SELECT l.[rowid] AS [RowID], l.[eDM_Expense_ID] AS [Document_Number], h.[USERID] AS [Requisitioner],
+       l.[eDM_ExpenseType_ID] AS [Expense_Type_ID], l.[DSCRIPTN] AS [Description], l.[CURNCYID] AS [Currency_ID], l.[XCHGRATE],
+       l.[PACOSTCATID] AS [Cost_Category], l.[PAPROJNUMBER] AS [Project_Number], l.[Mileage], h.[DOCDATE] AS [Document_Date],
+       l.[OREXTCST] AS [Document_Amount], l.[ACTINDX] AS [Account], g.[ACTNUMST] AS [GLCode], l.[HasReceipt] AS [Has_Receipt],
+       l.[eDM_Billable] AS [Billable], l.[eDM_Reimbursable] AS [Reimbursable], l.[CUSTNMBR] AS [Customer],
+       l.[AA_Dim_Code] AS [AACode1], l.[AA_Analysis_Code] AS [AACode2],
+       l.[USERDEF1], l.[User_Defined_Int01] AS [USERDEFINT1], l.[USRDAT01] AS [USERDEFDAT1], l.[User_Defined_Chk01] AS [USERDEFCHK1],
+       l.[USERDEF2], l.[User_Defined_Int02] AS [USERDEFINT2], l.[USRDAT02] AS [USERDEFDAT2], l.[User_Defined_Chk02] AS [USERDEFCHK2]
+    FROM [dbo].[eDM10601] l JOIN [dbo].[eDM10600] h ON h.[eDM_Expense_ID] = l.[eDM_Expense_ID]
+    LEFT JOIN [dbo].[GL00100] g ON g.[ACTINDX] = l.[ACTINDX]
+GO

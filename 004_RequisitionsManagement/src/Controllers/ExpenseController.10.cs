@@ -4,10 +4,8 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Filters;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Resources.Controllers;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -4,11 +4,9 @@ using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Repositories;
 using RequisitionsManagement.Filters;
 using System.Web.UI;
 using RequisitionsManagement.Models.ViewModels;
-using RequisitionsManagement.IRepositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using ValriTix.Shared.Interfaces;
 

@@ -154,7 +154,7 @@ namespace RequisitionsManagement.Controllers
                 Logger.Error(RequisitionsManagement.Resources.Views.Logger.LoggerStrings.MSG3a, ex);
             }
 
-            List<decimal?> favourites = null;
+            IEnumerable<ExpenseFavouriteItem> favourites = null;
             if (expense != null)
                 favourites = _expenseUnitOfWork.ExpenseFavouriteItemRepository.GetByCompanyByUserByType(expense.INTERID, expense.USERID, expense.DOCTYPE);
 
@@ -202,7 +202,7 @@ namespace RequisitionsManagement.Controllers
                     
                          getEditLink(line, liIntex),
                          getDeleteViewLink(line, liIntex),
-                         Convert.ToDouble(line.LineSequence).ToString("0"),
+                         Convert.ToDouble(line.ORD).ToString("0"),
                          getExpTypeDesc(line,ref EXPTYPE),
                          Convert.ToBoolean(line.HasReceipt) ? "True" : "False",
                          getEDocDocumentPath(line, ref eDM_Document_Path),
@@ -218,13 +218,13 @@ namespace RequisitionsManagement.Controllers
                          line.CURNCYID.Trim(),
                          line.eDM_Expense_ID.Trim(),
                          line.EXTDCOST.ToString(),
-                         line.UnitPrice.ToString(),
+                         line.EXTDCOST.ToString(),
                          line.OREXTCST.ToString(),
-                         line.OriginatingUnitPrice.ToString(),
+                         line.OREXTCST.ToString(),
                          line.PACOSTCATID.Trim(),
                          getStrProjName(line,ref Lookup),
                          line.PAPROJNUMBER.Trim(),
-                         line.User_Defined_Fld01.ToString(),
+                         line.USERDEF1.ToString(),
                          line.eDM_ExpenseType_ID,
                          line.TaxAmount.ToString(),
                          line.OriginatingTaxAmount.ToString(),
@@ -266,7 +266,7 @@ namespace RequisitionsManagement.Controllers
                             
                          getEditLink(line,liIntex),
                          getDeleteViewLink(line, liIntex),
-                         Convert.ToDouble(line.LineSequence).ToString("0"),
+                         Convert.ToDouble(line.ORD).ToString("0"),
                          getExpTypeDesc(line, ref EXPTYPE),
                          Convert.ToBoolean(line.HasReceipt) ? "True" : "False",
                          getEDocDocumentPath(line,ref eDM_Document_Path),
@@ -282,13 +282,13 @@ namespace RequisitionsManagement.Controllers
                          line.CURNCYID.Trim(),
                          line.eDM_Expense_ID.Trim(),
                          line.EXTDCOST.ToString(),
-                         line.UnitPrice.ToString(),
+                         line.EXTDCOST.ToString(),
                          line.OREXTCST.ToString(),
-                         line.OriginatingUnitPrice.ToString(),
+                         line.OREXTCST.ToString(),
                          line.PACOSTCATID.Trim(),
                          getStrProjName(line,ref Lookup),
                          line.PAPROJNUMBER.Trim(),
-                         line.User_Defined_Fld01.ToString(),
+                         line.USERDEF1.ToString(),
                          line.eDM_ExpenseType_ID,
                          line.TaxAmount.ToString(),
                          line.OriginatingTaxAmount.ToString(),

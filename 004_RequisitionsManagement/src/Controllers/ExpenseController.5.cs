@@ -14,7 +14,6 @@ using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Models.POCO.Expenses;
 using RequisitionsManagement.Resources.Views;
 using ValriTix.Shared.Interfaces;
 
@@ -66,7 +65,7 @@ namespace RequisitionsManagement.Controllers
             int nXtrPrsn = Request.Params.Get("xtrPrsn") == null ? 0 : Request.Params.Get("xtrPrsn") == "" ? 0 : Convert.ToInt32(Request.Params.Get("xtrPrsn"));
             Decimal oXRate = Request.Params.Get("xchg_rate") == null ? 0 : Request.Params.Get("xchg_rate") == "" ? 0 : Convert.ToDecimal(Request.Params.Get("xchg_rate"));
 
-            PMEmp ExpEmp = _expenseUnitOfWork.ExpenseSetupRepository.GetPMEmpSetup(sUserId);
+            eDME0008 ExpEmp = _expenseUnitOfWork.ExpenseSetupRepository.GetPMEmpSetup(sUserId);
             String EmployeeID = ExpEmp.EMPLOYID.Trim();
 
             string userdef1 = "";
@@ -196,7 +195,7 @@ namespace RequisitionsManagement.Controllers
                           stVATBookCode, nTaxHold, Convert.ToInt16(nHasRcpt), oMilRate, oMilAmt, nXtrPrsn, oXRate,
                           Convert.ToInt16(nReimb), Convert.ToInt16(nBillable), Request.Params["cust"], oProject, oCostCat,
                           Request.Params["descr"], userdef1, userdef2, Convert.ToDateTime(userdef3), Convert.ToInt16(userdef4),
-                          userdef5, userdef6, Convert.ToDateTime(userdef7), Convert.ToInt16(userdef8), out sErrorCode);
+                          userdef5, userdef6, Convert.ToDateTime(userdef7), Convert.ToInt16(userdef8), ref sErrorCode);
 
                         if (Convert.ToInt16(this.Session["ProxLoginOp"]) == 1)
                         {
@@ -216,7 +215,7 @@ namespace RequisitionsManagement.Controllers
                             stVATBookCode, nTaxHold, Convert.ToInt16(nHasRcpt), oMilRate, oMilAmt, nXtrPrsn, oXRate,
                             Convert.ToInt16(nReimb), Convert.ToInt16(nBillable), Request.Params["cust"], oProject, oCostCat,
                             Request.Params["descr"], userdef1, userdef2, Convert.ToDateTime(userdef3), Convert.ToInt16(userdef4),
-                            userdef5, userdef6, Convert.ToDateTime(userdef7), Convert.ToInt16(userdef8), out sErrorCode);
+                            userdef5, userdef6, Convert.ToDateTime(userdef7), Convert.ToInt16(userdef8), ref sErrorCode);
 
                         if (Convert.ToInt16(this.Session["ProxLoginOp"]) == 1)
                         {
@@ -230,7 +229,7 @@ namespace RequisitionsManagement.Controllers
 
                         break;
                     case "del":
-                        isOk = DelExpenseLine(ExpNumber, Convert.ToInt32(Request.Params.Get("id")), out sErrorCode);
+                        isOk = DelExpenseLine(ExpNumber, Convert.ToInt32(Request.Params.Get("id")), ref sErrorCode);
                         break;
                     default:
                         break;
@@ -263,7 +262,7 @@ namespace RequisitionsManagement.Controllers
             {
                 oExp = _expenseUnitOfWork.ExpenseRepository.GetByID(ExpNumber);
 
-                isOk = DelExpense(ExpNumber, out sErrorCode);
+                isOk = DelExpense(ExpNumber, ref sErrorCode);
 
                 if (Convert.ToInt16(this.Session["ProxLoginOp"]) == 1)
                 {

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using mProveAuditAutomationValues;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Resources.Views.Logger;
 using RequisitionsManagement.Models;
 using System.Globalization;
-using RequisitionsManagement.Resources.Views.Requisitions;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -155,7 +153,7 @@ namespace RequisitionsManagement.Controllers
             var sExpTypeID = Request.Params.Get("slctExptypeID");
 
             var allUserExp = _expenseUnitOfWork.ExpenseTypesRepository.GetExpenseTypes(company_id).ToList();
-            var filterExpType = allUserExp.Where(x => x.eDM_Expense_Type_ID.Trim().ToUpper() == sExpTypeID.Trim().ToUpper() && (x.COMPANYID.Trim() == company_id.Trim() && x.eDM_Company_ID == null)).FirstOrDefault();
+            var filterExpType = allUserExp.Where(x => x.eDM_ExpenseType_ID.Trim().ToUpper() == sExpTypeID.Trim().ToUpper() && (x.COMPANYID.Trim() == company_id.Trim() && x.eDM_Company_ID == null)).FirstOrDefault();
 
             if (filterExpType.eDM_Vatable == 0) taxHold = 2;
             // Check Enhance Tax Installed

@@ -1,7 +1,5 @@
 #region Packages
-using RequisitionsManagement.Constants;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.Security;
 using RequisitionsManagement.Models;
 using System;
 using System.Linq;

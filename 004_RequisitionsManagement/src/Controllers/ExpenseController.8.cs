@@ -35,7 +35,7 @@ namespace RequisitionsManagement.Controllers
                 string sErrorLog = string.Empty;
 
                 var sTableName = "_items_" + sUserId.Trim();
-                var items = ExecuteQuery(sUserId, sTableName, out sErrorLog);
+                var items = ExecuteQuery(sUserId, sTableName, ref sErrorLog);
                 var htResults = (from q in items
                                     group q by new
                                     {
@@ -146,7 +146,7 @@ namespace RequisitionsManagement.Controllers
                                 string itVendorTrx = string.Empty;
                                 int itTax = 0;
 
-                                var itTaxSchedule = _expenseUnitOfWork.ExpenseTypesRepository.GetExpenseTypes(sCompanyId).ToList().Where(ss => ss.eDM_Tax_Schedule_ID == itProcess.Expense_Type_ID && ss.eDM_Company_ID == sCompanyId).FirstOrDefault();
+                                var itTaxSchedule = _expenseUnitOfWork.ExpenseTypesRepository.GetExpenseTypes(sCompanyId).ToList().Where(ss => ss.eDM_ExpenseType_ID == itProcess.Expense_Type_ID && ss.COMPANYID == sCompanyId).FirstOrDefault();
 
                                 if (itTaxSchedule.eDM_Vatable == 0)
                                     itTax = 2;
@@ -158,7 +158,7 @@ namespace RequisitionsManagement.Controllers
                                     itProcess.Cost_Category.Trim(), itTax_Amount.Value, itBaseValue_CU.Value, itTaxBaseValue_CU.Value, itTaxTransValue_CU.Value, itVendorTrx, itTax, itProcess.Has_Receipt, itProcess.Mileage,
                                     itOriginal_Amount.Value, 0, itProcess.XCHGRATE, itProcess.Reimbursable, itProcess.Billable, itProcess.Customer, itProcess.AACode1,
                                     itProcess.AACode2, itProcess.Description, itProcess.USERDEF1, itProcess.USERDEFINT1.Value, itProcess.USERDEFDAT1.Value,
-                                    itProcess.USERDEFCHK1.Value, itProcess.USERDEF2, itProcess.USERDEFINT2.Value, itProcess.USERDEFDAT2.Value, itProcess.USERDEFCHK2.Value, out sMsg);
+                                    itProcess.USERDEFCHK1.Value, itProcess.USERDEF2, itProcess.USERDEFINT2.Value, itProcess.USERDEFDAT2.Value, itProcess.USERDEFCHK2.Value, ref sMsg);
     
                                 sMsg = ExpenseStrings.MSG52;
                             }

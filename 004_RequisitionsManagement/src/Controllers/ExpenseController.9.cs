@@ -7,24 +7,13 @@ using System.Web.Mvc;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using ValriTix.Shared;
-using RequisitionsManagement.Extensions;
-using RequisitionsManagement.Models.Code;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Reports.ExpenseReports;
-using RequisitionsManagement.Reports.RequisitionsReports;
-using RequisitionsManagement.Reports.VoucherReports;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Resources.Views.Logger;
-using BlueBean;
-using RequisitionsManagement.Resources.Models.Requisition;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Resources.Models.Lines;
-using RequisitionsManagement.Models.Interfaces.UnitOfWork.Totals;
-using RequisitionsManagement.Attributes;
 using Unity;
-using RequisitionsManagement.Models.ServiceClasses;
-using RequisitionsManagement.Models.Code.Constants;
 using Logger = ValriTix.Shared.LoggingService;
 
 namespace RequisitionsManagement.Controllers
@@ -63,7 +52,7 @@ namespace RequisitionsManagement.Controllers
                     if (Expense.DOCTYPE == 0) Expense.DOCTYPE = doc_type;
                 }
 
-                var exp = _expenseUnitOfWork.ExpenseApprovalsRepository.Get(exp => exp.eDM_Expense_ID.Trim() == exp_id.Trim()).FirstOrDefault();
+                var exp = _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Expense_ID.Trim() == exp_id.Trim()).FirstOrDefault();
                 if (exp != null)
                 {
                     exp.TotalPrice = total_price;
@@ -513,7 +502,7 @@ namespace RequisitionsManagement.Controllers
                 if (_companyDetailUnitOfWork.CompanyDetailRepositoryV.aaEnabled())
                 {
                     var accounts = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(id, doctype, series, "false");
-                    var account = accounts.Where(a => a.ActIndx == acct).FirstOrDefault();
+                    var account = accounts.Where(a => a.DSTINDX == acct).FirstOrDefault();
                     success = account.AAinst.ToString();
                 }
             }

@@ -5,16 +5,9 @@ using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 using mproveAnalytics;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Models.DAL.Metadata;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.ListModels;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.ViewModels;
-using RequisitionsManagement.ViewModels.Invoice;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Utils.Helpers;
-using RequisitionsManagement.ViewModels.Expense;
-using ViewExpenseLineModel = RequisitionsManagement.ViewModels.Invoice.ViewExpenseLineModel;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -1,5 +1,6 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): the active
--- expense types (eDME0002) with their policy settings.
+-- expense types (eDME0002) with their policy settings, for the company asked (COMPANYID); none is
+-- one company's own (eDM_Company_ID NULL).
 CREATE PROCEDURE [dbo].[eDM_sp_GetExpenseTypes]
     @COMPANY varchar(5) = NULL
 AS
@@ -7,7 +8,8 @@ BEGIN
     SET NOCOUNT ON
     SELECT [eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID],
            [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage],
-           [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt]
+           [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], CAST(@COMPANY AS varchar(5)) AS [COMPANYID],
+           CAST(NULL AS varchar(5)) AS [eDM_Company_ID]
         FROM [dbo].[eDME0002] WHERE [INACTIVE] = 0 ORDER BY [eDM_ExpenseType_ID]
 END
 GO

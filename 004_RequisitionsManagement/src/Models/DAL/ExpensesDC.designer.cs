@@ -11,7 +11,7 @@ namespace RequisitionsManagement.Models.DAL
 	using System;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.eDM40601")]
-	public class ExpenseFavouriteItem : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class ExpenseFavouriteItem : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

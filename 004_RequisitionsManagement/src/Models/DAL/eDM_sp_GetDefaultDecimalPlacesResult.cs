@@ -49,5 +49,22 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		private short _DECPLFUNC;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DECPLFUNC", DbType="SmallInt NOT NULL")]
+		public short DECPLFUNC
+		{
+			get
+			{
+				return this._DECPLFUNC;
+			}
+			set
+			{
+				if ((this._DECPLFUNC != value))
+				{
+					this._DECPLFUNC = value;
+				}
+			}
+		}
 	}
 }

@@ -278,5 +278,41 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private string _COMPANYID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_COMPANYID", DbType="VarChar(5)")]
+		public string COMPANYID
+		{
+			get
+			{
+				return this._COMPANYID;
+			}
+			set
+			{
+				if ((this._COMPANYID != value))
+				{
+					this._COMPANYID = value;
+				}
+			}
+		}
+		
+		private string _eDM_Company_ID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_eDM_Company_ID", DbType="VarChar(5)")]
+		public string eDM_Company_ID
+		{
+			get
+			{
+				return this._eDM_Company_ID;
+			}
+			set
+			{
+				if ((this._eDM_Company_ID != value))
+				{
+					this._eDM_Company_ID = value;
+				}
+			}
+		}
 	}
 }

@@ -31,5 +31,23 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private string _CURRENCYID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CURRENCYID", DbType="Char(15)")]
+		public string CURRENCYID
+		{
+			get
+			{
+				return this._CURRENCYID;
+			}
+			set
+			{
+				if ((this._CURRENCYID != value))
+				{
+					this._CURRENCYID = value;
+				}
+			}
+		}
 	}
 }
