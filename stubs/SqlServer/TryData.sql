@@ -143,3 +143,29 @@ INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID],
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
 INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
 GO
+-- the expense screens: DEMO's currency GBP is the functional one (with euro rates), the expense
+-- document type, the statuses, DEMO as an employee (eDME0008) with mileage rate STD (0.45 a mile),
+-- the expense types MILEAGE (no tax) and MEALS (20% VAT) on account 000-6100-00; the company's
+-- expense options (eDME0001: miles, multicurrency, no analytical accounting)
+INSERT INTO [dbo].[MC40000] ([FUNLCURR]) VALUES ('GBP')
+INSERT INTO [dbo].[eDME0001] ([KEYNUMBR], [eDM_Mileage_UofM], [eDM_Multicurrency], [eDM_Analytical_Accountin], [eDM_AutoCreateCreditors]) VALUES (1, 0, 1, 0, 0)
+INSERT INTO [dbo].[MC40200] ([CURNCYID], [CURRNIDX], [NOTEINDX], [CRNCYDSC], [CRNCYSYM], [CNYSYMAR_1], [CNYSYMAR_2], [CNYSYMAR_3], [CYSYMPLC], [INCLSPAC], [NEGSYMBL], [NGSMAMPC], [NEGSMPLC], [DECSYMBL], [DECPLCUR], [THOUSSYM], [CURTEXT_1], [CURTEXT_2], [CURTEXT_3], [ISOCURRC], [CURLNGID], [DEX_ROW_TS])
+VALUES ('GBP', 1, 0, 'Pound Sterling', '£', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'GBP', 0, GETDATE()),
+    ('EUR', 2, 0, 'Euro', '€', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'EUR', 0, GETDATE())
+INSERT INTO [dbo].[MC00100] ([CURNCYID], [EXCHDATE], [XCHGRATE]) VALUES ('EUR', '2024-01-01', 0.85)
+INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (1, 'Standard')
+INSERT INTO [dbo].[eDMExpenseApprovalsStatuses] ([ExpenseApprovalStatusID], [ExpenseApprovalStatusName])
+VALUES (0, 'Saved'), (1, 'Submitted'), (2, 'Ready for ERP'), (3, 'In approval'), (4, 'Processed'), (5, 'Approved'), (6, 'On hold'), (7, 'Awaiting')
+INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID])
+VALUES ('DEMO', 'EMP-DEMO', 0, 0, 0, '', 'V-DEMO')
+INSERT INTO [dbo].[eDME0003] ([eDM_Mileage_Rate_ID], [eDM_Mileage_Rate_Desc], [AmountperMR1], [eDM_Next_Mileage_Rate], [AmountperMR2], [D1], [A1], [D2], [A2])
+VALUES ('STD', 'Standard rate', 0.45, '', 0.25, '2024-01-01', 0, '2099-12-31', 0)
+INSERT INTO [dbo].[eDME0004] ([USERID], [eDM_Mileage_Rate_ID]) VALUES ('DEMO', 'STD')
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (61, '000-6100-00', 'Travel and subsistence', 1)
+INSERT INTO [dbo].[TX00201] ([TAXDTLID], [TXDTLDSC], [TXDTLPCT], [TXDTLBSE], [TXDTLTYP], [ACTINDX]) VALUES ('VAT20', 'VAT 20%', 20, 0, 2, 61)
+INSERT INTO [dbo].[TX00102] ([TAXSCHID], [TAXDTLID]) VALUES ('VAT20', 'VAT20')
+INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID],
+    [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE])
+VALUES ('MILEAGE', 'Mileage', 0, '', 0, 0, '', 0, 0, 0, 0, 1, 0.05, 0, 61, '', 0),
+    ('MEALS', 'Meals', 0, '', 1, 0, '', 0, 0, 0, 0, 0, 0, 0, 61, 'VAT20', 0)
+GO
