@@ -322,25 +322,27 @@ INSERT INTO [dbo].[AAG00400] ([aaTrxDimID], [aaTrxDim], [aaTrxDimDescr]) SELECT 
 INSERT INTO [dbo].[AAG00401] ([aaTrxDimID], [aaTrxDimCodeID], [aaTrxDimCode], [aaTrxDimCodeDescr], [aaTrxDimCodeDescr2], [NOTEINDX], [INACTIVE]) SELECT 1, 1, 'SALES', 'Sales department', '', 0, 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[AAG00401] WHERE [aaTrxDimID] = 1 AND [aaTrxDimCodeID] = 1)
 GO
 
--- the sale's own screen (Sales/Index): the functional currency GBP, a customer, two items with their
--- prices in the price list (IV00108, at their price level RETAIL), a site, VAT at 20% on both
--- (the item's and the site's tax schedule VAT) and a sales account
-INSERT INTO [dbo].[MC40000] ([FUNLCURR]) VALUES ('GBP')
-INSERT INTO [dbo].[MC40200] ([CURNCYID], [CURRNIDX], [NOTEINDX], [CRNCYDSC], [CRNCYSYM], [CNYSYMAR_1], [CNYSYMAR_2], [CNYSYMAR_3], [CYSYMPLC], [INCLSPAC], [NEGSYMBL], [NGSMAMPC], [NEGSMPLC], [DECSYMBL], [DECPLCUR], [THOUSSYM], [CURTEXT_1], [CURTEXT_2], [CURTEXT_3], [ISOCURRC], [CURLNGID], [DEX_ROW_TS])
-VALUES ('GBP', 1, 0, 'Pound sterling', '£', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'GBP', 0, '2024-01-01')
-INSERT INTO [dbo].[RM00101] ([CUSTNMBR], [CUSTNAME], [CUSTCLAS], [CNTCPRSN], [DUETYPE], [DUEDTDS], [ADRSCODE], [CURNCYID], [TAXSCHID], [SALSTERR], [INACTIVE])
-VALUES ('CUST1', 'First Customer Ltd', '', 'Ann Buyer', 1, 30, 'MAIN', 'GBP', 'VAT', '', 0)
+-- the sale's own screen (Sales/Index): the customer, ITEM1 and a second item ITEM2 with their
+-- prices in the price list (IV00108, at their price level RETAIL), VAT at 20% (UKVAT), the sales
+-- account (the currency, customer, site and account are the master rows above)
+UPDATE [dbo].[IV00101] SET [PRCLEVEL] = 'RETAIL' WHERE [ITEMNMBR] = 'ITEM1'
 INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE])
-VALUES ('ITEM1', 'Widget', 1, 0, 2, 25, 25, '', 'EACH', 'RETAIL', '', 'EACH', 'EACH', 'VAT', 0),
-    ('ITEM2', 'Gadget', 1, 0, 2, 8, 8, '', 'EACH', 'RETAIL', '', 'EACH', 'EACH', 'VAT', 0)
-INSERT INTO [dbo].[IV40201] ([UOMSCHDL], [UOFM], [QTYBSUOM]) VALUES ('EACH', 'EACH', 1), ('EACH', 'BOX', 10)
+VALUES ('ITEM2', 'Gadget', 1, 0, 2, 8, 8, '', 'EACH', 'RETAIL', '', 'EA', 'EA', 'UKVAT', 0)
 INSERT INTO [dbo].[IV00108] ([ITEMNMBR], [CURNCYID], [PRCLEVEL], [UOFM], [UOMPRICE])
-VALUES ('ITEM1', 'GBP', 'RETAIL', 'EACH', 40), ('ITEM1', 'GBP', 'RETAIL', 'BOX', 380), ('ITEM2', 'GBP', 'RETAIL', 'EACH', 12.5)
-INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD])
-VALUES ('MAIN', 'Main warehouse', '1 High Street', '', '', 'Leeds', '', 'LS1 1AA', 'UK', 'VAT')
-INSERT INTO [dbo].[TX00102] ([TAXSCHID], [TAXDTLID]) VALUES ('VAT', 'V20')
-INSERT INTO [dbo].[TX00201] ([TAXDTLID], [TXDTLDSC], [TXDTLPCT], [TXDTLBSE], [TXDTLTYP], [ACTINDX]) VALUES ('V20', 'VAT 20%', 20, 3, 1, 2)
-INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (1, '000-4100-00', 'Sales', 1)
+VALUES ('ITEM1', 'GBP', 'RETAIL', 'EA', 40), ('ITEM1', 'GBP', 'RETAIL', 'BOX', 380), ('ITEM2', 'GBP', 'RETAIL', 'EA', 12.5)
 -- APPROVER approves DEMO's sales (To approve -> Sales): the sales module
-INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('APPROVER', 4)
+INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) SELECT 'APPROVER', 4 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM60210] WHERE [USERID] = 'APPROVER' AND [MODULEID] = 4)
+GO
+-- the expense screens: the expense statuses, DEMO's mileage rate STD (0.45 a mile), the expense
+-- types MILEAGE (no tax) and MEALS (VAT, UKVAT) on the travel account (the currencies with the euro
+-- rate, DEMO's employee row and the expense options are the rows above)
+INSERT INTO [dbo].[eDMExpenseApprovalsStatuses] ([ExpenseApprovalStatusID], [ExpenseApprovalStatusName])
+VALUES (0, 'Saved'), (1, 'Submitted'), (2, 'Ready for ERP'), (3, 'In approval'), (4, 'Processed'), (5, 'Approved'), (6, 'On hold'), (7, 'Awaiting')
+INSERT INTO [dbo].[eDME0003] ([eDM_Mileage_Rate_ID], [eDM_Mileage_Rate_Desc], [AmountperMR1], [eDM_Next_Mileage_Rate], [AmountperMR2], [D1], [A1], [D2], [A2])
+VALUES ('STD', 'Standard rate', 0.45, '', 0.25, '2024-01-01', 0, '2099-12-31', 0)
+INSERT INTO [dbo].[eDME0004] ([USERID], [eDM_Mileage_Rate_ID]) VALUES ('DEMO', 'STD')
+INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID],
+    [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE])
+VALUES ('MILEAGE', 'Mileage', 0, '', 0, 0, '', 0, 0, 0, 0, 1, 0.05, 0, 3, '', 0),
+    ('MEALS', 'Meals', 0, '', 1, 0, '', 0, 0, 0, 0, 0, 0, 0, 3, 'UKVAT', 0)
 GO

@@ -23,6 +23,7 @@ namespace mproveAnalytics
         List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QueryInvoiceToApprove> GetInvoicesToApproveQueryResults(List<eDMQueryDetails> details, ref string error);
         string GetWhereClause(List<eDMQueryDetails> details, ref string query);
+        List<eDM_QueryExpItem> GetQueryExpItemResults(List<eDMQueryDetails> details, ref string error);
     }
 
     public class mProveAnalytics : ImProveAnalytics
@@ -104,6 +105,11 @@ namespace mproveAnalytics
             {
                 return context.ExecuteQuery<T>(query, args.ToArray()).ToList();
             }
+        }
+
+        public List<eDM_QueryExpItem> GetQueryExpItemResults(List<eDMQueryDetails> details, ref string error)
+        {
+            return Run<eDM_QueryExpItem>(details, ref error);
         }
 
         public List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query)

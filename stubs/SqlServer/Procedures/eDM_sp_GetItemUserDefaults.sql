@@ -2,7 +2,8 @@
 -- new line of @USERID takes for an item: the user's favourite of that item in the company
 -- (eDM40401) where there is one, else the item's own (IV00101, its primary vendor) and the user's
 -- requisition defaults (eDM40400), with the account's and project's names; the item's decimal
--- places and the company's functional currency (MC40000). ItemNumber is empty when the item is
+-- places, the company's functional currency (MC40000) and the line's currency (CURRENCYID: the
+-- favourite's, else the functional one). ItemNumber is empty when the item is
 -- none of these; an empty @ITEMNUMBER gives the user's defaults alone.
 CREATE PROCEDURE [dbo].[eDM_sp_GetItemUserDefaults]
     @COMPANY char(5),
@@ -22,7 +23,7 @@ BEGIN
            COALESCE(f.[PAPROJNUMBER], d.[PAPROJNUMBER], '') AS [DefaultProjectNumber], ISNULL(p.[PAprojname], '') AS [DefaultProjectDescription],
            COALESCE(f.[PACOSTCATID], d.[PACOSTCATID], '') AS [DefaultCostCategory],
            CAST(i.[DECPLCUR] AS int) AS [DecimalPlacesCurrency], CAST(i.[DECPLQTY] AS int) AS [DecimalPlacesQuantity],
-           ISNULL(@Functional, '') AS [FunctionalCurrency]
+           ISNULL(@Functional, '') AS [FunctionalCurrency], COALESCE(f.[CURNCYID], @Functional, '') AS [CURRENCYID]
         FROM (SELECT 1 AS [one]) AS [x]
         LEFT JOIN [dbo].[eDM40401] f ON f.[USERID] = @USERID AND f.[INTERID] = @COMPANY AND f.[ITEMNMBR] = @ITEMNUMBER AND ISNULL(@ITEMNUMBER, '') <> ''
         LEFT JOIN [dbo].[IV00101] i ON i.[ITEMNMBR] = @ITEMNUMBER

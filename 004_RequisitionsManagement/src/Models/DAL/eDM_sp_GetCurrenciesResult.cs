@@ -140,5 +140,23 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private string _ISOCURRC;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ISOCURRC", DbType="Char(3)")]
+		public string ISOCURRC
+		{
+			get
+			{
+				return this._ISOCURRC;
+			}
+			set
+			{
+				if ((this._ISOCURRC != value))
+				{
+					this._ISOCURRC = value;
+				}
+			}
+		}
 	}
 }
