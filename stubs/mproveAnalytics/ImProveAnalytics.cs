@@ -19,6 +19,7 @@ namespace mproveAnalytics
         List<eDM_QuerySalesGP> GetSalesGPQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QuerySalItem> GetQueryItemSalResults(List<eDMQueryDetails> details, ref string error);
         List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error);
+        List<eDM_QueryItem> GetQueryItemResults(List<eDMQueryDetails> details, ref string error);
         List<eDM_QueryExpense> GetExpensesQueryResults(List<eDMQueryDetails> details, ref string query);
         List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query);
     }
@@ -48,6 +49,11 @@ namespace mproveAnalytics
         public List<eDM_QueryReceipt> GetReceiptsQueryResults(List<eDMQueryDetails> details, ref string error)
         {
             return Run<eDM_QueryReceipt>(details, ref error);
+        }
+
+        public List<eDM_QueryItem> GetQueryItemResults(List<eDMQueryDetails> details, ref string error)
+        {
+            return Run<eDM_QueryItem>(details, ref error);
         }
 
         public List<eDM_QueryInvoice> GetInvoicedQueryResults(List<eDMQueryDetails> details, ref string query)

@@ -43,3 +43,12 @@ SELECT [VCHRNMBR] AS [Voucher_Number], [INTERID] AS [Company_ID], [VENDORID] AS 
        CASE WHEN RTRIM([PTDUSRID]) = '' THEN 'Approved' ELSE 'Posted' END AS [Document_Status]
     FROM [dbo].[InvoiceHistoryQuery]
 GO
+-- eDM_QueryItem: the lines of the requisitions that the requisition screen's item search offers again
+-- (Creator is the requisition's user)
+CREATE VIEW [dbo].[eDM_QueryItem] AS
+SELECT l.[rowid] AS [RowID], l.[CURNCYID] AS [Currency_ID], l.[ITEMNMBR] AS [Item_Number], l.[ITEMDESC] AS [Item_Description],
+       l.[PACOSTCATID] AS [Cost_Category], l.[LOCNCODE] AS [Location], l.[PAPROJNUMBER] AS [Project_Number], l.[QUANTITY] AS [Quantity],
+       l.[UOFM] AS [Unit_Of_Measure], l.[UNITCOST] AS [UnitCost], l.[ACTINDX] AS [Account], l.[VENDORID] AS [Vendor_ID],
+       l.[VENDNAME] AS [Vendor_Name], h.[USERID] AS [Creator], h.[INTERID] AS [Company]
+    FROM [dbo].[eDM10401] l JOIN [dbo].[eDM10400] h ON h.[eDM_Requisition_ID] = l.[eDM_Requisition_ID]
+GO

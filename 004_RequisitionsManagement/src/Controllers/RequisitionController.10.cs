@@ -9,7 +9,6 @@ using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Utils;
-using MHance.Web.Sql;
 using ImageViewing;
 using RequisitionsManagement.Resources.Views.Logger;
 

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using RequisitionsManagement.ActionFilters;
-using RequisitionsManagement.Models.Helpers;
 //For the Stored Procedures
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Resources.Views;

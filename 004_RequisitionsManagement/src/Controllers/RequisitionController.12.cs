@@ -1,16 +1,10 @@
 using mproveAnalytics;
-using mproveAnalytics.ViewModel;
 using RequisitionsManagement.Models.Interfaces.Repositories;
-using RequisitionsManagement.Models.Interfaces.Services;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Services;
 using RequisitionsManagement.Reports;
 using RequisitionsManagement.Resources;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Resources.Views.Logger;
-using RequisitionsManagement.Styles;
-using RequisitionsManagement.Class.Constants;
-using RequisitionsManagement.Models.Common;
 using RequisitionsManagement.Utils;
 using System;
 using System.Configuration;
@@ -27,10 +21,6 @@ using log4net;
 using RequisitionsManagement.Models.DAL;
 using Unity;
 using ValriTix.Shared.Interfaces;
-using RequisitionsManagement.Models.Interfaces.Repositories.Admin;
-using RequisitionsManagement.Models.Interfaces.Repositories.Security;
-using RequisitionsManagement.Models.Interfaces.Services.Core;
-using RequisitionsManagement.Models.Providers.MembershipProvider;
 
 
 namespace RequisitionsManagement.Controllers
@@ -80,16 +70,16 @@ namespace RequisitionsManagement.Controllers
                 {
                     BudgetCheckActive = (reqSetup != null) ? reqSetup.BudgetCheckActive : false,
                     BudgetOverrideActive = (reqSetup != null) ? reqSetup.BudgetOverrideActive : false,
-                    DisplayCapex = document_type == (int)PurchaseOrderType.CapitalExpense,
+                    DisplayCapex = document_type == (int)RequisitionTypes.ProjectBased,
                     DisplayExtraOption = optionToDisplay,
-                    DisplayCostCategory = (reqSetup != null) ? (reqSetup.DisplayCostCategory && document_type == (int)PurchaseOrderType.CapitalExpense) : document_type == (int)PurchaseOrderType.CapitalExpense,
+                    DisplayCostCategory = (reqSetup != null) ? (reqSetup.DisplayCostCategory && document_type == (int)RequisitionTypes.ProjectBased) : document_type == (int)RequisitionTypes.ProjectBased,
                     DisplayCurrency = (reqSetup != null) ? reqSetup.DisplayCurrency : false,
                     DisplayDescription = (reqSetup != null) ? reqSetup.DisplayDescription : true,
                     DisplayGLCode = (reqSetup != null) ? reqSetup.DisplayGLCode : true,
                     DisplayGLDesc = (reqSetup != null) ? reqSetup.DisplayGLDesc : false,
                     DisplayItemNumber = (reqSetup != null) ? reqSetup.DisplayItemNumber : false,
-                    DisplayProjectName = (reqSetup != null) ? (reqSetup.DisplayProjectName && document_type == (int)PurchaseOrderType.CapitalExpense) : document_type == (int)PurchaseOrderType.CapitalExpense,
-                    DisplayProjectNumber = (reqSetup != null) ? (reqSetup.DisplayProjectNumber && document_type == (int)PurchaseOrderType.CapitalExpense) : document_type == (int)PurchaseOrderType.CapitalExpense,
+                    DisplayProjectName = (reqSetup != null) ? (reqSetup.DisplayProjectName && document_type == (int)RequisitionTypes.ProjectBased) : document_type == (int)RequisitionTypes.ProjectBased,
+                    DisplayProjectNumber = (reqSetup != null) ? (reqSetup.DisplayProjectNumber && document_type == (int)RequisitionTypes.ProjectBased) : document_type == (int)RequisitionTypes.ProjectBased,
                     DisplayQuantity = (reqSetup != null) ? reqSetup.DisplayQuantity : true,
                     DisplayRequiredBy = (reqSetup != null) ? reqSetup.DisplayRequiredBy : true,
                     DisplaySiteID = (reqSetup != null) ? reqSetup.DisplaySiteID : false,
@@ -132,16 +122,16 @@ namespace RequisitionsManagement.Controllers
                 {
                     BudgetCheckActive = (reqSetup != null) ? reqSetup.BudgetCheckActive : false,
                     BudgetOverrideActive = (reqSetup != null) ? reqSetup.BudgetOverrideActive : false,
-                    DisplayCapex = document_type == (int)PurchaseOrderType.CapitalExpense,
+                    DisplayCapex = document_type == (int)RequisitionTypes.ProjectBased,
                     DisplayExtraOption = optionToDisplay,
-                    DisplayCostCategory = (reqSetup != null) ? (reqSetup.DisplayCostCategory && document_type == (int)PurchaseOrderType.CapitalExpense) : document_type == (int)PurchaseOrderType.CapitalExpense,
+                    DisplayCostCategory = (reqSetup != null) ? (reqSetup.DisplayCostCategory && document_type == (int)RequisitionTypes.ProjectBased) : document_type == (int)RequisitionTypes.ProjectBased,
                     DisplayCurrency = (reqSetup != null) ? reqSetup.DisplayCurrency : false,
                     DisplayDescription = (reqSetup != null) ? reqSetup.DisplayDescription : true,
                     DisplayGLCode = (reqSetup != null) ? reqSetup.DisplayGLCode : true,
                     DisplayGLDesc = (reqSetup != null) ? reqSetup.DisplayGLDesc : false,
                     DisplayItemNumber = (reqSetup != null) ? reqSetup.DisplayItemNumber : false,
-                    DisplayProjectName = (reqSetup != null) ? (reqSetup.DisplayProjectName && document_type == (int)PurchaseOrderType.CapitalExpense) : document_type == (int)PurchaseOrderType.CapitalExpense,
-                    DisplayProjectNumber = (reqSetup != null) ? (reqSetup.DisplayProjectNumber && document_type == (int)PurchaseOrderType.CapitalExpense) : document_type == (int)PurchaseOrderType.CapitalExpense,
+                    DisplayProjectName = (reqSetup != null) ? (reqSetup.DisplayProjectName && document_type == (int)RequisitionTypes.ProjectBased) : document_type == (int)RequisitionTypes.ProjectBased,
+                    DisplayProjectNumber = (reqSetup != null) ? (reqSetup.DisplayProjectNumber && document_type == (int)RequisitionTypes.ProjectBased) : document_type == (int)RequisitionTypes.ProjectBased,
                     DisplayQuantity = (reqSetup != null) ? reqSetup.DisplayQuantity : true,
                     DisplayRequiredBy = (reqSetup != null) ? reqSetup.DisplayRequiredBy : true,
                     DisplaySiteID = (reqSetup != null) ? reqSetup.DisplaySiteID : false,
@@ -180,7 +170,7 @@ namespace RequisitionsManagement.Controllers
             }
         }
 
-        private bool CheckPreconditions(RequisitionApprovals reqapp, ref string message)
+        private bool CheckPreconditions(RequisitionsManagement.Models.RequisitionsApprovalsTEMP reqapp, ref string message)
         {
             var requisition = _unitOfWork.RequisitionRepository.Get(r => r.eDM_Requisition_ID.Trim() == reqapp.eDM_Requisition_ID.Trim()).FirstOrDefault();
 
@@ -286,7 +276,7 @@ namespace RequisitionsManagement.Controllers
 
 
                     _unitOfWork.RequisitionLineRepository.GetVatValues(comp, vendor, account, item, (decimal?)netamt, (decimal?)amount, currencyId,
-                                                 (DateTime)transdate, out origTaxAmt , out orixTaxableAmt , out orixNetAmt , out orixGrossAmt , out orixTaxDetail, out orixTaxOption);
+                                                 (DateTime)transdate, ref origTaxAmt , ref orixTaxableAmt , ref orixNetAmt , ref orixGrossAmt , ref orixTaxDetail, ref orixTaxOption);
 
 
                     origTaxAmt = Math.Round(origTaxAmt.Value, cur);
@@ -390,7 +380,7 @@ namespace RequisitionsManagement.Controllers
 
 
                 _unitOfWork.RequisitionLineRepository.GetVatValues(company, lineToCopy.VENDORID, accountnumber, lineToCopy.ITEMNMBR,(decimal?)netAmount, (decimal?)lineToCopy.EXTDCOST, lineToCopy.CURNCYID,
-                                             (DateTime)lineToCopy.REQDATE, out origtaxamt, out origtaxablamt, out orignetamt, out origgrsamt, out origtaxdetail, out origtaxoption);
+                                             (DateTime)lineToCopy.REQDATE, ref origtaxamt, ref origtaxablamt, ref orignetamt, ref origgrsamt, ref origtaxdetail, ref origtaxoption);
 
 
                 origtaxamt = Math.Round(origtaxamt.Value, currdecimal);
@@ -410,7 +400,7 @@ namespace RequisitionsManagement.Controllers
                                              lineToCopy.OREXTCST, lineToCopy.CURNCYID,
                                              lineToCopy.ITEMNMBR, lineToCopy.PACOSTCATID, lineToCopy.VENDORID,
                                              Convert.ToDecimal(origtaxamt), Convert.ToDecimal(origtaxablamt),
-                                             Convert.ToDecimal(orignetamt), Convert.ToDecimal(origgrsamt), origtaxdetail, origtaxoption, out msg);
+                                             Convert.ToDecimal(orignetamt), Convert.ToDecimal(origgrsamt), origtaxdetail, origtaxoption, ref msg);
 
 
                 //Log Proxy users
@@ -529,7 +519,7 @@ namespace RequisitionsManagement.Controllers
                 if (_companyDetailUnitOfWork.CompanyDetailRepositoryV.aaEnabled())
                 {
                     var aaResult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(id, doctype, series, "false");
-                    var acctinfo = aaResult.Where(a => a.AccountIndex == acct).FirstOrDefault();
+                    var acctinfo = aaResult.Where(a => a.DSTINDX == acct).FirstOrDefault();
                     result = acctinfo.AAinst.ToString();
                 }
             }
@@ -625,7 +615,7 @@ namespace RequisitionsManagement.Controllers
                                                         _unitOfWork,
                                                         _invoiceUnitOfWork,
                                                         _companyDetailUnitOfWork,
-                                                        out pdfurl);
+                                                        ref pdfurl);
 
             }
             catch (Exception ex)

@@ -1,20 +1,13 @@
 using RequisitionsManagement.Filters;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Repository;
 using System.Web.Mvc;
 using System.Configuration;
 using System.Linq;
-using RequisitionsManagement.Globals;
 using System.Globalization;
 
 namespace RequisitionsManagement.Controllers
 {
-    /// <summary>
-    /// Responses are never stored or reused, so each request rebuilds the page from the session
-    /// user's current data.
-    /// </summary>
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
-    public class RequisitionController : BaseController
+    public partial class RequisitionController : BaseController
     {
         // GET: /Requisition/
         [SessionExpireFilter]

@@ -6,25 +6,13 @@ using System.Web.Mvc;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.DTO;
-using RequisitionsManagement.Resources.Views.Account;
-using RequisitionsManagement.Resources.Views.Requisition;
 using RequisitionsManagement.Resources.Views.Logger;
 using log4net;
-using RequisitionsManagement.Models.Utilities.Services;
-using RequisitionsManagement.Models.Utilities.Services.Interfaces;
-using RequisitionsManagement.Models.Interfaces.Utilities.Services;
-using RequisitionsManagement.Models.Utilities.General;
-using RequisitionsManagement.Resources.Views.Shared;
-using RequisitionsManagement.Models.Sender;
 using System.Web.Security;
 using System.Net.Mail;
-using RequisitionsManagement.Resources.Views.Constants;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using System.Data.Linq;
-using RequisitionsManagement.Resources.Views.Msgs;
-using RequisitionsManagement.Models.Utilities.TokenTableServices;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -10,12 +10,9 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Models.BLL;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Filters;
-using RequisitionsManagement.Models.Utils;
-using RequisitionsManagement.Models.GP.BLL;
 using log4net;
 using System.Collections.Generic;
 using System.Data.Linq.SqlClient;
@@ -25,9 +22,7 @@ using ValriTix.Shared;
 using System.Data.SqlClient;
 using System.Globalization;
 using RequisitionsManagement.Resources.Views;
-using RequisitionsManagement.Resources.Views.Requisition;
 using Elmah;
-using RequisitionsManagement.QueryObjects.AA;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -84,7 +79,7 @@ namespace RequisitionsManagement.Controllers
             var sCompany = Request.Params.Get("slctCompany");
             var user_id = (String)Session["user"];
             _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(sCompany.Trim());
-            int decPlacesDef = _unitOfWork.CompanyRepository.GetDefaultDecimalPlaces(sCompany.Trim());
+            int decPlacesDef = _unitOfWork.CompanyRepository.GetDefaultDecimalPlaces(sCompany.Trim()).DECPLCUR;
             IEnumerable<RequisitionsManagement.Models.DAL.RequisitionLine> requisitionLines = _unitOfWork.RequisitionLineRepository.GetRequisitionLines(sReqNo);
 
             // actualpageindex is 1
@@ -167,11 +162,11 @@ namespace RequisitionsManagement.Controllers
                             repositoryUpdateTotalColumn(x,this.tryGetPackageObject(x, objectProperty:"PackageContent")),
                             1.ToString(CultureInfo.CurrentCulture),
                             Approved = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoApprove",
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoApprove",
                             repositoryUpdateTotalColumn(x,getVATTexts(x,2)),
                             repositoryUpdateTotalColumn(x,getVATPercentages(x,2)),
                             Reject = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoReject", 
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoReject", 
                             (i += 10).ToString(CultureInfo.CurrentCulture), 
                             ACTNUMST = (decimal.TryParse(GetColumnValueAsString(x, "OREXTCST"), out orexact) ? (orexact != 0 && !String.IsNullOrEmpty(x.ActInNumber.ACTNUMST))?x.ActInNumber.ACTNUMST:"" : ""),
                             eDM_Document_Path = (String.IsNullOrEmpty(x.eDM_Document_Path)?"0":"1"),
@@ -215,11 +210,11 @@ namespace RequisitionsManagement.Controllers
                             repositoryUpdateTotalColumn(x,this.tryGetPackageObject(x,objectProperty:"PackageContent")),
                             1.ToString(CultureInfo.CurrentCulture),
                             Approved = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoApprove",
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoApprove",
                             repositoryUpdateTotalColumn(x,getVATTexts(x,2)),
                             repositoryUpdateTotalColumn(x,getVATPercentages(x,2)),
                             Reject = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoReject", 
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoReject", 
                             (i += 10).ToString(CultureInfo.CurrentCulture),                             
                             ACTNUMST = (decimal.TryParse(x.OREXTCST.ToString(), out orexact) ? (orexact != 0 && !String.IsNullOrEmpty(x.ActInNumber.ACTNUMST))?x.ActInNumber.ACTNUMST:"" : ""),
                             eDM_Document_Path = (String.IsNullOrEmpty(x.eDM_Document_Path)?"0":"1"),

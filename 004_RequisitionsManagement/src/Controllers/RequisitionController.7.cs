@@ -20,9 +20,6 @@ using System.Web.Security;
 
 using RequisitionsManagement.Resources;
 using RequisitionsManagement.Resources.Views;
-using RequisitionsManagement.Utils.Exceptions;
-using RequisitionsManagement.Utils.Helpers;
-using RequisitionsManagement.Models.DAL.Helpers;
 
 using ValriTix.Shared;
 using mproveAnalytics;
@@ -38,7 +35,7 @@ namespace RequisitionsManagement.Controllers
         {
             string sErrorMsg = string.Empty;
             List<RequisitionApprovals> _lstApprovals = (from r in _unitOfWork.RequisitionApprovalsRepository.Get()
-                                                        where (r.DOCNUMBR == sRequisitionID.Trim())
+                                                        where (r.eDM_Requisition_ID == sRequisitionID.Trim())
                                                         select r).ToList();
             if (_lstApprovals.Count() == 0)
             {

@@ -76,7 +76,7 @@ namespace RequisitionsManagement.Controllers
             var currency = Request.Params.Get("currency") != null ? Request.Params.Get("currency").Trim() : string.Empty;
 
             var result = from fav in _unitOfWork.RequisitionFavouriteItemRepository.GetByCompanyByUserByType(company,userid,requisitionType)
-                         where fav.Currency==currency
+                         where fav.CURNCYID==currency
                          select fav;
             
             var allFavs = result.ToList();
@@ -220,7 +220,7 @@ namespace RequisitionsManagement.Controllers
             var item = Request.Params.Get("item") != null ? Request.Params.Get("item") : string.Empty;
             // The item parameter is expected as item number and location joined by a hyphen,
             // compared case-insensitively.
-            var userItem = _unitOfWork.ItemRepository.GetUserItems(company, userid, requisitionType).Where(i => (i.ItemNumber.ToUpper() + "-" + i.Location.ToUpper()) == item.ToUpper()).FirstOrDefault();
+            var userItem = _unitOfWork.ItemRepository.GetUserItems(company, userid, requisitionType).Where(i => (i.ITEMNMBR.ToUpper() + "-" + i.Location.ToUpper()) == item.ToUpper()).FirstOrDefault();
             var found = false;
             if (userItem != null)
                 found = true;

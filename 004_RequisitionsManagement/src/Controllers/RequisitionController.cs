@@ -14,15 +14,9 @@ namespace RequisitionsManagement.Controllers
     using mproveAnalytics;
 
     using RequisitionsManagement.Common;
-    using RequisitionsManagement.Controllers.Filters;
-    using RequisitionsManagement.Controllers.ViewData;
     using RequisitionsManagement.Models.DAL;
-    using RequisitionsManagement.Models.DataObjects;
     using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-    using RequisitionsManagement.Models.ViewData;
-    using RequisitionsManagement.Lib;
     using RequisitionsManagement.Utils;
-    using RequisitionsManagement.Controllers.Helpers;
 
     #endregion
 

@@ -71,6 +71,15 @@ namespace RequisitionsManagement.Utils
     
 
         /// <summary>
+        /// The text without the angle brackets &lt; and &gt; (a search text or list id typed on a
+        /// page, kept free of markup). A null text gives an empty string.
+        /// </summary>
+        public static string GetReplaceLessGreater(string value)
+        {
+            return (value ?? string.Empty).Replace("<", string.Empty).Replace(">", string.Empty);
+        }
+
+        /// <summary>
         /// Whether the text holds the value under the given comparison (the lookups' and searches'
         /// case-insensitive match).
         /// </summary>

@@ -13,7 +13,7 @@ namespace RequisitionsManagement.Models.DAL
 	/// loaded row.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.eDM40401")]
-	public class RequisitionFavouriteItem : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class RequisitionFavouriteItem : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		/// <summary>

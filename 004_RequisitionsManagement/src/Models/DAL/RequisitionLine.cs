@@ -11,7 +11,7 @@ namespace RequisitionsManagement.Models.DAL {
 	/// and track edits.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.eDM10401")]
-	public class RequisitionLine : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class RequisitionLine : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		/// <summary>

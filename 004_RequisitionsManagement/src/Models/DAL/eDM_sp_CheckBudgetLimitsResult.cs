@@ -11,7 +11,7 @@ namespace RequisitionsManagement.Models.DAL
 		
 		private string _RequisitionID;
 		
-		private int _ORD;
+		private System.Nullable<int> _ORD;
 		
 		public eDM_sp_CheckBudgetLimitsResult()
 		{
@@ -51,8 +51,8 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ORD", DbType="Int NOT NULL")]
-		public int ORD
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ORD", DbType="Int")]
+		public System.Nullable<int> ORD
 		{
 			get
 			{
@@ -63,6 +63,24 @@ namespace RequisitionsManagement.Models.DAL
 				if ((this._ORD != value))
 				{
 					this._ORD = value;
+				}
+			}
+		}
+		
+		private System.Nullable<decimal> _AMOUNT;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AMOUNT", DbType="Decimal(19,5)")]
+		public System.Nullable<decimal> AMOUNT
+		{
+			get
+			{
+				return this._AMOUNT;
+			}
+			set
+			{
+				if ((this._AMOUNT != value))
+				{
+					this._AMOUNT = value;
 				}
 			}
 		}

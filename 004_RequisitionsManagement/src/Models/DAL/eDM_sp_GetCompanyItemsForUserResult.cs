@@ -49,5 +49,23 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		private string _Location;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Location", DbType="Char(11)")]
+		public string Location
+		{
+			get
+			{
+				return this._Location;
+			}
+			set
+			{
+				if ((this._Location != value))
+				{
+					this._Location = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -13,5 +13,23 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private string _UOFM;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UOFM", DbType="Char(9) NOT NULL", CanBeNull=false)]
+		public string UOFM
+		{
+			get
+			{
+				return this._UOFM;
+			}
+			set
+			{
+				if ((this._UOFM != value))
+				{
+					this._UOFM = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -68,5 +68,59 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		private System.Nullable<int> _DECPLCUR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DECPLCUR", DbType="Int")]
+		public System.Nullable<int> DECPLCUR
+		{
+			get
+			{
+				return this._DECPLCUR;
+			}
+			set
+			{
+				if ((this._DECPLCUR != value))
+				{
+					this._DECPLCUR = value;
+				}
+			}
+		}
+		
+		private string _ISOCURRC;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ISOCURRC", DbType="Char(3)")]
+		public string ISOCURRC
+		{
+			get
+			{
+				return this._ISOCURRC;
+			}
+			set
+			{
+				if ((this._ISOCURRC != value))
+				{
+					this._ISOCURRC = value;
+				}
+			}
+		}
+		
+		private System.Nullable<int> _DEFAULT_CURR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DEFAULT_CURR", DbType="Int")]
+		public System.Nullable<int> DEFAULT_CURR
+		{
+			get
+			{
+				return this._DEFAULT_CURR;
+			}
+			set
+			{
+				if ((this._DEFAULT_CURR != value))
+				{
+					this._DEFAULT_CURR = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -31,5 +31,42 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private System.Nullable<int> _DecimalPlacesCurrency;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DecimalPlacesCurrency", DbType="Int")]
+		public System.Nullable<int> DecimalPlacesCurrency
+		{
+			get
+			{
+				return this._DecimalPlacesCurrency;
+			}
+			set
+			{
+				if ((this._DecimalPlacesCurrency != value))
+				{
+					this._DecimalPlacesCurrency = value;
+				}
+			}
+		}
+		
+		private System.Nullable<int> _DecimalPlacesQuantity;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DecimalPlacesQuantity", DbType="Int")]
+		public System.Nullable<int> DecimalPlacesQuantity
+		{
+			get
+			{
+				return this._DecimalPlacesQuantity;
+			}
+			set
+			{
+				if ((this._DecimalPlacesQuantity != value))
+				{
+					this._DecimalPlacesQuantity = value;
+				}
+			}
+		}
+		
 	}
 }

@@ -49,5 +49,23 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
+		private string _CURNCYID;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CURNCYID", DbType="Char(15)")]
+		public string CURNCYID
+		{
+			get
+			{
+				return this._CURNCYID;
+			}
+			set
+			{
+				if ((this._CURNCYID != value))
+				{
+					this._CURNCYID = value;
+				}
+			}
+		}
+		
 	}
 }

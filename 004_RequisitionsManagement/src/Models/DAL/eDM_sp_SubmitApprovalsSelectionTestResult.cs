@@ -13,5 +13,23 @@ namespace RequisitionsManagement.Models.DAL
 		{
 		}
 		
+		private int _Unapproved;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Unapproved", DbType="Int NOT NULL")]
+		public int Unapproved
+		{
+			get
+			{
+				return this._Unapproved;
+			}
+			set
+			{
+				if ((this._Unapproved != value))
+				{
+					this._Unapproved = value;
+				}
+			}
+		}
+		
 	}
 }
