@@ -240,6 +240,9 @@ namespace SqlServerStandIn
                 }
                 if (IsDate)
                 {
+                    // A date written as yyyyMMdd ('19000101') is kept by SQLite's numeric affinity as
+                    // the number 19000101: far beyond any count of days since 1900.
+                    if (v is long && (long)v >= 10000101) v = Convert.ToString(v, Inv);
                     DateTime d = v is string ? ParseDate((string)v) : v is double ? new DateTime(1900, 1, 1).AddDays((double)v) : v is long ? new DateTime(1900, 1, 1).AddDays((long)v) : ParseDate(Convert.ToString(v, Inv));
                     if (Name == "date") return d.Date;
                     if (Name == "time") return d.TimeOfDay;

@@ -143,3 +143,29 @@ INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID],
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 1)
 INSERT INTO [dbo].[eDM_SalesSOPLink] ([eDM_Sales_ID], [Sales_ORD], [SOPNUMBE], [SOP_ORD], [IntegrationTimestamp]) VALUES ('SAL-TRY3', 1, 'SOPTRY1', 1, '2026-11-21')
 GO
+
+-- the requisition screen: the requisition types, the functional currency (GBP, two decimals), a
+-- site, two vendors (OFFICE takes its orders by e-mail), two accounts (Stationery has a budget of
+-- 500 in the company's budget B2025) and an item with its unit, to
+-- make lines of
+INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (1, 'Standard')
+INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (2, 'Project')
+INSERT INTO [dbo].[MC40000] ([FUNLCURR]) VALUES ('GBP')
+INSERT INTO [dbo].[MC40200] ([CURNCYID], [CURRNIDX], [NOTEINDX], [CRNCYDSC], [CRNCYSYM], [CNYSYMAR_1], [CNYSYMAR_2], [CNYSYMAR_3], [CYSYMPLC], [INCLSPAC], [NEGSYMBL], [NGSMAMPC], [NEGSMPLC], [DECSYMBL], [DECPLCUR], [THOUSSYM], [CURTEXT_1], [CURTEXT_2], [CURTEXT_3], [ISOCURRC], [CURLNGID], [DEX_ROW_TS])
+VALUES ('GBP', 1, 0, 'Pound Sterling', '£', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'GBP', 0, GETDATE())
+INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD])
+VALUES ('MAIN', 'Main warehouse', '1 High Street', '', '', 'London', '', 'N1 1AA', 'United Kingdom', '')
+INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS]) VALUES ('OFFICE', 'Office Supplies Ltd', 'MAIN', 'GBP', '', 1)
+INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS]) VALUES ('PRINT', 'Print Shop', 'MAIN', 'GBP', '', 1)
+INSERT INTO [dbo].[SY01200] ([Master_Type], [Master_ID], [ADRSCODE], [INET1], [INET2], [INET3], [INET4], [INET5], [INET6], [INET7], [INET8], [Messenger_Address], [DEX_ROW_TS], [INETINFO], [EmailToAddress], [EmailCcAddress], [EmailBccAddress])
+VALUES ('VEN', 'OFFICE', 'MAIN', '', '', '', '', '', '', '', '', '', GETDATE(), '', 'orders@office.example', '', '')
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (1, '000-6100-00', 'Stationery', 1)
+INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (2, '000-6200-00', 'Printing', 1)
+INSERT INTO [dbo].[IV40201] ([UOMSCHDL], [UOFM], [QTYBSUOM]) VALUES ('EACH', 'EA', 1)
+INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE])
+VALUES ('PAPER-A4', 'A4 paper, box', 1, 2, 2, 20, 20, '', 'EACH', '', '', 'EA', 'EA', '', 0)
+INSERT INTO [dbo].[IV00102] ([ITEMNMBR], [LOCNCODE], [PRIMVNDR]) VALUES ('PAPER-A4', 'MAIN', 'OFFICE')
+GO
+INSERT INTO [dbo].[GL00201] ([BUDGETID], [ACTINDX], [BUDGETAMT]) VALUES ('B2025', 1, 500)
+INSERT INTO [dbo].[eDM_RequisitionsBudgets] ([setupID], [INTERID], [BUDGETID]) SELECT [setupID], 'DEMO', 'B2025' FROM [dbo].[eDM_RequisitionsSetup]
+GO

@@ -4,7 +4,7 @@ namespace mproveAnalytics
 {
     public class eDM_QueryItem
     {
-        public long RowID { get; set; }
+        public int RowID { get; set; }
         public string Currency_ID { get; set; }
         public string Item_Number { get; set; }
         public string Item_Description { get; set; }

@@ -171,13 +171,13 @@ namespace RequisitionsManagement.Controllers
                             ACTNUMST = (decimal.TryParse(GetColumnValueAsString(x, "OREXTCST"), out orexact) ? (orexact != 0 && !String.IsNullOrEmpty(x.ActInNumber.ACTNUMST))?x.ActInNumber.ACTNUMST:"" : ""),
                             eDM_Document_Path = (String.IsNullOrEmpty(x.eDM_Document_Path)?"0":"1"),
                             CMNTS=x.COMMNTID.Trim().Replace("UPLOADED IMAGES ATTACHED -","").Replace("<HYPERLINK","").Replace("PDF-USER-GUIDE_PLEASE_READ_AND_UNDERSTAND.PDF.lnk","").Replace("ACCOUNT-EXCEEDED-BUDGETED-MAX.-FURTHER-INFO.","").Trim(),
-                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false)?(Convert.ToDecimal(decimal_adjusted_amounts[x.ORD])>0?"1":"0"):"0",
+                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD))?(Convert.ToDecimal(decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)])>0?"1":"0"):"0",
                             FAVITM = (requisition != null && favourites !=null && favourites.Where(f => ((f.ITEMNMBR == x.ITEMNMBR && x.ITEMNMBR != null))).ToList().Count() > 0) ? "1": "0",
                             DPCUR = decPlacesDef.ToString(),
                             DPCURTOT = decPlacesDef.ToString(),
                             DPQTY = decPlacesDef.ToString(),
-                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false? 
-                                decimal_adjusted_amounts[x.ORD].ToString() : "0",
+                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD)? 
+                                decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)].ToString() : "0",
                             ACTDESC = repositoryUpdateTotalColumn(x, x.AccountDescription),
                             Lookup = x.Lookup.ToString(CultureInfo.CurrentCulture),
                             AAinst = x.AAInstalled.ToString()         
@@ -219,13 +219,13 @@ namespace RequisitionsManagement.Controllers
                             ACTNUMST = (decimal.TryParse(x.OREXTCST.ToString(), out orexact) ? (orexact != 0 && !String.IsNullOrEmpty(x.ActInNumber.ACTNUMST))?x.ActInNumber.ACTNUMST:"" : ""),
                             eDM_Document_Path = (String.IsNullOrEmpty(x.eDM_Document_Path)?"0":"1"),
                             CMNTS=x.COMMNTID.Trim().Replace("UPLOADED IMAGES ATTACHED -","").Replace("<HYPERLINK","").Replace("PDF-USER-GUIDE_PLEASE_READ_AND_UNDERSTAND.PDF.lnk","").Replace("ACCOUNT-EXCEEDED-BUDGETED-MAX.-FURTHER-INFO.","").Trim(),
-                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false)?(Convert.ToDecimal(decimal_adjusted_amounts[x.ORD])>0?"1":"0"):"0",
+                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD))?(Convert.ToDecimal(decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)])>0?"1":"0"):"0",
                             FAVITM = (requisition != null && favourites !=null && favourites.Where(f => ((f.ITEMNMBR == x.ITEMNMBR && x.ITEMNMBR != null))).ToList().Count() > 0) ? "1": "0",
                             DPCUR = decPlacesDef.ToString(),
                             DPCURTOT = decPlacesDef.ToString(),
                             DPQTY = decPlacesDef.ToString(),
-                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false? 
-                                decimal_adjusted_amounts[x.ORD].ToString() : "0",
+                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD)? 
+                                decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)].ToString() : "0",
                             ACTDESC =  repositoryUpdateTotalColumn(x, x.AccountDescription),
                             Lookup = x.Lookup.ToString(CultureInfo.CurrentCulture),
                             AAinst = x.AAInstalled.ToString() 

@@ -57,6 +57,11 @@ CREATE TABLE [dbo].[GL00100] (        -- accounts, with their account number str
     CONSTRAINT [PK_GL00100] PRIMARY KEY ([ACTINDX])
 )
 GO
+CREATE TABLE [dbo].[GL00201] (        -- budget amounts of an account
+    [BUDGETID] char(15) NOT NULL, [ACTINDX] int NOT NULL, [BUDGETAMT] decimal(19,5) NOT NULL,
+    CONSTRAINT [PK_GL00201] PRIMARY KEY ([BUDGETID], [ACTINDX])
+)
+GO
 CREATE TABLE [dbo].[PA01201] (        -- projects
     [PAPROJNUMBER] char(15) NOT NULL, [PAprojname] char(31) NOT NULL, [CUSTNMBR] char(15) NOT NULL,
     [PACONTNUMBER] char(11) NOT NULL,
