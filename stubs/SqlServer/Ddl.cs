@@ -1,5 +1,6 @@
 // Part of the SQL Server stand-in (see README.md): T-SQL DDL (CREATE TABLE with IDENTITY and
-// keys, CREATE INDEX, ALTER TABLE ADD) in SQLite's form. Column types keep their T-SQL names,
+// keys, CREATE INDEX, ALTER TABLE ADD) in SQLite's form; a foreign key is not enforced, its ON DELETE
+// CASCADE deletes the child rows (a trigger). Column types keep their T-SQL names,
 // so that SQLite reports them back and replies are typed as declared; text columns compare
 // with NOCASE (case-insensitive, trailing spaces ignored), as SQL Server's default collation.
 using System;
@@ -55,6 +56,7 @@ namespace SqlServerStandIn
             string identity = null;
             List<string> primaryKey = null;
             var colNames = new List<string>();
+            var cascades = new List<string>();
             foreach (var d in defs)
             {
                 int s = d[0], e = d[1];
@@ -70,7 +72,26 @@ namespace SqlServerStandIn
                     else constraints.Add("UNIQUE (" + string.Join(", ", keyCols.Select(Q)) + ")");
                     continue;
                 }
-                if (t[s].Is("FOREIGN") || t[s].Is("CHECK") || t[s].Is("INDEX")) continue;
+                if (t[s].Is("FOREIGN"))
+                {
+                    // Not enforced; ON DELETE CASCADE becomes a trigger deleting the child rows.
+                    int p = s;
+                    while (p < e && t[p].Kind != TK.LP) p++;
+                    var fkCols = KeyColumns(t, p);
+                    p = Lexer.Match(t, p) + 1;
+                    if (p < e && t[p].Is("REFERENCES"))
+                    {
+                        p++;
+                        string parent = Name(t, ref p);
+                        var parentCols = KeyColumns(t, p);
+                        p = Lexer.Match(t, p) + 1;
+                        if (p + 2 < e && t[p].Is("ON") && t[p + 1].Is("DELETE") && t[p + 2].Is("CASCADE"))
+                            cascades.Add("CREATE TRIGGER " + Q(table + "_" + parent + "_cascade") + " AFTER DELETE ON " + Q(parent) + " BEGIN DELETE FROM " + Q(table)
+                                + " WHERE " + string.Join(" AND ", fkCols.Select((c, n) => Q(c) + " = OLD." + Q(parentCols[n]))) + "; END");
+                    }
+                    continue;
+                }
+                if (t[s].Is("CHECK") || t[s].Is("INDEX")) continue;
                 // column definition
                 string col = t[s].Value;
                 colNames.Add(col);
@@ -146,7 +167,8 @@ namespace SqlServerStandIn
                     constraints.Insert(0, "UNIQUE (" + string.Join(", ", primaryKey.Select(Q)) + ")");
             }
             bool temp = table.StartsWith("#");
-            return "CREATE " + (temp ? "TEMP " : "") + "TABLE " + Q(table) + " (" + string.Join(", ", cols.Concat(constraints)) + ")";
+            return "CREATE " + (temp ? "TEMP " : "") + "TABLE " + Q(table) + " (" + string.Join(", ", cols.Concat(constraints)) + ")"
+                + string.Concat(cascades.Select(c => "; " + c));
         }
 
         static List<string> KeyColumns(List<Token> t, int open)

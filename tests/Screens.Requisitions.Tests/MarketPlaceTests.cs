@@ -48,7 +48,7 @@ namespace Screens.Requisitions.Tests
             var result = (RedirectToRouteResult)Callback(browser, Basket("COOKIE1", Item("V1", "A4", "2", "3.50"), Item("V2", "A3", "1", "10")), "COOKIE1");
 
             Assert.Equal("Requisition", result.RouteValues["controller"]);
-            var id = (string)result.RouteValues["id"];
+            var id = (string)result.RouteValues["req"];
             using (var db = new System.Data.SqlClient.SqlConnection(site.Server.ConnectionString))
             {
                 db.Open();

@@ -135,7 +135,7 @@ namespace RequisitionsManagement.Controllers
 						}
 					}
 					//Redirect to Requisition.cshtml
-					return RedirectToAction("Index", "Requisition", new { id = requisitionID.Trim() });
+					return RedirectToAction("Index", "Requisition", new { req = requisitionID.Trim() });
 					#endregion
 				}
 			} 
