@@ -16,16 +16,17 @@ CREATE VIEW [dbo].[eDM_QuerySalItem] AS
 SELECT l.[eDM_Sales_ID] AS [Document_Number], l.[ITEMNMBR] AS [ITEMNMBR], h.[USERID] AS [Requisitioner], h.[INTERID] AS [Company]
     FROM [dbo].[eDM10301] l JOIN [dbo].[eDM10300] h ON h.[eDM_Sales_ID] = l.[eDM_Sales_ID]
 GO
--- requisitions, expenses and sales together
+-- requisitions, expenses and sales together (OBJECTID: the document's row id in its table)
 CREATE VIEW [dbo].[eDM_QueryConsolidated] AS
 SELECT h.[eDM_Requisition_ID] AS [Document_Number], 'Requisition' AS [Document_Type], h.[USERID] AS [Creator], a.[USERID] AS [Approver],
-       h.[INTERID] AS [Company], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[Status] AS [Status]
+       h.[INTERID] AS [Company], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[Status] AS [Status],
+       CAST(h.rowid AS int) AS [OBJECTID], h.[INTERID] AS [CompanyId]
     FROM [dbo].[eDM10400] h LEFT JOIN [dbo].[eDM10402] a ON a.[eDM_Requisition_ID] = h.[eDM_Requisition_ID]
 UNION ALL
-SELECT h.[eDM_Expense_ID], 'Expense', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status]
+SELECT h.[eDM_Expense_ID], 'Expense', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status], CAST(h.rowid AS int), h.[INTERID]
     FROM [dbo].[eDM10600] h LEFT JOIN [dbo].[eDM10602] a ON a.[eDM_Expense_ID] = h.[eDM_Expense_ID]
 UNION ALL
-SELECT h.[eDM_Sales_ID], 'Sale', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status]
+SELECT h.[eDM_Sales_ID], 'Sale', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status], CAST(h.rowid AS int), h.[INTERID]
     FROM [dbo].[eDM10300] h LEFT JOIN [dbo].[eDM10302] a ON a.[eDM_Sales_ID] = h.[eDM_Sales_ID]
 GO
 -- eDM_QueryExpense: the expenses that the analytics engine's saved queries select from (one row an

@@ -4,12 +4,9 @@ using System.Web.Mvc;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Models.EF;
-using RequisitionsManagement.Helpers;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Filters;
 using ValriTix.Shared;
-using RequisitionsManagement.Settings;
 
 namespace RequisitionsManagement.Controllers
 {

@@ -18,7 +18,7 @@ namespace RequisitionsManagement.Controllers
             ViewBag.requisition_id = reqid;
             var approvers = _unitOfWork.RequisitionApprovalsRepository.GetApprovers(reqid).ToList();
             var mypendingRequisitions = _unitOfWork.RequisitionApprovalsRepository.GetMyPendingRequisitions(userid).ToList();
-            var currentPosition = mypendingRequisitions.Where(reqs => reqs.RequisitionId == reqid).Select(reqs => reqs.ApprovalsOrder).Min();
+            var currentPosition = mypendingRequisitions.Where(reqs => reqs.eDM_Requisition_ID == reqid).Select(reqs => reqs.ApprovalsOrder).Min();
             var me = approvers.Where(approv => approv.Item2 == userid).FirstOrDefault();
             var Index1 = approvers.Where(approv => approv.Item1 == 1).FirstOrDefault();
             // amifirst is 1 only when no approver holds order 1; otherwise it is 0.

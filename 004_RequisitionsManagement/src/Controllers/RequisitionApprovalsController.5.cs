@@ -11,7 +11,6 @@ using System.Web.UI;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Resources.Controllers;
 using RequisitionsManagement.ViewModel;
 using mproveAnalytics;
 

@@ -6,13 +6,11 @@ using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using System.Web.UI;
 using RequisitionsManagement.Models;
-using RequisitionsManagement.Models.Bll;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Resources.Views;
 using RequisitionsManagement.Utils;
 using System.Data;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Interfaces.UnitOfWork.DataManager;
 
 namespace RequisitionsManagement.Controllers
 {

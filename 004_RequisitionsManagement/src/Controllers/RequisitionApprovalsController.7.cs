@@ -11,13 +11,8 @@ using System.Web.UI;
 using Unity;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.Interfaces;
-using RequisitionsManagement.Models.Repositories;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.Repositories.UnitOfWork;
-using RequisitionsManagement.Models.Repositories.Paging;
-using RequisitionsManagement.Models.Repositories.Paging.Sorting;
 using RequisitionsManagement.Models.DAL;
-using RequisitionsManagement.Controls;
 using RequisitionsManagement.Resources;
 using RequisitionsManagement.Utils;
 using RequisitionsManagement.ViewModel;
@@ -25,12 +20,9 @@ using System.IO;
 using Microsoft.Reporting.WebForms;
 using System.Drawing.Imaging;
 using RequisitionsManagement.Reports;
-using ValriTix.Web.Util.Configuration;
 using System.Data.OleDb;
-using RequisitionsManagement.Utils.eDMLogger;
 using mproveAnalytics;
 using System.Collections;
-using RequisitionsManagement.Models.Response;
 using ValriTix.Shared.Interfaces;
 using System.Web.Configuration;
 
@@ -54,7 +46,7 @@ namespace RequisitionsManagement.Controllers
 
             // get data
             string _eDMList_ID = string.Empty;
-            short _eDMList_Order = 0;
+            int _eDMList_Order = 0;
             try
             {
                 // Pending rows are loaded for the session user, so a request naming someone else's

@@ -2,19 +2,14 @@ using System;
 using System.Transactions;
 using System.Web;
 using System.Web.Mvc;
-using MailSend.model;
 using ValriTix.Shared;
 using ValriTix.Shared.Interfaces;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
-using RequisitionsManagement.Models.LocalModels;
 using RequisitionsManagement.Utils;
 using RequisitionsManagement.ViewModel;
 using mproveAnalytics;
-using spPortalMassActionResult = RequisitionsManagement.Models.DAL.spPortalMassActionResult;
-using RequisitionsManagement.Models.BLL;
-using RequisitionsManagement.BusinessLogic;
 
 namespace RequisitionsManagement.Controllers
 {

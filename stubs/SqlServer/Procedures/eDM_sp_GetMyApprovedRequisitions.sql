@@ -1,18 +1,18 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): the purchase
 -- orders made from requisitions that @UserID requested or approved, one row a requisition and
--- order, with its first line's vendor, item and account, the company, the dates (requisition,
--- posting), the order's amounts and the attachment and comment counts.
+-- order, with its first line's vendor, item and account, the company, the requester, the dates
+-- (requisition, posting), the order's amounts and the attachment and comment counts, under the
+-- names the approved requisitions screen reads.
 CREATE PROCEDURE [dbo].[eDM_sp_GetMyApprovedRequisitions]
     @UserID varchar(15)
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT k.[eDM_Requisition_ID], k.[PONUMBER], l.[VENDORID] AS [CreditorID], l.[VENDNAME] AS [CreditorName],
-           l.[ITEMNMBR] AS [ItemNumber], l.[ITEMDESC] AS [ItemDescription], ISNULL(g.[ACTNUMST], '') AS [GLCode],
-           ISNULL(g.[ACTDESCR], '') AS [GLDescription], h.[INTERID] AS [CompanyID], h.[INTERID], ISNULL(c.[CMPNYNAM], '') AS [COMPANYNAME],
-           h.[USERID] AS [ORIGIN], h.[DOCDATE], k.[IntegrationTimestamp] AS [APPDATE], h.[CURNCYID] AS [CURRENCY],
+    SELECT k.[eDM_Requisition_ID], k.[PONUMBER], l.[VENDORID], l.[VENDNAME], l.[ITEMNMBR], l.[ITEMDESC],
+           ISNULL(g.[ACTNUMST], '') AS [ACTNUMST], ISNULL(g.[ACTDESCR], '') AS [ACTDESCR], h.[INTERID], ISNULL(c.[CMPNYNAM], '') AS [CMPNYNAM],
+           h.[USERID], h.[DOCDATE], k.[IntegrationTimestamp], h.[CURNCYID],
            (SELECT SUM(p.[OREXTCST]) FROM [dbo].[eDM10401] p JOIN [dbo].[eDM_RequisitionsPOPLink] q ON q.[eDM_Requisition_ID] = p.[eDM_Requisition_ID] AND q.[Requisition_ORD] = p.[ORD]
-               WHERE q.[eDM_Requisition_ID] = k.[eDM_Requisition_ID] AND q.[PONUMBER] = k.[PONUMBER]) AS [ORSUBTOTAL],
+               WHERE q.[eDM_Requisition_ID] = k.[eDM_Requisition_ID] AND q.[PONUMBER] = k.[PONUMBER]) AS [ORSUBTOT],
            (SELECT SUM(p.[EXTDCOST]) FROM [dbo].[eDM10401] p JOIN [dbo].[eDM_RequisitionsPOPLink] q ON q.[eDM_Requisition_ID] = p.[eDM_Requisition_ID] AND q.[Requisition_ORD] = p.[ORD]
                WHERE q.[eDM_Requisition_ID] = k.[eDM_Requisition_ID] AND q.[PONUMBER] = k.[PONUMBER]) AS [SUBTOTAL],
            CAST((SELECT COUNT(*) FROM [dbo].[eDM_RequisitionsAttachments] t WHERE t.[eDM_Requisition_ID] = k.[eDM_Requisition_ID]) AS varchar(10)) AS [ATTCH],
