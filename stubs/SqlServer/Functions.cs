@@ -32,8 +32,8 @@ namespace SqlServerStandIn
         {
             c.CreateCollation("NOCASE", CompareText);
             c.CreateFunction("tsql_convert", (Func<object[], object>)(a => Convert(ParseType(S(A(a, 0))), A(a, 1), A(a, 2), a.Length > 3 && L(A(a, 3) ?? 0L) == 1)), true);
-            c.CreateFunction("getdate", (Func<object[], object>)(a => DS(DateTime.Now)));
-            c.CreateFunction("getutcdate", (Func<object[], object>)(a => DS(DateTime.UtcNow)));
+            c.CreateFunction("getdate", (Func<object[], object>)(a => DS(SqlType.RoundDateTime(DateTime.Now))));
+            c.CreateFunction("getutcdate", (Func<object[], object>)(a => DS(SqlType.RoundDateTime(DateTime.UtcNow))));
             c.CreateFunction("sysdatetime", (Func<object[], object>)(a => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fffffff", Inv)));
             c.CreateFunction("len", (Func<object[], object>)(a => { var s = S(A(a, 0)); return s == null ? (object)null : (long)s.TrimEnd(' ').Length; }), true);
             c.CreateFunction("datalength", (Func<object[], object>)(a => { var v = A(a, 0); return v == null ? (object)null : v is byte[] ? ((byte[])v).Length : (long)S(v).Length * (a.Length > 1 && A(a, 1) != null ? L(A(a, 1)) : 1); }), true);

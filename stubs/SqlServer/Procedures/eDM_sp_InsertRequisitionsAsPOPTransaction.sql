@@ -2,8 +2,9 @@
 -- approved requisition (Status 2) into the ERP's purchasing as purchase orders, one a vendor
 -- ('PO' and nine digits, past the highest posted). The posting is recorded in eDM_Postings
 -- (ledger POP, one row a line, PO line = requisition line), each line is linked to its order in
--- eDM_RequisitionsPOPLink, and the requisition becomes processed (Status 4). Returns one row per
--- error (ErrorDesc), none when it was posted.
+-- eDM_RequisitionsPOPLink, the order's printout rows are written to eDMPOPrintReport, and the
+-- requisition becomes processed (Status 4). Returns one row per error (ErrorDesc), none when it
+-- was posted.
 CREATE PROCEDURE [dbo].[eDM_sp_InsertRequisitionsAsPOPTransaction]
     @RequisitionID varchar(21)
 AS
@@ -42,6 +43,31 @@ BEGIN
         INSERT INTO [dbo].[eDM_RequisitionsPOPLink] ([eDM_Requisition_ID], [Requisition_ORD], [PONUMBER], [eDM_POP_Purch_No], [IntegrationTimestamp])
         SELECT @RequisitionID, [ORD], @PO, @PO, GETDATE() FROM [dbo].[eDM10401]
             WHERE [eDM_Requisition_ID] = @RequisitionID AND [VENDORID] = @Vendor
+        -- the order as the ERP prints it: company, vendor and its address, ship-to (the delivery
+        -- address, else the line's site), its lines and totals
+        INSERT INTO [dbo].[eDMPOPrintReport] ([PONUMBER], [DOCDATE], [CMPNYNAM], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY],
+            [VENDORID], [VENDNAME], [PURCHADDRESS1], [PURCHADDRESS2], [PURCHADDRESS3], [PURCHCITY], [PURCHSTATE], [PURCHZIPCODE], [PURCHCOUNTRY],
+            [ShiptoADDRESS1], [ShiptoADDRESS2], [ShiptoADDRESS3], [ShiptoCITY], [ShiptoSTATE], [ShiptoZIPCODE], [ShiptoCOUNTRY], [SHIPMTHD], [PYMTRMID],
+            [InterID], [LineNumber], [ITEMNMBR], [ITEMDESC], [REQDATE], [UOFM], [QTYORDER], [UNITCOST], [EXTDCOST], [LineSHIPMTHD],
+            [SUBTOTAL], [TRDISAMT], [FRTAMNT], [MSCCHAMT], [TAXAMNT], [FOB], [CMMTTEXT], [CRNCYSYM], [CURNCYID], [CMMTTEXTHDR], [USERDEF1], [USERDEF2], [USERDEF3], [USERDEF4])
+        SELECT @PO, GETDATE(), ISNULL(c.[CMPNYNAM], h.[INTERID]), '', '', '', '', '', '', '',
+               l.[VENDORID], ISNULL(v.[VENDNAME], ISNULL(l.[VENDNAME], '')), ISNULL(a.[ADDRESS1], ''), ISNULL(a.[ADDRESS2], ''), ISNULL(a.[ADDRESS3], ''),
+               ISNULL(a.[CITY], ''), ISNULL(a.[STATE], ''), ISNULL(a.[ZIPCODE], ''), ISNULL(a.[COUNTRY], ''),
+               COALESCE(d.[ADDRESS1], s.[ADDRESS1], ''), COALESCE(d.[ADDRESS2], s.[ADDRESS2], ''), COALESCE(d.[ADDRESS3], s.[ADDRESS3], ''),
+               COALESCE(d.[CITY], s.[CITY], ''), COALESCE(d.[STATE], s.[STATE], ''), COALESCE(d.[ZIPCODE], s.[ZIPCODE], ''), COALESCE(d.[COUNTRY], s.[COUNTRY], ''), '', '',
+               h.[INTERID], l.[ORD], ISNULL(l.[ITEMNMBR], ''), ISNULL(l.[ITEMDESC], ''), ISNULL(l.[REQDATE], h.[DOCDATE]), ISNULL(l.[UOFM], ''),
+               l.[QUANTITY], l.[UNITCOST], l.[OREXTCST], '',
+               (SELECT SUM(t.[OREXTCST]) FROM [dbo].[eDM10401] t WHERE t.[eDM_Requisition_ID] = @RequisitionID AND t.[VENDORID] = @Vendor), 0, 0, 0,
+               (SELECT ISNULL(SUM(t.[OriginatingTaxAmount]), 0) FROM [dbo].[eDM10401] t WHERE t.[eDM_Requisition_ID] = @RequisitionID AND t.[VENDORID] = @Vendor),
+               '', '', m.[CRNCYSYM], ISNULL(l.[CURNCYID], ''), '', '', '', '', ''
+            FROM [dbo].[eDM10401] l JOIN [dbo].[eDM10400] h ON h.[eDM_Requisition_ID] = l.[eDM_Requisition_ID]
+            LEFT JOIN [dbo].[eDMCompanies] c ON c.[INTERID] = h.[INTERID]
+            LEFT JOIN [dbo].[PM00200] v ON v.[VENDORID] = l.[VENDORID]
+            LEFT JOIN [dbo].[PM00300] a ON a.[VENDORID] = v.[VENDORID] AND a.[ADRSCODE] = v.[VADDCDPR]
+            LEFT JOIN [dbo].[eDM_DeliveryAddress] d ON d.[eDM_Requisition_ID] = l.[eDM_Requisition_ID]
+            LEFT JOIN [dbo].[IV40700] s ON s.[LOCNCODE] = l.[LOCNCODE]
+            LEFT JOIN [dbo].[MC40200] m ON m.[CURNCYID] = l.[CURNCYID]
+            WHERE l.[eDM_Requisition_ID] = @RequisitionID AND l.[VENDORID] = @Vendor
         DELETE FROM #vendors WHERE [VENDORID] = @Vendor
     END
     DROP TABLE #vendors
