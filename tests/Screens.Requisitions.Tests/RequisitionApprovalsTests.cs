@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Specialized;
+using System.Data.SqlClient;
+using System.Web.Mvc;
+using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
+using Xunit;
+
+namespace Screens.Requisitions.Tests
+{
+    /// <summary>
+    /// The requisition approvals (RequisitionApprovalsController) and approved requisitions
+    /// (ApprovedRequisitionsController) screens, on requisitions the entry screen submits.
+    /// </summary>
+    [Collection("site")]
+    public class RequisitionApprovalsTests
+    {
+        private readonly Site site;
+
+        public RequisitionApprovalsTests(Site site)
+        {
+            this.site = site;
+            site.Server.Execute("IF NOT EXISTS (SELECT 1 FROM [dbo].[eDMCompanies] WHERE [INTERID] = 'RAC') INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) VALUES (8, 'Approvals Co', 'RAC')");
+        }
+
+        private static Browser Browser(string user)
+        {
+            var browser = new Browser();
+            browser.Session["user"] = user;
+            browser.Session["orginalUser"] = user;
+            browser.Session["ProxLoginOp"] = 0;
+            browser.Session["PickApprover"] = 0;
+            browser.Session["showLang"] = "false";
+            return browser;
+        }
+
+        /// <summary>
+        /// A requisition of @user (first on list @user, then the approvers in order) with a line of
+        /// vendor V1, submitted through the entry screen.
+        /// </summary>
+        private string Submitted(string id, string user, params string[] approvers)
+        {
+            site.Server.Execute("INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES (@p0, 1, @p0, 1)", user);
+            for (int i = 0; i < approvers.Length; i++)
+                site.Server.Execute("INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES (@p0, @p1, @p2, 1)", user, i + 2, approvers[i]);
+            site.Server.Execute("INSERT INTO [dbo].[eDM10400] ([eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID]) VALUES (@p0, 1, '2026-12-01', 40, 40, 'GBP', 0, 'RAC', @p1)", id, user);
+            site.Server.Execute("INSERT INTO [dbo].[eDM10401] ([eDM_Requisition_ID], [ORD], [VENDORID], [VENDNAME], [ITEMNMBR], [ITEMDESC], [ACTINDX], [LOCNCODE], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UOFM], [UNITCOST], [DPCurrency], [DPQuantity], [REQDATE], [PAPROJNUMBER], [PACOSTCATID]) VALUES (@p0, 1, 'V1', 'Vendor One', 'TONER', 'Toner', 3, 'MAIN', 'GBP', 2, 40, 40, 'EA', 20, 2, 2, '2026-12-10', '', '')", id);
+            var result = (JsonResult)Site.Controller<RequisitionController>(Browser(user), new NameValueCollection { { "slctReqnumber", id } }).SubmitRequisition();
+            Assert.Equal(true, Field(result, "success"));
+            return id;
+        }
+
+        private static RequisitionApprovalsController Approvals(string user)
+        {
+            return Site.Controller<RequisitionApprovalsController>(Browser(user), new NameValueCollection { { "query", "" } });
+        }
+
+        private static string[] ToApprove(string user)
+        {
+            var rows = (Array)Field((JsonResult)Approvals(user).GetRequisitions("eDM_Requisition_ID", "asc", 1, 50), "rows");
+            var ids = new string[rows.Length];
+            for (int i = 0; i < rows.Length; i++)
+                ids[i] = ((string[])rows.GetValue(i).GetType().GetProperty("cell").GetValue(rows.GetValue(i)))[0];
+            return ids;
+        }
+
+        private static void ApproveAndSubmit(string user, string id)
+        {
+            Approvals(user).ApproveRequisition(id);
+            Approvals(user).SubmitApprovals();
+        }
+
+        private static object Field(JsonResult json, string name)
+        {
+            return json.Data.GetType().GetProperty(name).GetValue(json.Data);
+        }
+
+        private object Scalar(string sql, string id)
+        {
+            using (var db = new SqlConnection(site.Server.ConnectionString))
+            {
+                db.Open();
+                var cmd = new SqlCommand(sql, db);
+                cmd.Parameters.AddWithValue("@id", id);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void A_submitted_requisition_waits_in_its_approvers_list_only()
+        {
+            var id = Submitted("REQ0000009101", "RAUSER1", "RAAPPR1");
+
+            Assert.Equal(new[] { id }, ToApprove("RAAPPR1"));
+            Assert.Empty(ToApprove("RAOTHER1"));
+            Assert.Equal(false, Field((JsonResult)Approvals("RAOTHER1").ApproveRequisition(id), "success"));
+        }
+
+        [Fact]
+        public void Approving_and_submitting_moves_it_to_the_next_approver_then_into_purchase_orders()
+        {
+            var id = Submitted("REQ0000009102", "RAUSER2", "RAAPPR2", "RAAPPR3");
+
+            ApproveAndSubmit("RAAPPR2", id);
+
+            Assert.Empty(ToApprove("RAAPPR2"));
+            Assert.Equal(new[] { id }, ToApprove("RAAPPR3"));
+
+            ApproveAndSubmit("RAAPPR3", id);
+
+            Assert.Equal(4, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
+            var po = ((string)Scalar("SELECT [PONUMBER] FROM [dbo].[eDM_RequisitionsPOPLink] WHERE [eDM_Requisition_ID] = @id", id)).Trim();
+            var approved = (Array)Field((JsonResult)Site.Controller<ApprovedRequisitionsController>(Browser("RAAPPR3"), new NameValueCollection { { "query", "" } })
+                .GetRequisitions("eDM_Requisition_ID", "asc", 1, 50), "rows");
+            Assert.Equal(po + "_" + id, ((string[])approved.GetValue(0).GetType().GetProperty("cell").GetValue(approved.GetValue(0)))[0]);
+        }
+
+        [Fact]
+        public void Rejecting_sends_it_back_to_the_requester_with_the_reason()
+        {
+            var id = Submitted("REQ0000009104", "RAUSER4", "RAAPPR4");
+
+            var rejected = (JsonResult)Approvals("RAAPPR4").RejectRequisition(id, "Wrong vendor", 2);
+            Approvals("RAAPPR4").SubmitApprovals();
+
+            Assert.Equal(true, Field(rejected, "iserror"));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM [dbo].[eDM_RequisitionInternalComments] WHERE [eDM_Requisition_ID] = @id AND [Note] = 'Wrong vendor'", id)));
+            Assert.Empty(ToApprove("RAAPPR4"));
+        }
+
+        /// <summary>
+        /// What POReportCall hands the report renderer (the print itself maps its folders through the
+        /// web host, which the tests do not have: it is tried on the running program).
+        /// </summary>
+        [Fact]
+        public void The_purchase_order_print_gets_the_orders_lines()
+        {
+            var id = Submitted("REQ0000009105", "RAUSER5", "RAAPPR5");
+            ApproveAndSubmit("RAAPPR5", id);
+            var po = ((string)Scalar("SELECT [PONUMBER] FROM [dbo].[eDM_RequisitionsPOPLink] WHERE [eDM_Requisition_ID] = @id", id)).Trim();
+            var unitOfWork = (IUnitOfWork)DependencyResolver.Current.GetService(typeof(IUnitOfWork));
+
+            var line = Assert.Single(unitOfWork.POReportRepository.GetPOReport(po, "RAC"));
+
+            Assert.Equal(new object[] { "TONER", "Toner", 2m, 20m, 40m, 40m }, new object[] { line.ITEMNMBR.Trim(), line.ITEMDESC.Trim(), line.QTYORDER, line.UNITCOST, line.EXTDCOST, line.SUBTOTAL });
+            Assert.Equal("Approvals Co", line.CMPNYNAM.Trim());
+        }
+    }
+}
