@@ -346,3 +346,14 @@ INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM
 VALUES ('MILEAGE', 'Mileage', 0, '', 0, 0, '', 0, 0, 0, 0, 1, 0.05, 0, 3, '', 0),
     ('MEALS', 'Meals', 0, '', 1, 0, '', 0, 0, 0, 0, 0, 0, 0, 3, 'UKVAT', 0)
 GO
+
+-- the requisition screen: two more vendors (OFFICE takes its orders by e-mail) and a budget of
+-- 500 for Stationery (000-6100-00) in the company's budget B2025 (the types, currency, site,
+-- accounts and items are the rows above)
+INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS]) VALUES ('OFFICE', 'Office Depot Ltd', 'MAIN', 'GBP', '', 1)
+INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS]) VALUES ('PRINT', 'Print Shop', 'MAIN', 'GBP', '', 1)
+INSERT INTO [dbo].[SY01200] ([Master_Type], [Master_ID], [ADRSCODE], [INET1], [INET2], [INET3], [INET4], [INET5], [INET6], [INET7], [INET8], [Messenger_Address], [DEX_ROW_TS], [INETINFO], [EmailToAddress], [EmailCcAddress], [EmailBccAddress])
+VALUES ('VEN', 'OFFICE', 'MAIN', '', '', '', '', '', '', '', '', '', GETDATE(), '', 'orders@office.example', '', '')
+INSERT INTO [dbo].[GL00201] ([BUDGETID], [ACTINDX], [BUDGETAMT]) VALUES ('B2025', 2, 500)
+INSERT INTO [dbo].[eDM_RequisitionsBudgets] ([setupID], [INTERID], [BUDGETID]) SELECT [setupID], 'DEMO', 'B2025' FROM [dbo].[eDM_RequisitionsSetup]
+GO

@@ -22,16 +22,17 @@ SELECT ROW_NUMBER() OVER (ORDER BY l.[eDM_Sales_ID], l.[ORD]) AS [RowID], l.[eDM
        h.[CSTPONBR] AS [Customer_PO_No], h.[DOCDATE] AS [Document_Date]
     FROM [dbo].[eDM10301] l JOIN [dbo].[eDM10300] h ON h.[eDM_Sales_ID] = l.[eDM_Sales_ID]
 GO
--- requisitions, expenses and sales together
+-- requisitions, expenses and sales together (OBJECTID: the document's row id in its table)
 CREATE VIEW [dbo].[eDM_QueryConsolidated] AS
 SELECT h.[eDM_Requisition_ID] AS [Document_Number], 'Requisition' AS [Document_Type], h.[USERID] AS [Creator], a.[USERID] AS [Approver],
-       h.[INTERID] AS [Company_ID], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[Status] AS [Status]
+       h.[INTERID] AS [Company_ID], h.[DOCDATE] AS [Document_Date], h.[ORSUBTOT] AS [Amount], h.[Status] AS [Status],
+       CAST(h.rowid AS int) AS [OBJECTID], h.[INTERID] AS [CompanyId]
     FROM [dbo].[eDM10400] h LEFT JOIN [dbo].[eDM10402] a ON a.[eDM_Requisition_ID] = h.[eDM_Requisition_ID]
 UNION ALL
-SELECT h.[eDM_Expense_ID], 'Expense', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status]
+SELECT h.[eDM_Expense_ID], 'Expense', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status], CAST(h.rowid AS int), h.[INTERID]
     FROM [dbo].[eDM10600] h LEFT JOIN [dbo].[eDM10602] a ON a.[eDM_Expense_ID] = h.[eDM_Expense_ID]
 UNION ALL
-SELECT h.[eDM_Sales_ID], 'Sale', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status]
+SELECT h.[eDM_Sales_ID], 'Sale', h.[USERID], a.[USERID], h.[INTERID], h.[DOCDATE], h.[ORSUBTOT], h.[Status], CAST(h.rowid AS int), h.[INTERID]
     FROM [dbo].[eDM10300] h LEFT JOIN [dbo].[eDM10302] a ON a.[eDM_Sales_ID] = h.[eDM_Sales_ID]
 GO
 -- eDM_QueryExpense: the expenses that the analytics engine's saved queries select from (one row an
@@ -73,4 +74,14 @@ SELECT l.[rowid] AS [RowID], l.[eDM_Expense_ID] AS [Document_Number], h.[USERID]
        l.[USERDEF2], l.[User_Defined_Int02] AS [USERDEFINT2], l.[USRDAT02] AS [USERDEFDAT2], l.[User_Defined_Chk02] AS [USERDEFCHK2]
     FROM [dbo].[eDM10601] l JOIN [dbo].[eDM10600] h ON h.[eDM_Expense_ID] = l.[eDM_Expense_ID]
     LEFT JOIN [dbo].[GL00100] g ON g.[ACTINDX] = l.[ACTINDX]
+GO
+
+-- eDM_QueryItem: the lines of the requisitions that the requisition screen's item search offers again
+-- (Creator is the requisition's user)
+CREATE VIEW [dbo].[eDM_QueryItem] AS
+SELECT l.[rowid] AS [RowID], l.[CURNCYID] AS [Currency_ID], l.[ITEMNMBR] AS [Item_Number], l.[ITEMDESC] AS [Item_Description],
+       l.[PACOSTCATID] AS [Cost_Category], l.[LOCNCODE] AS [Location], l.[PAPROJNUMBER] AS [Project_Number], l.[QUANTITY] AS [Quantity],
+       l.[UOFM] AS [Unit_Of_Measure], l.[UNITCOST] AS [UnitCost], l.[ACTINDX] AS [Account], l.[VENDORID] AS [Vendor_ID],
+       l.[VENDNAME] AS [Vendor_Name], h.[USERID] AS [Creator], h.[INTERID] AS [Company_ID]
+    FROM [dbo].[eDM10401] l JOIN [dbo].[eDM10400] h ON h.[eDM_Requisition_ID] = l.[eDM_Requisition_ID]
 GO

@@ -51,7 +51,7 @@ namespace Screens.Requisitions.Tests
             var result = (RedirectToRouteResult)Callback(browser, Basket("COOKIE1", Item("V1", "A4", "2", "3.50"), Item("V2", "A3", "1", "10")), "COOKIE1");
 
             Assert.Equal("Requisition", result.RouteValues["controller"]);
-            var id = (string)result.RouteValues["id"];
+            var id = (string)result.RouteValues["req"];
             using (var db = new System.Data.SqlClient.SqlConnection(site.Server.ConnectionString))
             {
                 db.Open();
@@ -159,7 +159,7 @@ namespace Screens.Requisitions.Tests
             {
                 db.Open();
                 var cmd = new System.Data.SqlClient.SqlCommand("SELECT [ITEMNMBR], [EXTDCOST] FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @id", db);
-                cmd.Parameters.AddWithValue("@id", (string)result.RouteValues["id"]);
+                cmd.Parameters.AddWithValue("@id", (string)result.RouteValues["req"]);
                 using (var r = cmd.ExecuteReader())
                 {
                     Assert.True(r.Read());

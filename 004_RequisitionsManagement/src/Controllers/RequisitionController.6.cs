@@ -10,12 +10,9 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using RequisitionsManagement.Utils;
-using RequisitionsManagement.Models.BLL;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Filters;
-using RequisitionsManagement.Models.Utils;
-using RequisitionsManagement.Models.GP.BLL;
 using log4net;
 using System.Collections.Generic;
 using System.Data.Linq.SqlClient;
@@ -25,9 +22,7 @@ using ValriTix.Shared;
 using System.Data.SqlClient;
 using System.Globalization;
 using RequisitionsManagement.Resources.Views;
-using RequisitionsManagement.Resources.Views.Requisition;
 using Elmah;
-using RequisitionsManagement.QueryObjects.AA;
 
 namespace RequisitionsManagement.Controllers
 {
@@ -84,7 +79,7 @@ namespace RequisitionsManagement.Controllers
             var sCompany = Request.Params.Get("slctCompany");
             var user_id = (String)Session["user"];
             _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(sCompany.Trim());
-            int decPlacesDef = _unitOfWork.CompanyRepository.GetDefaultDecimalPlaces(sCompany.Trim());
+            int decPlacesDef = _unitOfWork.CompanyRepository.GetDefaultDecimalPlaces(sCompany.Trim()).DECPLCUR;
             IEnumerable<RequisitionsManagement.Models.DAL.RequisitionLine> requisitionLines = _unitOfWork.RequisitionLineRepository.GetRequisitionLines(sReqNo);
 
             // actualpageindex is 1
@@ -167,22 +162,22 @@ namespace RequisitionsManagement.Controllers
                             repositoryUpdateTotalColumn(x,this.tryGetPackageObject(x, objectProperty:"PackageContent")),
                             1.ToString(CultureInfo.CurrentCulture),
                             Approved = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoApprove",
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoApprove",
                             repositoryUpdateTotalColumn(x,getVATTexts(x,2)),
                             repositoryUpdateTotalColumn(x,getVATPercentages(x,2)),
                             Reject = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoReject", 
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoReject", 
                             (i += 10).ToString(CultureInfo.CurrentCulture), 
                             ACTNUMST = (decimal.TryParse(GetColumnValueAsString(x, "OREXTCST"), out orexact) ? (orexact != 0 && !String.IsNullOrEmpty(x.ActInNumber.ACTNUMST))?x.ActInNumber.ACTNUMST:"" : ""),
                             eDM_Document_Path = (String.IsNullOrEmpty(x.eDM_Document_Path)?"0":"1"),
                             CMNTS=x.COMMNTID.Trim().Replace("UPLOADED IMAGES ATTACHED -","").Replace("<HYPERLINK","").Replace("PDF-USER-GUIDE_PLEASE_READ_AND_UNDERSTAND.PDF.lnk","").Replace("ACCOUNT-EXCEEDED-BUDGETED-MAX.-FURTHER-INFO.","").Trim(),
-                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false)?(Convert.ToDecimal(decimal_adjusted_amounts[x.ORD])>0?"1":"0"):"0",
+                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD))?(Convert.ToDecimal(decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)])>0?"1":"0"):"0",
                             FAVITM = (requisition != null && favourites !=null && favourites.Where(f => ((f.ITEMNMBR == x.ITEMNMBR && x.ITEMNMBR != null))).ToList().Count() > 0) ? "1": "0",
                             DPCUR = decPlacesDef.ToString(),
                             DPCURTOT = decPlacesDef.ToString(),
                             DPQTY = decPlacesDef.ToString(),
-                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false? 
-                                decimal_adjusted_amounts[x.ORD].ToString() : "0",
+                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD)? 
+                                decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)].ToString() : "0",
                             ACTDESC = repositoryUpdateTotalColumn(x, x.AccountDescription),
                             Lookup = x.Lookup.ToString(CultureInfo.CurrentCulture),
                             AAinst = x.AAInstalled.ToString()         
@@ -215,22 +210,22 @@ namespace RequisitionsManagement.Controllers
                             repositoryUpdateTotalColumn(x,this.tryGetPackageObject(x,objectProperty:"PackageContent")),
                             1.ToString(CultureInfo.CurrentCulture),
                             Approved = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoApprove",
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoApprove",
                             repositoryUpdateTotalColumn(x,getVATTexts(x,2)),
                             repositoryUpdateTotalColumn(x,getVATPercentages(x,2)),
                             Reject = (requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).Count() > 0) ? 
-                                this.getFirstFewCharacters(requisitions.Where(req => req.eDM_Requisition_ID == x.eDM_Requisition_ID).FirstOrDefault().Requisition.DOCTYPE.ToString(),1) : "NoReject", 
+                                this.getFirstFewCharacters(x.Requisition.DOCTYPE.ToString(),1) : "NoReject", 
                             (i += 10).ToString(CultureInfo.CurrentCulture),                             
                             ACTNUMST = (decimal.TryParse(x.OREXTCST.ToString(), out orexact) ? (orexact != 0 && !String.IsNullOrEmpty(x.ActInNumber.ACTNUMST))?x.ActInNumber.ACTNUMST:"" : ""),
                             eDM_Document_Path = (String.IsNullOrEmpty(x.eDM_Document_Path)?"0":"1"),
                             CMNTS=x.COMMNTID.Trim().Replace("UPLOADED IMAGES ATTACHED -","").Replace("<HYPERLINK","").Replace("PDF-USER-GUIDE_PLEASE_READ_AND_UNDERSTAND.PDF.lnk","").Replace("ACCOUNT-EXCEEDED-BUDGETED-MAX.-FURTHER-INFO.","").Trim(),
-                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false)?(Convert.ToDecimal(decimal_adjusted_amounts[x.ORD])>0?"1":"0"):"0",
+                            BDGTLMT = (aBudgetLs != null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD))?(Convert.ToDecimal(decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)])>0?"1":"0"):"0",
                             FAVITM = (requisition != null && favourites !=null && favourites.Where(f => ((f.ITEMNMBR == x.ITEMNMBR && x.ITEMNMBR != null))).ToList().Count() > 0) ? "1": "0",
                             DPCUR = decPlacesDef.ToString(),
                             DPCURTOT = decPlacesDef.ToString(),
                             DPQTY = decPlacesDef.ToString(),
-                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && object.ReferenceEquals(decimal_adjusted_amounts[x.ORD], null) == false? 
-                                decimal_adjusted_amounts[x.ORD].ToString() : "0",
+                            BDGTAMT = aBudgetLs!=null && aBudgetLs.Count > 0 && aBudgetLs.Contains(x.ORD)? 
+                                decimal_adjusted_amounts[aBudgetLs.IndexOf(x.ORD)].ToString() : "0",
                             ACTDESC =  repositoryUpdateTotalColumn(x, x.AccountDescription),
                             Lookup = x.Lookup.ToString(CultureInfo.CurrentCulture),
                             AAinst = x.AAInstalled.ToString() 

@@ -158,5 +158,23 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+		
+		private System.Nullable<int> _DEFAULT_CURR;
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DEFAULT_CURR", DbType="Int")]
+		public System.Nullable<int> DEFAULT_CURR
+		{
+			get
+			{
+				return this._DEFAULT_CURR;
+			}
+			set
+			{
+				if ((this._DEFAULT_CURR != value))
+				{
+					this._DEFAULT_CURR = value;
+				}
+			}
+		}
 	}
 }
