@@ -346,3 +346,16 @@ INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM
 VALUES ('MILEAGE', 'Mileage', 0, '', 0, 0, '', 0, 0, 0, 0, 1, 0.05, 0, 3, '', 0),
     ('MEALS', 'Meals', 0, '', 1, 0, '', 0, 0, 0, 0, 0, 0, 0, 3, 'UKVAT', 0)
 GO
+-- the search page's auto-complete look-ups: the categories of site MAIN (with hint levels) and
+-- their tags, two lines of business, the saved list "Inactives", a position at MAIN
+INSERT INTO [dbo].[eDM_Categories] ([LOCNCODE], [CategoryID], [eDM_TypeID], [TypeId], [eDM_Name], [eDM_Hint])
+VALUES ('MAIN', 'TRAVEL', 2, 1, 'Travel', 1), ('MAIN', 'OFFICE', 1, 2, 'Office supplies', 0)
+INSERT INTO [dbo].[eDM_CategoryTags] ([CategoryID], [eDM_Tag_Code], [eDM_Tag_Description], [eDM_Hint])
+VALUES ('TRAVEL', 'TRAIN', 'Train fares', 1), ('TRAVEL', 'TAXI', 'Taxis', 0), ('OFFICE', 'PAPER', 'Paper', 0)
+INSERT INTO [dbo].[eDM_LinesOfBusiness] ([LOBSID]) VALUES ('RETAIL'), ('WHOLESALE')
+INSERT INTO [dbo].[eDM_SavedQueryResults] ([QueryName], [ID], [DSCRIPTN]) VALUES ('Inactives', 'V-OLD', 'Closed vendor')
+INSERT INTO [dbo].[eDM_Positions] ([PositionID], [DSCRIPTN], [LOCNCODE], [ACTIVE]) VALUES (10, 'Site buyer', 'MAIN', 1)
+-- DEMO's coding of REQ-TRY1's line: department SALES
+INSERT INTO [dbo].[eDM_AAAssignments] ([ID], [DOCTYPE], [INTERID], [ORD], [aaSubLedgerAssignID], [ACTINDX], [AMOUNT], [USERID]) VALUES ('REQ-TRY1', 1, 'DEMO', 1, 1, 2, 80, 'DEMO')
+INSERT INTO [dbo].[eDM_AACodes] ([ID], [DOCTYPE], [INTERID], [ORD], [aaSubLedgerAssignID], [aaTrxDim], [aaTrxDimCode]) VALUES ('REQ-TRY1', 1, 'DEMO', 1, 1, 'DEPT', 'SALES')
+GO

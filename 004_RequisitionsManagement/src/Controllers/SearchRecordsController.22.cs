@@ -17,7 +17,6 @@ using System.Data.SqlClient;
 
 namespace RequisitionsManagement.Controllers
 {
-    [OutputCache(NoStore = true, Duration = 0, VaryByParam = "*")]
     public partial class SearchRecordsController : BaseController
     {
         // GET: /SearchRecords/
@@ -34,7 +33,7 @@ namespace RequisitionsManagement.Controllers
             // is used. If the location has no company, or the company has no currency, the lookup
             // falls through to the company-wide default and then to the user's currency.
             var locations = contextDB.eDM_sp_GetLocations().ToList();
-            company objComp = (from loc in locations where loc.LOCNCODE == location select loc.COMPANY).FirstOrDefault();
+            Company objComp = (from loc in locations where loc.LOCNCODE == location select loc.COMPANY).FirstOrDefault();
             string companyCurrencyId = objComp!=null? objComp.CurrencyID:string.Empty;
 
             if (companyCurrencyId == string.Empty)
@@ -127,6 +126,7 @@ namespace RequisitionsManagement.Controllers
             // A search is a default search only when it comes from the approver inquiry component.
             // Status is then narrowed to the single entry chosen through ViewState.
             searchPreferences.IsDefaultSearch = component == ApplicationConstants.APPROVER_INQ_SEARCH;
+            MenageViewState(searchPreferences);
             searchPreferences.Status = UpdateStatusViewState(status);
 
             //si curid es diferente de la moneda funcional. si haremos conversion, entonces no los convertimos... 
@@ -1155,10 +1155,8 @@ namespace RequisitionsManagement.Controllers
         /// ----------------------------------------------------------------------------------
         private void MenageViewState(SearchPreferences prefs)
         {
-            // This stores a string array under "Status", but UpdateStatusViewState casts the same
-            // key to string. Whatever fills this key before a search runs has to leave a '|'
-            // separated string there, or that cast fails.
-            ViewState["Status"] = new[]
+            // The statuses are kept as one '|' separated string, as UpdateStatusViewState reads them.
+            ViewState["Status"] = string.Join("|", new[]
             {                    
                 prefs.ON_HOLD,
                 prefs.OPEN,
@@ -1183,8 +1181,8 @@ namespace RequisitionsManagement.Controllers
                 prefs.AWAITING_RECON,
                 prefs.RECONCILED,
                 prefs.UNRECONCILIED
-            };
-            prefs.Status = (string[])ViewState["Status"];
+            });
+            prefs.Status = ((string)ViewState["Status"]).Split('|');
         }
 
         [NonAction]

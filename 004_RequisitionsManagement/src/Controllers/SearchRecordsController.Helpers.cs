@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Web.Mvc;
+using System.Web.UI;
 using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Utils;
 
@@ -79,6 +81,36 @@ namespace RequisitionsManagement.Controllers
         private IEnumerable<eDM_sp_GetCompanySitesByUserResult> SearchCompanySitesByUserGetList()
         {
             return _unitOfWork.CompanyRepository.GetAvailableSitesByUser(Request.Params.Get("cm"), (string)Session["user"]).ToList();
+        }
+
+        /// <summary>The data context of .22's look-ups (a new one each time, on the program's connection).</summary>
+        private eDM_eConnect contextDB
+        {
+            get { return DBUtil.db; }
+        }
+
+        /// <summary>
+        /// WebForms' page view state, which an MVC controller has not: kept in the session (one for
+        /// the search actions), so that .22's status list of the record search is written and read
+        /// as its code does.
+        /// </summary>
+        private StateBag ViewState
+        {
+            get
+            {
+                var state = Session["SearchRecords.ViewState"] as StateBag;
+                if (state == null)
+                    Session["SearchRecords.ViewState"] = state = new StateBag();
+                return state;
+            }
+        }
+
+        /// <summary>The attachments page of a document the record search found alone.</summary>
+        private ActionResult ViewAttachments(string transactionId, string component, string status)
+        {
+            return component == ApplicationConstants.XPENSE_INQ_SEARCH
+                ? RedirectToAction("Expense", "Attachments", new { exp = transactionId, lne = "0" })
+                : RedirectToAction("Index", "Attachments", new { req = transactionId, lne = "0" });
         }
     }
 }

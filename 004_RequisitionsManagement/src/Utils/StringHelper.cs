@@ -79,6 +79,12 @@ namespace RequisitionsManagement.Utils
             return source.IndexOf(value, comparison) >= 0;
         }
 
+        /// <summary>Whether the text holds the value, in any case (the auto-complete look-ups' match).</summary>
+        public static bool Contains(string source, string value)
+        {
+            return source.IndexOf(value, StringComparison.CurrentCultureIgnoreCase) >= 0;
+        }
+
         /// <summary>
         /// An invoice's GL code or description as the invoice lists show it: a purchasing invoice's
         /// (series 12) "missing" account is told by the approved invoices' message for it.

@@ -254,3 +254,30 @@ CREATE TABLE [dbo].[eDM_AACodes] (    -- analysis codes of a part, one a dimensi
     CONSTRAINT [PK_eDM_AACodes] PRIMARY KEY ([ID], [DOCTYPE], [INTERID], [ORD], [aaSubLedgerAssignID], [aaTrxDim])
 )
 GO
+CREATE TABLE [dbo].[eDM_Categories] ( -- the categories of a location (auto-complete look-ups), with their type and hint level
+    [LOCNCODE] char(11) NOT NULL, [CategoryID] varchar(15) NOT NULL, [eDM_TypeID] int NOT NULL, [TypeId] int NOT NULL,
+    [eDM_Name] varchar(31) NOT NULL, [eDM_Hint] int NOT NULL,
+    CONSTRAINT [PK_eDM_Categories] PRIMARY KEY ([LOCNCODE], [CategoryID])
+)
+GO
+CREATE TABLE [dbo].[eDM_CategoryTags] ( -- the tags of a category
+    [CategoryID] varchar(15) NOT NULL, [eDM_Tag_Code] varchar(31) NOT NULL, [eDM_Tag_Description] varchar(51) NOT NULL,
+    [eDM_Hint] int NOT NULL,
+    CONSTRAINT [PK_eDM_CategoryTags] PRIMARY KEY ([CategoryID], [eDM_Tag_Code])
+)
+GO
+CREATE TABLE [dbo].[eDM_LinesOfBusiness] ( -- lines of business
+    [LOBSID] varchar(15) NOT NULL,
+    CONSTRAINT [PK_eDM_LinesOfBusiness] PRIMARY KEY ([LOBSID])
+)
+GO
+CREATE TABLE [dbo].[eDM_Positions] ( -- positions, one row a location of the position
+    [PositionID] int NOT NULL, [DSCRIPTN] char(31) NOT NULL, [LOCNCODE] char(11) NOT NULL, [ACTIVE] tinyint NOT NULL,
+    CONSTRAINT [PK_eDM_Positions] PRIMARY KEY ([PositionID], [LOCNCODE])
+)
+GO
+CREATE TABLE [dbo].[eDM_SavedQueryResults] ( -- the look-ups' saved lists (id, description) by name
+    [QueryName] varchar(31) NOT NULL, [ID] varchar(31) NOT NULL, [DSCRIPTN] varchar(51) NOT NULL,
+    CONSTRAINT [PK_eDM_SavedQueryResults] PRIMARY KEY ([QueryName], [ID])
+)
+GO

@@ -74,5 +74,11 @@ namespace RequisitionsManagement.Models.DAL
 				}
 			}
 		}
+
+		/// <summary>
+		/// The company's functional currency where a result gives it (the locations of the search
+		/// look-ups); not a column of eDMCompanies.
+		/// </summary>
+		public string CurrencyID { get; set; }
 	}
 }
