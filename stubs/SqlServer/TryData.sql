@@ -32,10 +32,11 @@ INSERT INTO [dbo].[eDM40005] ([USERID], [INTERID], [eDM_Screen_Option]) VALUES (
 GO
 
 -- read at sign-in: the company's modules (invoices, requisitions, expenses, sales on), the
--- user's modules (1 invoices, 2 requisitions, 3 expenses, 4 sales), proxy login off
+-- user's modules (1 invoices, 2 requisitions, 3 expenses, 4 sales), the market place on
+-- (Requisitions -> Market place), proxy login off
 INSERT INTO [dbo].[eDM00054] ([eDMOption], [eDMInvoiceOption], [eDMExpenseOption], [eDMSalesOption], [eDMMarketPlaceOption], [eDMTimesheetOption],
     [eDMSalesMapping], [eDM_Show_Receipts], [eDM_Cancel_PO], [eDM_Cancel_Incomplete], [eDM_Cancel_Incomplete_Op], [eDM_Pick_Approver], [eDM_Site_Restriction])
-VALUES (1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+VALUES (1, 1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 1)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 2)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 3)
@@ -345,6 +346,11 @@ INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM
     [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE])
 VALUES ('MILEAGE', 'Mileage', 0, '', 0, 0, '', 0, 0, 0, 0, 1, 0.05, 0, 3, '', 0),
     ('MEALS', 'Meals', 0, '', 1, 0, '', 0, 0, 0, 0, 0, 0, 0, 3, 'UKVAT', 0)
+-- their line fields (eDME0005) as TRAVEL's above: GetExpDefaults reads 21 and takes the set-up's
+-- mileage rate when the second is shown (MEALS hides it)
+INSERT INTO [dbo].[eDME0005] ([eDM_ExpenseType_ID], [LNITMSEQ], [FIELDNAM], [Visible], [eDM_Mandetory], [eDM_New_Name], [eDM_Hint], [eDM_Hint_Description])
+SELECT t.[ID], f.[LNITMSEQ], f.[FIELDNAM], CASE WHEN t.[ID] = 'MEALS' AND f.[LNITMSEQ] = 2 THEN 0 ELSE f.[Visible] END, f.[eDM_Mandetory], f.[eDM_New_Name], f.[eDM_Hint], f.[eDM_Hint_Description]
+    FROM [dbo].[eDME0005] f JOIN (SELECT 'MILEAGE' AS [ID] UNION ALL SELECT 'MEALS') t ON 1 = 1 WHERE f.[eDM_ExpenseType_ID] = 'TRAVEL'
 GO
 
 -- the requisition screen: two more vendors (OFFICE takes its orders by e-mail) and a budget of
