@@ -189,11 +189,11 @@ VALUES (1, 1, 'SALES', 'Sales department', '', 0, 0), (1, 2, 'ADMIN', 'Administr
 GO
 
 -- DEMO's approver limits (eDM40001: may add accounts to payables and purchasing invoices), DEMO's
--- employee set-up (eDME0008, no expense administrator), the company's expense set-up (eDME0001,
+-- employee set-up (eDME0008, no expense administrator; its expenses post to the payables vendor V-DEMO), the company's expense set-up (eDME0001,
 -- analysis off) and the requisition types (RequisitionUserSetup lists them; type 2, project based,
 -- for project users only)
 INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('DEMO', '', 1, 1, 0)
-INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 0, 0, 0, '', '')
+INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 0, 0, 0, '', 'V-DEMO')
 INSERT INTO [dbo].[eDME0001] ([KEYNUMBR], [eDM_Mileage_UofM], [eDM_Multicurrency], [eDM_Analytical_Accountin], [eDM_AutoCreateCreditors]) VALUES (1, 0, 1, 0, 0)
 INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (1, 'Standard')
 INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (2, 'Project')
@@ -331,8 +331,8 @@ INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DE
 VALUES ('ITEM2', 'Gadget', 1, 0, 2, 8, 8, '', 'EACH', 'RETAIL', '', 'EA', 'EA', 'UKVAT', 0)
 INSERT INTO [dbo].[IV00108] ([ITEMNMBR], [CURNCYID], [PRCLEVEL], [UOFM], [UOMPRICE])
 VALUES ('ITEM1', 'GBP', 'RETAIL', 'EA', 40), ('ITEM1', 'GBP', 'RETAIL', 'BOX', 380), ('ITEM2', 'GBP', 'RETAIL', 'EA', 12.5)
--- APPROVER approves DEMO's sales (To approve -> Sales): the sales module
-INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) SELECT 'APPROVER', 4 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM60210] WHERE [USERID] = 'APPROVER' AND [MODULEID] = 4)
+-- APPROVER approves DEMO's documents (To approve -> Invoices, Requisitions, Expenses, Sales): the modules
+INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('APPROVER', 1), ('APPROVER', 2), ('APPROVER', 3), ('APPROVER', 4)
 GO
 -- the expense screens: the expense statuses, DEMO's mileage rate STD (0.45 a mile), the expense
 -- types MILEAGE (no tax) and MEALS (VAT, UKVAT) on the travel account (the currencies with the euro

@@ -33,7 +33,7 @@ BEGIN
         [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor],
         [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible])
     SELECT @ExpenseID, ROW_NUMBER() OVER (ORDER BY [eDM_List_Order], [USERID]), [eDM_List_Order], [USERID], [eDM_List_ID],
-        0, 0, GETDATE(), '1900-01-01', DENSE_RANK() OVER (ORDER BY [eDM_List_Order]), @User,
+        0, 0, GETDATE(), CAST('19000101' AS datetime), DENSE_RANK() OVER (ORDER BY [eDM_List_Order]), @User,
         @Total, @Company, 0, 0, 0, CASE WHEN [eDM_List_Order] = (SELECT MIN([eDM_List_Order]) FROM [dbo].[eDM0002]
             WHERE [eDM_List_ID] = @List AND [eDM_List_Order] > @Level) THEN 1 ELSE 0 END
     FROM [dbo].[eDM0002] WHERE [eDM_List_ID] = @List AND [eDM_List_Order] > @Level
