@@ -75,6 +75,11 @@ namespace Screens.Requisitions.Tests
                     Assert.False(r.Read());
                 }
             }
+            // the requisition screen it leads to lists the lines (a line without its vendor's name failed the grid)
+            browser.Session["showLang"] = "false";
+            var grid = (JsonResult)Site.Controller<RequisitionController>(browser, new NameValueCollection { { "slctReqnumber", id }, { "slctCompany", "MPC" }, { "Run", "1" } })
+                .GetRequisitionLines("ORD", "asc", 1, 10, false, "");
+            Assert.Equal(2, ((Array)grid.Data.GetType().GetProperty("rows").GetValue(grid.Data)).Length);
         }
 
         [Fact]

@@ -65,6 +65,7 @@ namespace RequisitionsManagement.Models.DAL
                     eDM_Requisition_ID = requisition.eDM_Requisition_ID,
                     ORD = requisition.RequisitionLines.Select(l => l.ORD).DefaultIfEmpty(0).Max() + 1,
                     VENDORID = vendorID,
+                    VENDNAME = context.eDM_sp_GetVendors(requisition.INTERID).Where(v => v.VENDORID.Trim() == vendorID.Trim()).Select(v => v.VendorName).FirstOrDefault() ?? string.Empty,
                     ITEMNMBR = itemNumber,
                     ITEMDESC = itemDescription,
                     CURNCYID = currencyID,
