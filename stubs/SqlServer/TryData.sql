@@ -32,10 +32,11 @@ INSERT INTO [dbo].[eDM40005] ([USERID], [INTERID], [eDM_Screen_Option]) VALUES (
 GO
 
 -- read at sign-in: the company's modules (invoices, requisitions, expenses, sales on), the
--- user's modules (1 invoices, 2 requisitions, 3 expenses, 4 sales), proxy login off
+-- user's modules (1 invoices, 2 requisitions, 3 expenses, 4 sales), the market place on
+-- (Requisitions -> Market place), proxy login off
 INSERT INTO [dbo].[eDM00054] ([eDMOption], [eDMInvoiceOption], [eDMExpenseOption], [eDMSalesOption], [eDMMarketPlaceOption], [eDMTimesheetOption],
     [eDMSalesMapping], [eDM_Show_Receipts], [eDM_Cancel_PO], [eDM_Cancel_Incomplete], [eDM_Cancel_Incomplete_Op], [eDM_Pick_Approver], [eDM_Site_Restriction])
-VALUES (1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+VALUES (1, 1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 1)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 2)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 3)
@@ -188,11 +189,11 @@ VALUES (1, 1, 'SALES', 'Sales department', '', 0, 0), (1, 2, 'ADMIN', 'Administr
 GO
 
 -- DEMO's approver limits (eDM40001: may add accounts to payables and purchasing invoices), DEMO's
--- employee set-up (eDME0008, no expense administrator), the company's expense set-up (eDME0001,
+-- employee set-up (eDME0008, no expense administrator; its expenses post to the payables vendor V-DEMO), the company's expense set-up (eDME0001,
 -- analysis off) and the requisition types (RequisitionUserSetup lists them; type 2, project based,
 -- for project users only)
 INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('DEMO', '', 1, 1, 0)
-INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 0, 0, 0, '', '')
+INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 0, 0, 0, '', 'V-DEMO')
 INSERT INTO [dbo].[eDME0001] ([KEYNUMBR], [eDM_Mileage_UofM], [eDM_Multicurrency], [eDM_Analytical_Accountin], [eDM_AutoCreateCreditors]) VALUES (1, 0, 1, 0, 0)
 INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (1, 'Standard')
 INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (2, 'Project')
@@ -330,8 +331,8 @@ INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DE
 VALUES ('ITEM2', 'Gadget', 1, 0, 2, 8, 8, '', 'EACH', 'RETAIL', '', 'EA', 'EA', 'UKVAT', 0)
 INSERT INTO [dbo].[IV00108] ([ITEMNMBR], [CURNCYID], [PRCLEVEL], [UOFM], [UOMPRICE])
 VALUES ('ITEM1', 'GBP', 'RETAIL', 'EA', 40), ('ITEM1', 'GBP', 'RETAIL', 'BOX', 380), ('ITEM2', 'GBP', 'RETAIL', 'EA', 12.5)
--- APPROVER approves DEMO's sales (To approve -> Sales): the sales module
-INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) SELECT 'APPROVER', 4 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM60210] WHERE [USERID] = 'APPROVER' AND [MODULEID] = 4)
+-- APPROVER approves DEMO's documents (To approve -> Invoices, Requisitions, Expenses, Sales): the modules
+INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('APPROVER', 1), ('APPROVER', 2), ('APPROVER', 3), ('APPROVER', 4)
 GO
 -- the expense screens: the expense statuses, DEMO's mileage rate STD (0.45 a mile), the expense
 -- types MILEAGE (no tax) and MEALS (VAT, UKVAT) on the travel account (the currencies with the euro
@@ -345,6 +346,11 @@ INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM
     [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE])
 VALUES ('MILEAGE', 'Mileage', 0, '', 0, 0, '', 0, 0, 0, 0, 1, 0.05, 0, 3, '', 0),
     ('MEALS', 'Meals', 0, '', 1, 0, '', 0, 0, 0, 0, 0, 0, 0, 3, 'UKVAT', 0)
+-- their line fields (eDME0005) as TRAVEL's above: GetExpDefaults reads 21 and takes the set-up's
+-- mileage rate when the second is shown (MEALS hides it)
+INSERT INTO [dbo].[eDME0005] ([eDM_ExpenseType_ID], [LNITMSEQ], [FIELDNAM], [Visible], [eDM_Mandetory], [eDM_New_Name], [eDM_Hint], [eDM_Hint_Description])
+SELECT t.[ID], f.[LNITMSEQ], f.[FIELDNAM], CASE WHEN t.[ID] = 'MEALS' AND f.[LNITMSEQ] = 2 THEN 0 ELSE f.[Visible] END, f.[eDM_Mandetory], f.[eDM_New_Name], f.[eDM_Hint], f.[eDM_Hint_Description]
+    FROM [dbo].[eDME0005] f JOIN (SELECT 'MILEAGE' AS [ID] UNION ALL SELECT 'MEALS') t ON 1 = 1 WHERE f.[eDM_ExpenseType_ID] = 'TRAVEL'
 GO
 
 -- the requisition screen: two more vendors (OFFICE takes its orders by e-mail) and a budget of
