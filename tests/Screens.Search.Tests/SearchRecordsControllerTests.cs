@@ -72,6 +72,17 @@ namespace Screens.Search.Tests
         }
 
         [Fact]
+        public void The_item_number_look_up_finds_the_item_whatever_its_case()
+        {
+            _db.Execute("INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE]) VALUES ('FIND-ITEM', 'Found item', 1, 1, 3, 1, 1, '', 'EACH', '', '', 'EACH', 'EACH', '', 0)");
+
+            var found = ((JsonNetResult)SearchSite.Controller<SearchRecordsController>("SANN").FilterItemsRecords(new eDM_eConnect(), "find-item", false)).Data;
+
+            Assert.Equal("", SearchSite.Field(found, "Error"));
+            Assert.Equal("Found item", ((string)SearchSite.Field(found, "rec_desc")).Trim());
+        }
+
+        [Fact]
         public void The_record_search_pages_and_sorts_the_matching_accounts_and_one_is_found_by_its_code()
         {
             foreach (var a in new object[][] { new object[] { 801, "000-8001-00", "Search fuel" }, new object[] { 802, "000-8002-00", "Search rail" }, new object[] { 803, "000-8003-00", "Search hotel" }, new object[] { 804, "000-8004-00", "Other" } })

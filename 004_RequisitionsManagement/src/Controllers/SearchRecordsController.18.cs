@@ -22,7 +22,7 @@ namespace RequisitionsManagement.Controllers
         {
             IEnumerable<eDM_sp_GetCompanyItemsForUserResult> PreSearchResult;
             int hd_compid = Convert.ToInt32(Session["User_CompanyId"]);
-            string hd_userid = Session["User_Id"].ToString();
+            string hd_userid = Session["user"].ToString();
             // When inventorize is true the lookup runs over the item list already held in session
             // under "Itemslist" instead of calling the stored procedure, so that list must have
             // been stored before this call or the cast yields null and enumeration throws.
@@ -30,7 +30,7 @@ namespace RequisitionsManagement.Controllers
             {
                 PreSearchResult =
                     from items in (List<eDM_sp_GetCompanyItemsForUserResult>)Session["Itemslist"]
-                    where (items.ITEMNMBR.ToUpper() == stext.Trim().ToUpper())
+                    where (items.ITEMNMBR.Trim().ToUpper() == stext.Trim().ToUpper())
                     select items;
 
             }
@@ -38,7 +38,7 @@ namespace RequisitionsManagement.Controllers
             {
                 PreSearchResult =
                         from items in dbeM.eDM_sp_GetCompanyItemsForUser(hd_compid, hd_userid)
-                        where (items.ITEMNMBR.ToUpper() == stext.Trim().ToUpper())
+                        where (items.ITEMNMBR.Trim().ToUpper() == stext.Trim().ToUpper())
                         select items;
             }
              

@@ -50,7 +50,7 @@ namespace RequisitionsManagement.Controllers
         {
             var items = inventorize
                 ? (List<eDM_sp_GetCompanyItemsForUserResult>)Session["Itemslist"]
-                : dbeM.eDM_sp_GetCompanyItemsForUser(Convert.ToInt32(Session["User_CompanyId"]), (string)Session["User_Id"]).ToList();
+                : dbeM.eDM_sp_GetCompanyItemsForUser(Convert.ToInt32(Session["User_CompanyId"]), (string)Session["user"]).ToList();
             int iRow = 0;
             var rows = items
                 .Where(i => stext.Trim().Length == 0 || StringHelper.Contains(i.ITEMNMBR, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)
