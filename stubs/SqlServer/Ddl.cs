@@ -27,9 +27,35 @@ namespace SqlServerStandIn
             }
             if (create && (t[i].Is("UNIQUE") || t[i].Is("CLUSTERED") || t[i].Is("NONCLUSTERED") || t[i].Is("INDEX")))
                 return CreateIndex(t, i);
+            if (create && t[i].Is("VIEW"))
+            {
+                ViewCasts(t, i + 1, session);
+                return null;
+            }
             if (t[i].Is("FUNCTION") || t[i].Is("TRIGGER") || t[i].Is("TYPE") || t[i].Is("SCHEMA") || t[i].Is("STATISTICS") || t[i].Is("SYNONYM"))
                 throw new SqlError(8501, "CREATE/ALTER " + t[i].Value.ToUpperInvariant() + " is not supported by the stand-in.");
             return null;
+        }
+
+        /// <summary>
+        /// SQLite gives a view's column no type where it is an expression: the types of the columns
+        /// that are a CAST or CONVERT are kept in tsql_view_columns, which the catalog reads, so
+        /// that replies type them as cast (the view itself is made as any other statement).
+        /// </summary>
+        static void ViewCasts(List<Token> t, int i, Session session)
+        {
+            string view = Name(t, ref i);
+            session.Exec("CREATE TABLE IF NOT EXISTS tsql_view_columns (view TEXT NOT NULL, name TEXT NOT NULL, type TEXT NOT NULL)");
+            session.Exec("DELETE FROM tsql_view_columns WHERE view = ? COLLATE NOCASE", view);
+            if (i >= t.Count || !t[i].Is("AS")) return;
+            var select = t.GetRange(i + 1, t.Count - i - 1);
+            var tr = new Translator(select, session);
+            foreach (var item in tr.SelectItems(0, select.Count) ?? new List<SelectItem>())
+            {
+                if (item.Star || !(select[item.S].Is("CAST") || select[item.S].Is("CONVERT")) || Lexer.Match(select, item.S + 1) != item.E - 1) continue;
+                var type = tr.TypeOf(item.S, item.E);
+                if (type != null) session.Exec("INSERT INTO tsql_view_columns (view, name, type) VALUES (?, ?, ?)", view, item.Name, type.ToString());
+            }
         }
 
         static string Name(List<Token> t, ref int i)

@@ -851,6 +851,20 @@ namespace SqlServerStandIn
                 }
                 cat[n] = cols;
             }
+            Dictionary<string, SqlType> view;
+            if (cat.ContainsKey("tsql_view_columns"))
+            {
+                // the types of a view's CAST/CONVERT columns (Ddl.ViewCasts)
+                sqlite3_stmt stmt;
+                string tail;
+                raw.sqlite3_prepare_v2(_db, "SELECT view, name, type FROM tsql_view_columns", out stmt, out tail);
+                using (stmt)
+                {
+                    while (raw.sqlite3_step(stmt) == raw.SQLITE_ROW)
+                        if (cat.TryGetValue(raw.sqlite3_column_text(stmt, 0).utf8_to_string(), out view))
+                            view[raw.sqlite3_column_text(stmt, 1).utf8_to_string()] = SqlType.Parse(raw.sqlite3_column_text(stmt, 2).utf8_to_string());
+                }
+            }
             _catalog = cat;
             _catalogVersion = v;
         }
