@@ -1670,65 +1670,37 @@ CREATE TABLE [dbo].[eDMPOPrintReport] (
 )
 GO
 
--- eDMPOPrintReportPreview
-CREATE TABLE [dbo].[eDMPOPrintReportPreview] (
-    [PONUMBER] char(17) NULL,
-    [DOCDATE] datetime NOT NULL,
-    [CMPNYNAM] char(65) NULL,
-    [ADDRESS1] char(61) NOT NULL,
-    [ADDRESS2] char(61) NOT NULL,
-    [ADDRESS3] char(61) NOT NULL,
-    [CITY] char(35) NOT NULL,
-    [STATE] char(29) NOT NULL,
-    [ZIPCODE] char(11) NOT NULL,
-    [COUNTRY] char(61) NOT NULL,
-    [VENDORID] char(15) NOT NULL,
-    [VENDNAME] char(65) NOT NULL,
-    [PURCHCONTACT] char(61) NOT NULL,
-    [PURCHADDRESS1] char(61) NOT NULL,
-    [PURCHADDRESS2] char(61) NOT NULL,
-    [PURCHADDRESS3] char(61) NOT NULL,
-    [PURCHCITY] char(35) NOT NULL,
-    [PURCHSTATE] char(29) NOT NULL,
-    [PURCHZIPCODE] char(11) NOT NULL,
-    [PURCHCOUNTRY] char(61) NOT NULL,
-    [PURCHPHONE1] char(21) NOT NULL,
-    [PURCHFAX] char(21) NOT NULL,
-    [ShiptoADDRESS1] char(61) NOT NULL,
-    [ShiptoADDRESS2] char(61) NOT NULL,
-    [ShiptoADDRESS3] char(61) NOT NULL,
-    [ShiptoCITY] char(35) NOT NULL,
-    [ShiptoSTATE] char(29) NOT NULL,
-    [ShiptoZIPCODE] char(11) NOT NULL,
-    [ShiptoCOUNTRY] char(61) NOT NULL,
-    [SHIPMTHD] char(15) NOT NULL,
-    [PYMTRMID] char(21) NOT NULL,
-    [CONFIRM1] char(31) NULL,
-    [InterID] varchar(3) NULL,
-    [LineNumber] smallint NOT NULL,
-    [ITEMNMBR] char(31) NOT NULL,
-    [ITEMDESC] char(101) NOT NULL,
-    [REQDATE] datetime NULL,
-    [UOFM] char(9) NOT NULL,
-    [QTYORDER] decimal(19,2) NULL,
-    [UNITCOST] decimal(19,2) NULL,
-    [EXTDCOST] decimal(19,2) NULL,
-    [LineSHIPMTHD] char(15) NOT NULL,
-    [SUBTOTAL] decimal(19,2) NULL,
-    [TRDISAMT] decimal(19,2) NULL,
-    [FRTAMNT] decimal(19,2) NULL,
-    [MSCCHAMT] decimal(19,2) NULL,
-    [TAXAMNT] decimal(19,2) NULL,
-    [FOB] varchar(11) NULL,
-    [CMMTTEXT] varchar(8000) NOT NULL,
-    [CRNCYSYM] varchar(3) NULL,
-    [CURNCYID] char(15) NOT NULL,
-    [CMMTTEXTHDR] varchar(8000) NOT NULL,
-    [USERDEF1] varchar(1) NOT NULL,
-    [USERDEF2] varchar(1) NOT NULL,
-    [USERDEF3] varchar(1) NOT NULL,
-    [USERDEF4] varchar(1) NOT NULL
-)
+-- eDMPOPrintReportPreview: the print preview of a requisition not yet an order (POReportPreviewCall,
+-- which passes the requisition's number as PONUMBER): a row a line, laid out as eDMPOPrintReport,
+-- from the requisition (eDM10400, eDM10401), its company, the line's vendor and its address
+-- (PM00200, PM00300), ship-to (the delivery address, else the line's site, IV40700) and currency
+-- symbol. The vendor and site tables are the ERP's (stubs/SqlServer/Procedures/_Tables.sql here).
+CREATE VIEW [dbo].[eDMPOPrintReportPreview] AS
+SELECT h.[eDM_Requisition_ID] AS [PONUMBER], h.[DOCDATE],
+       (SELECT MAX(c.[CMPNYNAM]) FROM [dbo].[eDMCompanies] c WHERE c.[INTERID] = h.[INTERID]) AS [CMPNYNAM],
+       '' AS [ADDRESS1], '' AS [ADDRESS2], '' AS [ADDRESS3], '' AS [CITY], '' AS [STATE], '' AS [ZIPCODE], '' AS [COUNTRY],
+       ISNULL(l.[VENDORID], '') AS [VENDORID], ISNULL(v.[VENDNAME], ISNULL(l.[VENDNAME], '')) AS [VENDNAME], '' AS [PURCHCONTACT],
+       ISNULL(a.[ADDRESS1], '') AS [PURCHADDRESS1], ISNULL(a.[ADDRESS2], '') AS [PURCHADDRESS2], ISNULL(a.[ADDRESS3], '') AS [PURCHADDRESS3],
+       ISNULL(a.[CITY], '') AS [PURCHCITY], ISNULL(a.[STATE], '') AS [PURCHSTATE], ISNULL(a.[ZIPCODE], '') AS [PURCHZIPCODE],
+       ISNULL(a.[COUNTRY], '') AS [PURCHCOUNTRY], '' AS [PURCHPHONE1], '' AS [PURCHFAX],
+       COALESCE(d.[ADDRESS1], s.[ADDRESS1], '') AS [ShiptoADDRESS1], COALESCE(d.[ADDRESS2], s.[ADDRESS2], '') AS [ShiptoADDRESS2],
+       COALESCE(d.[ADDRESS3], s.[ADDRESS3], '') AS [ShiptoADDRESS3], COALESCE(d.[CITY], s.[CITY], '') AS [ShiptoCITY],
+       COALESCE(d.[STATE], s.[STATE], '') AS [ShiptoSTATE], COALESCE(d.[ZIPCODE], s.[ZIPCODE], '') AS [ShiptoZIPCODE],
+       COALESCE(d.[COUNTRY], s.[COUNTRY], '') AS [ShiptoCOUNTRY], '' AS [SHIPMTHD], '' AS [PYMTRMID], '' AS [CONFIRM1],
+       h.[INTERID] AS [InterID], CAST(l.[ORD] AS smallint) AS [LineNumber], ISNULL(l.[ITEMNMBR], '') AS [ITEMNMBR],
+       ISNULL(l.[ITEMDESC], '') AS [ITEMDESC], l.[REQDATE], ISNULL(l.[UOFM], '') AS [UOFM],
+       CAST(l.[QUANTITY] AS decimal(19,2)) AS [QTYORDER], CAST(l.[UNITCOST] AS decimal(19,2)) AS [UNITCOST],
+       CAST(l.[OREXTCST] AS decimal(19,2)) AS [EXTDCOST], '' AS [LineSHIPMTHD], CAST(h.[ORSUBTOT] AS decimal(19,2)) AS [SUBTOTAL],
+       CAST(0 AS decimal(19,2)) AS [TRDISAMT], CAST(0 AS decimal(19,2)) AS [FRTAMNT], CAST(0 AS decimal(19,2)) AS [MSCCHAMT],
+       CAST(ISNULL(h.[OriginatingTaxAmount], 0) AS decimal(19,2)) AS [TAXAMNT], '' AS [FOB], '' AS [CMMTTEXT], m.[CRNCYSYM],
+       ISNULL(l.[CURNCYID], ISNULL(h.[CURNCYID], '')) AS [CURNCYID], '' AS [CMMTTEXTHDR],
+       '' AS [USERDEF1], '' AS [USERDEF2], '' AS [USERDEF3], '' AS [USERDEF4]
+    FROM [dbo].[eDM10401] l JOIN [dbo].[eDM10400] h ON h.[eDM_Requisition_ID] = l.[eDM_Requisition_ID]
+    LEFT JOIN [dbo].[PM00200] v ON v.[VENDORID] = l.[VENDORID]
+    LEFT JOIN [dbo].[PM00300] a ON a.[VENDORID] = v.[VENDORID] AND a.[ADRSCODE] = v.[VADDCDPR]
+    LEFT JOIN [dbo].[eDM_DeliveryAddress] d ON d.[eDM_Requisition_ID] = l.[eDM_Requisition_ID]
+    LEFT JOIN [dbo].[IV40700] s ON s.[LOCNCODE] = l.[LOCNCODE]
+    LEFT JOIN [dbo].[MC40200] m ON m.[CURNCYID] = ISNULL(l.[CURNCYID], h.[CURNCYID])
 GO
 
 -- ApprovalStatus

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Resources.Views;
 using Xunit;
 
@@ -102,6 +104,23 @@ namespace Screens.Requisitions.Tests
             Assert.Equal(true, Field(result, "success"));
             Assert.Equal(3, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
             Assert.Equal("RQAPPR1", ((string)Scalar("SELECT [USERID] FROM [dbo].[eDM10402] WHERE [eDM_Requisition_ID] = @id AND [Visible] = 1", req)).Trim());
+        }
+
+        /// <summary>What POReportPreviewCall (the requisition's print) hands the report renderer.</summary>
+        [Fact]
+        public void The_print_preview_of_a_saved_requisition_gets_its_lines()
+        {
+            var browser = User("RQUSER5", "RQAPPR5");
+            var req = NewRequisition(browser);
+            AddLine(browser, req, "V1", 1, 3, 20);
+            AddLine(browser, req, "V2", 2, 2, 35.5m);
+            var unitOfWork = (IUnitOfWork)DependencyResolver.Current.GetService(typeof(IUnitOfWork));
+
+            var lines = unitOfWork.POReportPreviewRepository.GetPOReport(req, "RQC").OrderBy(l => l.LineNumber).ToList();
+
+            Assert.Equal(new object[] { "V1", 3m, 20m, 60m, "V2", 2m, 35.5m, 71m },
+                lines.SelectMany(l => new object[] { l.VENDORID.Trim(), l.QTYORDER, l.UNITCOST, l.EXTDCOST }).ToArray());
+            Assert.All(lines, l => Assert.Equal(131m, l.SUBTOTAL));
         }
 
         [Fact]
