@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using System.Data.SqlClient;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
 using Xunit;
@@ -32,22 +31,6 @@ namespace Screens.Requisitions.Tests
             return browser;
         }
 
-        private static object Field(JsonResult json, string name)
-        {
-            return json.Data.GetType().GetProperty(name).GetValue(json.Data);
-        }
-
-        private object Scalar(string sql, string id)
-        {
-            using (var db = new SqlConnection(site.Server.ConnectionString))
-            {
-                db.Open();
-                var cmd = new SqlCommand(sql, db);
-                cmd.Parameters.AddWithValue("@id", id);
-                return cmd.ExecuteScalar();
-            }
-        }
-
         private static JsonResult SendGP(Browser browser, string id)
         {
             return (JsonResult)Site.Controller<ActiveRequisitionListController>(browser, new NameValueCollection { { "slctReqnumber", id } }).SendGP();
@@ -61,7 +44,7 @@ namespace Screens.Requisitions.Tests
 
             var json = (JsonResult)Site.Controller<ActiveRequisitionListController>(Browser("ARLLIST"), new NameValueCollection { { "query", "" } }).GetRequisitions("eDM_Requisition_ID", "asc", 1, 50);
 
-            var rows = (Array)Field(json, "rows");
+            var rows = (Array)Site.Field(json, "rows");
             Assert.Equal(1, rows.Length);
             var cell = (string[])rows.GetValue(0).GetType().GetProperty("cell").GetValue(rows.GetValue(0));
             Assert.Equal("REQ0000008001", cell[0]);
@@ -74,9 +57,9 @@ namespace Screens.Requisitions.Tests
 
             var json = SendGP(Browser("ARLSEND"), "REQ0000008003");
 
-            Assert.Equal("1", Field(json, "execut"));
-            Assert.Equal(true, Field(json, "result"));
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM [dbo].[eDM_Postings] WHERE [Ledger] = 'POP' AND [DocumentID] = @id", "REQ0000008003")));
+            Assert.Equal("1", Site.Field(json, "execut"));
+            Assert.Equal(true, Site.Field(json, "result"));
+            Assert.Equal(1L, Convert.ToInt64(site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM_Postings] WHERE [Ledger] = 'POP' AND [DocumentID] = @id", "REQ0000008003")));
         }
 
         [Fact]
@@ -84,14 +67,14 @@ namespace Screens.Requisitions.Tests
         {
             Requisition("ARLFAIL", "REQ0000008004", 5, "");
             var json = SendGP(Browser("ARLFAIL"), "REQ0000008004");
-            Assert.Equal(false, Field(json, "result"));
-            Assert.Contains("has no vendor", (string)Field(json, "error"));
-            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM [dbo].[eDM_Postings] WHERE [DocumentID] = @id", "REQ0000008004")));
+            Assert.Equal(false, Site.Field(json, "result"));
+            Assert.Contains("has no vendor", (string)Site.Field(json, "error"));
+            Assert.Equal(0L, Convert.ToInt64(site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM_Postings] WHERE [DocumentID] = @id", "REQ0000008004")));
 
             Requisition("ARLFAIL", "REQ0000008005", 3, "V1");
             json = SendGP(Browser("ARLFAIL"), "REQ0000008005");
-            Assert.Equal("0", Field(json, "execut"));
-            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", "REQ0000008005")));
+            Assert.Equal("0", Site.Field(json, "execut"));
+            Assert.Equal(3, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", "REQ0000008005")));
         }
     }
 }

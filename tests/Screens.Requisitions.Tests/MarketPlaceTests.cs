@@ -121,11 +121,6 @@ namespace Screens.Requisitions.Tests
             });
         }
 
-        private static object Field(JsonResult json, string name)
-        {
-            return json.Data.GetType().GetProperty(name).GetValue(json.Data);
-        }
-
         [Fact]
         public void A_refused_handshake_gives_the_reason_and_no_start_page()
         {
@@ -136,9 +131,9 @@ namespace Screens.Requisitions.Tests
             var json = (JsonResult)Site.Controller<MarketPlaceController>(browser).ConnectToMarketPlace();
             market.Wait();
 
-            Assert.Equal(false, Field(json, "Status"));
-            Assert.Equal("", Field(json, "DestinationURL"));
-            Assert.Contains("Unauthorized bad secret", (string)Field(json, "ErrorMessage"));
+            Assert.Equal(false, Site.Field(json, "Status"));
+            Assert.Equal("", Site.Field(json, "DestinationURL"));
+            Assert.Contains("Unauthorized bad secret", (string)Site.Field(json, "ErrorMessage"));
         }
 
         [Fact]
@@ -151,7 +146,7 @@ namespace Screens.Requisitions.Tests
 
             var json = (JsonResult)Site.Controller<MarketPlaceController>(browser).ConnectToMarketPlace();
             market.Wait();
-            var start = (string)Field(json, "DestinationURL");
+            var start = (string)Site.Field(json, "DestinationURL");
             Assert.StartsWith("http://127.0.0.1:18353/punchout/?session=", start);
 
             var catalogue = XElement.Parse("<catalogue currency=\"GBP\"><item part=\"P1\" vendor=\"V1\" uom=\"EA\" price=\"2.5\">Pens</item>" +

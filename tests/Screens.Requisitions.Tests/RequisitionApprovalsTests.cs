@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using System.Data.SqlClient;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
@@ -46,7 +45,7 @@ namespace Screens.Requisitions.Tests
             site.Server.Execute("INSERT INTO [dbo].[eDM10400] ([eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID]) VALUES (@p0, 1, '2026-12-01', 40, 40, 'GBP', 0, 'RAC', @p1)", id, user);
             site.Server.Execute("INSERT INTO [dbo].[eDM10401] ([eDM_Requisition_ID], [ORD], [VENDORID], [VENDNAME], [ITEMNMBR], [ITEMDESC], [ACTINDX], [LOCNCODE], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UOFM], [UNITCOST], [DPCurrency], [DPQuantity], [REQDATE], [PAPROJNUMBER], [PACOSTCATID]) VALUES (@p0, 1, 'V1', 'Vendor One', 'TONER', 'Toner', 3, 'MAIN', 'GBP', 2, 40, 40, 'EA', 20, 2, 2, '2026-12-10', '', '')", id);
             var result = (JsonResult)Site.Controller<RequisitionController>(Browser(user), new NameValueCollection { { "slctReqnumber", id } }).SubmitRequisition();
-            Assert.Equal(true, Field(result, "success"));
+            Assert.Equal(true, Site.Field(result, "success"));
             return id;
         }
 
@@ -57,7 +56,7 @@ namespace Screens.Requisitions.Tests
 
         private static string[] ToApprove(string user)
         {
-            var rows = (Array)Field((JsonResult)Approvals(user).GetRequisitions("eDM_Requisition_ID", "asc", 1, 50), "rows");
+            var rows = (Array)Site.Field((JsonResult)Approvals(user).GetRequisitions("eDM_Requisition_ID", "asc", 1, 50), "rows");
             var ids = new string[rows.Length];
             for (int i = 0; i < rows.Length; i++)
                 ids[i] = ((string[])rows.GetValue(i).GetType().GetProperty("cell").GetValue(rows.GetValue(i)))[0];
@@ -70,22 +69,6 @@ namespace Screens.Requisitions.Tests
             Approvals(user).SubmitApprovals();
         }
 
-        private static object Field(JsonResult json, string name)
-        {
-            return json.Data.GetType().GetProperty(name).GetValue(json.Data);
-        }
-
-        private object Scalar(string sql, string id)
-        {
-            using (var db = new SqlConnection(site.Server.ConnectionString))
-            {
-                db.Open();
-                var cmd = new SqlCommand(sql, db);
-                cmd.Parameters.AddWithValue("@id", id);
-                return cmd.ExecuteScalar();
-            }
-        }
-
         [Fact]
         public void A_submitted_requisition_waits_in_its_approvers_list_only()
         {
@@ -93,7 +76,7 @@ namespace Screens.Requisitions.Tests
 
             Assert.Equal(new[] { id }, ToApprove("RAAPPR1"));
             Assert.Empty(ToApprove("RAOTHER1"));
-            Assert.Equal(false, Field((JsonResult)Approvals("RAOTHER1").ApproveRequisition(id), "success"));
+            Assert.Equal(false, Site.Field((JsonResult)Approvals("RAOTHER1").ApproveRequisition(id), "success"));
         }
 
         [Fact]
@@ -108,9 +91,9 @@ namespace Screens.Requisitions.Tests
 
             ApproveAndSubmit("RAAPPR3", id);
 
-            Assert.Equal(4, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
-            var po = ((string)Scalar("SELECT [PONUMBER] FROM [dbo].[eDM_RequisitionsPOPLink] WHERE [eDM_Requisition_ID] = @id", id)).Trim();
-            var approved = (Array)Field((JsonResult)Site.Controller<ApprovedRequisitionsController>(Browser("RAAPPR3"), new NameValueCollection { { "query", "" } })
+            Assert.Equal(4, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
+            var po = ((string)site.Scalar("SELECT [PONUMBER] FROM [dbo].[eDM_RequisitionsPOPLink] WHERE [eDM_Requisition_ID] = @id", id)).Trim();
+            var approved = (Array)Site.Field((JsonResult)Site.Controller<ApprovedRequisitionsController>(Browser("RAAPPR3"), new NameValueCollection { { "query", "" } })
                 .GetRequisitions("eDM_Requisition_ID", "asc", 1, 50), "rows");
             Assert.Equal(po + "_" + id, ((string[])approved.GetValue(0).GetType().GetProperty("cell").GetValue(approved.GetValue(0)))[0]);
         }
@@ -123,9 +106,9 @@ namespace Screens.Requisitions.Tests
             var rejected = (JsonResult)Approvals("RAAPPR4").RejectRequisition(id, "Wrong vendor", 2);
             Approvals("RAAPPR4").SubmitApprovals();
 
-            Assert.Equal(true, Field(rejected, "iserror"));
-            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM [dbo].[eDM_RequisitionInternalComments] WHERE [eDM_Requisition_ID] = @id AND [Note] = 'Wrong vendor'", id)));
+            Assert.Equal(true, Site.Field(rejected, "iserror"));
+            Assert.Equal(1, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
+            Assert.Equal(1L, Convert.ToInt64(site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM_RequisitionInternalComments] WHERE [eDM_Requisition_ID] = @id AND [Note] = 'Wrong vendor'", id)));
             Assert.Empty(ToApprove("RAAPPR4"));
         }
 
@@ -138,7 +121,7 @@ namespace Screens.Requisitions.Tests
         {
             var id = Submitted("REQ0000009105", "RAUSER5", "RAAPPR5");
             ApproveAndSubmit("RAAPPR5", id);
-            var po = ((string)Scalar("SELECT [PONUMBER] FROM [dbo].[eDM_RequisitionsPOPLink] WHERE [eDM_Requisition_ID] = @id", id)).Trim();
+            var po = ((string)site.Scalar("SELECT [PONUMBER] FROM [dbo].[eDM_RequisitionsPOPLink] WHERE [eDM_Requisition_ID] = @id", id)).Trim();
             var unitOfWork = (IUnitOfWork)DependencyResolver.Current.GetService(typeof(IUnitOfWork));
 
             var line = Assert.Single(unitOfWork.POReportRepository.GetPOReport(po, "RAC"));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
@@ -46,11 +45,6 @@ namespace Screens.Requisitions.Tests
             return Site.Controller<RequisitionController>(browser, form ?? new NameValueCollection());
         }
 
-        private static object Field(JsonResult json, string name)
-        {
-            return json.Data.GetType().GetProperty(name).GetValue(json.Data);
-        }
-
         /// <summary>The number the screen reserves for a new requisition.</summary>
         private static string NewRequisition(Browser browser)
         {
@@ -76,34 +70,23 @@ namespace Screens.Requisitions.Tests
             return (JsonResult)Screen(browser, new NameValueCollection { { "slctReqnumber", req } }).SubmitRequisition();
         }
 
-        private object Scalar(string sql, string id)
-        {
-            using (var db = new SqlConnection(site.Server.ConnectionString))
-            {
-                db.Open();
-                var cmd = new SqlCommand(sql, db);
-                cmd.Parameters.AddWithValue("@id", id);
-                return cmd.ExecuteScalar();
-            }
-        }
-
         [Fact]
         public void A_requisition_of_two_lines_is_saved_read_back_and_submitted_to_its_first_approver()
         {
             var browser = User("RQUSER1", "RQAPPR1");
             var req = NewRequisition(browser);
 
-            Assert.Equal(true, Field(AddLine(browser, req, "V1", 1, 3, 20), "success"));
-            Assert.Equal(true, Field(AddLine(browser, req, "V2", 2, 2, 35.5m), "success"));
+            Assert.Equal(true, Site.Field(AddLine(browser, req, "V1", 1, 3, 20), "success"));
+            Assert.Equal(true, Site.Field(AddLine(browser, req, "V2", 2, 2, 35.5m), "success"));
             var header = (JsonResult)Screen(browser, new NameValueCollection { { "slctReqnumber", req } }).GetRequisitionHdr();
-            Assert.Equal("2", Field(header, "LineCount"));
-            Assert.Equal(131m, decimal.Parse((string)Field(header, "ORSUBTOT")));
+            Assert.Equal("2", Site.Field(header, "LineCount"));
+            Assert.Equal(131m, decimal.Parse((string)Site.Field(header, "ORSUBTOT")));
 
             var result = Submit(browser, req);
 
-            Assert.Equal(true, Field(result, "success"));
-            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
-            Assert.Equal("RQAPPR1", ((string)Scalar("SELECT [USERID] FROM [dbo].[eDM10402] WHERE [eDM_Requisition_ID] = @id AND [Visible] = 1", req)).Trim());
+            Assert.Equal(true, Site.Field(result, "success"));
+            Assert.Equal(3, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
+            Assert.Equal("RQAPPR1", ((string)site.Scalar("SELECT [USERID] FROM [dbo].[eDM10402] WHERE [eDM_Requisition_ID] = @id AND [Visible] = 1", req)).Trim());
         }
 
         /// <summary>What POReportPreviewCall (the requisition's print) hands the report renderer.</summary>
@@ -131,9 +114,9 @@ namespace Screens.Requisitions.Tests
 
             var result = AddLine(browser, req, "", 1, 1, 5);
 
-            Assert.Equal(false, Field(result, "success"));
-            Assert.Contains("You must enter a Vendor/Creditor before saving a Requisition line.", (string)Field(result, "strResult"));
-            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @id", req)));
+            Assert.Equal(false, Site.Field(result, "success"));
+            Assert.Contains("You must enter a Vendor/Creditor before saving a Requisition line.", (string)Site.Field(result, "strResult"));
+            Assert.Equal(0L, Convert.ToInt64(site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM10401] WHERE [eDM_Requisition_ID] = @id", req)));
         }
 
         [Fact]
@@ -143,13 +126,13 @@ namespace Screens.Requisitions.Tests
             var req = NewRequisition(browser);
             // its delivery address saves the header alone
             var form = new NameValueCollection { { "req", req }, { "scompany", "RQC" }, { "ireqtype", "1" }, { "txtDeliveryAddressSiteId", "MAIN" } };
-            Assert.Equal(true, Field((JsonResult)Screen(browser, form).AmendDeliveryAddress(), "Success"));
+            Assert.Equal(true, Site.Field((JsonResult)Screen(browser, form).AmendDeliveryAddress(), "Success"));
 
             var result = Submit(browser, req);
 
-            Assert.Equal(false, Field(result, "success"));
-            Assert.Contains(RequisitionStrings.MSG48, (string)Field(result, "strResult"));
-            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
+            Assert.Equal(false, Site.Field(result, "success"));
+            Assert.Contains(RequisitionStrings.MSG48, (string)Site.Field(result, "strResult"));
+            Assert.Equal(0, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
         }
 
         [Fact]
@@ -164,7 +147,7 @@ namespace Screens.Requisitions.Tests
 
             var grid = (JsonResult)Screen(browser, new NameValueCollection { { "slctReqnumber", req }, { "slctCompany", "RQC" }, { "Run", "1" } })
                 .GetRequisitionLines("ORD", "asc", 1, 10, false, "");
-            var rows = (Array)Field(grid, "rows");
+            var rows = (Array)Site.Field(grid, "rows");
             var second = (string[])rows.GetValue(1).GetType().GetProperty("cell").GetValue(rows.GetValue(1));
             var first = (string[])rows.GetValue(0).GetType().GetProperty("cell").GetValue(rows.GetValue(0));
             Assert.Equal(new[] { "0", "1" }, new[] { first[27], second[27] });
@@ -172,9 +155,9 @@ namespace Screens.Requisitions.Tests
 
             var result = Submit(browser, req);
 
-            Assert.Equal(false, Field(result, "success"));
-            Assert.Contains(RequisitionStrings.MSG50, (string)Field(result, "strResult"));
-            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
+            Assert.Equal(false, Site.Field(result, "success"));
+            Assert.Contains(RequisitionStrings.MSG50, (string)Site.Field(result, "strResult"));
+            Assert.Equal(0, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
         }
     }
 }

@@ -41,6 +41,24 @@ namespace Screens.Requisitions.Tests
             Server.Execute("INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) VALUES (1, @p0, @p0)", company);
         }
 
+        /// <summary>A property of a JSON action's anonymous reply.</summary>
+        public static object Field(JsonResult json, string name)
+        {
+            return json.Data.GetType().GetProperty(name).GetValue(json.Data);
+        }
+
+        /// <summary>The first value of a query whose one parameter @id is @id.</summary>
+        public object Scalar(string sql, string id)
+        {
+            using (var db = new System.Data.SqlClient.SqlConnection(Server.ConnectionString))
+            {
+                db.Open();
+                var cmd = new System.Data.SqlClient.SqlCommand(sql, db);
+                cmd.Parameters.AddWithValue("@id", id);
+                return cmd.ExecuteScalar();
+            }
+        }
+
         /// <summary>
         /// The controller as MVC's controller factory gets it from the program's resolver, on a
         /// request of the browser's session with the given form and cookies.
