@@ -91,7 +91,7 @@ namespace RequisitionsManagement.Utils
         /// <summary>Whether the text holds the value, in any case (the auto-complete look-ups' match).</summary>
         public static bool Contains(string source, string value)
         {
-            return source.IndexOf(value, StringComparison.CurrentCultureIgnoreCase) >= 0;
+            return Contains(source, value, StringComparison.CurrentCultureIgnoreCase);
         }
 
         /// <summary>
