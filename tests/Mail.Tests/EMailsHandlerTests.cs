@@ -200,6 +200,10 @@ namespace Mail.Tests
             Assert.Contains("Mail works", message);
         }
 
+        /// <summary>
+        /// The purchase order's caller gives the printout's file; the sale's (ApprovedSales) gives
+        /// SOPReportCall.PrintReportLogic's text: the file, its address and the render warning.
+        /// </summary>
         [Fact]
         public void Emailing_an_order_sends_the_printout_to_the_vendor_or_else_to_the_customer()
         {
@@ -213,7 +217,7 @@ namespace Mail.Tests
             {
                 string error = string.Empty;
                 Assert.True(handler.emailPO("VENPO", printout, "TWO", ref error), error);
-                Assert.True(handler.emailPO("CUSPO", printout, "TWO", ref error), error);
+                Assert.True(handler.emailPO("CUSPO", printout + " Destination Path: http://127.0.0.1/Docs/O1USERSOP1.pdf Warning: no layout", "TWO", ref error), error);
             }
             finally
             {
@@ -223,8 +227,10 @@ namespace Mail.Tests
             var messages = _world.TakeMessages();
             Assert.Equal(2, messages.Length);
             Assert.Contains("To: vendor@po.test", messages[0]);
-            Assert.Contains(System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("the printed order")), messages[0]);
+            string attached = System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("the printed order"));
+            Assert.Contains(attached, messages[0]);
             Assert.Contains("To: customer@po.test", messages[1]);
+            Assert.Contains(attached, messages[1]);
         }
 
         [Fact]

@@ -469,7 +469,9 @@ namespace RequisitionsManagement.Utils
 
         /// <summary>
         /// Sends the printed order (attachment) to the vendor, or, for a sale, the customer, of that
-        /// id in the company.
+        /// id in the company. The sale's print (SOPReportCall.PrintReportLogic) gives the file
+        /// followed by " Destination Path: " with its address and render warning: the file is the
+        /// text before it.
         /// </summary>
         public bool emailPO(string _vendor, string _attachment, string _interid, ref string errMsg)
         {
@@ -486,8 +488,9 @@ namespace RequisitionsManagement.Utils
                 EmailSetup setup = MailSetup(EmailSetupType.PurchaseOrder, ref errMsg);
                 if (setup == null)
                     return false;
+                string file = _attachment.Split(new[] { " Destination Path: " }, StringSplitOptions.None)[0];
                 return Send(setup, UserId, address.EmailToAddress.Trim(), Text(setup.EmailSubject), Body(setup, new List<Tuple<string, string>>()),
-                            _attachment, ref errMsg);
+                            file, ref errMsg);
             }
             catch (Exception ex)
             {
