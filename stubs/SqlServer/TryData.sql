@@ -46,15 +46,16 @@ GO
 
 -- the mail set-up row of each kind of workflow e-mail (EmailSetupType: 1 approval, 2 rejection,
 -- 3 purchase order, 4 requisition, 5 expense, 6 sale), all through the SMTP stand-in that run.sh
--- starts (the port is Web.config's system.net/mailSettings)
+-- starts (the port is Web.config's system.net/mailSettings); eDM_Mail_Footer is the From address
+-- (the mail administration shows and saves it so)
 INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server],
     [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred])
-VALUES (1, 'Approved', 'The following documents have been approved by ', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
-    (2, 'Rejected', 'The following documents have been rejected from approval', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
-    (3, 'Purchase order', 'Please find our purchase order attached.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
-    (4, 'Requisition to approve', 'A requisition waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
-    (5, 'Expense to approve', 'An expense waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0),
-    (6, 'Sale to approve', 'A sale waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'Log in at', '', '', 0)
+VALUES (1, 'Approved', 'The following documents have been approved by ', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (2, 'Rejected', 'The following documents have been rejected from approval', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (3, 'Purchase order', 'Please find our purchase order attached.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (4, 'Requisition to approve', 'A requisition waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (5, 'Expense to approve', 'An expense waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (6, 'Sale to approve', 'A sale waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0)
 GO
 
 -- the document back end that the image screens use (SetupDM.eDMOption; 3: the document store that

@@ -258,7 +258,7 @@ namespace Mail.Tests
             {
                 _world.Server.Execute("INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server], " +
                                       "[eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred]) " +
-                                      "VALUES (4, 'Subject4', 'Please see:\\n\\r', 'Direct', 'http://', '127.0.0.1', 2527, '', 'Log in at', '', '', 1)");
+                                      "VALUES (4, 'Subject4', 'Please see:\\n\\r', 'Direct', 'http://', '127.0.0.1', 2527, '', 'mail@example.test', '', '', 1)");
             }
             Assert.Empty(_world.TakeMessages());
         }

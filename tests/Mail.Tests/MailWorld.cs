@@ -33,7 +33,7 @@ namespace Mail.Tests
             foreach (int type in new[] { 1, 3, 4, 5, 6 })
                 Server.Execute("INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server], " +
                                "[eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred]) " +
-                               "VALUES (@p0, @p1, 'Please see:\\n\\r', 'Direct', 'http://', '127.0.0.1', 2527, '', 'Log in at', '', '', 1)",
+                               "VALUES (@p0, @p1, 'Please see:\\n\\r', 'Direct', 'http://', '127.0.0.1', 2527, '', 'mail@example.test', '', '', 1)",
                                type, "Subject" + type);
             Server.Execute("INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], " +
                            "[eDM_Main_Web_Location], [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type]) " +

@@ -14,7 +14,7 @@ namespace RequisitionsManagement.Utils
 {
     /// <summary>
     /// Sends the workflow e-mails of requisitions, expenses and sales. Each kind of e-mail takes its
-    /// mail server, subject, text and footer from its mail set-up row (EmailSetup, by
+    /// mail server, subject and text from its mail set-up row (EmailSetup, by
     /// EmailSetupType); the port is the one of system.net/mailSettings. The sender is the current
     /// user (UserId) unless a job names another, and each address comes from the user table
     /// (eDM0001) or, for vendors and customers, from the company's internet addresses (SY01200).
@@ -604,7 +604,7 @@ namespace RequisitionsManagement.Utils
                 if (setup == null)
                     return false;
                 string from = Text(notificationFrom) != string.Empty ? notificationFrom : UserId;
-                string body = WebUtility.HtmlEncode(Text(text)) + "<br><br>" + Footer(setup);
+                string body = WebUtility.HtmlEncode(Text(text)) + "<br><br>" + Footer();
                 return Send(setup, from, to, Subject(setup, document, id), body, string.Empty, ref errors);
             }
             catch (Exception ex)
@@ -669,14 +669,18 @@ namespace RequisitionsManagement.Utils
                     body += "<tr><td>" + WebUtility.HtmlEncode(detail.Item1) + "</td><td>" + WebUtility.HtmlEncode(detail.Item2) + "</td></tr>";
                 body += "</table><br><br>";
             }
-            body += Footer(setup);
+            body += Footer();
             return body.Replace("\\n\\r", "<br>").Replace("\\b1", "<b>").Replace("\\b2", "</b>");
         }
 
-        private string Footer(EmailSetup setup)
+        /// <summary>
+        /// The program's address. The set-up's eDM_Mail_Footer is its From address (as the mail
+        /// administration reads and saves it), not text of the body.
+        /// </summary>
+        private string Footer()
         {
             SetupMain main = _invoiceUnitOfWork.SetupRepository.getsetupMain().FirstOrDefault();
-            return (Text(setup.eDM_Mail_Footer) + " " + ((main != null) ? Text(main.eDM_Web_Site_Location) : string.Empty)).Trim();
+            return (main != null) ? Text(main.eDM_Web_Site_Location) : string.Empty;
         }
 
         private bool Failed(Exception ex, ref string errors)
