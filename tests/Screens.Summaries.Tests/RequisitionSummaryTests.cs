@@ -67,7 +67,9 @@ namespace Screens.Summaries.Tests
             Assert.Equal(true, ScreensSite.Json(result, "didIt"));
             Assert.Equal("http://127.0.0.1/shop?s=1", ScreensSite.Json(result, "destURL"));
             var cookie = controller.Response.Cookies[0];
-            Assert.Equal("NBob", cookie.Values["UserId"]);
+            // the user as the market place's return (MarketPlaceController.PunchoutCallback) reads it
+            var read = typeof(MarketPlaceController).GetMethod("ReadCookieUserId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Assert.Equal("NBob", read.Invoke(null, new object[] { cookie, cookie.Name }));
             Assert.Contains(cookie.Name, market.Result);
         }
 

@@ -246,7 +246,8 @@ namespace RequisitionsManagement.Controllers
             HttpCookie cookie = HttpContext.Request.Cookies[cookieName] ?? new HttpCookie(cookieName);
 
 
-            cookie.Values["UserId"] = username;
+            // Protected as MarketPlaceController.SetCookie writes it: PunchoutCallback reads it so.
+            cookie.Values["UserId"] = HttpServerUtility.UrlTokenEncode(System.Web.Security.MachineKey.Protect(System.Text.Encoding.UTF8.GetBytes(username), "MarketPlaceCookie", cookieName));
             
             // LastVisit is stored in server local time using the server's culture format.
             cookie.Values["LastVisit"] = DateTime.Now.ToString();
