@@ -63,13 +63,15 @@ INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1],
 GO
 
 -- holidays (ManageHolidays): the company's currency, and a second approver of DEMO's list to stand
--- in for DEMO (password "demo" too); DEMO may also work as APPROVER when proxy login is on
+-- in for DEMO (password "demo" too), with the list's header (eDM0003; type 1, as L1's below); DEMO may
+-- also work as APPROVER (proxy login is on)
 INSERT INTO [dbo].[eDM40002] ([INTERID], [CURNCYID], [CRNCYSYM]) VALUES ('DEMO', 'GBP', '£')
 INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
 VALUES ('APPROVER', 'approver@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'APPROVER', GETDATE(), 0)
 INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('APPROVER', 'Approver', 'approver@localhost', 'DEMO', 0)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 1, 'DEMO', 1)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 2, 'APPROVER', 1)
+INSERT INTO [dbo].[eDM0003] ([eDM_List_ID], [DSCRIPTN], [eDM_Requirements_List_ID], [eDM_List_Type]) VALUES ('DEMO', 'Demo''s approvers', '', 1)
 INSERT INTO [dbo].[eDMP0001] ([USERID], [ImpersonatedUserId], [USERDATE], [eDMInvoiceOption], [eDMOption], [eDMExpenseOption], [eDMSalesOption], [eDM_Show_Receipts], [STRTDATE], [ENDDATE])
 VALUES ('DEMO', 'APPROVER', GETDATE(), 1, 1, 1, 1, 0, GETDATE(), '2099-12-31')
 
@@ -200,14 +202,24 @@ INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeNa
 GO
 
 -- BOB, who made the try documents (password "demo" too), and the approval list L1 they go
--- through: BOB, then DEMO at the next list order; a requisition (REQ-TRY1) and an expense
--- (EXP-TRY1) of BOB in approval (Status 3), each with a line and an open approval step of DEMO's
--- (Status 0, visible)
+-- through: BOB, then DEMO, then APPROVER at the next list orders (a document BOB submits waits for
+-- DEMO, then for APPROVER), with its header (eDM0003; type 1: the approval screens read the next
+-- list's type only once this one is approved); BOB works in company DEMO with the requisition,
+-- expense and sales modules, his expenses post to the payables vendor V-BOB (eDME0008) at the
+-- mileage rate STD (eDME0004); a requisition (REQ-TRY1) and an expense (EXP-TRY1) of BOB in
+-- approval (Status 3), each with a line and an open approval step of DEMO's (Status 0, visible)
 INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
 VALUES ('BOB', 'bob@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'BOB', GETDATE(), 0)
 INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('BOB', 'Bob Requester', 'bob@localhost', 'DEMO', 0)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 0, 'BOB', 1)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 1, 'DEMO', 1)
+INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 2, 'APPROVER', 1)
+INSERT INTO [dbo].[eDM0003] ([eDM_List_ID], [DSCRIPTN], [eDM_Requirements_List_ID], [eDM_List_Type]) VALUES ('L1', 'Requesters', '', 1)
+INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (1, 'Demo Company', 'DEMO', 'BOB')
+INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('BOB', 1, 'Demo Company', 'DEMO')
+INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('BOB', 2), ('BOB', 3), ('BOB', 4)
+INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('BOB', 'BOB', 0, 0, 0, '', 'V-BOB')
+INSERT INTO [dbo].[eDME0004] ([USERID], [eDM_Mileage_Rate_ID]) VALUES ('BOB', 'STD')
 INSERT INTO [dbo].[eDM10400] ([eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID], [TaxAmount], [OriginatingTaxAmount])
 VALUES ('REQ-TRY1', 1, '2026-12-03', 80, 80, 'GBP', 3, 'DEMO', 'BOB', 16, 16)
 INSERT INTO [dbo].[eDM10401] ([eDM_Requisition_ID], [ORD], [VENDORID], [VENDNAME], [ITEMNMBR], [ITEMDESC], [ACTINDX], [PAPROJNUMBER], [PACOSTCATID], [REQDATE], [LOCNCODE], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UOFM], [UNITCOST], [DPCurrency], [DPCurrencyOriginating], [DPQuantity], [TaxAmount], [OriginatingTaxAmount], [ItemTaxScheduleID], [SiteTaxScheduleID])
