@@ -16,15 +16,15 @@ INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID
 INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('DEMO', 1, 'Demo Company', 'DEMO')
 GO
 
--- set-up rows read at the start: web options (passwords expire after 90 days), main set-up,
--- expense set-up, the start screen (Home)
+-- set-up rows read at the start: web options (passwords expire after 90 days), main set-up (its
+-- default user is the address the rejected-invoice mail goes to), expense set-up, the start screen (Home)
 INSERT INTO [dbo].[eDM00201] ([UNIQKEY], [eDM_Enable_Add_Account], [eDM_Force_Resubmit], [eDM_Show_Admin_in_Web], [eDM_Force_Password], [eDM_Password_Time],
     [eDM_Enable_Rules], [eDM_Enable_Rule_Rebuild], [eDM_Holiday_Option], [eDM_Windows_Auth],
     [eDM_Target_Approval_1], [eDM_Target_Approval_2], [eDM_Target_Approval_3], [eDM_Target_Approval_4], [eDM_Target_Approval_5])
 VALUES ('1', 0, 0, 1, 0, 90, 0, 0, 0, 0, 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], [eDM_Main_Web_Location],
     [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type])
-VALUES ('1', '127.0.0.1', 'DEMO', 'http://127.0.0.1:8080/', 'DEMO', 'http://127.0.0.1:8080/', 0, 0, 0, 0, 0)
+VALUES ('1', '127.0.0.1', 'DEMO', 'http://127.0.0.1:8080/', 'demo@localhost', 'http://127.0.0.1:8080/', 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDME0007] ([UNIQKEY], [eDM_Admin_Final_Approval], [eDM_Line_Level_Rejection], [eDM_Import_Expenses_Into]) VALUES ('1', 0, 0, 0)
 INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (1, 'ApprovalSummary')
 INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (2, 'Home')
@@ -33,7 +33,7 @@ GO
 
 -- read at sign-in: the company's modules (invoices, requisitions, expenses, sales on), the
 -- user's modules (1 invoices, 2 requisitions, 3 expenses, 4 sales), the market place on
--- (Requisitions -> Market place), proxy login off
+-- (Requisitions -> Market place), proxy login on (the layout's "Work as": DEMO for APPROVER, eDMP0001 below)
 INSERT INTO [dbo].[eDM00054] ([eDMOption], [eDMInvoiceOption], [eDMExpenseOption], [eDMSalesOption], [eDMMarketPlaceOption], [eDMTimesheetOption],
     [eDMSalesMapping], [eDM_Show_Receipts], [eDM_Cancel_PO], [eDM_Cancel_Incomplete], [eDM_Cancel_Incomplete_Op], [eDM_Pick_Approver], [eDM_Site_Restriction])
 VALUES (1, 1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0)
@@ -41,7 +41,7 @@ INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 1)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 2)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 3)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 4)
-INSERT INTO [dbo].[eDM00081] ([eDM_Allow_ProxyLogin]) VALUES (0)
+INSERT INTO [dbo].[eDM00081] ([eDM_Allow_ProxyLogin]) VALUES (1)
 GO
 
 -- the mail set-up row of each kind of workflow e-mail (EmailSetupType: 1 approval, 2 rejection,
