@@ -86,6 +86,16 @@ VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'STDORD')
 INSERT INTO [dbo].[eDM00016] ([UNIQKEY], [eDM_Display_Vendor_Name], [eDM_Display_Vendor_ID], [eDM_Display_DocNo], [eDM_Display_DocAmnt], [eDM_Display_DocDate], [eDM_Display_DueDate], [eDM_Display_Description], [eDM_Display_PO_No], [eDM_Display_Currency], [eDM_Display_VchrNo], [eDM_Display_DocType], [eDM_Display_GLCode], [eDM_Display_GLDesc], [eDM_Display_Company], [eDM_Display_BudgetAmount], [eDM_Display_TaxAmount], [eDM_Label_Vendor_Name], [eDM_Label_Vendor_ID], [eDM_Label_DocNo], [eDM_Label_DocAmnt], [eDM_Label_DocDate], [eDM_Label_DueDate], [eDM_Label_Description], [eDM_Label_PO_No], [eDM_Label_Currency], [eDM_Label_VchrNo], [eDM_Label_DocType], [eDM_Label_GLCode], [eDM_Label_GLDesc], [eDM_Label_Company], [eDM_Label_BudgetAmount], [eDM_Label_TaxAmount], [eDM_ApproveAllActive], [eDM_DefaultScreen])
 VALUES ('1', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 1, 0)
 INSERT INTO [dbo].[GL00200] ([BUDGETID], [BUDCOMNT]) VALUES ('B2025', 'Budget 2025')
+-- the users' own settings in their default company DEMO (RequisitionUserSetup, ExpenseUserSetup,
+-- SalesUserSetup, InvoiceUserSetup; the lists read their sort: by number), type 1, no default
+-- account, project or cost category; BOB and APPROVER start on Home as DEMO does
+INSERT INTO [dbo].[eDM40400] ([USERID], [INTERID], [ADRSCODE], [ACTINDX], [PAPROJNUMBER], [PACOSTCATID], [DOCTYPE], [SORTTYPE], [DeliveryAddress])
+VALUES ('DEMO', 'DEMO', '', 0, '', '', 1, 1, 'MAIN'), ('BOB', 'DEMO', '', 0, '', '', 1, 1, 'MAIN'), ('APPROVER', 'DEMO', '', 0, '', '', 1, 1, 'MAIN')
+INSERT INTO [dbo].[eDM40600] ([USERID], [INTERID], [PAPROJNUMBER], [PACOSTCATID], [DOCTYPE], [SORTTYPE])
+VALUES ('DEMO', 'DEMO', '', '', 1, 0), ('BOB', 'DEMO', '', '', 1, 0), ('APPROVER', 'DEMO', '', '', 1, 0)
+INSERT INTO [dbo].[eDM40300] ([USERID], [INTERID], [ADRSCODE], [ACTINDX], [PAPROJNUMBER], [PACOSTCATID], [DOCTYPE], [SORTTYPE])
+VALUES ('DEMO', 'DEMO', '', 0, '', '', 1, 1), ('BOB', 'DEMO', '', 0, '', '', 1, 1), ('APPROVER', 'DEMO', '', 0, '', '', 1, 1)
+INSERT INTO [dbo].[eDM40005] ([USERID], [INTERID], [eDM_Screen_Option]) VALUES ('BOB', 'DEMO', 2), ('APPROVER', 'DEMO', 2)
 GO
 
 -- the column headers of the requisition (SERIES 20) and invoice (SERIES 4) lists, as the admin
