@@ -304,7 +304,8 @@ UNION ALL
 SELECT [VCHRNMBR], 32768, 0, CAST([DOCAMNT] AS decimal(19,5)), 0, 9103, 2, 0, 'DEMO', 0, [VENDORID], '', [DOCDATE], 'TWO', 'GBP', 1, CAST([DOCAMNT] AS decimal(19,5)), 0,
        '', 0, 0, '', '', '', 1, [DOCDATE], [DOCDATE], 0, 2, '1900-01-01', '', 0, 0, 0, '' FROM [dbo].[eDM0004_vw] WHERE [BACHNUMB] = 'BTRY1'
 -- Master data for the look-ups (vendors, items, a site, accounts, a customer and territory, an
--- expense type, a cost category and centre); each row only where no other try data has it
+-- expense type, a cost category and centre, a project of CUST1 with that cost category); each row
+-- only where no other try data has it
 INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS], [TXRGNNUM], [ADDRESS1], [CITY]) SELECT 'VACME', 'Acme Supplies', 'PRIMARY', 'GBP', '', 1, 'GB100200300', '1 High Street', 'London' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PM00200] WHERE [VENDORID] = 'VACME')
 INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS], [TXRGNNUM], [ADDRESS1], [CITY]) SELECT 'VBOLT', 'Bolt Hardware', 'PRIMARY', 'GBP', '', 1, 'GB400500600', '2 Mill Lane', 'Leeds' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PM00200] WHERE [VENDORID] = 'VBOLT')
 INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE], [ITNMDSCR]) SELECT 'ITEM1', 'Widget', 1, 1, 3, 40, 40, '', 'EACH', '', '', 'EACH', 'EACH', '', 0, 'Widget, steel' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[IV00101] WHERE [ITEMNMBR] = 'ITEM1')
@@ -319,6 +320,8 @@ INSERT INTO [dbo].[RM00102] ([CUSTNMBR], [ADRSCODE], [ADDRESS1], [ADDRESS2], [AD
 INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID], [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE]) SELECT 'TRAVEL', 'Travel', 0, '', 1, 0, '', 0, 500, 0, 0, 0, 0, 0, 2, '', 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDME0002] WHERE [eDM_ExpenseType_ID] = 'TRAVEL')
 INSERT INTO [dbo].[PA01001] ([PACOSTCATID], [PACOSTCATNME], [PATU]) SELECT 'MATERIALS', 'Materials', 1 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PA01001] WHERE [PACOSTCATID] = 'MATERIALS')
 INSERT INTO [dbo].[eDM_CostCenters] ([PACOSTCTRID], [PACOSTCTRNME]) SELECT 'CC100', 'Head office' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM_CostCenters] WHERE [PACOSTCTRID] = 'CC100')
+INSERT INTO [dbo].[PA01201] ([PAPROJNUMBER], [PAprojname], [CUSTNMBR], [PACONTNUMBER]) SELECT 'PRJ100', 'Shop refit', 'CUST1', 'CON100' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PA01201] WHERE [PAPROJNUMBER] = 'PRJ100')
+INSERT INTO [dbo].[PA01301] ([PAPROJNUMBER], [PACOSTCATID], [ITEMNMBR], [PABILLTYPE]) SELECT 'PRJ100', 'MATERIALS', '', 1 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PA01301] WHERE [PAPROJNUMBER] = 'PRJ100')
 INSERT INTO [dbo].[eDME0005] ([eDM_ExpenseType_ID], [LNITMSEQ], [FIELDNAM], [Visible], [eDM_Mandetory], [eDM_New_Name], [eDM_Hint], [eDM_Hint_Description])
     SELECT [t], [n], [f], 1, 0, [f], 0, '' FROM (SELECT 'TRAVEL' AS [t], 1 AS [n], 'Expense type' AS [f] UNION ALL
     SELECT 'TRAVEL', 2, 'Reference' UNION ALL
