@@ -16,15 +16,15 @@ INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID
 INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('DEMO', 1, 'Demo Company', 'DEMO')
 GO
 
--- set-up rows read at the start: web options (passwords expire after 90 days), main set-up,
--- expense set-up, the start screen (Home)
+-- set-up rows read at the start: web options (passwords expire after 90 days), main set-up (its
+-- default user is the address the rejected-invoice mail goes to), expense set-up, the start screen (Home)
 INSERT INTO [dbo].[eDM00201] ([UNIQKEY], [eDM_Enable_Add_Account], [eDM_Force_Resubmit], [eDM_Show_Admin_in_Web], [eDM_Force_Password], [eDM_Password_Time],
     [eDM_Enable_Rules], [eDM_Enable_Rule_Rebuild], [eDM_Holiday_Option], [eDM_Windows_Auth],
     [eDM_Target_Approval_1], [eDM_Target_Approval_2], [eDM_Target_Approval_3], [eDM_Target_Approval_4], [eDM_Target_Approval_5])
 VALUES ('1', 0, 0, 1, 0, 90, 0, 0, 0, 0, 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], [eDM_Main_Web_Location],
     [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type])
-VALUES ('1', '127.0.0.1', 'DEMO', 'http://127.0.0.1:8080/', 'DEMO', 'http://127.0.0.1:8080/', 0, 0, 0, 0, 0)
+VALUES ('1', '127.0.0.1', 'DEMO', 'http://127.0.0.1:8080/', 'demo@localhost', 'http://127.0.0.1:8080/', 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDME0007] ([UNIQKEY], [eDM_Admin_Final_Approval], [eDM_Line_Level_Rejection], [eDM_Import_Expenses_Into]) VALUES ('1', 0, 0, 0)
 INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (1, 'ApprovalSummary')
 INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (2, 'Home')
@@ -33,7 +33,7 @@ GO
 
 -- read at sign-in: the company's modules (invoices, requisitions, expenses, sales on), the
 -- user's modules (1 invoices, 2 requisitions, 3 expenses, 4 sales), the market place on
--- (Requisitions -> Market place), proxy login off
+-- (Requisitions -> Market place), proxy login on (the layout's "Work as": DEMO for APPROVER, eDMP0001 below)
 INSERT INTO [dbo].[eDM00054] ([eDMOption], [eDMInvoiceOption], [eDMExpenseOption], [eDMSalesOption], [eDMMarketPlaceOption], [eDMTimesheetOption],
     [eDMSalesMapping], [eDM_Show_Receipts], [eDM_Cancel_PO], [eDM_Cancel_Incomplete], [eDM_Cancel_Incomplete_Op], [eDM_Pick_Approver], [eDM_Site_Restriction])
 VALUES (1, 1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0)
@@ -41,7 +41,7 @@ INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 1)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 2)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 3)
 INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('DEMO', 4)
-INSERT INTO [dbo].[eDM00081] ([eDM_Allow_ProxyLogin]) VALUES (0)
+INSERT INTO [dbo].[eDM00081] ([eDM_Allow_ProxyLogin]) VALUES (1)
 GO
 
 -- the mail set-up row of each kind of workflow e-mail (EmailSetupType: 1 approval, 2 rejection,
@@ -64,13 +64,15 @@ INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1],
 GO
 
 -- holidays (ManageHolidays): the company's currency, and a second approver of DEMO's list to stand
--- in for DEMO (password "demo" too); DEMO may also work as APPROVER when proxy login is on
+-- in for DEMO (password "demo" too), with the list's header (eDM0003; type 1, as L1's below); DEMO may
+-- also work as APPROVER (proxy login is on)
 INSERT INTO [dbo].[eDM40002] ([INTERID], [CURNCYID], [CRNCYSYM]) VALUES ('DEMO', 'GBP', '£')
 INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
 VALUES ('APPROVER', 'approver@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'APPROVER', GETDATE(), 0)
 INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('APPROVER', 'Approver', 'approver@localhost', 'DEMO', 0)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 1, 'DEMO', 1)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 2, 'APPROVER', 1)
+INSERT INTO [dbo].[eDM0003] ([eDM_List_ID], [DSCRIPTN], [eDM_Requirements_List_ID], [eDM_List_Type]) VALUES ('DEMO', 'Demo''s approvers', '', 1)
 INSERT INTO [dbo].[eDMP0001] ([USERID], [ImpersonatedUserId], [USERDATE], [eDMInvoiceOption], [eDMOption], [eDMExpenseOption], [eDMSalesOption], [eDM_Show_Receipts], [STRTDATE], [ENDDATE])
 VALUES ('DEMO', 'APPROVER', GETDATE(), 1, 1, 1, 1, 0, GETDATE(), '2099-12-31')
 
@@ -85,6 +87,16 @@ VALUES (1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'STDORD')
 INSERT INTO [dbo].[eDM00016] ([UNIQKEY], [eDM_Display_Vendor_Name], [eDM_Display_Vendor_ID], [eDM_Display_DocNo], [eDM_Display_DocAmnt], [eDM_Display_DocDate], [eDM_Display_DueDate], [eDM_Display_Description], [eDM_Display_PO_No], [eDM_Display_Currency], [eDM_Display_VchrNo], [eDM_Display_DocType], [eDM_Display_GLCode], [eDM_Display_GLDesc], [eDM_Display_Company], [eDM_Display_BudgetAmount], [eDM_Display_TaxAmount], [eDM_Label_Vendor_Name], [eDM_Label_Vendor_ID], [eDM_Label_DocNo], [eDM_Label_DocAmnt], [eDM_Label_DocDate], [eDM_Label_DueDate], [eDM_Label_Description], [eDM_Label_PO_No], [eDM_Label_Currency], [eDM_Label_VchrNo], [eDM_Label_DocType], [eDM_Label_GLCode], [eDM_Label_GLDesc], [eDM_Label_Company], [eDM_Label_BudgetAmount], [eDM_Label_TaxAmount], [eDM_ApproveAllActive], [eDM_DefaultScreen])
 VALUES ('1', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 1, 0)
 INSERT INTO [dbo].[GL00200] ([BUDGETID], [BUDCOMNT]) VALUES ('B2025', 'Budget 2025')
+-- the users' own settings in their default company DEMO (RequisitionUserSetup, ExpenseUserSetup,
+-- SalesUserSetup, InvoiceUserSetup; the lists read their sort: by number), type 1, no default
+-- account, project or cost category; BOB and APPROVER start on Home as DEMO does
+INSERT INTO [dbo].[eDM40400] ([USERID], [INTERID], [ADRSCODE], [ACTINDX], [PAPROJNUMBER], [PACOSTCATID], [DOCTYPE], [SORTTYPE], [DeliveryAddress])
+VALUES ('DEMO', 'DEMO', '', 0, '', '', 1, 1, 'MAIN'), ('BOB', 'DEMO', '', 0, '', '', 1, 1, 'MAIN'), ('APPROVER', 'DEMO', '', 0, '', '', 1, 1, 'MAIN')
+INSERT INTO [dbo].[eDM40600] ([USERID], [INTERID], [PAPROJNUMBER], [PACOSTCATID], [DOCTYPE], [SORTTYPE])
+VALUES ('DEMO', 'DEMO', '', '', 1, 0), ('BOB', 'DEMO', '', '', 1, 0), ('APPROVER', 'DEMO', '', '', 1, 0)
+INSERT INTO [dbo].[eDM40300] ([USERID], [INTERID], [ADRSCODE], [ACTINDX], [PAPROJNUMBER], [PACOSTCATID], [DOCTYPE], [SORTTYPE])
+VALUES ('DEMO', 'DEMO', '', 0, '', '', 1, 1), ('BOB', 'DEMO', '', 0, '', '', 1, 1), ('APPROVER', 'DEMO', '', 0, '', '', 1, 1)
+INSERT INTO [dbo].[eDM40005] ([USERID], [INTERID], [eDM_Screen_Option]) VALUES ('BOB', 'DEMO', 2), ('APPROVER', 'DEMO', 2)
 GO
 
 -- the column headers of the requisition (SERIES 20) and invoice (SERIES 4) lists, as the admin
@@ -125,7 +137,9 @@ VALUES ('RequisitionNo', 1, 1, 'Requisition No', 20),
     ('CommentCnt', 1, 15, 'Comment Cnt', 4)
 -- the sales screens: the approval statuses and sales types they name, DEMO's sale in approval
 -- (SAL-TRY1), a sale of BOB waiting for DEMO's approval (SAL-TRY2), and a sale DEMO approved that
--- is posted as sales document SOPTRY1 (SAL-TRY3)
+-- is posted as sales document SOPTRY1 (SAL-TRY3); their lines are of site MAIN in unit EA (the item
+-- search copies them); the labels of a sale's user-defined fields (SOP40000: three lists, two dates,
+-- five texts, as UserDefined shows them)
 INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (0, 'New')
 INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (1, 'Saved')
 INSERT INTO [dbo].[eDMRequisitionApprovalsStatuses] ([RequisitionApprovalStatusID], [RequisitionApprovalStatusName]) VALUES (2, 'Submitted')
@@ -138,8 +152,10 @@ INSERT INTO [dbo].[eDMSalesTypes] ([SalesTypeID], [SalesTypeName]) VALUES (2, 'I
 INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY1', 1, 'CUST1', 'GBP', 'PO-1', '2026-12-01', '2026-12-31', '2026-12-01', 120, 120, 3, 'DEMO', 'DEMO')
 INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY2', 1, 'CUST1', 'GBP', 'PO-2', '2026-12-02', '2026-12-31', '2026-12-02', 80, 80, 3, 'DEMO', 'BOB')
 INSERT INTO [dbo].[eDM10300] ([eDM_Sales_ID], [DOCTYPE], [CUSTNMBR], [CURNCYID], [CSTPONBR], [DOCDATE], [DUEDATE], [GLPOSTDT], [SUBTOTAL], [ORSUBTOT], [Status], [INTERID], [USERID]) VALUES ('SAL-TRY3', 1, 'CUST1', 'GBP', 'PO-3', '2026-11-20', '2026-12-20', '2026-11-20', 60, 60, 4, 'DEMO', 'BOB')
-INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES ('SAL-TRY2', 1, 'ITEM1', 'Widget', 'GBP', 2, 80, 80, 40, 1)
-INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES ('SAL-TRY3', 1, 'ITEM1', 'Widget', 'GBP', 1, 60, 60, 60, 1)
+INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX], [LOCNCODE], [UOFM]) VALUES ('SAL-TRY2', 1, 'ITEM1', 'Widget', 'GBP', 2, 80, 80, 40, 1, 'MAIN', 'EA')
+INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [ITEMDESC], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX], [LOCNCODE], [UOFM]) VALUES ('SAL-TRY3', 1, 'ITEM1', 'Widget', 'GBP', 1, 60, 60, 60, 1, 'MAIN', 'EA')
+INSERT INTO [dbo].[SOP40000] ([USRDFPR1], [USRDRPR2], [USRDRPR3], [USRDRPR4], [USRDRPR5], [USRDRPR6], [USRDRPR7], [USRDRPR8], [USRDRPR9], [USRDRP10])
+VALUES ('Region', 'Sales channel', 'Priority', 'Delivery date', 'Follow-up date', 'Contact', 'Order source', 'Carrier', 'Reference', 'Note')
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY1', 1, 1, 'BOB', 'L1', 0, 3, '2026-12-01', '1900-01-01', 1, 'DEMO', 120, 'DEMO', 0, 0, 0, 1)
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY2', 1, 1, 'DEMO', 'L1', 0, 3, '2026-12-02', '1900-01-01', 1, 'BOB', 80, 'DEMO', 0, 0, 0, 1)
 INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) VALUES ('SAL-TRY3', 1, 1, 'DEMO', 'L1', 0, 2, '2026-11-20', '2026-11-21', 1, 'BOB', 60, 'DEMO', 1, 0, 1, 0)
@@ -201,14 +217,24 @@ INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeNa
 GO
 
 -- BOB, who made the try documents (password "demo" too), and the approval list L1 they go
--- through: BOB, then DEMO at the next list order; a requisition (REQ-TRY1) and an expense
--- (EXP-TRY1) of BOB in approval (Status 3), each with a line and an open approval step of DEMO's
--- (Status 0, visible)
+-- through: BOB, then DEMO, then APPROVER at the next list orders (a document BOB submits waits for
+-- DEMO, then for APPROVER), with its header (eDM0003; type 1: the approval screens read the next
+-- list's type only once this one is approved); BOB works in company DEMO with the requisition,
+-- expense and sales modules, his expenses post to the payables vendor V-BOB (eDME0008) at the
+-- mileage rate STD (eDME0004); a requisition (REQ-TRY1) and an expense (EXP-TRY1) of BOB in
+-- approval (Status 3), each with a line and an open approval step of DEMO's (Status 0, visible)
 INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
 VALUES ('BOB', 'bob@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'BOB', GETDATE(), 0)
 INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('BOB', 'Bob Requester', 'bob@localhost', 'DEMO', 0)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 0, 'BOB', 1)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 1, 'DEMO', 1)
+INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('L1', 2, 'APPROVER', 1)
+INSERT INTO [dbo].[eDM0003] ([eDM_List_ID], [DSCRIPTN], [eDM_Requirements_List_ID], [eDM_List_Type]) VALUES ('L1', 'Requesters', '', 1)
+INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (1, 'Demo Company', 'DEMO', 'BOB')
+INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('BOB', 1, 'Demo Company', 'DEMO')
+INSERT INTO [dbo].[eDM60210] ([USERID], [MODULEID]) VALUES ('BOB', 2), ('BOB', 3), ('BOB', 4)
+INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('BOB', 'BOB', 0, 0, 0, '', 'V-BOB')
+INSERT INTO [dbo].[eDME0004] ([USERID], [eDM_Mileage_Rate_ID]) VALUES ('BOB', 'STD')
 INSERT INTO [dbo].[eDM10400] ([eDM_Requisition_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID], [TaxAmount], [OriginatingTaxAmount])
 VALUES ('REQ-TRY1', 1, '2026-12-03', 80, 80, 'GBP', 3, 'DEMO', 'BOB', 16, 16)
 INSERT INTO [dbo].[eDM10401] ([eDM_Requisition_ID], [ORD], [VENDORID], [VENDNAME], [ITEMNMBR], [ITEMDESC], [ACTINDX], [PAPROJNUMBER], [PACOSTCATID], [REQDATE], [LOCNCODE], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UOFM], [UNITCOST], [DPCurrency], [DPCurrencyOriginating], [DPQuantity], [TaxAmount], [OriginatingTaxAmount], [ItemTaxScheduleID], [SiteTaxScheduleID])
@@ -279,7 +305,8 @@ UNION ALL
 SELECT [VCHRNMBR], 32768, 0, CAST([DOCAMNT] AS decimal(19,5)), 0, 9103, 2, 0, 'DEMO', 0, [VENDORID], '', [DOCDATE], 'TWO', 'GBP', 1, CAST([DOCAMNT] AS decimal(19,5)), 0,
        '', 0, 0, '', '', '', 1, [DOCDATE], [DOCDATE], 0, 2, '1900-01-01', '', 0, 0, 0, '' FROM [dbo].[eDM0004_vw] WHERE [BACHNUMB] = 'BTRY1'
 -- Master data for the look-ups (vendors, items, a site, accounts, a customer and territory, an
--- expense type, a cost category and centre); each row only where no other try data has it
+-- expense type, a cost category and centre, a project of CUST1 with that cost category); each row
+-- only where no other try data has it
 INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS], [TXRGNNUM], [ADDRESS1], [CITY]) SELECT 'VACME', 'Acme Supplies', 'PRIMARY', 'GBP', '', 1, 'GB100200300', '1 High Street', 'London' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PM00200] WHERE [VENDORID] = 'VACME')
 INSERT INTO [dbo].[PM00200] ([VENDORID], [VENDNAME], [VADDCDPR], [CURNCYID], [TAXSCHID], [VENDSTTS], [TXRGNNUM], [ADDRESS1], [CITY]) SELECT 'VBOLT', 'Bolt Hardware', 'PRIMARY', 'GBP', '', 1, 'GB400500600', '2 Mill Lane', 'Leeds' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PM00200] WHERE [VENDORID] = 'VBOLT')
 INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE], [ITNMDSCR]) SELECT 'ITEM1', 'Widget', 1, 1, 3, 40, 40, '', 'EACH', '', '', 'EACH', 'EACH', '', 0, 'Widget, steel' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[IV00101] WHERE [ITEMNMBR] = 'ITEM1')
@@ -294,6 +321,8 @@ INSERT INTO [dbo].[RM00102] ([CUSTNMBR], [ADRSCODE], [ADDRESS1], [ADDRESS2], [AD
 INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID], [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE]) SELECT 'TRAVEL', 'Travel', 0, '', 1, 0, '', 0, 500, 0, 0, 0, 0, 0, 2, '', 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDME0002] WHERE [eDM_ExpenseType_ID] = 'TRAVEL')
 INSERT INTO [dbo].[PA01001] ([PACOSTCATID], [PACOSTCATNME], [PATU]) SELECT 'MATERIALS', 'Materials', 1 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PA01001] WHERE [PACOSTCATID] = 'MATERIALS')
 INSERT INTO [dbo].[eDM_CostCenters] ([PACOSTCTRID], [PACOSTCTRNME]) SELECT 'CC100', 'Head office' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM_CostCenters] WHERE [PACOSTCTRID] = 'CC100')
+INSERT INTO [dbo].[PA01201] ([PAPROJNUMBER], [PAprojname], [CUSTNMBR], [PACONTNUMBER]) SELECT 'PRJ100', 'Shop refit', 'CUST1', 'CON100' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PA01201] WHERE [PAPROJNUMBER] = 'PRJ100')
+INSERT INTO [dbo].[PA01301] ([PAPROJNUMBER], [PACOSTCATID], [ITEMNMBR], [PABILLTYPE]) SELECT 'PRJ100', 'MATERIALS', '', 1 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[PA01301] WHERE [PAPROJNUMBER] = 'PRJ100')
 INSERT INTO [dbo].[eDME0005] ([eDM_ExpenseType_ID], [LNITMSEQ], [FIELDNAM], [Visible], [eDM_Mandetory], [eDM_New_Name], [eDM_Hint], [eDM_Hint_Description])
     SELECT [t], [n], [f], 1, 0, [f], 0, '' FROM (SELECT 'TRAVEL' AS [t], 1 AS [n], 'Expense type' AS [f] UNION ALL
     SELECT 'TRAVEL', 2, 'Reference' UNION ALL
