@@ -47,9 +47,10 @@ namespace Procedures.Tests
             Assert.Equal(2, (int)moved.eDM_List_Order);
             Assert.Equal("0", moved.EDMAPR.Trim());
 
-            var told = approvals.InvoiceApproveSubmitRepository.updateRejections("V-100", "IAP2", 4, 2, "ACME", "120.00", "R", "TWO").Single();
+            approvals.InvoiceApproveSubmitRepository.UpdateApprovalCheck("V-100", 1, 4, "IAP2", 4, 1);
+            var told = approvals.InvoiceApproveSubmitRepository.updateRejections("V-100", "IAP2", 4, 2, "ACME", "120.00", "3", "TWO").Single();
             Assert.Equal("IAP1", told.Email);
-            Assert.Equal(1, told.ListType);
+            Assert.Equal(0, told.ListType);
             Assert.Empty(invoices.InvoiceRepository.GetMyPendingInvoices("IAP2", 0));
         }
     }

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Models.DAL;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
 using Xunit;
@@ -12,10 +13,12 @@ namespace Screens.Invoices.Tests
     [Collection("site")]
     public class InvoiceApprovalTests
     {
+        private readonly InvoiceSite _site;
         private readonly SqlServerStandIn _db;
 
         public InvoiceApprovalTests(InvoiceSite site)
         {
+            _site = site;
             _db = site.Server;
             _db.Execute("INSERT INTO [dbo].[eDMCompanies] ([CMPANYID], [CMPNYNAM], [INTERID]) SELECT 2, 'Two Ltd', 'TWO' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDMCompanies] WHERE [INTERID] = 'TWO');" +
                 "INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1], [eDM_UserDef_2]) SELECT 0, '', '', '', '' WHERE NOT EXISTS (SELECT 1 FROM [dbo].[SetupDM]);" +
@@ -38,16 +41,30 @@ namespace Screens.Invoices.Tests
                     voucher, approvers[i], i + 1, batch);
         }
 
+        /// <summary>A user of company TWO with the address user@example.com.</summary>
+        private void User(string user)
+        {
+            _db.Execute("INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password]) " +
+                "VALUES (@p0, LOWER(@p0) + '@example.com', 'TWO', CONVERT(binary(102), '00'), '', GETDATE(), 0)", user);
+        }
+
+        /// <summary>The user ticks the invoice as approved and submits his approvals.</summary>
+        private static ActionResult Approve(string user, string voucher)
+        {
+            InvoiceSite.Controller<InvoiceController>(user, "slctInvnumber=" + voucher + "_TWO&slctApp=1&slctapptype=1").updateApproval();
+            return InvoiceSite.Controller<InvoiceController>(user).SubmitApprovals();
+        }
+
         private static string[][] Rows(ActionResult result)
         {
             return ((IEnumerable)InvoiceSite.Json(result, "rows")).Cast<object>().Select(r => (string[])r.GetType().GetProperty("cell").GetValue(r, null)).ToArray();
         }
 
-        /// <summary>The row keys (voucher_company) of the user's invoices to approve, as the list page asks for them.</summary>
-        private static string[] Listed(string user)
+        /// <summary>The row keys (voucher_company) of the user's invoices to approve (or, call 2, queried), as the list page asks for them.</summary>
+        private static string[] Listed(string user, string call = "0")
         {
-            var index = InvoiceSite.Controller<InvoiceController>(user, "slctCall=0").Index();
-            var list = InvoiceSite.Controller<InvoiceController>(user, "slctCall=0&query=" + (string)index.ViewBag.queryname).getInvoices("VCHRNMBR", "asc", 1, 50);
+            var index = InvoiceSite.Controller<InvoiceController>(user, "slctCall=" + call).Index();
+            var list = InvoiceSite.Controller<InvoiceController>(user, "slctCall=" + call + "&query=" + (string)index.ViewBag.queryname).getInvoices("VCHRNMBR", "asc", 1, 50);
             return Rows(list).Select(r => r[4]).ToArray();
         }
 
@@ -102,6 +119,7 @@ namespace Screens.Invoices.Tests
         public void A_rejected_invoice_leaves_the_list_with_the_reason_in_its_note()
         {
             Invoice("741", "B74", "IAPP8");
+            User("IAPP8");
 
             var page = InvoiceSite.Controller<InvoiceController>("IAPP8").Rejection("741_TWO");
             var rejected = InvoiceSite.Controller<InvoiceController>("IAPP8").RejectInvoice("741_TWO", "Wrong amount", 2);
@@ -114,18 +132,84 @@ namespace Screens.Invoices.Tests
         }
 
         [Fact]
-        public void An_invoice_placed_in_query_leaves_the_list_until_the_approver_restores_it()
+        public void An_invoice_placed_in_query_moves_to_the_queried_list_until_the_approver_restores_it()
         {
             Invoice("761", "B77", "IAPP11");
+            User("IAPP11");
 
             InvoiceSite.Controller<InvoiceController>("IAPP11").RejectInvoice("761_TWO", "Which order?", 1);
             InvoiceSite.Controller<InvoiceController>("IAPP11").SubmitApprovals();
             var held = Listed("IAPP11");
+            var queried = Listed("IAPP11", "2");
             var restored = InvoiceSite.Controller<InvoiceController>("IAPP11", "inv=761_TWO").RestoreInvoice();
 
             Assert.Empty(held);
+            Assert.Equal(new[] { "761_TWO" }, queried);
             Assert.Equal(true, InvoiceSite.Json(restored, "success"));
             Assert.Equal(new[] { "761_TWO" }, Listed("IAPP11"));
+            Assert.Empty(Listed("IAPP11", "2"));
+        }
+
+        [Fact]
+        public void Submitting_mails_the_next_approver_and_the_last_approval_opens_as_an_approved_invoice_with_its_distributions()
+        {
+            Invoice("771", "B78", "ICH1", "ICH2");
+            User("ICH1");
+            User("ICH2");
+            _db.Execute("INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (771, '771-6100-00', 'Paper', 1);" +
+                "INSERT INTO [dbo].[PM10100] ([VCHRNMBR], [DSTSQNUM], [CNTRLTYP], [CRDTAMNT], [DEBITAMT], [DSTINDX], [DISTTYPE], [CHANGED], [USERID], [PSTGSTUS], [VENDORID], [TRXSORCE], [PSTGDATE], [INTERID], [CURNCYID], [CURRNIDX], [ORCRDAMT], [ORDBTAMT], [APTVCHNM], [APTODCTY], [SPCLDIST], [DistRef], [RATETPID], [EXGTBLID], [XCHGRATE], [EXCHDATE], [TIME1], [RTCLCMTD], [DECPLACS], [EXPNDATE], [ICCURRID], [ICCURRIX], [DENXRATE], [MCTRXSTT], [CorrespondingUnit]) " +
+                "VALUES ('771', 16384, 0, 0, 120, 771, 6, 0, '', 0, 'V1', '', '2024-03-01', 'TWO', 'GBP', 1, 0, 120, '', 0, 0, 'Paper', '', '', 1, '2024-03-01', '2024-03-01', 0, 2, '1900-01-01', '', 0, 0, 0, '')");
+
+            Approve("ICH1", "771");
+            var mails = _site.Mails().Where(m => m.Contains("To: ich2@example.com")).ToArray();
+            var last = Approve("ICH2", "771");
+            var line = InvoiceSite.Controller<ApprovedInvoicesController>("ICH2", "slctInvnumber=771_TWO").ViewLine();
+            var prepared = InvoiceSite.Controller<ApprovedInvoicesController>("ICH2").InitialiseGLCodes("771", "TWO");
+            var distributions = InvoiceSite.Controller<ApprovedInvoicesController>("ICH2", "Vchrnumber=771&Company=TWO").getGLCodes("ACTNUMST", "asc", 1, 10);
+
+            Assert.Contains("D771", Assert.Single(mails));
+            Assert.Equal(true, InvoiceSite.Json(last, "result"));
+            Assert.Equal("D771", ((eDM30004)line.Model).DOCNUMBR.Trim());
+            Assert.Equal(true, InvoiceSite.Json(prepared, "success"));
+            Assert.Equal(new[] { "771-6100-00 Approved" }, Rows(distributions).Select(r => r[2].Trim() + " " + r[9]));
+        }
+
+        [Fact]
+        public void An_invoice_returned_to_the_previous_approver_mails_him_and_shows_once_among_his_approved_invoices_when_he_approves_it_again()
+        {
+            Invoice("791", "B80", "IRP1", "IRP2");
+            User("IRP1");
+            User("IRP2");
+
+            Approve("IRP1", "791");
+            InvoiceSite.Controller<InvoiceController>("IRP2").RejectInvoice("791_TWO", "Wrong account", 3);
+            var returned = InvoiceSite.Controller<InvoiceController>("IRP2").SubmitApprovals();
+            var back = Listed("IRP1");
+            Approve("IRP1", "791");
+            var index = InvoiceSite.Controller<ApprovedInvoicesController>("IRP1").Index();
+            var approved = InvoiceSite.Controller<ApprovedInvoicesController>("IRP1", "query=" + (string)index.ViewBag.queryname).getInvoices("VCHRNMBR", "asc", 1, 10);
+
+            Assert.Equal(true, InvoiceSite.Json(returned, "result"));
+            Assert.Equal(new[] { "791_TWO" }, back);
+            Assert.Contains(_site.Mails(), m => m.Contains("To: irp1@example.com") && m.Contains("<td>791 "));
+            Assert.Equal(new[] { "791" }, Rows(approved).Select(r => r[1].Trim()));
+        }
+
+        [Fact]
+        public void An_approver_going_on_holiday_hands_the_invoices_waiting_for_him_and_those_sent_on_to_him_to_his_replacement()
+        {
+            Invoice("781", "B79", "IHO1", "IHO2");
+            Invoice("782", "B79", "IHO2");
+            foreach (var user in new[] { "IHO1", "IHO2", "IHO3" })
+                User(user);
+
+            var away = InvoiceSite.Controller<ManageHolidaysController>("IHO2", "repl=IHO3&sts=At Work").SubmitHolidayTask();
+            Approve("IHO1", "781");
+
+            Assert.Equal(true, InvoiceSite.Json(away, "success"));
+            Assert.Empty(Listed("IHO2"));
+            Assert.Equal(new[] { "781_TWO", "782_TWO" }, Listed("IHO3"));
+            Assert.Contains(_site.Mails(), m => m.Contains("To: iho3@example.com") && m.Contains("D781"));
         }
 
         [Fact]

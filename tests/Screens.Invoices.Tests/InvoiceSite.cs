@@ -1,10 +1,14 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Linq;
+using System.Net.Configuration;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using System.Web.SessionState;
 using RequisitionsManagement;
+using SmtpStandIn;
 using TestSupport;
 using Xunit;
 
@@ -12,11 +16,15 @@ namespace Screens.Invoices.Tests
 {
     /// <summary>
     /// The SQL Server stand-in on the port App.config names, with the tables of the procedure
-    /// stand-ins; controllers as the program's container builds them, on a session of a signed-in user.
+    /// stand-ins, and the SMTP stand-in on App.config's mail port; controllers as the program's
+    /// container builds them, on a session of a signed-in user.
     /// </summary>
     public class InvoiceSite : IDisposable
     {
         public const int Port = 14356;
+
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "screens-inv-" + Guid.NewGuid().ToString("N"));
+        private readonly SmtpServer _smtp;
 
         public InvoiceSite()
         {
@@ -25,6 +33,14 @@ namespace Screens.Invoices.Tests
             AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
             DependancyContainer.Initialise();
             Server = SqlServerStandIn.OnPort(Port);
+            _smtp = new SmtpServer(((SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp")).Network.Port, _folder);
+            _smtp.Start();
+        }
+
+        /// <summary>The messages the SMTP stand-in has accepted.</summary>
+        public string[] Mails()
+        {
+            return Directory.GetFiles(_folder).Select(File.ReadAllText).ToArray();
         }
 
         public SqlServerStandIn Server { get; private set; }
@@ -57,7 +73,9 @@ namespace Screens.Invoices.Tests
 
         public void Dispose()
         {
+            _smtp.Stop();
             Server.Dispose();
+            Directory.Delete(_folder, true);
         }
     }
 
