@@ -213,6 +213,19 @@ namespace Screens.Invoices.Tests
         }
 
         [Fact]
+        public void A_replacement_who_is_the_next_approver_too_keeps_the_invoice_for_his_own_step()
+        {
+            Invoice("785", "B81", "IHR1", "IHR2");
+            User("IHR1");
+            User("IHR2");
+
+            InvoiceSite.Controller<ManageHolidaysController>("IHR1", "repl=IHR2&sts=At Work").SubmitHolidayTask();
+            Approve("IHR2", "785");
+
+            Assert.Equal(new[] { "785_TWO" }, Listed("IHR2"));
+        }
+
+        [Fact]
         public void A_batch_lists_its_invoices_and_approving_it_ticks_them_all_and_no_other()
         {
             Invoice("751", "B75", "IAPP10");

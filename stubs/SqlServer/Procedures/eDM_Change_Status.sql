@@ -1,6 +1,7 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): @user approves
--- voucher @Vchr at list order @pos: the approval is recorded (eDM0009, Status 1) and the voucher
--- leaves the user's list (eDM0004_vw); the next approver of its chain (eDM10025, the next higher
+-- voucher @Vchr at list order @pos: the approval is recorded (eDM0009, Status 1) and that step
+-- leaves the user's list (eDM0004_vw; a replacement on holiday duty who is also the next approver
+-- keeps his own step); the next approver of its chain (eDM10025, the next higher
 -- list order) gets it on his list, received now. @nextpos is that list order, 0 when the chain is
 -- done. The approval also goes, once, into @user's invoice history (InvoiceHistoryQuery,
 -- InvoiceHistory: not posted) and approved invoices (eDM30004, Status 1, which the approved invoice's
@@ -72,7 +73,7 @@ BEGIN
             [BACHNUMB], [ORIGAMT], [XCHGRATE], GETDATE(), [eDM_List_Type_DDL], GETDATE()
             FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
     END
-    DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
+    DELETE FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user AND [eDM_List_Order] = @pos
     SELECT @nextpos AS [nextpos]
     RETURN 0
 END
