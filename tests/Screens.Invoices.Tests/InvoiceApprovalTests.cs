@@ -213,7 +213,7 @@ namespace Screens.Invoices.Tests
         }
 
         [Fact]
-        public void A_replacement_who_is_the_next_approver_too_keeps_the_invoice_for_his_own_step()
+        public void A_replacement_who_is_the_next_approver_too_keeps_the_invoice_for_his_own_step_and_lists_it_once_as_approved()
         {
             Invoice("785", "B81", "IHR1", "IHR2");
             User("IHR1");
@@ -221,8 +221,13 @@ namespace Screens.Invoices.Tests
 
             InvoiceSite.Controller<ManageHolidaysController>("IHR1", "repl=IHR2&sts=At Work").SubmitHolidayTask();
             Approve("IHR2", "785");
+            var kept = Listed("IHR2");
+            Approve("IHR2", "785");
+            var index = InvoiceSite.Controller<ApprovedInvoicesController>("IHR2").Index();
+            var approved = InvoiceSite.Controller<ApprovedInvoicesController>("IHR2", "query=" + (string)index.ViewBag.queryname).getInvoices("VCHRNMBR", "asc", 1, 10);
 
-            Assert.Equal(new[] { "785_TWO" }, Listed("IHR2"));
+            Assert.Equal(new[] { "785_TWO" }, kept);
+            Assert.Equal(new[] { "785" }, Rows(approved).Select(r => r[1].Trim()));
         }
 
         [Fact]

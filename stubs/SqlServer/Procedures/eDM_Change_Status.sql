@@ -3,8 +3,9 @@
 -- leaves the user's list (eDM0004_vw; a replacement on holiday duty who is also the next approver
 -- keeps his own step); the next approver of its chain (eDM10025, the next higher
 -- list order) gets it on his list, received now. @nextpos is that list order, 0 when the chain is
--- done. The approval also goes, once, into @user's invoice history (InvoiceHistoryQuery,
--- InvoiceHistory: not posted) and approved invoices (eDM30004, Status 1, which the approved invoice's
+-- done. The approval also goes into @user's invoice history once an invoice (InvoiceHistoryQuery,
+-- InvoiceHistory: not posted; approving it again, after a return or at a later step as a
+-- replacement, adds none) and approved invoices (eDM30004, Status 1, which the approved invoice's
 -- screens read once it has left the approvals explorer); the next approver's e-mail is stored for
 -- @user's round (eDM00041_vw: to be sent at once, from @user's address to his).
 CREATE PROCEDURE [dbo].[eDM_Change_Status]
@@ -42,7 +43,7 @@ BEGIN
         ISNULL([CommentAdded], 0), @pos, CAST(ISNULL([ORIGAMT], '0') AS decimal(19,5)), CAST(ISNULL([XCHGRATE], '1') AS decimal(19,7)), 1, GETDATE(),
         [eDM_List_Type_DDL], 0, [eDM_Received_Date], 0
         FROM [dbo].[eDM0004_vw] WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user
-          AND NOT EXISTS (SELECT 1 FROM [dbo].[InvoiceHistoryQuery] h WHERE h.[VCHRNMBR] = @Vchr AND h.[SERIES] = @Series AND h.[USERID] = @user AND h.[eDM_List_Order] = @pos)
+          AND NOT EXISTS (SELECT 1 FROM [dbo].[InvoiceHistoryQuery] h WHERE h.[VCHRNMBR] = @Vchr AND h.[SERIES] = @Series AND h.[USERID] = @user)
     INSERT INTO [dbo].[InvoiceHistory] SELECT * FROM [dbo].[InvoiceHistoryQuery]
         WHERE [VCHRNMBR] = @Vchr AND [SERIES] = @Series AND [USERID] = @user AND [eDM_List_Order] = @pos
           AND NOT EXISTS (SELECT 1 FROM [dbo].[InvoiceHistory] h WHERE h.[VCHRNMBR] = @Vchr AND h.[SERIES] = @Series AND h.[USERID] = @user AND h.[eDM_List_Order] = @pos)
