@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using Xunit;
 
 namespace Screens.Sales.Tests
@@ -47,6 +49,34 @@ namespace Screens.Sales.Tests
             Assert.Equal("Requestor", requester[3]);
             Assert.Equal("0", requester[15]);
             Assert.Empty(Rows("ASOTHER"));
+        }
+
+        /// <summary>
+        /// What getSOP hands the report renderer for a sale approved to the end, as the list (the sale's
+        /// type) and the finance box (the ERP's document) look it up; the print itself maps its folders
+        /// through the web host, which the tests do not have: it is tried on the running program.
+        /// </summary>
+        [Fact]
+        public void The_print_of_a_posted_sale_gets_its_lines_from_the_list_and_from_the_finance_box()
+        {
+            _site.AddSale("AP-1", "APREQ", 3);
+            _site.AddApproval("AP-1", "APAPP", "APREQ", 0, 3);
+            for (int line = 1; line <= 2; line++)
+                _site.Server.Execute("INSERT INTO [dbo].[eDM10301] ([eDM_Sales_ID], [ORD], [ITEMNMBR], [CURNCYID], [QUANTITY], [EXTDCOST], [OREXTCST], [UNITCOST], [ACTINDX]) VALUES ('AP-1', @p0, @p1, 'GBP', @p0, @p2, @p2, 30, 1)", line, "ITEM" + line, 30 * line);
+            _site.Server.Execute("INSERT INTO [dbo].[SOP40200] ([DOCID], [SOPTYPE], [SOPNUMBE]) VALUES ('APDOC', 2, 'AP0001')");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM_SalesSetup] ([SaleDocumentID], [DisplayDescription], [DisplayItemNumber], [DisplayComment], [DisplaySiteID], [DisplayGLCode], [DisplayGLDesc], [DisplayProjectNumber], [DisplayProjectName], [DisplayCostCategory], [DisplayCurrency], " +
+                "[DisplayQuantity], [DisplayUnitOfMeasure], [DisplayUnitPrice], [DisplayTotalPrice], [DisplayTaxAmount], [AutoEmailSOP], [ApproveAllActive], [UseItemStandardCost], [AllowCostOverride]) VALUES ('APDOC'" + string.Concat(Enumerable.Repeat(", 0", 19)) + ")");
+            SalesSite.Controller<SalesApprovalsController>("APAPP").ApproveSales("AP-1");
+            SalesSite.Controller<SalesApprovalsController>("APAPP").SubmitApprovals();
+            _site.Server.Execute("DELETE FROM [dbo].[eDM_SalesSetup] WHERE [SaleDocumentID] = 'APDOC'"); // the sales of the other tests meet the set-up they make
+            var sop = ((string)_site.Scalar("SELECT [SOPNUMBE] FROM [dbo].[eDM_SalesSOPLink] WHERE [eDM_Sales_ID] = 'AP-1'")).Trim();
+            var report = ((ISalesUnitOfWork)DependencyResolver.Current.GetService(typeof(ISalesUnitOfWork))).SOPReportRepository;
+
+            var document = report.GetAllSOPReports().Single(d => d.SOPNUMBE.Trim() == sop);
+            var lines = report.GetSOPReport(sop, "TWO", 1).OrderBy(l => l.LNITMSEQ).ToList();
+
+            Assert.Equal(new object[] { "TWO", 1, "Two Ltd", 90m }, new object[] { document.InterID.Trim(), document.SOPTYPE - 2, document.LOCATNNM.Trim(), document.SUBTOTAL });
+            Assert.Equal(new object[] { "ITEM1", 1m, 30m, 30m, "ITEM2", 2m, 30m, 60m }, lines.SelectMany(l => new object[] { l.ITEMNMBR.Trim(), l.QUANTITY, l.UNITPRCE, l.XTNDPRC }).ToArray());
         }
 
         [Fact]
