@@ -311,7 +311,7 @@ namespace SqlServerStandIn
                 case "CONVERT":
                 case "TRY_CONVERT":
                     {
-                        var type = Parser.ParseTypeTokens(_t, args[0][0], args[0][1]);
+                        var type = CastType(args[0][0], args[0][1]);
                         string style = args.Count > 2 ? Seq(args[2][0], args[2][1]) : "NULL";
                         return "tsql_convert('" + type + "', " + Seq(args[1][0], args[1][1]) + ", " + style + (name.Length > 7 ? ", 1" : ", 0") + ")";
                     }
@@ -319,7 +319,7 @@ namespace SqlServerStandIn
                 case "TRY_CAST":
                     {
                         int asAt = LastTopLevel(open + 1, close, "AS");
-                        var type = Parser.ParseTypeTokens(_t, asAt + 1, close);
+                        var type = CastType(asAt + 1, close);
                         return "tsql_convert('" + type + "', " + Seq(open + 1, asAt) + ", NULL" + (name.Length > 4 ? ", 1" : ", 0") + ")";
                     }
                 case "ISNULL": return "ifnull(" + Args(open, close) + ")";
@@ -351,6 +351,14 @@ namespace SqlServerStandIn
                     return "(" + name + "(" + Seq(open + 1, close) + ") COLLATE NOCASE)";
             }
             return name + "(" + Seq(open + 1, close) + ")";
+        }
+
+        /// <summary>CONVERT/CAST's type: a char type with no length is 30 long there (1 in a declaration).</summary>
+        SqlType CastType(int s, int e)
+        {
+            var type = Parser.ParseTypeTokens(_t, s, e);
+            if (type.IsString && type.Length == 1 && !_t.GetRange(s, e - s).Any(x => x.Kind == TK.LP)) type.Length = 30;
+            return type;
         }
 
         int LastTopLevel(int s, int e, string word)
@@ -711,11 +719,11 @@ namespace SqlServerStandIn
             Func<int, SqlType> arg = n => n < args.Count ? TypeOf(args[n][0], args[n][1]) : null;
             switch (name.ToUpperInvariant())
             {
-                case "CONVERT": case "TRY_CONVERT": return Parser.ParseTypeTokens(_t, args[0][0], args[0][1]);
+                case "CONVERT": case "TRY_CONVERT": return CastType(args[0][0], args[0][1]);
                 case "CAST": case "TRY_CAST":
                     {
                         int asAt = LastTopLevel(open + 1, close, "AS");
-                        return Parser.ParseTypeTokens(_t, asAt + 1, close);
+                        return CastType(asAt + 1, close);
                     }
                 case "COUNT": case "LEN": case "DATALENGTH": case "CHARINDEX": case "PATINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY":
                 case "ASCII": case "UNICODE": case "ISNUMERIC": case "ISDATE": case "OBJECT_ID": case "ERROR_NUMBER": case "ERROR_SEVERITY": case "ERROR_STATE": case "ERROR_LINE":
