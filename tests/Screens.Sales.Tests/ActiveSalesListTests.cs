@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Web.Mvc;
+using mproveAnalytics;
 using RequisitionsManagement.Controllers;
 using Xunit;
 
@@ -49,6 +53,42 @@ namespace Screens.Sales.Tests
             var rows = (System.Array)SalesSite.Json(controller.GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
 
             Assert.Equal("EQ-1", Cells(rows.Cast<object>().Single())[0]);
+        }
+
+        /// <summary>The controller with the session's field-settings flag, which the sign-in sets and the invoice grids read.</summary>
+        private static T Lang<T>(T controller) where T : Controller
+        {
+            controller.Session["showLang"] = "false";
+            return controller;
+        }
+
+        public static IEnumerable<object[]> OfferedFields()
+        {
+            return mProveQuery.GetFieldNamesList().Select((f, i) => new object[] { "EF" + i, f.Item1 });
+        }
+
+        /// <summary>An enquiry on a field the enquiry page offers, for a value no document has, empties a list of each query view.</summary>
+        [Theory]
+        [MemberData(nameof(OfferedFields))]
+        public void A_saved_enquiry_on_any_offered_field_filters_each_list(string user, string field)
+        {
+            _site.AddSale(user, user, 3);
+            _site.Server.Execute("INSERT INTO [dbo].[eDMQuery] ([USERID], [QueryName], [QueryObject]) VALUES (@p0, 'f', 'SAL')", user);
+            _site.Server.Execute("INSERT INTO [dbo].[eDMQueryDetails] ([USERID], [QueryName], [LineNumber], [FieldName], [QueryType], [QueryOperation], [LinkOperation], [FromDate], [ToDate], [FromDecimal], [ToDecimal], [FromString], [ToString]) " +
+                "VALUES (@p0, 'f', 1, @p1, 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'none', '')", user, field);
+            var lists = new Func<string, ActionResult>[]
+            {
+                q => SalesSite.Controller<ActiveSalesListController>(user, q).GetSales("eDM_Sales_ID", "asc", 1, 10),
+                q => SalesSite.Controller<SalesApprovalsController>(user, q).GetSales("eDM_Sales_ID", "asc", 1, 10),
+                q => SalesSite.Controller<ApprovedSalesController>(user, q + "&slctAdm=1").GetSales("eDM_Sales_ID", "asc", 1, 10),
+                q => SalesSite.Controller<ActiveExpenseListController>(user, q).GetExpenses("eDM_Expense_ID", "asc", 1, 10),
+                q => Lang(SalesSite.Controller<ApprovedInvoicesController>(user, q)).getInvoices("VCHRNMBR", "asc", 1, 10),
+                q => Lang(SalesSite.Controller<InvoiceController>(user, q)).getInvoices("VCHRNMBR", "asc", 1, 10),
+                q => SalesSite.Controller<ReceivingsController>(user, q).GetReceivings("LineID", "asc", 1, 10),
+            };
+
+            Assert.Equal(1, (int)SalesSite.Json(lists[0]("query="), "records"));
+            Assert.All(lists, list => Assert.Equal(0, (int)SalesSite.Json(list("query=f"), "records")));
         }
 
         [Fact]
