@@ -103,10 +103,12 @@ SELECT r.[PONUMBER] AS [PO_Number], r.[USERID] AS [Approver], h.[USERID] AS [Cre
 GO
 
 -- eDM_QueryExpItem: the expense lines that a user's saved item query selects (one row a line;
--- Requisitioner is the expense's creator, GLCode the line account's number)
+-- Requisitioner is the expense's creator, GLCode the line account's number; of the item search's
+-- fields an expense line has a description, no item number and no location)
 CREATE VIEW [dbo].[eDM_QueryExpItem] AS
 SELECT l.[rowid] AS [RowID], l.[eDM_Expense_ID] AS [Document_Number], h.[USERID] AS [Requisitioner],
        l.[eDM_ExpenseType_ID] AS [Expense_Type_ID], l.[DSCRIPTN] AS [Description], l.[CURNCYID] AS [Currency_ID], l.[XCHGRATE],
+       CAST(NULL AS char(31)) AS [Item_Number], l.[DSCRIPTN] AS [Item_Description], CAST(NULL AS char(11)) AS [Location],
        l.[PACOSTCATID] AS [Cost_Category], l.[PAPROJNUMBER] AS [Project_Number], l.[Mileage], h.[DOCDATE] AS [Document_Date],
        l.[OREXTCST] AS [Document_Amount], l.[ACTINDX] AS [Account], g.[ACTNUMST] AS [GLCode], l.[HasReceipt] AS [Has_Receipt],
        l.[eDM_Billable] AS [Billable], l.[eDM_Reimbursable] AS [Reimbursable], l.[CUSTNMBR] AS [Customer],

@@ -91,6 +91,25 @@ namespace Screens.Sales.Tests
             Assert.All(lists, list => Assert.Equal(0, (int)SalesSite.Json(list("query=f"), "records")));
         }
 
+        public static IEnumerable<object[]> OfferedItemFields()
+        {
+            return mProveQuery.GetItemFieldNames().Select((f, i) => new object[] { "IF" + i, f });
+        }
+
+        /// <summary>The item searches of the requisition, expense and sale screens run an item enquiry on any field the enquiry page offers for items.</summary>
+        [Theory]
+        [MemberData(nameof(OfferedItemFields))]
+        public void An_item_enquiry_on_any_offered_item_field_runs_in_each_item_search(string user, string field)
+        {
+            _site.Server.Execute("INSERT INTO [dbo].[eDMQuery] ([USERID], [QueryName], [QueryObject]) VALUES (@p0, @p1, 'ITM')", user, "_items_" + user);
+            _site.Server.Execute("INSERT INTO [dbo].[eDMQueryDetails] ([USERID], [QueryName], [LineNumber], [FieldName], [QueryType], [QueryOperation], [LinkOperation], [FromDate], [ToDate], [FromDecimal], [ToDecimal], [FromString], [ToString]) " +
+                "VALUES (@p0, @p1, 1, @p2, 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'none', '')", user, "_items_" + user, field);
+
+            Assert.Equal(0, (int)SalesSite.Json(SalesSite.Controller<ExpenseController>(user).GetQueryResults("RowID", "asc", 1, 10), "records"));
+            Assert.Equal(0, (int)SalesSite.Json(SalesSite.Controller<RequisitionController>(user).GetQueryResults("RowID", "asc", 1, 10), "records"));
+            Assert.Empty((System.Collections.IEnumerable)SalesSite.Json(SalesSite.Controller<SalesController>(user).GetQueryResults(), "rows"));
+        }
+
         [Fact]
         public void Restoring_a_sale_the_user_put_on_hold_returns_it_to_approval_and_any_other_sale_is_left()
         {
