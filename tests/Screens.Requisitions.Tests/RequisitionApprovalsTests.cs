@@ -112,6 +112,28 @@ namespace Screens.Requisitions.Tests
             Assert.Empty(ToApprove("RAAPPR4"));
         }
 
+        private static string[] InProgress(string user)
+        {
+            var rows = (Array)Site.Field((JsonResult)Site.Controller<ActiveRequisitionListController>(Browser(user), new NameValueCollection { { "query", "" } })
+                .GetRequisitions("eDM_Requisition_ID", "asc", 1, 50), "rows");
+            return (string[])rows.GetValue(0).GetType().GetProperty("cell").GetValue(rows.GetValue(0));
+        }
+
+        [Fact]
+        public void Placing_in_query_holds_it_until_the_approver_restores_it_from_his_list_in_progress()
+        {
+            var id = Submitted("REQ0000009106", "RAUSER6", "RAAPPR6");
+
+            Approvals("RAAPPR6").RejectRequisition(id, "Which project?", 1);
+            Approvals("RAAPPR6").SubmitApprovals();
+
+            Assert.Equal(6, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
+            Assert.Empty(ToApprove("RAAPPR6"));
+            Assert.Equal(new[] { id, "1" }, new[] { InProgress("RAAPPR6")[0], InProgress("RAAPPR6")[9] });
+            Site.Controller<ActiveRequisitionListController>(Browser("RAAPPR6"), new NameValueCollection { { "slctReqnumber", id } }).RestoreRequisition();
+            Assert.Equal(new[] { id }, ToApprove("RAAPPR6"));
+        }
+
         /// <summary>
         /// What POReportCall hands the report renderer (the print itself maps its folders through the
         /// web host, which the tests do not have: it is tried on the running program).
