@@ -134,6 +134,21 @@ namespace Screens.Requisitions.Tests
             Assert.Equal(new[] { id }, ToApprove("RAAPPR6"));
         }
 
+        [Fact]
+        public void A_failed_posting_leaves_it_approved_for_the_list_in_progress_and_is_not_posted_again_at_the_next_submit()
+        {
+            var id = Submitted("REQ0000009107", "RAUSER7", "RAAPPR7");
+            Approvals("RAAPPR7").ApproveRequisition(id);
+            site.Server.Execute("UPDATE [dbo].[eDM10401] SET [VENDORID] = '' WHERE [eDM_Requisition_ID] = @p0", id);
+
+            Approvals("RAAPPR7").SubmitApprovals();
+            Approvals("RAAPPR7").SubmitApprovals();
+
+            Assert.Equal(5, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
+            Assert.Equal(1L, Convert.ToInt64(site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM_RequisitionInternalComments] WHERE [eDM_Requisition_ID] = @id AND [Note] LIKE '%has no vendor%'", id)));
+            Assert.Equal("1", InProgress("RAUSER7")[9]);
+        }
+
         /// <summary>
         /// What POReportCall hands the report renderer (the print itself maps its folders through the
         /// web host, which the tests do not have: it is tried on the running program).

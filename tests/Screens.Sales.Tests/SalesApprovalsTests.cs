@@ -73,7 +73,7 @@ namespace Screens.Sales.Tests
             SalesSite.Controller<SalesApprovalsController>("PSAPP").ApproveSales("PS-1");
             var failed = Answer(SalesSite.Controller<SalesApprovalsController>("PSAPP").SubmitApprovals());
             _site.Server.Execute("INSERT INTO [dbo].[SOP40200] ([DOCID], [SOPTYPE], [SOPNUMBE]) VALUES ('PSDOC', 2, 'PS0001')");
-            SalesSite.Controller<SalesApprovalsController>("PSAPP").SubmitApprovals();
+            SalesSite.Controller<ActiveSalesListController>("PSREQ", "slctSalnumber=PS-1").SendGP();
             SalesSite.Controller<SalesApprovalsController>("PSAPP").SubmitApprovals();
 
             var home = (ViewResult)SalesSite.Controller<HomeController>("PSAPP").Index();

@@ -1,6 +1,9 @@
--- Stand-in for the ERP database's stored procedure (see README.md beside this file): restores a
--- requisition that is on hold (6) or approved (5): back in approval (3) while approval rows are
--- open, else back to draft (0). @ErrorMessage says why nothing changed, empty when it did.
+-- Stand-in for the ERP database's stored procedure (see README.md beside this file): puts a
+-- requisition back to its last status. One whose posting into the ERP failed (ready for the ERP, 2)
+-- is approved again (5), as the list in progress offers it to be sent to the ERP. One approved (5)
+-- or on hold (6) goes back to @UserID, its last approver: his rows at his last step are open
+-- again (visible, unticked) and no row stays held; the callers set its status. @ErrorMessage
+-- says why nothing changed, empty when it did.
 CREATE PROCEDURE [dbo].[eDM_sp_ChangeToLastStatus]
     @RequisitionID varchar(21),
     @UserID varchar(15),
@@ -9,14 +12,17 @@ AS
 BEGIN
     SET NOCOUNT ON
     SET @ErrorMessage = ''
+    UPDATE [dbo].[eDM10400] SET [Status] = 5 WHERE [eDM_Requisition_ID] = @RequisitionID AND [Status] = 2
+    IF @@ROWCOUNT = 1
+        RETURN 0
     IF NOT EXISTS (SELECT 1 FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @RequisitionID AND [Status] IN (5, 6))
     BEGIN
         SET @ErrorMessage = 'Requisition ' + RTRIM(@RequisitionID) + ' is neither on hold nor approved'
         RETURN 1
     END
-    UPDATE [dbo].[eDM10400] SET [Status] = CASE WHEN EXISTS (SELECT 1 FROM [dbo].[eDM10402] a
-            WHERE a.[eDM_Requisition_ID] = @RequisitionID AND a.[Processed] = 0) THEN 3 ELSE 0 END
-        WHERE [eDM_Requisition_ID] = @RequisitionID
+    UPDATE [dbo].[eDM10402] SET [Processed] = 0, [Visible] = 1, [Approved] = 0, [Rejected] = 0, [Status] = 0, [eDM_Received_Date] = GETDATE()
+        WHERE [eDM_Requisition_ID] = @RequisitionID AND [USERID] = @UserID AND [ApprovalsOrder] = (SELECT MAX(m.[ApprovalsOrder])
+            FROM [dbo].[eDM10402] m WHERE m.[eDM_Requisition_ID] = @RequisitionID AND m.[USERID] = @UserID)
     UPDATE [dbo].[eDM10402] SET [eDM_Approval_Hold] = 0 WHERE [eDM_Requisition_ID] = @RequisitionID
     RETURN 0
 END
