@@ -17,7 +17,8 @@ INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTE
 GO
 
 -- set-up rows read at the start: web options (passwords expire after 90 days), main set-up (its
--- default user is the address the rejected-invoice mail goes to), expense set-up, the start screen (Home)
+-- default user is the address the rejected-invoice mail goes to), expense set-up (eDM_Admin_Final_Approval
+-- 0: expenses get the expense administrator's final approval), the start screen (Home)
 INSERT INTO [dbo].[eDM00201] ([UNIQKEY], [eDM_Enable_Add_Account], [eDM_Force_Resubmit], [eDM_Show_Admin_in_Web], [eDM_Force_Password], [eDM_Password_Time],
     [eDM_Enable_Rules], [eDM_Enable_Rule_Rebuild], [eDM_Holiday_Option], [eDM_Windows_Auth],
     [eDM_Target_Approval_1], [eDM_Target_Approval_2], [eDM_Target_Approval_3], [eDM_Target_Approval_4], [eDM_Target_Approval_5])
@@ -206,11 +207,12 @@ VALUES (1, 1, 'SALES', 'Sales department', '', 0, 0), (1, 2, 'ADMIN', 'Administr
 GO
 
 -- DEMO's approver limits (eDM40001: may add accounts to payables and purchasing invoices), DEMO's
--- employee set-up (eDME0008, no expense administrator; its expenses post to the payables vendor V-DEMO), the company's expense set-up (eDME0001,
+-- employee set-up (eDME0008, the expense administrator, who gives expenses their final approval;
+-- its expenses post to the payables vendor V-DEMO), the company's expense set-up (eDME0001,
 -- analysis off) and the requisition types (RequisitionUserSetup lists them; type 2, project based,
 -- for project users only)
 INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('DEMO', '', 1, 1, 0)
-INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 0, 0, 0, '', 'V-DEMO')
+INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 1, 0, 0, '', 'V-DEMO')
 INSERT INTO [dbo].[eDME0001] ([KEYNUMBR], [eDM_Mileage_UofM], [eDM_Multicurrency], [eDM_Analytical_Accountin], [eDM_AutoCreateCreditors]) VALUES (1, 0, 1, 0, 0)
 INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (1, 'Standard')
 INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (2, 'Project')

@@ -72,6 +72,27 @@ namespace Screens.Expenses.Tests
         }
 
         [Fact]
+        public void After_its_last_approver_the_expense_waits_for_the_administrators_final_approval_then_posts()
+        {
+            _site.AddExpense("FA-1", "FREQ", 3);
+            _site.AddApproval("FA-1", "FAPP", 1);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1 WHERE [eDM_Expense_ID] = 'FA-1'");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [ACTINDX], [EXTDCOST], [OREXTCST], [PAPROJNUMBER]) " +
+                "VALUES ('FA-1', 1, 'TAXI', '2024-03-01', 1, 0, 0, 0, 'GBP', 1, 1, 0, 61, 100, 100, '')");
+            _site.Server.Execute("INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('FREQ', 'FREQ', 0, 0, 0, '', 'V-FREQ')");
+
+            ExpenseSite.Controller<ExpenseApprovalsController>("FAPP").ApproveExpense("FA-1", 0);
+            ExpenseSite.Controller<ExpenseApprovalsController>("FAPP", "slctAdm=0").SubmitApprovals();
+            var grid = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN", "query=&slctAdm=1").GetExpenses("eDM_Expense_ID", "asc", 1, 10)).Data;
+            ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN").ApproveExpense("FA-1", 1);
+            ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN", "slctAdm=1").SubmitApprovals();
+
+            Assert.Equal("FA-1", ((string[])ExpenseSite.Get(Assert.Single((object[])ExpenseSite.Get(grid, "rows")), "cell"))[0]);
+            Assert.Equal(4L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'FA-1'")));
+            Assert.Equal("V-FREQ", ((string)_site.Scalar("SELECT [PartyID] FROM [dbo].[eDM_Postings] WHERE [Ledger] = 'PM' AND [DocumentID] = 'FA-1'")).Trim());
+        }
+
+        [Fact]
         public void Rejecting_to_the_requester_then_submitting_sends_the_expense_back()
         {
             _site.AddExpense("RJ-1", "JREQ", 3);

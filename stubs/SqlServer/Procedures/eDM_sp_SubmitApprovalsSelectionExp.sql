@@ -6,10 +6,12 @@
 -- progress. Another rejection sends the
 -- expense back to its requester (Status 1) and closes the other open rows. An approval whose
 -- step has no open row left opens the next step (its rows visible, received now), or, at the last
--- step, makes the expense ready for the ERP (Status 2). Returns one row per notification of an expense acted
--- on, for the notifications: MessageType 1 (approved, to the next approvers), 2 (rejected, to
+-- step, makes the expense ready for the ERP (Status 2) and hands it to eDM_sp_SubmitFinanceApproval (the
+-- administrator's final approval, user and list 'Fin', where the expense set-up asks for it). Returns one row per
+-- notification of an expense acted on, for the notifications: MessageType 1 (approved, to the next approvers;
+-- for the 'Fin' step the expense administrators, eDME0008), 2 (rejected, to
 -- the requester, also when placed in query) or 3 (fully approved, to the requester), the user to notify and his e-mail
--- address (eDM0001), the approver, and the text.
+-- address (eDM0001), the approver (empty for 'Fin', which is no user: the caller's user sends it), and the text.
 CREATE PROCEDURE [dbo].[eDM_sp_SubmitApprovalsSelectionExp]
     @UserID varchar(15)
 AS
@@ -40,9 +42,16 @@ BEGIN
     UPDATE [dbo].[eDM10600] SET [Status] = 2
         WHERE [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Rejected] = 0)
           AND NOT EXISTS (SELECT 1 FROM [dbo].[eDM10602] o WHERE o.[eDM_Expense_ID] = [eDM10600].[eDM_Expense_ID] AND o.[Processed] = 0)
+    DECLARE @Done nvarchar(21)
+    SELECT @Done = MIN([eDM_Expense_ID]) FROM #acted WHERE [Rejected] = 0
+    WHILE @Done IS NOT NULL
+    BEGIN
+        EXEC [dbo].[eDM_sp_SubmitFinanceApproval] @Done
+        SELECT @Done = MIN([eDM_Expense_ID]) FROM #acted WHERE [Rejected] = 0 AND [eDM_Expense_ID] > @Done
+    END
 
     SELECT CAST(a.[eDM_Expense_ID] AS varchar(21)) AS [ExpenseID], t.[MessageType], CAST(ISNULL(u.[EMail], '') AS varchar(255)) AS [eMailTo],
-           CAST(t.[NotificationTo] AS varchar(15)) AS [NotificationTo], CAST(@UserID AS varchar(15)) AS [NotificationFrom],
+           CAST(t.[NotificationTo] AS varchar(15)) AS [NotificationTo], CAST(CASE WHEN @UserID = 'Fin' THEN '' ELSE @UserID END AS varchar(15)) AS [NotificationFrom],
            CAST(CASE t.[MessageType] WHEN 1 THEN 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + ' waits for your approval'
                 WHEN 2 THEN 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + CASE WHEN a.[Held] = 1 THEN ' was placed in query by ' ELSE ' was rejected by ' END + RTRIM(@UserID)
                 ELSE 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + ' is approved' END AS varchar(255)) AS [MessageText]
@@ -50,8 +59,9 @@ BEGIN
         JOIN (SELECT x.[eDM_Expense_ID], CASE WHEN x.[Rejected] = 1 THEN 2 WHEN h.[Status] = 2 THEN 3 ELSE 1 END AS [MessageType],
                      CASE WHEN x.[Rejected] = 1 OR h.[Status] = 2 THEN h.[USERID] ELSE n.[USERID] END AS [NotificationTo]
                 FROM #acted x JOIN [dbo].[eDM10600] h ON h.[eDM_Expense_ID] = x.[eDM_Expense_ID]
-                LEFT JOIN [dbo].[eDM10602] n ON n.[eDM_Expense_ID] = x.[eDM_Expense_ID] AND n.[Visible] = 1 AND n.[Processed] = 0
-                    AND x.[Rejected] = 0 AND h.[Status] <> 2) t ON t.[eDM_Expense_ID] = a.[eDM_Expense_ID]
+                LEFT JOIN (SELECT DISTINCT r.[eDM_Expense_ID], ISNULL(e.[USERID], r.[USERID]) AS [USERID] FROM [dbo].[eDM10602] r
+                    LEFT JOIN [dbo].[eDME0008] e ON r.[USERID] = 'Fin' AND e.[eDM_Admin_User_CB] = 1 WHERE r.[Visible] = 1 AND r.[Processed] = 0) n
+                    ON n.[eDM_Expense_ID] = x.[eDM_Expense_ID] AND x.[Rejected] = 0 AND h.[Status] <> 2) t ON t.[eDM_Expense_ID] = a.[eDM_Expense_ID]
         LEFT JOIN [dbo].[eDM0001] u ON u.[USERID] = t.[NotificationTo]
         ORDER BY a.[eDM_Expense_ID], t.[NotificationTo]
     DROP TABLE #acted
