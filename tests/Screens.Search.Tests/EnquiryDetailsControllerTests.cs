@@ -68,5 +68,20 @@ namespace Screens.Search.Tests
             Assert.Equal("", SearchSite.Field(gone, "myQueryName"));
             Assert.Empty(Lines("SANN", "Kept"));
         }
+
+        /// <summary>A filter line changed as the enquiry page's change form posts it (every box, dates dd/MM/yyyy, 01/01/1900 for none, numbers).</summary>
+        [Fact]
+        public void A_line_is_changed_to_a_date_range_with_the_values_the_change_form_posts()
+        {
+            Post("CANN", "queryname=Chg&fieldname=Vendor+ID&operation=Equals&querytype=String&stringfrom=V100&datefrom=01%2F01%2F1900&decimalfrom=0&stringto=&dateto=01%2F01%2F1900&decimalto=0", c => c.CreateFilter());
+
+            var changed = Post("CANN", "queryname=Chg&queryline=1&linkoperation=&fieldname=Creator&operation=Between&querytype=Date&stringfrom=" +
+                               "&datefrom=01%2F03%2F2024&decimalfrom=0&stringto=&dateto=31%2F03%2F2024&decimalto=0", c => c.UpdateFilter());
+
+            Assert.Equal("", SearchSite.Field(changed, "error"));
+            var line = Assert.Single(Lines("CANN", "Chg"));
+            Assert.Equal(new[] { "Creator", "Between", "Date" }, line.Skip(2).Take(3));
+            Assert.Equal(new[] { "01/03/2024", "31/03/2024" }, line.Skip(6));
+        }
     }
 }
