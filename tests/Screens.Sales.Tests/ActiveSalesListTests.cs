@@ -55,13 +55,6 @@ namespace Screens.Sales.Tests
             Assert.Equal("EQ-1", Cells(rows.Cast<object>().Single())[0]);
         }
 
-        /// <summary>The controller with the session's field-settings flag, which the sign-in sets and the invoice grids read.</summary>
-        private static T Lang<T>(T controller) where T : Controller
-        {
-            controller.Session["showLang"] = "false";
-            return controller;
-        }
-
         public static IEnumerable<object[]> OfferedFields()
         {
             return mProveQuery.GetFieldNamesList().Select((f, i) => new object[] { "EF" + i, f.Item1 });
@@ -82,8 +75,8 @@ namespace Screens.Sales.Tests
                 q => SalesSite.Controller<SalesApprovalsController>(user, q).GetSales("eDM_Sales_ID", "asc", 1, 10),
                 q => SalesSite.Controller<ApprovedSalesController>(user, q + "&slctAdm=1").GetSales("eDM_Sales_ID", "asc", 1, 10),
                 q => SalesSite.Controller<ActiveExpenseListController>(user, q).GetExpenses("eDM_Expense_ID", "asc", 1, 10),
-                q => Lang(SalesSite.Controller<ApprovedInvoicesController>(user, q)).getInvoices("VCHRNMBR", "asc", 1, 10),
-                q => Lang(SalesSite.Controller<InvoiceController>(user, q)).getInvoices("VCHRNMBR", "asc", 1, 10),
+                q => SalesSite.Controller<ApprovedInvoicesController>(user, q).getInvoices("VCHRNMBR", "asc", 1, 10),
+                q => SalesSite.Controller<InvoiceController>(user, q).getInvoices("VCHRNMBR", "asc", 1, 10),
                 q => SalesSite.Controller<ReceivingsController>(user, q).GetReceivings("LineID", "asc", 1, 10),
             };
 

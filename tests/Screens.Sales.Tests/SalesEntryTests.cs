@@ -32,13 +32,6 @@ namespace Screens.Sales.Tests
                 "VALUES ('I1', 'Bolt', 1, 0, 2, 1, 1, '', 'EACH', 'RETAIL', '', 'EACH', 'EACH', '', 0), ('I2', 'Nut', 1, 0, 2, 1, 1, '', 'EACH', 'RETAIL', '', 'BOX', 'EACH', '', 0)");
         }
 
-        private static T Screen<T>(string user, string form) where T : Controller
-        {
-            var controller = SalesSite.Controller<T>(user, form);
-            controller.Session["showLang"] = "false";
-            return controller;
-        }
-
         private static string Line(string sale, string item, int qty, decimal price, decimal total)
         {
             return "oper=add&slctSalnumber=" + sale + "&slctCompany=TWO&slctSaltype=1&itemnumber=" + item + "&item_desc=" + item + "&itemcomment=&custno=CUST1&custpono=PO9" +
@@ -49,14 +42,14 @@ namespace Screens.Sales.Tests
         public void A_sale_of_two_lines_is_saved_totalled_and_submitted_and_its_approver_can_approve_it()
         {
             Seller("SEREQ", "SEAPP");
-            var id = (string)Screen<SalesController>("SEREQ", "").Index().ViewBag.sales_id;
+            var id = (string)SalesSite.Controller<SalesController>("SEREQ", "").Index().ViewBag.sales_id;
 
-            var header = Screen<SalesController>("SEREQ", "slctSalnumber=" + id + "&scompany=TWO&isaltype=1&sDate=&sdueDate=&sglDate=&scurr=GBP&scust=CUST1&scustPO=PO9").UpdateSalesHdr();
-            var first = Screen<SalesController>("SEREQ", Line(id, "I1", 2, 10, 20)).UpdateSalesLine();
-            var second = Screen<SalesController>("SEREQ", Line(id, "I2", 3, 5, 15)).UpdateSalesLine();
-            var rows = (Array)SalesSite.Json(Screen<SalesController>("SEREQ", "slctSalnumber=" + id + "&slctCompany=TWO").GetSalesLines("ORD", "asc", 1, 10, false, null), "rows");
-            var total = ((dynamic)((JsonResult)Screen<SalesController>("SEREQ", "slctSalnumber=" + id + "&dplaces=2").GetSalesTotal()).Data).value;
-            var submitted = Screen<SalesController>("SEREQ", "slctSalnumber=" + id).SubmitSales();
+            var header = SalesSite.Controller<SalesController>("SEREQ", "slctSalnumber=" + id + "&scompany=TWO&isaltype=1&sDate=&sdueDate=&sglDate=&scurr=GBP&scust=CUST1&scustPO=PO9").UpdateSalesHdr();
+            var first = SalesSite.Controller<SalesController>("SEREQ", Line(id, "I1", 2, 10, 20)).UpdateSalesLine();
+            var second = SalesSite.Controller<SalesController>("SEREQ", Line(id, "I2", 3, 5, 15)).UpdateSalesLine();
+            var rows = (Array)SalesSite.Json(SalesSite.Controller<SalesController>("SEREQ", "slctSalnumber=" + id + "&slctCompany=TWO").GetSalesLines("ORD", "asc", 1, 10, false, null), "rows");
+            var total = ((dynamic)((JsonResult)SalesSite.Controller<SalesController>("SEREQ", "slctSalnumber=" + id + "&dplaces=2").GetSalesTotal()).Data).value;
+            var submitted = SalesSite.Controller<SalesController>("SEREQ", "slctSalnumber=" + id).SubmitSales();
             var waiting = (Array)SalesSite.Json(SalesSite.Controller<SalesApprovalsController>("SEAPP", "query=_SEAPP").GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
             var approved = (Tuple<bool, string>)((JsonResult)SalesSite.Controller<SalesApprovalsController>("SEAPP").ApproveSales(id)).Data;
 
@@ -75,9 +68,9 @@ namespace Screens.Sales.Tests
         public void A_line_whose_total_is_not_quantity_times_price_is_refused_with_the_codes_message()
         {
             Seller("SXREQ", "SXAPP");
-            var id = (string)Screen<SalesController>("SXREQ", "").Index().ViewBag.sales_id;
+            var id = (string)SalesSite.Controller<SalesController>("SXREQ", "").Index().ViewBag.sales_id;
 
-            var answer = (dynamic)((JsonResult)Screen<SalesController>("SXREQ", Line(id, "I1", 2, 10, 25)).UpdateSalesLine()).Data;
+            var answer = (dynamic)((JsonResult)SalesSite.Controller<SalesController>("SXREQ", Line(id, "I1", 2, 10, 25)).UpdateSalesLine()).Data;
 
             Assert.False(answer.success);
             Assert.Contains("The Unit Cost * Quantity must equal the Extended Cost for all sales lines.", (string)answer.message);
@@ -92,7 +85,7 @@ namespace Screens.Sales.Tests
                 "('I2', 'GBP', 'RETAIL', 'EACH', 1.5), ('I2', 'GBP', 'RETAIL', 'BOX', 12), ('I2', 'GBP', 'TRADE', 'BOX', 9), ('I2', 'EUR', 'RETAIL', 'BOX', 14)");
 
             Func<string, string, string> price = (item, currency) => (string)SalesSite.Json(
-                Screen<SalesController>("SPREQ", "company=TWO&item=" + item + "&currency=" + currency).GetItemCost(), "Cost");
+                SalesSite.Controller<SalesController>("SPREQ", "company=TWO&item=" + item + "&currency=" + currency).GetItemCost(), "Cost");
 
             Assert.Equal(12m, decimal.Parse(price("I2", "GBP")));
             Assert.Equal(14m, decimal.Parse(price("I2", "EUR")));

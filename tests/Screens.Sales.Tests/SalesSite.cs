@@ -72,6 +72,7 @@ namespace Screens.Sales.Tests
             session["user"] = user;
             session["orginalUser"] = user;
             session["ProxLoginOp"] = 0;
+            session["showLang"] = "false";
             var http = new HttpContext(new HttpRequest("", "http://127.0.0.1/", form), new HttpResponse(new StringWriter()));
             SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("s", session,
                 new HttpStaticObjectsCollection(), 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
