@@ -129,7 +129,8 @@ namespace Screens.Requisitions.Tests
 
             Assert.Equal(6, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
             Assert.Empty(ToApprove("RAAPPR6"));
-            Assert.Equal(new[] { id, "1" }, new[] { InProgress("RAAPPR6")[0], InProgress("RAAPPR6")[9] });
+            var held = InProgress("RAAPPR6");
+            Assert.Equal(new[] { id, "1" }, new[] { held[0], held[9] });
             Site.Controller<ActiveRequisitionListController>(Browser("RAAPPR6"), new NameValueCollection { { "slctReqnumber", id } }).RestoreRequisition();
             Assert.Equal(new[] { id }, ToApprove("RAAPPR6"));
         }
