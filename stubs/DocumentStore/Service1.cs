@@ -83,7 +83,9 @@ namespace DocumentStore
         /// <summary>
         /// SearchXML is a cabinet and its conditions, all of which a document must meet:
         /// &lt;cabinet name=".."&gt;&lt;field name=".." op="EQ" value1=".." value2=".." /&gt;...&lt;/cabinet&gt;.
-        /// The answer lists at most MaxDocuments documents (all, where it is 0 or less):
+        /// The answer lists every document that meets them, whatever MaxDocuments is (its callers all
+        /// pass 1 and read each document listed: the images of a voucher, an expense's documents to
+        /// reindex or destroy):
         /// &lt;documents&gt;&lt;document id=".." year=".." period=".." filename=".." /&gt;...&lt;/documents&gt;.
         /// </summary>
         [WebMethod]
@@ -104,8 +106,6 @@ namespace DocumentStore
                     found = found.Where(d => DocumentFolder.Matches(d, (string)field.Attribute("name"), (string)field.Attribute("op") ?? "EQ",
                         (string)field.Attribute("value1"), (string)field.Attribute("value2")));
                 }
-                if (MaxDocuments > 0)
-                    found = found.Take(MaxDocuments);
                 XElement answer = new XElement("documents", found.Select(d => new XElement("document",
                     new XAttribute("id", d.Id), new XAttribute("year", d.Year), new XAttribute("period", d.Period), new XAttribute("filename", d.FileName))));
                 return answer.ToString(SaveOptions.DisableFormatting);
