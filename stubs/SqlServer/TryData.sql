@@ -65,12 +65,15 @@ INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1],
 GO
 
 -- holidays (ManageHolidays): the company's currency, and a second approver of DEMO's list to stand
--- in for DEMO (password "demo" too), with the list's header (eDM0003; type 1, as L1's below); DEMO may
+-- in for DEMO (password "demo" too; he works in company DEMO, whose documents he approves on the
+-- lists DEMO and L1), with the list's header (eDM0003; type 1, as L1's below); DEMO may
 -- also work as APPROVER (proxy login is on)
 INSERT INTO [dbo].[eDM40002] ([INTERID], [CURNCYID], [CRNCYSYM]) VALUES ('DEMO', 'GBP', '£')
 INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
 VALUES ('APPROVER', 'approver@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'APPROVER', GETDATE(), 0)
 INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('APPROVER', 'Approver', 'approver@localhost', 'DEMO', 0)
+INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (1, 'Demo Company', 'DEMO', 'APPROVER')
+INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('APPROVER', 1, 'Demo Company', 'DEMO')
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 1, 'DEMO', 1)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 2, 'APPROVER', 1)
 INSERT INTO [dbo].[eDM0003] ([eDM_List_ID], [DSCRIPTN], [eDM_Requirements_List_ID], [eDM_List_Type]) VALUES ('DEMO', 'Demo''s approvers', '', 1)
