@@ -48,15 +48,18 @@ GO
 -- the mail set-up row of each kind of workflow e-mail (EmailSetupType: 1 approval, 2 rejection,
 -- 3 purchase order, 4 requisition, 5 expense, 6 sale), all through the SMTP stand-in that run.sh
 -- starts (the port is Web.config's system.net/mailSettings); eDM_Mail_Footer is the From address
--- (the mail administration shows and saves it so)
+-- (the mail administration shows and saves it so). A requisition's, expense's or sale's every
+-- notification (to approve, rejected, in query, approved, an error) takes its type's row: the
+-- subject goes before "<document> <number>", the text before the details of a notification to
+-- approve or of an error (the others' text is the approval procedure's message)
 INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server],
     [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred])
 VALUES (1, 'Approved', 'The following documents have been approved by ', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
     (2, 'Rejected', 'The following documents have been rejected from approval', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
     (3, 'Purchase order', 'Please find our purchase order attached.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
-    (4, 'Requisition to approve', 'A requisition waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
-    (5, 'Expense to approve', 'An expense waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
-    (6, 'Sale to approve', 'A sale waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0)
+    (4, 'Approval workflow:', 'The requisition below needs your attention: it waits for your approval or, where an error is shown, it could not be sent to the ERP.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (5, 'Approval workflow:', 'The expense below needs your attention: it waits for your approval or, where an error is shown, it could not be sent to the ERP.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (6, 'Approval workflow:', 'The sale below needs your attention: it waits for your approval or, where an error is shown, it could not be sent to the ERP.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0)
 GO
 
 -- the document back end that the image screens use (SetupDM.eDMOption; 3: the document store that
