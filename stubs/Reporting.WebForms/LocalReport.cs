@@ -12,6 +12,9 @@ namespace Microsoft.Reporting.WebForms
 {
     public class LocalReport
     {
+        /// <summary>The PDF's bytes: its text in the font's WinAnsiEncoding (Windows-1252, Mono's I18N.West), so "£" prints.</summary>
+        private static readonly Encoding Ansi = Encoding.GetEncoding(1252);
+
         private readonly List<ReportParameter> _parameters = new List<ReportParameter>();
 
         public LocalReport()
@@ -91,7 +94,7 @@ namespace Microsoft.Reporting.WebForms
             var pages = new List<List<string>>();
             for (int i = 0; i < Math.Max(lines.Count, 1); i += 60)
                 pages.Add(lines.Skip(i).Take(60).ToList());
-            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>" };
             var kids = new List<string>();
             foreach (var page in pages)
             {
@@ -99,7 +102,7 @@ namespace Microsoft.Reporting.WebForms
                 foreach (var line in page)
                     content.Append("(" + line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '\n");
                 content.Append("ET");
-                objects.Add("<< /Length " + Encoding.ASCII.GetByteCount(content.ToString()) + " >>\nstream\n" + content + "\nendstream");
+                objects.Add("<< /Length " + Ansi.GetByteCount(content.ToString()) + " >>\nstream\n" + content + "\nendstream");
                 objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
                 kids.Add(objects.Count + " 0 R");
             }
@@ -109,15 +112,15 @@ namespace Microsoft.Reporting.WebForms
             var offsets = new List<int>();
             for (int i = 0; i < objects.Count; i++)
             {
-                offsets.Add(Encoding.ASCII.GetByteCount(pdf.ToString()));
+                offsets.Add(Ansi.GetByteCount(pdf.ToString()));
                 pdf.Append((i + 1) + " 0 obj\n" + objects[i] + "\nendobj\n");
             }
-            int xref = Encoding.ASCII.GetByteCount(pdf.ToString());
+            int xref = Ansi.GetByteCount(pdf.ToString());
             pdf.Append("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
             foreach (var o in offsets)
                 pdf.Append(o.ToString("D10") + " 00000 n \n");
             pdf.Append("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
-            return Encoding.ASCII.GetBytes(pdf.ToString());
+            return Ansi.GetBytes(pdf.ToString());
         }
     }
 }
