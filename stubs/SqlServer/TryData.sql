@@ -48,15 +48,18 @@ GO
 -- the mail set-up row of each kind of workflow e-mail (EmailSetupType: 1 approval, 2 rejection,
 -- 3 purchase order, 4 requisition, 5 expense, 6 sale), all through the SMTP stand-in that run.sh
 -- starts (the port is Web.config's system.net/mailSettings); eDM_Mail_Footer is the From address
--- (the mail administration shows and saves it so)
+-- (the mail administration shows and saves it so). A requisition's, expense's or sale's every
+-- notification (to approve, rejected, in query, approved, an error) takes its type's row: the
+-- subject goes before "<document> <number>", the text before the details of a notification to
+-- approve or of an error (the others' text is the approval procedure's message)
 INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server],
     [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred])
 VALUES (1, 'Approved', 'The following documents have been approved by ', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
     (2, 'Rejected', 'The following documents have been rejected from approval', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
     (3, 'Purchase order', 'Please find our purchase order attached.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
-    (4, 'Requisition to approve', 'A requisition waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
-    (5, 'Expense to approve', 'An expense waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
-    (6, 'Sale to approve', 'A sale waits for your approval.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0)
+    (4, 'Approval workflow:', 'The requisition below needs your attention: it waits for your approval or, where an error is shown, it could not be sent to the ERP.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (5, 'Approval workflow:', 'The expense below needs your attention: it waits for your approval or, where an error is shown, it could not be sent to the ERP.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+    (6, 'Approval workflow:', 'The sale below needs your attention: it waits for your approval or, where an error is shown, it could not be sent to the ERP.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0)
 GO
 
 -- the document back end that the image screens use (SetupDM.eDMOption; 3: the document store that
@@ -65,12 +68,15 @@ INSERT INTO [dbo].[SetupDM] ([eDMOption], [USERID], [PASSWORD], [eDM_UserDef_1],
 GO
 
 -- holidays (ManageHolidays): the company's currency, and a second approver of DEMO's list to stand
--- in for DEMO (password "demo" too), with the list's header (eDM0003; type 1, as L1's below); DEMO may
+-- in for DEMO (password "demo" too; he works in company DEMO, whose documents he approves on the
+-- lists DEMO and L1), with the list's header (eDM0003; type 1, as L1's below); DEMO may
 -- also work as APPROVER (proxy login is on)
 INSERT INTO [dbo].[eDM40002] ([INTERID], [CURNCYID], [CRNCYSYM]) VALUES ('DEMO', 'GBP', '£')
 INSERT INTO [dbo].[eDM0001] ([USERID], [EMail], [INTERID], [eDM_Password], [eDM_Approver], [eDM_Password_Date], [eDM_Force_Password])
 VALUES ('APPROVER', 'approver@localhost', 'DEMO', CONVERT(binary(102), '3E212E2A'), 'APPROVER', GETDATE(), 0)
 INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('APPROVER', 'Approver', 'approver@localhost', 'DEMO', 0)
+INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (1, 'Demo Company', 'DEMO', 'APPROVER')
+INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('APPROVER', 1, 'Demo Company', 'DEMO')
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 1, 'DEMO', 1)
 INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('DEMO', 2, 'APPROVER', 1)
 INSERT INTO [dbo].[eDM0003] ([eDM_List_ID], [DSCRIPTN], [eDM_Requirements_List_ID], [eDM_List_Type]) VALUES ('DEMO', 'Demo''s approvers', '', 1)
