@@ -105,5 +105,27 @@ namespace Screens.Expenses.Tests
             Assert.Equal(true, ExpenseSite.Get(rejected, "success"));
             Assert.Equal(1L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'RJ-1'")));
         }
+
+        [Fact]
+        public void Returning_to_the_previous_approver_gives_it_back_to_his_step_and_notifies_him_and_the_returning_step_waits_after_it()
+        {
+            _site.AddExpense("RB-1", "BREQ", 3);
+            _site.AddApproval("RB-1", "BONE", 1);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1 WHERE [eDM_Expense_ID] = 'RB-1'");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10602] ([eDM_Expense_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible]) " +
+                "VALUES ('RB-1', 2, 2, 'BTWO', 'L1', 1, 1, '2024-03-01', '1900-01-01', 2, 'BREQ', 120, 'TWO', 0, 0, 0, 0)");
+            ExpenseSite.Controller<ExpenseApprovalsController>("BONE").ApproveExpense("RB-1", 0);
+            ExpenseSite.Controller<ExpenseApprovalsController>("BONE", "slctAdm=0").SubmitApprovals();
+
+            ExpenseSite.Controller<ExpenseApprovalsController>("BTWO").RejectExpense("RB-1", "Which client?", 0, 0);
+            var submitted = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("BTWO", "slctAdm=0").SubmitApprovals()).Data;
+            var grid = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("BONE", "query=&slctAdm=0").GetExpenses("eDM_Expense_ID", "asc", 1, 10)).Data;
+
+            Assert.Equal(3L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'RB-1'")));
+            Assert.Equal("RB-1", ((string[])ExpenseSite.Get(Assert.Single((object[])ExpenseSite.Get(grid, "rows")), "cell"))[0]);
+            Assert.Equal(1L, System.Convert.ToInt64(_site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'RB-1' AND [USERID] = 'BTWO' AND [Processed] = 0 AND [Visible] = 0 AND [Rejected] = 0")));
+            // The notification is addressed to him (the tests' users have no e-mail address).
+            Assert.Contains("No e-mail address for BONE (Expense RB-1)", (string)ExpenseSite.Get(submitted, "ErrorMessage"));
+        }
     }
 }

@@ -136,6 +136,24 @@ namespace Screens.Requisitions.Tests
         }
 
         [Fact]
+        public void Returning_to_the_previous_approver_gives_it_back_to_his_step_and_notifies_him_and_the_returning_step_waits_after_it()
+        {
+            var id = Submitted("REQ0000009135", "RAPREVU", "RAPREV1", "RAPREV2");
+            ApproveAndSubmit("RAPREV1", id);
+
+            Approvals("RAPREV2").RejectRequisition(id, "Check the vendor", 3);
+            var submitted = (string)Site.Field((JsonResult)Approvals("RAPREV2").SubmitApprovals(), "errorMessage");
+
+            Assert.Equal(3, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", id)));
+            Assert.Equal(new[] { id }, ToApprove("RAPREV1"));
+            Assert.Empty(ToApprove("RAPREV2"));
+            // The notification is addressed to him (the tests' users have no e-mail address).
+            Assert.Contains("No e-mail address for RAPREV1 (Requisition " + id + ")", submitted);
+            ApproveAndSubmit("RAPREV1", id);
+            Assert.Equal(new[] { id }, ToApprove("RAPREV2"));
+        }
+
+        [Fact]
         public void A_failed_posting_leaves_it_approved_for_the_list_in_progress_and_is_not_posted_again_at_the_next_submit()
         {
             var id = Submitted("REQ0000009107", "RAUSER7", "RAAPPR7");

@@ -103,6 +103,26 @@ namespace Screens.Sales.Tests
         }
 
         [Fact]
+        public void Returning_to_the_previous_approver_gives_it_back_to_his_step_and_notifies_him_and_the_returning_step_waits_after_it()
+        {
+            _site.AddSale("RB-1", "RBREQ", 3);
+            _site.AddApproval("RB-1", "RBONE", "RBREQ", 0, 3);
+            _site.AddApproval("RB-1", "RBTWO", "RBREQ", 0, 3, step: 2, visible: false);
+            SalesSite.Controller<SalesApprovalsController>("RBONE").ApproveSales("RB-1");
+            SalesSite.Controller<SalesApprovalsController>("RBONE").SubmitApprovals();
+
+            SalesSite.Controller<SalesApprovalsController>("RBTWO").RejectSales("RB-1", "Which price?", 3);
+            var submitted = Answer(SalesSite.Controller<SalesApprovalsController>("RBTWO").SubmitApprovals());
+            var rows = (Array)SalesSite.Json(SalesSite.Controller<SalesApprovalsController>("RBONE", "query=_RBONE").GetSales("eDM_Sales_ID", "asc", 1, 10), "rows");
+
+            Assert.Equal(3L, Number("SELECT [Status] FROM [dbo].[eDM10300] WHERE [eDM_Sales_ID] = 'RB-1'"));
+            Assert.Equal("RB-1", ((string[])rows.Cast<object>().Single().GetType().GetProperty("cell").GetValue(rows.GetValue(0)))[0]);
+            Assert.Equal(1L, Number("SELECT COUNT(*) FROM [dbo].[eDM10302] WHERE [eDM_Sales_ID] = 'RB-1' AND [USERID] = 'RBTWO' AND [Processed] = 0 AND [Visible] = 0 AND [Rejected] = 0"));
+            // The notification is addressed to him (the tests' users have no e-mail address).
+            Assert.Contains("No e-mail address for RBONE (Sale RB-1)", submitted.Item2);
+        }
+
+        [Fact]
         public void The_rejection_page_offers_the_previous_approver_only_below_the_first_step()
         {
             _site.AddSale("RP-1", "RPREQ", 3);

@@ -3,13 +3,16 @@
 -- Approved or Rejected become processed (Status 2 approved, 3 rejected) and no longer visible, but a
 -- rejection that places it in query (eDM_Approval_Hold 1) holds the expense (Status 6): the row
 -- stays open, hidden and held (eDM_Approval_Hold 6) until its approver restores it from his list in
--- progress. Another rejection sends the
+-- progress. A return to the previous approver (eDM_Approval_Hold 2) above the first step gives it back
+-- to the step before (its rows open and visible again, received now; the expense is in
+-- approval, 3) and the rejecting approver's step waits again after it (the 'Fin' step's rows go:
+-- eDM_sp_SubmitFinanceApproval makes them again). Another rejection sends the
 -- expense back to its requester (Status 1) and closes the other open rows. An approval whose
 -- step has no open row left opens the next step (its rows visible, received now), or, at the last
 -- step, makes the expense ready for the ERP (Status 2) and hands it to eDM_sp_SubmitFinanceApproval (the
 -- administrator's final approval, user and list 'Fin', where the expense set-up asks for it). Returns one row per
 -- notification of an expense acted on, for the notifications: MessageType 1 (approved, to the next approvers;
--- for the 'Fin' step the expense administrators, eDME0008), 2 (rejected, to
+-- returned, to the previous ones; for the 'Fin' step the expense administrators, eDME0008), 2 (rejected, to
 -- the requester, also when placed in query) or 3 (fully approved, to the requester), the user to notify and his e-mail
 -- address (eDM0001), the approver (empty for 'Fin', which is no user: the caller's user sends it), and the text.
 CREATE PROCEDURE [dbo].[eDM_sp_SubmitApprovalsSelectionExp]
@@ -17,7 +20,9 @@ CREATE PROCEDURE [dbo].[eDM_sp_SubmitApprovalsSelectionExp]
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT DISTINCT [eDM_Expense_ID], [ApprovalsOrder], [Rejected], CASE WHEN [Rejected] = 1 AND [eDM_Approval_Hold] = 1 THEN 1 ELSE 0 END AS [Held] INTO #acted FROM [dbo].[eDM10602]
+    SELECT DISTINCT [eDM_Expense_ID], [ApprovalsOrder], [Rejected], CASE WHEN [Rejected] = 1 AND [eDM_Approval_Hold] = 1 THEN 1 ELSE 0 END AS [Held],
+           CASE WHEN [Rejected] = 1 AND [eDM_Approval_Hold] = 2 AND EXISTS (SELECT 1 FROM [dbo].[eDM10602] p WHERE p.[eDM_Expense_ID] = [eDM10602].[eDM_Expense_ID]
+                AND p.[ApprovalsOrder] < [eDM10602].[ApprovalsOrder]) THEN 1 ELSE 0 END AS [Back] INTO #acted FROM [dbo].[eDM10602]
         WHERE [USERID] = @UserID AND [Visible] = 1 AND [Processed] = 0 AND ([Approved] = 1 OR [Rejected] = 1)
 
     UPDATE [dbo].[eDM10602] SET [eDM_Approval_Hold] = 6, [Visible] = 0
@@ -30,7 +35,14 @@ BEGIN
     UPDATE [dbo].[eDM10602] SET [Visible] = 0
         WHERE [Processed] = 0 AND [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Rejected] = 1 AND [Held] = 0)
     UPDATE [dbo].[eDM10600] SET [Status] = 1
-        WHERE [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Rejected] = 1 AND [Held] = 0)
+        WHERE [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Rejected] = 1 AND [Held] = 0 AND [Back] = 0)
+    UPDATE [dbo].[eDM10602] SET [Processed] = 0, [Status] = 0, [Approved] = 0, [Visible] = 1, [eDM_Received_Date] = GETDATE()
+        WHERE [ApprovalsOrder] = (SELECT MAX(p.[ApprovalsOrder]) FROM [dbo].[eDM10602] p JOIN #acted a ON a.[eDM_Expense_ID] = p.[eDM_Expense_ID]
+            WHERE p.[eDM_Expense_ID] = [eDM10602].[eDM_Expense_ID] AND a.[Back] = 1 AND p.[ApprovalsOrder] < a.[ApprovalsOrder])
+    UPDATE [dbo].[eDM10602] SET [Processed] = 0, [Status] = 0, [Approved] = 0, [Rejected] = 0
+        WHERE EXISTS (SELECT 1 FROM #acted a WHERE a.[eDM_Expense_ID] = [eDM10602].[eDM_Expense_ID] AND a.[Back] = 1 AND a.[ApprovalsOrder] = [eDM10602].[ApprovalsOrder])
+    DELETE FROM [dbo].[eDM10602] WHERE [USERID] = 'Fin' AND [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Back] = 1)
+    UPDATE [dbo].[eDM10600] SET [Status] = 3 WHERE [eDM_Expense_ID] IN (SELECT [eDM_Expense_ID] FROM #acted WHERE [Back] = 1)
 
     UPDATE [dbo].[eDM10602] SET [Visible] = 1, [eDM_Received_Date] = GETDATE()
         WHERE [Processed] = 0 AND [Visible] = 0
@@ -52,16 +64,16 @@ BEGIN
 
     SELECT CAST(a.[eDM_Expense_ID] AS varchar(21)) AS [ExpenseID], t.[MessageType], CAST(ISNULL(u.[EMail], '') AS varchar(255)) AS [eMailTo],
            CAST(t.[NotificationTo] AS varchar(15)) AS [NotificationTo], CAST(CASE WHEN @UserID = 'Fin' THEN '' ELSE @UserID END AS varchar(15)) AS [NotificationFrom],
-           CAST(CASE t.[MessageType] WHEN 1 THEN 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + ' waits for your approval'
+           CAST(CASE t.[MessageType] WHEN 1 THEN 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + CASE WHEN a.[Back] = 1 THEN ' was returned to you by ' + RTRIM(@UserID) ELSE ' waits for your approval' END
                 WHEN 2 THEN 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + CASE WHEN a.[Held] = 1 THEN ' was placed in query by ' ELSE ' was rejected by ' END + RTRIM(@UserID)
                 ELSE 'Expense ' + RTRIM(a.[eDM_Expense_ID]) + ' is approved' END AS varchar(255)) AS [MessageText]
         FROM #acted a
-        JOIN (SELECT x.[eDM_Expense_ID], CASE WHEN x.[Rejected] = 1 THEN 2 WHEN h.[Status] = 2 THEN 3 ELSE 1 END AS [MessageType],
-                     CASE WHEN x.[Rejected] = 1 OR h.[Status] = 2 THEN h.[USERID] ELSE n.[USERID] END AS [NotificationTo]
+        JOIN (SELECT x.[eDM_Expense_ID], CASE WHEN x.[Rejected] = 1 AND x.[Back] = 0 THEN 2 WHEN h.[Status] = 2 THEN 3 ELSE 1 END AS [MessageType],
+                     CASE WHEN (x.[Rejected] = 1 AND x.[Back] = 0) OR h.[Status] = 2 THEN h.[USERID] ELSE n.[USERID] END AS [NotificationTo]
                 FROM #acted x JOIN [dbo].[eDM10600] h ON h.[eDM_Expense_ID] = x.[eDM_Expense_ID]
                 LEFT JOIN (SELECT DISTINCT r.[eDM_Expense_ID], ISNULL(e.[USERID], r.[USERID]) AS [USERID] FROM [dbo].[eDM10602] r
                     LEFT JOIN [dbo].[eDME0008] e ON r.[USERID] = 'Fin' AND e.[eDM_Admin_User_CB] = 1 WHERE r.[Visible] = 1 AND r.[Processed] = 0) n
-                    ON n.[eDM_Expense_ID] = x.[eDM_Expense_ID] AND x.[Rejected] = 0 AND h.[Status] <> 2) t ON t.[eDM_Expense_ID] = a.[eDM_Expense_ID]
+                    ON n.[eDM_Expense_ID] = x.[eDM_Expense_ID] AND (x.[Rejected] = 0 OR x.[Back] = 1) AND h.[Status] <> 2) t ON t.[eDM_Expense_ID] = a.[eDM_Expense_ID]
         LEFT JOIN [dbo].[eDM0001] u ON u.[USERID] = t.[NotificationTo]
         ORDER BY a.[eDM_Expense_ID], t.[NotificationTo]
     DROP TABLE #acted
