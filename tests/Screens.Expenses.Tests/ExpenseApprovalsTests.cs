@@ -105,5 +105,25 @@ namespace Screens.Expenses.Tests
             Assert.Equal(true, ExpenseSite.Get(rejected, "success"));
             Assert.Equal(1L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'RJ-1'")));
         }
+
+        [Fact]
+        public void An_approver_at_the_second_step_sees_the_total_of_the_expense_he_ticked()
+        {
+            AddUser("TOTREQ");
+            AddUser("TOTAPP1");
+            AddUser("TOTAPP2");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES ('TOTREQ', 1, 'TOTREQ', 1), ('TOTREQ', 2, 'TOTAPP1', 1), ('TOTREQ', 3, 'TOTAPP2', 1)");
+            _site.AddExpense("TO-1", "TOTREQ", 0);
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [ACTINDX], [EXTDCOST], [OREXTCST], [PAPROJNUMBER]) " +
+                "VALUES ('TO-1', 1, 'TAXI', '2024-03-01', 1, 0, 0, 0, 'GBP', 1, 1, 0, 61, 100, 100, '')");
+
+            ExpenseSite.Controller<ExpenseController>("TOTREQ", "slctExpnumber=TO-1&scompany=TWO").SubmitExpense();
+            ExpenseSite.Controller<ExpenseApprovalsController>("TOTAPP1").ApproveExpense("TO-1", 0);
+            ExpenseSite.Controller<ExpenseApprovalsController>("TOTAPP1", "slctAdm=0").SubmitApprovals();
+            ExpenseSite.Controller<ExpenseApprovalsController>("TOTAPP2").ApproveExpense("TO-1", 0);
+            var totals = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("TOTAPP2", "slctAdm=0").GetTotals()).Data;
+
+            Assert.Equal(100m, decimal.Parse((string)ExpenseSite.Get(totals, "TotalApproved")));
+        }
     }
 }

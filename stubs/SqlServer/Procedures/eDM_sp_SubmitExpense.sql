@@ -1,8 +1,9 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): sends a draft
 -- or rejected expense for approval, as eDM_sp_SubmitRequisition does for requisitions: approval
 -- rows (eDM10602) for the approvers above the requester in the requester's approval list
--- (eDM0002), the first step visible; Status 3 (in approval), or 2 (ready for the ERP) when there
--- is no approver. @IO_err 0 when it went, else the error number with @IO_errstr.
+-- (eDM0002), the first step visible, each approver's row ORD 1 (see README.md, Conventions);
+-- Status 3 (in approval), or 2 (ready for the ERP) when there is no approver. @IO_err 0 when it
+-- went, else the error number with @IO_errstr.
 CREATE PROCEDURE [dbo].[eDM_sp_SubmitExpense]
     @ExpenseID nvarchar(21),
     @IO_err smallint OUTPUT,
@@ -32,7 +33,7 @@ BEGIN
     INSERT INTO [dbo].[eDM10602] ([eDM_Expense_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID],
         [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor],
         [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible])
-    SELECT @ExpenseID, ROW_NUMBER() OVER (ORDER BY [eDM_List_Order], [USERID]), [eDM_List_Order], [USERID], [eDM_List_ID],
+    SELECT @ExpenseID, ROW_NUMBER() OVER (PARTITION BY [eDM_List_Order] ORDER BY [USERID]), [eDM_List_Order], [USERID], [eDM_List_ID],
         0, 0, GETDATE(), CAST('19000101' AS datetime), DENSE_RANK() OVER (ORDER BY [eDM_List_Order]), @User,
         @Total, @Company, 0, 0, 0, CASE WHEN [eDM_List_Order] = (SELECT MIN([eDM_List_Order]) FROM [dbo].[eDM0002]
             WHERE [eDM_List_ID] = @List AND [eDM_List_Order] > @Level) THEN 1 ELSE 0 END

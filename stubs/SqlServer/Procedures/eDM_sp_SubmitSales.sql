@@ -1,9 +1,10 @@
 -- Stand-in for the ERP database's stored procedure (see README.md beside this file): sends a
 -- draft or rejected sales document for approval. The approvers are those of the requester's approval
 -- list (eDM0002) at a higher list order than the requester, one approval row each in eDM10302
--- (ApprovalsOrder counts the list orders from 1; the first step is made visible). With no approver
--- above the requester the sales document is ready for the ERP at once (Status 2), else it is in
--- approval (Status 3). Returns one row per error (ErrorID, ErrorMessage), none when it went.
+-- (ApprovalsOrder counts the list orders from 1, ORD is 1: see README.md, Conventions; the first
+-- step is made visible). With no approver above the requester the sales document is ready for the
+-- ERP at once (Status 2), else it is in approval (Status 3). Returns one row per error (ErrorID,
+-- ErrorMessage), none when it went.
 CREATE PROCEDURE [dbo].[eDM_sp_SubmitSales]
     @SalesID nvarchar(21)
 AS
@@ -38,7 +39,7 @@ BEGIN
     INSERT INTO [dbo].[eDM10302] ([eDM_Sales_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID],
         [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor],
         [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible])
-    SELECT @SalesID, ROW_NUMBER() OVER (ORDER BY [eDM_List_Order], [USERID]), [eDM_List_Order], [USERID], [eDM_List_ID],
+    SELECT @SalesID, ROW_NUMBER() OVER (PARTITION BY [eDM_List_Order] ORDER BY [USERID]), [eDM_List_Order], [USERID], [eDM_List_ID],
         0, 0, GETDATE(), CAST('19000101' AS datetime), DENSE_RANK() OVER (ORDER BY [eDM_List_Order]), @User,
         @Total, @Company, 0, 0, 0, CASE WHEN [eDM_List_Order] = (SELECT MIN([eDM_List_Order]) FROM [dbo].[eDM0002]
             WHERE [eDM_List_ID] = @List AND [eDM_List_Order] > @Level) THEN 1 ELSE 0 END
