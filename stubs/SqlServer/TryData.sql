@@ -248,8 +248,8 @@ INSERT INTO [dbo].[eDM10402] ([eDM_Requisition_ID], [ORD], [eDM_List_Order], [US
 VALUES ('REQ-TRY1', 1, 1, 'DEMO', 'L1', 0, 0, '2026-12-03', '1900-01-01', 1, 'BOB', 80, 'DEMO', 0, 0, 0, 1)
 INSERT INTO [dbo].[eDM10600] ([eDM_Expense_ID], [DOCTYPE], [DOCDATE], [SUBTOTAL], [ORSUBTOT], [CURNCYID], [Status], [INTERID], [USERID], [TaxAmount], [OriginatingTaxAmount])
 VALUES ('EXP-TRY1', 1, '2026-12-03', 45, 45, 'GBP', 3, 'DEMO', 'BOB', 0, 0)
-INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [CUSTNMBR], [AA_Dim_Code], [AA_Analysis_Code], [PAPROJNUMBER], [PACOSTCATID], [DSCRIPTN], [ACTINDX], [EXTDCOST], [OREXTCST], [DPCurrency], [DPCurrencyOriginating], [TaxAmount], [OriginatingTaxAmount])
-VALUES ('EXP-TRY1', 1, 'TRAVEL', '2026-12-02', 1, 0, 0, 0, 'GBP', 1, 1, 0, '', '', '', '', '', 'Train fare', 3, 45, 45, 2, 2, 0, 0)
+INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [CUSTNMBR], [AA_Dim_Code], [AA_Analysis_Code], [PAPROJNUMBER], [PACOSTCATID], [DSCRIPTN], [ACTINDX], [EXTDCOST], [OREXTCST], [DPCurrency], [DPCurrencyOriginating], [TaxAmount], [OriginatingTaxAmount], [TaxDetail])
+VALUES ('EXP-TRY1', 1, 'TRAVEL', '2026-12-02', 1, 0, 0, 0, 'GBP', 1, 1, 0, '', '', '', '', '', 'Train fare', 3, 45, 45, 2, 2, 0, 0, '')
 INSERT INTO [dbo].[eDM10602] ([eDM_Expense_ID], [ORD], [eDM_List_Order], [USERID], [eDM_List_ID], [eDM_Approval_Hold], [Status], [eDM_Received_Date], [eDM_Approval_Date], [ApprovalsOrder], [Requestor], [TotalPrice], [INTERID], [Approved], [Rejected], [Processed], [Visible])
 VALUES ('EXP-TRY1', 1, 1, 'DEMO', 'L1', 0, 0, '2026-12-03', '1900-01-01', 1, 'BOB', 45, 'DEMO', 0, 0, 0, 1)
 GO
