@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
 using Xunit;
@@ -90,6 +91,34 @@ namespace Screens.Expenses.Tests
             Assert.Equal("FA-1", ((string[])ExpenseSite.Get(Assert.Single((object[])ExpenseSite.Get(grid, "rows")), "cell"))[0]);
             Assert.Equal(4L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'FA-1'")));
             Assert.Equal("V-FREQ", ((string)_site.Scalar("SELECT [PartyID] FROM [dbo].[eDM_Postings] WHERE [Ledger] = 'PM' AND [DocumentID] = 'FA-1'")).Trim());
+        }
+
+        [Fact]
+        public void At_the_final_approval_the_administrator_sets_a_lines_tax_detail_approves_the_line_and_submits_it_posts()
+        {
+            _site.AddExpense("FL-1", "LREQ", 3);
+            _site.AddApproval("FL-1", "LAPP", 1);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1 WHERE [eDM_Expense_ID] = 'FL-1'");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [ACTINDX], [EXTDCOST], [OREXTCST], [PAPROJNUMBER], [DPCurrency], [DPCurrencyOriginating], [TaxAmount], [OriginatingTaxAmount], [TaxDetail]) " +
+                "VALUES ('FL-1', 1, 'FLTAXI', '2024-03-01', 1, 0, 0, 0, 'GBP', 1, 1, 0, 61, 100, 100, '', 2, 2, 0, 0, '')");
+            _site.Server.Execute("INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('LREQ', 'LREQ', 0, 0, 0, '', 'V-LREQ'), ('ADMIN', 'ADMIN', 1, 0, 0, '', '')");
+            _site.Server.Execute("INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTERID]) VALUES ('ADMIN', 1, 'Two Ltd', 'TWO')");
+            _site.Server.Execute("INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID], [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE]) " +
+                "VALUES ('FLTAXI', 'Taxi', 0, '', 1, 0, '', 0, 0, 1, 0, 0, 0, 0, 61, 'FLVAT', 0)");
+            _site.Server.Execute("INSERT INTO [dbo].[TX00102] ([TAXSCHID], [TAXDTLID]) VALUES ('FLVAT', 'FLVAT10')");
+            _site.Server.Execute("INSERT INTO [dbo].[TX00201] ([TAXDTLID], [TXDTLDSC], [TXDTLPCT], [TXDTLBSE], [TXDTLTYP], [ACTINDX]) VALUES ('FLVAT10', 'VAT 10%', 10, 3, 2, 61)");
+            ExpenseSite.Controller<ExpenseApprovalsController>("LAPP").ApproveExpense("FL-1", 0);
+            ExpenseSite.Controller<ExpenseApprovalsController>("LAPP", "slctAdm=0").SubmitApprovals();
+
+            var grid = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN").GetExpenseLinesFinance("eDM_Expense_ID", "asc", 1, 50)).Data;
+            var line = ((object[])ExpenseSite.Get(grid, "rows")).Select(r => (string[])ExpenseSite.Get(r, "cell")).Single(c => c[1] == "FL-1");
+            var taxed = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN").SaveTaxDetail("flvat10", line[0])).Data;
+            var approved = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN").ApproveExpenseLine(line[0], 1)).Data;
+            ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN", "slctAdm=1").SubmitApprovals();
+
+            Assert.Equal("FL-1_1_TWO", line[0]);
+            Assert.Equal(new object[] { true, true }, new[] { ExpenseSite.Get(taxed, "success"), ExpenseSite.Get(approved, "success") });
+            Assert.Equal(110m, System.Convert.ToDecimal(_site.Scalar("SELECT [Amount] FROM [dbo].[eDM_Postings] WHERE [Ledger] = 'PM' AND [DocumentID] = 'FL-1'")));
         }
 
         [Fact]
