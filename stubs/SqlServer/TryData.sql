@@ -215,12 +215,13 @@ INSERT INTO [dbo].[AAG00401] ([aaTrxDimID], [aaTrxDimCodeID], [aaTrxDimCode], [a
 VALUES (1, 1, 'SALES', 'Sales department', '', 0, 0), (1, 2, 'ADMIN', 'Administration', '', 0, 0)
 GO
 
--- DEMO's approver limits (eDM40001: may add accounts to payables and purchasing invoices), DEMO's
+-- DEMO's approver limits (eDM40001: may add accounts to payables and purchasing invoices; APPROVER's,
+-- which InvoiceAccounts reads for every invoice approver: may not), DEMO's
 -- employee set-up (eDME0008, the expense administrator, who gives expenses their final approval;
 -- its expenses post to the payables vendor V-DEMO), the company's expense set-up (eDME0001,
 -- analysis off) and the requisition types (RequisitionUserSetup lists them; type 2, project based,
 -- for project users only)
-INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('DEMO', '', 1, 1, 0)
+INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('DEMO', '', 1, 1, 0), ('APPROVER', '', 0, 0, 0)
 INSERT INTO [dbo].[eDME0008] ([USERID], [EMPLOYID], [eDM_Admin_User_CB], [eDM_Enable_Add_AccountEX], [eDM_Maximum_Mileage], [eDM_Payroll_User_ID], [VENDORID]) VALUES ('DEMO', 'DEMO', 1, 0, 0, '', 'V-DEMO')
 INSERT INTO [dbo].[eDME0001] ([KEYNUMBR], [eDM_Mileage_UofM], [eDM_Multicurrency], [eDM_Analytical_Accountin], [eDM_AutoCreateCreditors]) VALUES (1, 0, 1, 0, 0)
 INSERT INTO [dbo].[eDMRequisitionTypes] ([RequisitionTypeID], [RequisitionTypeName]) VALUES (1, 'Standard')
