@@ -2,6 +2,7 @@ using System.Collections;
 using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using TestSupport;
 using Xunit;
 
@@ -54,7 +55,8 @@ namespace Screens.Invoices.Tests
                 "VALUES ('GBP', 1, 0, 'Pound', '£', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'GBP', 0, '2024-01-01')");
             const string form = "oper=add&slctInvnumber=IA-2&slctCompany=TWO&GLnum=000-6200-00&crdtamt=0&dbtamt=30&rcm=0&distref=Stamps&disttype=6&hidExchRate=";
 
-            var added = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER2", form + "1").UpdateGLLinePOPUP();
+            // The page posts rate 0 for a distribution in the functional currency
+            var added = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER2", form + "0").UpdateGLLinePOPUP();
             var bad = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER2", form + "x").UpdateGLLinePOPUP();
             var grid = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER2", "Vchrnumber=IA-2&Company=TWO").getGLCodes("DSTSQNUM", "asc", 1, 10);
 
@@ -62,6 +64,9 @@ namespace Screens.Invoices.Tests
             Assert.Equal(false, InvoiceSite.Json(bad, "result"));
             Assert.StartsWith("Operation failed.", (string)InvoiceSite.Json(bad, "errorMsg"));
             Assert.Equal(2, InvoiceSite.Json(grid, "records"));
+            var stored = DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-2", 1, 4, "false").Single(a => a.DistRef.Trim() == "Stamps");
+            Assert.Equal(1m, stored.XCHGRATE);
+            Assert.Equal(30m, decimal.Parse(stored.ORDBTAMT));
         }
     }
 }

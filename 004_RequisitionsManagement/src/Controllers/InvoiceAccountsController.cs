@@ -310,7 +310,7 @@ namespace RequisitionsManagement.Controllers
                 if (oper != "del")
                 {
                     exchrate = Convert.ToDecimal(Request.Params["hidExchRate"]);
-                    if (exchrate == 0.00m) exchrate = 100.00m;
+                    if (exchrate == 0.00m) exchrate = 1.00m;
                 }
                 switch(oper)
                 {
