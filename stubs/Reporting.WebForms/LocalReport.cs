@@ -1,6 +1,7 @@
 // Plain stand-in for the report renderer's local report: it does not read the layout (.rdlc)
 // beyond checking it exists; Render("PDF", ...) gives a plain PDF that lists the layout's name, the
-// parameters and every row of every data set, one line a row (ReportViewer shows the same in a page).
+// parameters and every row of every data set, one line a row, a row wider than the page carried on to
+// the next lines (ReportViewer shows the same in a page).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -88,9 +89,39 @@ namespace Microsoft.Reporting.WebForms
                 yield return table.Columns.Cast<DataColumn>().Select(c => Convert.ToString(row[c]).Trim()).ToArray();
         }
 
+        /// <summary>
+        /// The characters of a line: with the " |" of a broken one, 85 of 9 pt Helvetica fit between
+        /// the margins (515 points, at most 6 points a character).
+        /// </summary>
+        private const int Width = 83;
+
+        /// <summary>
+        /// A line wider than the page carried on to the next lines, broken at its " | " separators
+        /// (the broken line ends in " |"); a value wider than a line is broken within it.
+        /// </summary>
+        private static IEnumerable<string> Wrap(string line)
+        {
+            var current = string.Empty;
+            foreach (var value in line.Split(new[] { " | " }, StringSplitOptions.None))
+            {
+                if (current.Length > 0 && current.Length + 3 + value.Length <= Width)
+                {
+                    current += " | " + value;
+                    continue;
+                }
+                if (current.Length > 0)
+                    yield return current + " |";
+                current = value;
+                for (; current.Length > Width; current = current.Substring(Width))
+                    yield return current.Substring(0, Width);
+            }
+            yield return current;
+        }
+
         /// <summary>One page a 60 lines, Helvetica 9 pt.</summary>
         private static byte[] Pdf(List<string> lines)
         {
+            lines = lines.SelectMany(Wrap).ToList();
             var pages = new List<List<string>>();
             for (int i = 0; i < Math.Max(lines.Count, 1); i += 60)
                 pages.Add(lines.Skip(i).Take(60).ToList());
