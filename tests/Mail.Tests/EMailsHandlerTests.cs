@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using RequisitionsManagement.Models;
 using RequisitionsManagement.Models.DAL;
@@ -123,6 +124,7 @@ namespace Mail.Tests
             Assert.Contains("To: powner@example.test", messages[0]);
             Assert.Contains("Subject: Subject1 Requisition REQ003", messages[0]);
             Assert.Contains("PO0031, PO0032", messages[0]);
+            Assert.Contains("Please see:<br>P1APPR on " + DateTime.Now.ToString("d") + ".", messages[0]);
             Assert.Contains("To: orders@vendor.test", messages[1]);
             Assert.Contains("Subject: Subject3 Purchase order PO0031", messages[1]);
         }

@@ -628,7 +628,9 @@ namespace RequisitionsManagement.Utils
             if (setup == null)
                 return false;
             details.Insert(0, Tuple.Create(document, Text(id)));
-            return Send(setup, fromUser, email, Subject(setup, document, id), Body(setup, details), string.Empty, ref errors);
+            // An approval e-mail names the approver and the date after the text, as EmailRepository's do
+            string approvedBy = (type == EmailSetupType.Approval) ? WebUtility.HtmlEncode(Text(fromUser)) + " on " + DateTime.Now.ToString("d") + "." : string.Empty;
+            return Send(setup, fromUser, email, Subject(setup, document, id), Body(setup, details, approvedBy), string.Empty, ref errors);
         }
 
         private EmailSetup MailSetup(EmailSetupType type, ref string errors)
@@ -656,12 +658,12 @@ namespace RequisitionsManagement.Utils
         }
 
         /// <summary>
-        /// The set-up's text, a table of the details (if any) and the footer with the program's address; the
+        /// The set-up's text (an approval's approver and date after it), a table of the details (if any) and the footer with the program's address; the
         /// set-up's markers become line breaks and bold as in EmailRepository.
         /// </summary>
-        private string Body(EmailSetup setup, List<Tuple<string, string>> details)
+        private string Body(EmailSetup setup, List<Tuple<string, string>> details, string approvedBy = "")
         {
-            string body = Text(setup.EmailBody) + "<br><br>";
+            string body = Text(setup.EmailBody) + approvedBy + "<br><br>";
             if (details.Count > 0)
             {
                 body += "<table>";
