@@ -17,7 +17,8 @@ INSERT INTO [dbo].[eDMCompaniesPerUser] ([USERID], [CMPANYID], [CMPNYNAM], [INTE
 GO
 
 -- set-up rows read at the start: web options (passwords expire after 90 days), main set-up (its
--- default user is the address the rejected-invoice mail goes to), expense set-up (eDM_Admin_Final_Approval
+-- default user is the address the rejected-invoice mail goes to; the invoice mails' link is its prefix,
+-- server, "/", main web location and "/": the program's address, up to MailSend's "PurchMgt/"), expense set-up (eDM_Admin_Final_Approval
 -- 0: expenses get the expense administrator's final approval), the start screen (Home)
 INSERT INTO [dbo].[eDM00201] ([UNIQKEY], [eDM_Enable_Add_Account], [eDM_Force_Resubmit], [eDM_Show_Admin_in_Web], [eDM_Force_Password], [eDM_Password_Time],
     [eDM_Enable_Rules], [eDM_Enable_Rule_Rebuild], [eDM_Holiday_Option], [eDM_Windows_Auth],
@@ -25,7 +26,7 @@ INSERT INTO [dbo].[eDM00201] ([UNIQKEY], [eDM_Enable_Add_Account], [eDM_Force_Re
 VALUES ('1', 0, 0, 1, 0, 90, 0, 0, 0, 0, 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], [eDM_Main_Web_Location],
     [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type])
-VALUES ('1', '127.0.0.1', 'DEMO', 'http://127.0.0.1:8080/', 'demo@localhost', 'http://127.0.0.1:8080/', 0, 0, 0, 0, 0)
+VALUES ('1', '127.0.0.1:8080', 'DEMO', 'http://127.0.0.1:8080/', 'demo@localhost', 'PurchMgt', 0, 0, 0, 0, 0)
 INSERT INTO [dbo].[eDME0007] ([UNIQKEY], [eDM_Admin_Final_Approval], [eDM_Line_Level_Rejection], [eDM_Import_Expenses_Into]) VALUES ('1', 0, 0, 0)
 INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (1, 'ApprovalSummary')
 INSERT INTO [dbo].[eDMFormOptions] ([ID], [NAME]) VALUES (2, 'Home')
@@ -51,10 +52,11 @@ GO
 -- (the mail administration shows and saves it so). A requisition's, expense's or sale's every
 -- notification (to approve, rejected, in query, approved, an error) takes its type's row: the
 -- subject goes before "<document> <number>", the text before the details of a notification to
--- approve or of an error (the others' text is the approval procedure's message)
+-- approve or of an error (the others' text is the approval procedure's message). The approval text
+-- (type 1) comes before the approver's name, trimmed: "&nbsp;" keeps the name apart in the HTML body
 INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server],
     [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred])
-VALUES (1, 'Approved', 'The following documents have been approved by ', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
+VALUES (1, 'Approved', 'The following documents have been approved by&nbsp;', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
     (2, 'Rejected', 'The following documents have been rejected from approval', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
     (3, 'Purchase order', 'Please find our purchase order attached.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),
     (4, 'Approval workflow:', 'The requisition below needs your attention: it waits for your approval or, where an error is shown, it could not be sent to the ERP.', 'Direct', 'http://', '127.0.0.1', 2525, '', 'edm@localhost', '', '', 0),

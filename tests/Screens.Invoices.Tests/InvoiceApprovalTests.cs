@@ -25,7 +25,7 @@ namespace Screens.Invoices.Tests
                 "INSERT INTO [dbo].[EmailSetup] ([DOCTYPE], [EmailSubject], [EmailBody], [eDM_Email_Type], [eDM_Email_Prefix], [eDM_Mail_Server], [eDM_Mail_Port], [eDM_Mail_Domain], [eDM_Mail_Footer], [eDM_USERNAME], [PASSWORD], [eDM_Use_Def_Cred]) " +
                 "SELECT [DOCTYPE], 'Subject', 'Body ', 'Direct', 'http://', '127.0.0.1', 2599, '', '', '', '', 0 FROM (SELECT 1 AS [DOCTYPE] UNION ALL SELECT 2) t WHERE NOT EXISTS (SELECT 1 FROM [dbo].[EmailSetup] WHERE [DOCTYPE] = t.[DOCTYPE]);" +
                 "INSERT INTO [dbo].[eDM0005] ([UNIQKEY], [eDM_Server_Location], [USERID], [eDM_Web_Site_Location], [eDM_Default_User], [eDM_Main_Web_Location], [IRDOCStructure], [eDM_Force_Approval_RG], [eDM_Summarize_Accruals_R], [eDM_Ignore_Scanned_RG], [eDM_Image_Type]) " +
-                "SELECT '1', '127.0.0.1', '', 'http://127.0.0.1/', '', 'http://127.0.0.1/', 0, 0, 0, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM0005])");
+                "SELECT '1', '127.0.0.1:8080', '', 'http://127.0.0.1:8080/', '', 'PurchMgt', 0, 0, 0, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[eDM0005])");
         }
 
         /// <summary>An invoice of company TWO on the list of the first of its approvers (one list order each), in a batch.</summary>
@@ -168,6 +168,7 @@ namespace Screens.Invoices.Tests
             var distributions = InvoiceSite.Controller<ApprovedInvoicesController>("ICH2", "Vchrnumber=771&Company=TWO").getGLCodes("ACTNUMST", "asc", 1, 10);
 
             Assert.Contains("D771", Assert.Single(mails));
+            Assert.Contains("<A HREF=\"http://127.0.0.1:8080/ \">Link to Admin</A>", mails[0]);
             Assert.Equal(true, InvoiceSite.Json(last, "result"));
             Assert.Equal("D771", ((eDM30004)line.Model).DOCNUMBR.Trim());
             Assert.Equal(true, InvoiceSite.Json(prepared, "success"));
