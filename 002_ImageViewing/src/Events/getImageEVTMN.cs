@@ -153,13 +153,13 @@ namespace ImageViewing.Events
                                 jasonTxt = jasonTxt + "DBLocation:" + attch.DBLocation.Trim();
                                 jasonTxt = jasonTxt + "LogicalFilePath:" + attch.LogicalFilePath;
                                 jasonTxt = jasonTxt + "Time:" + DateTime.Now.ToLongTimeString();
-                                string path3a = destination1 + "_a" + subCount.ToString().Trim() + System.IO.Path.GetExtension(attch.LogicalFilePath);
+                                string path3a = destination1 + "_" + docCount.ToString().Trim() + "_a" + subCount.ToString().Trim() + System.IO.Path.GetExtension(attch.LogicalFilePath);
                                 WebClient client2 = new WebClient();
 
                                 client.DownloadFile(attch.LogicalFilePath, path3a);
 
                                 //url for the image.
-                                string path3 = path + "/docs/" + approver.Trim() + newFile + "_a" + subCount.ToString().Trim() + System.IO.Path.GetExtension(attch.LogicalFilePath);
+                                string path3 = path + "/docs/" + approver.Trim() + newFile + "_" + docCount.ToString().Trim() + "_a" + subCount.ToString().Trim() + System.IO.Path.GetExtension(attch.LogicalFilePath);
 
                                 jasonTxt = jasonTxt + "Path2a:" + path3a;
                                 jasonTxt = jasonTxt + "Time:" + DateTime.Now.ToLongTimeString();
