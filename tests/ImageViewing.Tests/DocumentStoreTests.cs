@@ -114,6 +114,7 @@ namespace ImageViewing.Tests
                     Assert.Equal("%PDF-1.4 receipt", Stored(Voucher(site, "V300").GetUrl("V300", "anna", site)));
 
                     Assert.Equal("", expense.deleteImage("anna", guid));
+                    Assert.Equal("", expense.getAtt("anna", guid));
                     Assert.Equal("", Voucher(site, "V300").GetUrl("V300", "anna", site));
                 }
             });

@@ -217,9 +217,11 @@ namespace ImageViewing.Events
                     object[] args = new object[] { cabinet, docPath };
                     // FindSingleDocument takes the path through the argument array and may rewrite
                     // it. The final path, extension included, is read back from args[1].
+                    System.Reflection.ParameterModifier pathMod = new System.Reflection.ParameterModifier(2);
+                    pathMod[1] = true;
                     bool foundDoc = Convert.ToBoolean(oType.InvokeMember("FindSingleDocument",
                         System.Reflection.BindingFlags.InvokeMethod,
-                        null, sApi, args));
+                        null, sApi, args, new System.Reflection.ParameterModifier[] { pathMod }, null, null));
                     docPath = args[1].ToString();
                     debugMsgs = debugMsgs + ";" + docPath;
                     debugMsgs = debugMsgs + ";" + foundDoc.ToString();
@@ -552,10 +554,11 @@ namespace ImageViewing.Events
                     wsx.Logout(loginHandle, ref srvMsg);
                     docPath = docPath + "Logout ServerMsg:" + srvMsg;
                 }
-                catch
+                catch (Exception ex)
                 {
                     wsx.Logout(loginHandle, ref srvMsg);
                     docPath = docPath + "Logout ServerMsg:" + srvMsg;
+                    fsMsgs = fsMsgs + ex.Message;
                 }
             }
             catch (Exception ex)
@@ -674,7 +677,10 @@ namespace ImageViewing.Events
                 query = wsx.SearchSingleDocumentEx(dbName,
                     ldName, ldPW, comp.Trim() + "_IA", "Barcode .EQ. " + imGuid.Trim(),
                     ref errMsg, ref srvMsg);
-                docPath = ConnectionDetails.getConnectionString(14, 1).Trim() + query;
+                if (query.Trim() != String.Empty)
+                {
+                    docPath = ConnectionDetails.getConnectionString(14, 1).Trim() + query;
+                }
                 debugMsgs = debugMsgs + ";ErrMsg:" + errMsg;
                 debugMsgs = debugMsgs + ";ServerMsg:" + srvMsg;
             }
