@@ -261,7 +261,7 @@ namespace ImageViewing.Events
                 posStr2 = barcode.IndexOf("- V");
                 posStr3 = barcode.IndexOf("n: ");
                 barcode1 = barcode.Substring(0, posStr2);
-                Convert.ToInt16(barcode.Substring(posStr3 + 3, 2));
+                Convert.ToInt16(barcode.Substring(posStr3 + 3, Math.Min(2, barcode.Length - (posStr3 + 3))));
             }
             catch
             {
