@@ -7,7 +7,7 @@ namespace MailSend
     {
         /// <summary>
         /// Sends a message and ignores every failure, so the caller cannot tell whether it was
-        /// sent. The cc and bcc arguments are not used.
+        /// sent. The cc and bcc arguments are added as recipients when not empty.
         /// </summary>
         public void Main(string MailServerName, string from, string to, string cc, string bcc, string subject, string body, string attachments)
         {
@@ -21,6 +21,14 @@ namespace MailSend
                     subject,
                     body);
                 mail.IsBodyHtml = true;
+                if (!string.IsNullOrWhiteSpace(cc))
+                {
+                    mail.CC.Add(cc);
+                }
+                if (!string.IsNullOrWhiteSpace(bcc))
+                {
+                    mail.Bcc.Add(bcc);
+                }
 
 
                 if (attachments != null)
@@ -31,11 +39,16 @@ namespace MailSend
                         string[] Attachementsarray;
                         Attachementsarray = attachments.Split(';');
 
-                        // Each segment between semicolons must be an existing file path. An empty
-                        // segment throws and abandons the send silently.
+                        // Each non-empty segment between semicolons, with surrounding spaces
+                        // removed, must be an existing file path.
                         foreach (string attch in Attachementsarray)
                         {
-                            Attachment inline = new Attachment(attch);
+                            string path = attch.Trim();
+                            if (path.Length == 0)
+                            {
+                                continue;
+                            }
+                            Attachment inline = new Attachment(path);
                             mail.Attachments.Add(inline);
                         }
                     }
