@@ -33,7 +33,9 @@ namespace RequisitionsManagement.ActionResults
             if (httpHandler is IHttpAsyncHandler)
             {
                 var asyncHandler = (IHttpAsyncHandler)httpHandler;
-                asyncHandler.BeginProcessRequest(httpContext, r => { }, null);
+                var asyncResult = asyncHandler.BeginProcessRequest(httpContext, r => { }, null);
+                asyncResult.AsyncWaitHandle.WaitOne();
+                asyncHandler.EndProcessRequest(asyncResult);
             }
             else
             {
