@@ -68,6 +68,7 @@ namespace Screens.Invoices.Tests
             Assert.Equal(false, Json(check, "isOk"));
             Assert.Equal(false, Json(submit, "isOk"));
             Assert.Equal(AAStrings.MSG8, Json(submit, "Error"));
+            Assert.Equal(0, _db.Execute("UPDATE [dbo].[eDM_Postings] SET [Voided] = 0 WHERE [DocumentID] = 'AA-2' AND [Ledger] = 'AA'"));
         }
     }
 }

@@ -510,7 +510,7 @@ namespace RequisitionsManagement.Controllers
                 isOk = false;
                 Logger.Error(AAStrings.MSG9, ex);
             }
-            if (type == 1 || type == 2)
+            if (isOk && (type == 1 || type == 2))
             {
                 try
                 {
