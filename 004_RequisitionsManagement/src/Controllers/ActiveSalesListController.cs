@@ -223,9 +223,10 @@ namespace RequisitionsManagement.Controllers
             string resultop = string.Empty;
 
 
-            Sale sale = _salesUnitOfWork.SalesRepository.Get(s => s.eDM_Sales_ID.Trim() == id).Select(s => s).FirstOrDefault();
+            Sale sale = _salesUnitOfWork.SalesRepository.GetSalesInProgress(user_id).Where(s => s.eDM_Sales_ID.Trim() == id).FirstOrDefault();
+            bool canRestore = sale != null && (sale.Status == 5 || (sale.Status == 6 && _salesUnitOfWork.SalesApprovalsRepository.Get(x => x.eDM_Approval_Hold == 6 && x.USERID == user_id && x.eDM_Sales_ID.Trim() == id.Trim()).FirstOrDefault() != null));
             var approvers = _salesUnitOfWork.SalesApprovalsRepository.GetApprovers(id);
-            if (approvers.Count() > 0)
+            if (canRestore && approvers.Count() > 0)
             {
                 int pos = _salesUnitOfWork.SalesApprovalsRepository.Get(x => x.eDM_Sales_ID.Trim() == id.Trim()).Select(bl => bl.ApprovalsOrder).Max();
                 string prevUser = _salesUnitOfWork.SalesApprovalsRepository.Get(x => x.eDM_Sales_ID.Trim() == id.Trim() && x.ApprovalsOrder == pos).Select(b => b.USERID).FirstOrDefault();
