@@ -38,6 +38,22 @@ namespace Screens.Expenses.Tests
         }
 
         [Fact]
+        public void An_approver_opening_details_from_his_list_gets_the_lines_of_the_expense_he_approved()
+        {
+            _site.AddExpense("PD-1", "PDREQ", 4);
+            _site.AddApproval("PD-1", "PDAPP", 1);
+            Post("PD-1", "VCH000000020");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [ACTINDX], [EXTDCOST], [OREXTCST], [PAPROJNUMBER], [DPCurrency]) " +
+                "VALUES ('PD-1', 1, 'TAXI', '2024-03-01', 1, 0, 0, 0, 'GBP', 1, 1, 0, 0, 100, 100, '', 2)");
+
+            var details = ExpenseSite.Controller<ApprovedExpensesController>("PDAPP", "expnum=PD-1").GetExpenseDetails("ORD", "asc", 1, 10);
+
+            var grid = Assert.IsType<JsonResult>(details).Data;
+            Assert.Equal(1, ExpenseSite.Get(grid, "records"));
+            Assert.Equal("VCH000000020", ((string[])ExpenseSite.Get(Assert.Single((object[])ExpenseSite.Get(grid, "rows")), "cell"))[19]);
+        }
+
+        [Fact]
         public void Copying_an_approved_expense_makes_a_new_draft_and_printing_without_a_report_layout_says_so()
         {
             _site.AddExpense("PC-1", "PCREQ", 4);

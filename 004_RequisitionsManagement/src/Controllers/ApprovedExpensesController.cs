@@ -266,9 +266,18 @@ namespace RequisitionsManagement.Controllers
             int i;
             string CMNTS, ACTNUMST, eDM_Document_Path, DPCUR, HASRCPT, BILLABLE, REIMB, ACTDESCR;
             string strUser = (string)Session["user"];           
-            string sExpNo = Request.Params.Get("expnum");
+            string sExpNo = Request.Params.Get("expnum") ?? string.Empty;
             string dtFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;            
             var expense = _expenseUnitOfWork.ExpenseRepository.Get(exp => exp.eDM_Expense_ID.Trim() == sExpNo.Trim()).FirstOrDefault<Expense>();
+            if (expense == null)
+            {
+                return Json(new { total = 0, page, records = 0, rows = new object[0], fieldSettings = GetFieldSettings(0) }, JsonRequestBehavior.AllowGet);
+            }
+            if (expense != null && expense.USERID.Trim() != strUser.Trim() &&
+                !_expenseUnitOfWork.ExpenseRepository.GetApprovedExpensesDirect(strUser).Any(e => e.eDM_Expense_ID.Trim() == expense.eDM_Expense_ID.Trim()))
+            {
+                return new HttpStatusCodeResult(403);
+            }
             IList<SpecialExpense> jsonData = new List<SpecialExpense>();
             if (expense.Status == 2 || expense.Status == 4 || expense.Status == 7 || expense.Status == 8) 
             {
