@@ -168,6 +168,15 @@ namespace Screens.Requisitions.Tests
             Assert.Equal("1", InProgress("RAUSER7")[9]);
         }
 
+        [Fact]
+        public void The_details_of_an_unknown_requisition_are_an_empty_grid()
+        {
+            var details = (JsonResult)Site.Controller<ApprovedRequisitionsController>(Browser("RAUSER8"), new NameValueCollection { { "reqnum", "NO-SUCH" } })
+                .GetRequisitionDetails("ORD", "asc", 1, 10);
+
+            Assert.Equal(0, Site.Field(details, "records"));
+        }
+
         /// <summary>
         /// What POReportCall hands the report renderer (the print itself maps its folders through the
         /// web host, which the tests do not have: it is tried on the running program).

@@ -460,9 +460,13 @@ namespace RequisitionsManagement.Controllers
         public ActionResult GetRequisitionDetails(string sidx, string sord, int page, int rows)
         {
             var user_id = (string)Session["user"];
-            var sReqNo = Request.Params.Get("reqnum");
+            var sReqNo = Request.Params.Get("reqnum") ?? String.Empty;
 
             var requisition = _unitOfWork.RequisitionRepository.Get(req => req.eDM_Requisition_ID.Trim() == sReqNo.Trim(), null, String.Empty).FirstOrDefault();
+            if (requisition == null)
+            {
+                return Json(new { total = 0, page, records = 0, rows = new object[0], fieldSettings = GetFieldSettings(0) }, JsonRequestBehavior.AllowGet);
+            }
 
             var reqList = new List<SpecialRequision>();
             if ((requisition.Status == 1) || (requisition.Status == 4)) // submitted or approved
