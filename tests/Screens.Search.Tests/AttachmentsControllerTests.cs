@@ -69,11 +69,14 @@ namespace Screens.Search.Tests
             var missing = SearchSite.Controller<AttachmentsController>("AANN", "req=AREQ-0&lne=").AttachFile(Upload("a.txt", "x")).Data;
             var line = SearchSite.Controller<AttachmentsController>("AANN", "req=AREQ-2&lne=3").AttachFile(Upload("a.txt", "x")).Data;
             var empty = SearchSite.Controller<AttachmentsController>("AANN", "req=AREQ-2&lne=").AttachFile(null).Data;
+            var invoice = SearchSite.Controller<AttachmentsController>("AANN", "inv=AINV-1&lne=").AttachInvFile(null).Data;
 
             Assert.Equal("Operation failed. Error: Requisition document does not exist. Please insert a line before attaching a document.", SearchSite.Field(missing, "msg"));
             Assert.Equal("Operation failed. Error: Requisition line does not exist.", SearchSite.Field(line, "msg"));
             Assert.Equal("Operation failed. Error: No file was uploaded.", SearchSite.Field(empty, "msg"));
             Assert.Equal(false, SearchSite.Field(empty, "result"));
+            Assert.Equal("Operation failed. Error: No file was uploaded", SearchSite.Field(invoice, "msg"));
+            Assert.Equal(false, SearchSite.Field(invoice, "result"));
         }
     }
 }

@@ -37,6 +37,18 @@ namespace RequisitionsManagement.Controllers
             _salesUnitOfWork = salesUnitOfWork;
         }
 
+        private static readonly HashSet<string> ServerExecutableExtensions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ".asp", ".aspx", ".ashx", ".asmx", ".asax", ".ascx", ".axd", ".asa", ".cer", ".cdx", ".cshtml", ".vbhtml",
+            ".config", ".svc", ".soap", ".rem", ".shtml", ".shtm", ".stm", ".php", ".exe", ".dll", ".bat", ".cmd"
+        };
+
+        private static bool IsServerExecutableExtension(string extension)
+        {
+            var normalized = (extension ?? string.Empty).Split(':')[0].TrimEnd('.', ' ');
+            return ServerExecutableExtensions.Contains(normalized);
+        }
+
         public ActionResult Index()
         {
             ViewBag.user_id = (string)Session["user"];
@@ -246,6 +258,11 @@ namespace RequisitionsManagement.Controllers
                 }
 
                 fileExtension = System.IO.Path.GetExtension(fileAttachment.FileName);
+
+                if (IsServerExecutableExtension(fileExtension))
+                {
+                    throw new Exception("This file type is not allowed.");
+                }
 
                 fileName = string.Format("{0}" + fileExtension, fileGUID.ToString());
 
@@ -834,6 +851,7 @@ namespace RequisitionsManagement.Controllers
             catch (ValriTixException ex)
             {
                 msg = msg + "Operation failed. Error: " + ex.Message;
+                result = false;
 
                 Logger.Error("No file was uploaded", ex);
             }
