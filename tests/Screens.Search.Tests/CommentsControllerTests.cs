@@ -39,6 +39,17 @@ namespace Screens.Search.Tests
             }
         }
 
+        private string LineComment(string expense)
+        {
+            using (var conn = new SqlConnection(_db.ConnectionString))
+            using (var cmd = new SqlCommand("SELECT [eDM_Req_Comment] FROM [dbo].[eDM03901] WHERE [eDM_Expense_ID] = @p0", conn))
+            {
+                cmd.Parameters.AddWithValue("@p0", expense);
+                conn.Open();
+                return (string)cmd.ExecuteScalar();
+            }
+        }
+
         [Fact]
         public void A_workflow_comment_on_a_new_requisition_makes_its_draft_and_is_listed()
         {
@@ -70,6 +81,20 @@ namespace Screens.Search.Tests
             Assert.Equal("You do not have permission to delete this comment", SearchSite.Field(delete, "Message"));
             Assert.Equal(true, SearchSite.Field(own, "IsSuccess"));
             Assert.Equal("Mine too", Note("CREQ-2"));
+        }
+
+        [Fact]
+        public void The_author_s_edit_of_an_expense_line_comment_is_stored()
+        {
+            var comments = SearchSite.Controller<CommentsController>("XANN", "slctExpnumber=CEXP-1&ctype=expenseline&cbody=First&lnid=1&task=add&slctCompany=TWO&slctExptype=1");
+            var added = ((JsonResult)comments.UpdateExpenseComment()).Data;
+            var id = SearchSite.Field(SearchSite.Field(added, "Result"), "CommentID");
+
+            var edit = SearchSite.Controller<CommentsController>("XANN", "slctExpnumber=CEXP-1&ctype=expenseline&cbody=Second&lnid=1&task=edit&slctCompany=TWO&slctExptype=1&cid=" + id);
+            var edited = ((JsonResult)edit.UpdateExpenseComment()).Data;
+
+            Assert.Equal(true, SearchSite.Field(edited, "IsSuccess"));
+            Assert.Equal("Second", LineComment("CEXP-1"));
         }
     }
 }

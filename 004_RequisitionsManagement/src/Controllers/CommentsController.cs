@@ -491,6 +491,7 @@ namespace RequisitionsManagement.Controllers
                         , (int)invoice.NOTEINDX, cbody))
                     {
                         err_message = "Failed to insert invoice comment.";
+                        return false;
                     }
                     else
                     {
@@ -979,7 +980,7 @@ namespace RequisitionsManagement.Controllers
                         {
                             lComment.eDM_Req_Comment = cbody;
                             lComment.DateTimeEntered = cdate;
-                            _unitOfWork.Save();
+                            expenseUnitOfWork.Save();
                             result = new
                             {
                                 CommentID = lComment.CommentID,
