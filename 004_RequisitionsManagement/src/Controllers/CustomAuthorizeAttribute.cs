@@ -11,12 +11,6 @@ namespace RequisitionsManagement.Controllers
     #region CustomAuthorizeAttribute
     public class CustomAuthorizeAttribute : AuthorizeAttribute
     {
-        /// <summary>
-        /// The unit of work is resolved once per attribute instance, when the attribute is created,
-        /// not per request.
-        /// </summary>
-        IInvoiceUnitOfWork invoiceUnitOfWork = DependancyContainer.Resolve<IInvoiceUnitOfWork>();
-
         #region Declaration
 
         public string RequiredRole = string.Empty;
@@ -32,6 +26,7 @@ namespace RequisitionsManagement.Controllers
 
                 try
                 {
+                    IInvoiceUnitOfWork invoiceUnitOfWork = DependancyContainer.Resolve<IInvoiceUnitOfWork>();
                     string actCustomerName = string.Empty;
                     bool manualUser = true;
 
