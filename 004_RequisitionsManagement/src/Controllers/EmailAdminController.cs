@@ -164,6 +164,8 @@ namespace RequisitionsManagement.Controllers
         }
 
 
+        [HttpPost]
+        [SessionExpireFilter]
         public ActionResult SaveMailSettings(EmailAdminViewModel model)
         {
             string stackTrace = string.Empty;
