@@ -83,5 +83,16 @@ namespace Screens.Search.Tests
             Assert.Equal(new[] { "Creator", "Between", "Date" }, line.Skip(2).Take(3));
             Assert.Equal(new[] { "01/03/2024", "31/03/2024" }, line.Skip(6));
         }
+
+        [Fact]
+        public void A_line_changed_with_the_date_and_number_boxes_empty_is_saved()
+        {
+            Post("EANN", "queryname=Emp&fieldname=Vendor+ID&operation=Equals&querytype=String&stringfrom=V100&datefrom=01%2F01%2F1900&decimalfrom=0&stringto=&dateto=01%2F01%2F1900&decimalto=0", c => c.CreateFilter());
+
+            var changed = Post("EANN", "queryname=Emp&queryline=1&linkoperation=&fieldname=Creator&operation=Equals&querytype=String&stringfrom=ANN&datefrom=&decimalfrom=&stringto=&dateto=&decimalto=", c => c.UpdateFilter());
+
+            Assert.Equal(true, SearchSite.Field(changed, "data"));
+            Assert.Equal("ANN", Lines("EANN", "Emp")[0][6]);
+        }
     }
 }

@@ -555,9 +555,9 @@ namespace RequisitionsManagement.Controllers
                         try
                         {
                             // Unlike CreateFilter, this path stores the parsed date as given. An
-                            // empty value keeps DateTime's minimum instead of the 1900
-                            // placeholder, and the time part is not cut off.
-                            dt = Request.Params["datefrom"].ToString() == "" ? default(DateTime) : DateTime.ParseExact(Request.Params["datefrom"], "dd/MM/yyyy", null);
+                            // empty value gives the 1900 placeholder, and the time part is not
+                            // cut off.
+                            dt = Request.Params["datefrom"].ToString() == "" ? new DateTime(1900, 1, 1) : DateTime.ParseExact(Request.Params["datefrom"], "dd/MM/yyyy", null);
                         }
                         catch (Exception)
                         {
@@ -565,14 +565,13 @@ namespace RequisitionsManagement.Controllers
                         }
                         myFilter.FromDate = dt;
                         // Convert.ToDecimal returns 0 for a null string but throws for an empty
-                        // one. An empty field here therefore ends in the outer catch as a failed
-                        // update.
-                        myFilter.FromDecimal = Convert.ToDecimal(Request.Params.Get("decimalfrom"));
+                        // one, so a missing or empty field is stored as 0 here.
+                        myFilter.FromDecimal = (Request.Params.Get("decimalfrom") != null && Request.Params.Get("decimalfrom") != string.Empty) ? Convert.ToDecimal(Request.Params.Get("decimalfrom")) : Convert.ToDecimal(0);
                         myFilter.FromString = (Request.Params.Get("stringfrom") == null) ? "" : Request.Params.Get("stringfrom");
 
                         try
                         {
-                            dt = Request.Params["dateto"].ToString() == "" ? default(DateTime) : DateTime.ParseExact(Request.Params["dateto"], "dd/MM/yyyy", null);
+                            dt = Request.Params["dateto"].ToString() == "" ? new DateTime(1900, 1, 1) : DateTime.ParseExact(Request.Params["dateto"], "dd/MM/yyyy", null);
                         }
                         catch (Exception)
                         {
@@ -800,7 +799,7 @@ namespace RequisitionsManagement.Controllers
                         myFilter.QueryType = mProveQuery.QueryTypeShort(Request.Params.Get("querytype"));
                         try
                         {
-                            dt = Request.Params["datefrom"].ToString() == "" ? default(DateTime) : DateTime.ParseExact(Request.Params["datefrom"], "dd/MM/yyyy", null);
+                            dt = Request.Params["datefrom"].ToString() == "" ? new DateTime(1900, 1, 1) : DateTime.ParseExact(Request.Params["datefrom"], "dd/MM/yyyy", null);
                         }
                         catch (Exception ex)
                         {
@@ -808,12 +807,12 @@ namespace RequisitionsManagement.Controllers
                             Logger.Error("UpdateItemFilter error", ex);
                         }
                         myFilter.FromDate = dt;
-                        myFilter.FromDecimal = Convert.ToDecimal(Request.Params.Get("decimalfrom"));
+                        myFilter.FromDecimal = (Request.Params.Get("decimalfrom") != null && Request.Params.Get("decimalfrom") != string.Empty) ? Convert.ToDecimal(Request.Params.Get("decimalfrom")) : Convert.ToDecimal(0);
                         myFilter.FromString = (Request.Params.Get("stringfrom") == null) ? "" : Request.Params.Get("stringfrom");
 
                         try
                         {
-                            dt = Request.Params["dateto"].ToString() == "" ? default(DateTime) : DateTime.ParseExact(Request.Params["dateto"], "dd/MM/yyyy", null);
+                            dt = Request.Params["dateto"].ToString() == "" ? new DateTime(1900, 1, 1) : DateTime.ParseExact(Request.Params["dateto"], "dd/MM/yyyy", null);
                         }
                         catch (Exception ex)
                         {
@@ -824,7 +823,7 @@ namespace RequisitionsManagement.Controllers
                         // Item filters keep the upper bound for every operation, not only for
                         // "Between".
                         myFilter.ToDate = dt;
-                        myFilter.ToDecimal = Convert.ToDecimal(Request.Params.Get("decimalto"));
+                        myFilter.ToDecimal = (Request.Params.Get("decimalto") != null && Request.Params.Get("decimalto") != string.Empty) ? Convert.ToDecimal(Request.Params.Get("decimalto")) : Convert.ToDecimal(0);
                         myFilter.ToString = (Request.Params.Get("stringto") == null) ? "" : Request.Params.Get("stringto");
 
                     }
