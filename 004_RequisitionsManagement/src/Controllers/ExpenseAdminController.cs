@@ -153,6 +153,15 @@ namespace RequisitionsManagement.Controllers
                     this.Logger.Error(RequisitionsManagement.Resources.Views.Logger.LoggerStrings.MSG30a, ex);
                 }
             }
+            else
+            {
+                // Nothing is saved; the validation errors are reported on the page.
+                model.SaveMessage = Resources.Views.Logger.LoggerStrings.MSG30a + string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
+                model.SaveError = true;
+
+                TempData["SaveMessage"] = model.SaveMessage;
+                TempData["SaveError"] = model.SaveError;
+            }
             //END: ExpenseAdmin.Save()/
 
             return RedirectToAction("Index");
