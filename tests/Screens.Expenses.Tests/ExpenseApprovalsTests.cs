@@ -122,6 +122,21 @@ namespace Screens.Expenses.Tests
         }
 
         [Fact]
+        public void At_the_final_approval_a_line_whose_expense_fails_its_checks_is_not_saved_approved()
+        {
+            _site.AddExpense("FP-1", "PREQ", 7);
+            _site.AddApproval("FP-1", "Fin", 0);
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1, [eDM_List_ID] = 'Fin' WHERE [eDM_Expense_ID] = 'FP-1'");
+            _site.Server.Execute("INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [ACTINDX], [EXTDCOST], [OREXTCST], [PAPROJNUMBER], [PACOSTCATID]) " +
+                "VALUES ('FP-1', 1, 'TAXI', '2024-03-01', 1, 0, 0, 0, 'GBP', 1, 1, 0, 61, 100, 100, 'PRJ100', '')");
+
+            var approved = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("ADMIN").ApproveExpenseLine("FP-1_1_TWO", 1)).Data;
+
+            Assert.Equal(false, ExpenseSite.Get(approved, "success"));
+            Assert.Equal(false, System.Convert.ToBoolean(_site.Scalar("SELECT [Approved] FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] = 'FP-1' AND [USERID] = 'Fin'")));
+        }
+
+        [Fact]
         public void Rejecting_to_the_requester_then_submitting_sends_the_expense_back()
         {
             _site.AddExpense("RJ-1", "JREQ", 3);

@@ -456,7 +456,7 @@ namespace RequisitionsManagement.Controllers
             string inter_id = "";
             string erromessage = "";
 
-            STaxDetail = STaxDetail.ToUpper();
+            STaxDetail = (STaxDetail ?? string.Empty).ToUpper();
 
             try
             {
@@ -605,8 +605,11 @@ namespace RequisitionsManagement.Controllers
 
                         decimal nco = Convert.ToDecimal(Request.Params.Get("TaxAmount").Trim());
 
+                        decimal lineCost = Convert.ToDecimal(expenseLine.EXTDCOST);
                         expenseLine.TaxAmount = nco;
-                        expenseLine.OriginatingTaxAmount = nco;
+                        expenseLine.OriginatingTaxAmount = (_unitOfWork.CompanyRepository.GetFunctionalCurrency(inter_id).Trim() != CURNCYID && lineCost != 0)
+                            ? Math.Round(nco * Convert.ToDecimal(expenseLine.OREXTCST) / lineCost, expenseLine.DPCurrencyOriginating.Value)
+                            : nco;
 
                         _expenseUnitOfWork.Save();
 
@@ -1103,6 +1106,7 @@ namespace RequisitionsManagement.Controllers
                                 {
                                     SQL_return_string = SQL_return_string + " " + mssg.Trim();
                                     sqlDoesRun = false;
+                                    exp.Approved = false;
                                 }
                             }
                         }
@@ -1122,6 +1126,7 @@ namespace RequisitionsManagement.Controllers
                                 {
                                     SQL_return_string = SQL_return_string + " " + mssg.Trim();
                                     sqlDoesRun = false;
+                                    exp.Approved = false;
                                 }
                             }
                         }
@@ -1214,15 +1219,6 @@ namespace RequisitionsManagement.Controllers
                     else
                     {
 
-                        exp.Approved = true;
-                        exp.Rejected = false;
-
-                        _expenseUnitOfWork.ExpenseApprovalsRepository.Update(exp);
-                        _expenseUnitOfWork.Save();
-
-                        _expenseUnitOfWork.ExpenseApprovalsRepository.Update(exp);
-                        _expenseUnitOfWork.Save();
-
                         var lexp = expenses.Where(exps2 => exps2.eDM_Expense_ID.Trim() == exp_id.Trim()).FirstOrDefault();
                         string mssg = string.Empty;
 
@@ -1235,6 +1231,15 @@ namespace RequisitionsManagement.Controllers
                         }
                         else
                         {
+                            exp.Approved = true;
+                            exp.Rejected = false;
+
+                            _expenseUnitOfWork.ExpenseApprovalsRepository.Update(exp);
+                            _expenseUnitOfWork.Save();
+
+                            _expenseUnitOfWork.ExpenseApprovalsRepository.Update(exp);
+                            _expenseUnitOfWork.Save();
+
                             //Check if we are login under a different login
                             if (Convert.ToInt16(Session["ProxLoginOp"]) == 1)
                             {
