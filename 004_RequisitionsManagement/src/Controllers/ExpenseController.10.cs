@@ -69,6 +69,10 @@ namespace RequisitionsManagement.Controllers
             //Get the gl account index for the GL code
             String sActNo = Request.Params.Get("slctAcct"); //passed as this is recalculated on expense number screen on validate of the item detail
             eDM_sp_GetGLAccountsResult oAccDetails = _unitOfWork.GLAccountRepository.GetAccountDetailsfromStr(sInterID, sActNo, "", 1);
+            if (oAccDetails == null)
+            {
+                return Json(new { Success = false });
+            }
 
             int accIndex = oAccDetails.ACTINDX;
 
