@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 using DataTable = System.Data.DataTable;
 using TypesOfApproval = RequisitionsManagement.Models.TypesOfApproval;
@@ -66,7 +67,7 @@ namespace RequisitionsManagement.Controllers
                             // Path entries take the form "type/user", and every occurrence is
                             // swapped. For example, type1=2, user1=15, type2=2, user2=40 turns
                             // "2/15" into "2/40".
-                            exp.APPROVALPATH = exp.APPROVALPATH.Replace(type1.ToString() + "/" + user1.ToString(), type2.ToString() + "/" + user2.ToString());
+                            exp.APPROVALPATH = Regex.Replace(exp.APPROVALPATH, "(?<![^;/])" + Regex.Escape(type1.ToString() + "/" + user1.ToString()) + "(?![^;/])", type2.ToString() + "/" + user2.ToString());
                             var expAprovals = CompanyUnitOfWork.ExpenseRepository.GetCurrentExpenseApprovalsPath(exp, exp.USERINDX, exp.eDM_EXPHdr_ID);
                             // While approvals remain, the expense is reassigned and the first
                             // remaining approver is mailed. Otherwise only a last-approval log
