@@ -108,9 +108,9 @@ namespace RequisitionsManagement.Controllers
                 AA_Analysis_Code = expenseLine.AA_Analysis_Code,
                 AA_Dim_Code = expenseLine.AA_Dim_Code,
                 DPCUR = _unitOfWork.CompanyRepository.GetCompanyCurrencies(expenseLine.Expense.INTERID.Trim()).ToList()
-                .Where(currency => currency.CURNCYID.Trim() == expenseLine.Expense.CURNCYID.Trim()).FirstOrDefault().DECPLCUR,
+                .Where(currency => currency.CURNCYID.Trim() == expenseLine.Expense.CURNCYID.Trim()).Select(currency => currency.DECPLCUR).FirstOrDefault(),
                 DPCURFUNC = _unitOfWork.CompanyRepository.GetCompanyCurrencies(expenseLine.Expense.INTERID.Trim()).ToList()
-                .Where(currency => currency.ISOCURRC.Trim() == expenseLine.Expense.CURNCYID.Trim()).FirstOrDefault().DECPLCUR,
+                .Where(currency => currency.CURNCYID.Trim() == _unitOfWork.CompanyRepository.GetFunctionalCurrency(expenseLine.Expense.INTERID).Trim()).Select(currency => currency.DECPLCUR).FirstOrDefault(),
                 XCHGRATE = expenseLine.XCHGRATE,
                 USERDEF1 = expenseLine.USERDEF1,
                 User_Defined_Int01 = expenseLine.User_Defined_Int01,
