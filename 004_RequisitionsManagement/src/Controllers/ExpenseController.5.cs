@@ -491,6 +491,15 @@ namespace RequisitionsManagement.Controllers
             catch (FormatException fe)
             {
                 Logger.Error(RequisitionsManagement.Resources.Views.Logger.LoggerStrings.MSG40, fe);
+                var iSPos = sExpDate.IndexOf("/");
+                var iEPos = sExpDate.IndexOf("/", (iSPos + 1));
+                if (iSPos > 0 && iEPos > iSPos)
+                {
+                    var sDay = sExpDate.Substring(0, iSPos);
+                    var sMonth = sExpDate.Substring((iSPos + 1), (iEPos - iSPos - 1));
+                    var sYear = sExpDate.Substring((iEPos + 1), (sExpDate.Length - iEPos - 1));
+                    sExchDate = (sYear + sMonth + sDay);
+                }
             }
             catch (Exception e)
             {
