@@ -155,7 +155,7 @@ namespace RequisitionsManagement.Controllers
             var allUserExp = _expenseUnitOfWork.ExpenseTypesRepository.GetExpenseTypes(company_id).ToList();
             var filterExpType = allUserExp.Where(x => x.eDM_ExpenseType_ID.Trim().ToUpper() == sExpTypeID.Trim().ToUpper() && (x.COMPANYID.Trim() == company_id.Trim() && x.eDM_Company_ID == null)).FirstOrDefault();
 
-            if (filterExpType.eDM_Vatable == 0) taxHold = 2;
+            if (filterExpType != null && filterExpType.eDM_Vatable == 0) taxHold = 2;
             // Check Enhance Tax Installed
             if (_unitOfWork.RequisitionLineRepository.CheckForEnhancedVAT(company_id))
             {
