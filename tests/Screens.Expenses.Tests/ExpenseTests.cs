@@ -92,6 +92,20 @@ namespace Screens.Expenses.Tests
         }
 
         [Fact]
+        public void Submitting_an_expense_a_second_time_is_refused()
+        {
+            AddEmployee("RESUBMIT", "RSBOSS");
+            string id = ExpenseSite.Controller<ExpenseController>("RESUBMIT").Index().ViewBag.expense_id;
+            Post("RESUBMIT", Line(id, "MEALS", "30.00"), c => c.UpdateExpenseLine());
+            Post("RESUBMIT", "slctExpnumber=" + id + "&scompany=TWO", c => c.SubmitExpense());
+
+            var again = Post("RESUBMIT", "slctExpnumber=" + id + "&scompany=TWO", c => c.SubmitExpense());
+
+            Assert.False((bool)ExpenseSite.Get(again, "Result"));
+            Assert.Contains("has been submitted already", (string)ExpenseSite.Get(again, "ErrorMsg"));
+        }
+
+        [Fact]
         public void A_lines_tax_comes_from_its_types_schedule_and_the_exchange_rate_from_the_rate_on_its_date()
         {
             AddEmployee("TAXER", "TBOSS");

@@ -45,6 +45,7 @@ namespace RequisitionsManagement.Controllers
             {
                 err_message = Resources.Views.Logger.LoggerStrings.MSG9ae + exc.Message;
                 Logger.Error(Resources.Views.Logger.LoggerStrings.MSG9ae, exc);
+                return false;
             }
 
             return true;
