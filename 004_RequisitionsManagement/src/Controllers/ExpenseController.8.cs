@@ -215,7 +215,7 @@ namespace RequisitionsManagement.Controllers
             try
             {
                 ExpenseFavouriteItem efi;
-                efi = _expenseUnitOfWork.ExpenseFavouriteItemRepository.Get(x => x.FavouriteID.ToString() == sItem).FirstOrDefault();
+                efi = _expenseUnitOfWork.ExpenseFavouriteItemRepository.GetByCompanyByUserByType(sCompanyId, (string)Session["user"], iExpense_type).Where(x => x.FavouriteID.ToString() == sItem).FirstOrDefault();
                 if (efi != null)
                 {
                     _expenseUnitOfWork.ExpenseFavouriteItemRepository.Delete(efi);
