@@ -55,7 +55,7 @@ namespace RequisitionsManagement.Controllers
                 var exp = _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Expense_ID.Trim() == exp_id.Trim()).FirstOrDefault();
                 if (exp != null)
                 {
-                    exp.TotalPrice = total_price;
+                    exp.TotalPrice = Expense.ExpenseLines.Sum(l => Convert.ToDecimal(l.EXTDCOST)) + total_price;
                 }
 
                 int ord = 1;
@@ -80,7 +80,8 @@ namespace RequisitionsManagement.Controllers
                 if (!lineIsValid) return false;
 
                 // From the company currencies : extract the precision of the line currency
-                var functionalPrecision = (_unitOfWork.CompanyRepository.GetCompanyCurrencies(Expense.INTERID.Trim()).Where(a => a.CURNCYID.Trim() == currency.Trim()).FirstOrDefault()).DECPLCUR ?? defaultDecimalPlaces.DECPLCUR;
+                var lineCurrency = _unitOfWork.CompanyRepository.GetCompanyCurrencies(Expense.INTERID.Trim()).Where(a => a.CURNCYID.Trim() == currency.Trim()).FirstOrDefault();
+                var functionalPrecision = (lineCurrency != null ? lineCurrency.DECPLCUR : null) ?? defaultDecimalPlaces.DECPLCUR;
 
 
                 var eline = new ExpenseLine();
