@@ -38,5 +38,22 @@ namespace Web.Tests
             Assert.Equal("", model.ErrorMessage);
             Assert.Equal("GetUrl id:V400 user:anna image type:7<br>" + model.DocumentUrl, model.Conversation);
         }
+
+        [Fact]
+        public void OpenDocument_opens_the_address_Index_found_and_refuses_another()
+        {
+            var invoices = new Mock<IInvoiceUnitOfWork> { DefaultValue = DefaultValue.Mock };
+            invoices.Setup(u => u.SetupRepository.getsetupExtras()).Returns(new[] { new SetupDM { eDMOption = 7 } });
+            var controller = new ImageAdminController(invoices.Object, new Mock<IHttpContextWrapper>().Object, new ConfigurationManagerWrapper(), new LoggingService());
+            var http = new HttpContext(new HttpRequest("", "http://127.0.0.1/ImageAdmin", ""), new HttpResponse(new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            http.Session["user"] = "anna ";
+            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(http), new RouteData(), controller);
+            var model = (ImageAdminViewModel)((ViewResult)controller.Index(new ImageAdminViewModel { DocumentNumber = "V400_ACME", DocumentPath = "Trial/" })).Model;
+
+            Assert.Equal(model.DocumentUrl, ((RedirectResult)controller.OpenDocument(model.DocumentUrl)).Url);
+            Assert.Equal(400, ((HttpStatusCodeResult)controller.OpenDocument("http://other.example.test/")).StatusCode);
+        }
     }
 }

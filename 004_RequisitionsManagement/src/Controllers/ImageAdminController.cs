@@ -59,6 +59,7 @@ namespace RequisitionsManagement.Controllers
                 model.DocumentUrl = getImage.GetUrl(GetDocumentNumber(model.DocumentNumber), Session["user"].ToString().Trim(), _configurationManager);
                 model.ErrorMessage = getImage.Errors;
                 model.Conversation = string.Join("<br>", getImage.Conversation);
+                Session["ImageAdminDocumentUrl"] = model.DocumentUrl;
             }
             else
             {
@@ -81,6 +82,11 @@ namespace RequisitionsManagement.Controllers
 
         public ActionResult OpenDocument(string documentUrl)
         {
+            if (documentUrl == null || documentUrl != (string)Session["ImageAdminDocumentUrl"])
+            {
+                return new HttpStatusCodeResult(400);
+            }
+
             return Redirect(documentUrl);
         }
 
