@@ -51,6 +51,7 @@ namespace Screens.Invoices.Tests
         {
             Invoice("IA-2", "IAUSER2", 4);
             _db.Execute("INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (11, '000-6200-00', 'Postage', 1)");
+            _db.Execute("INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('IAUSER2', '', 1, 0, 0)");
             _db.Execute("INSERT INTO [dbo].[MC40200] ([CURNCYID], [CURRNIDX], [NOTEINDX], [CRNCYDSC], [CRNCYSYM], [CNYSYMAR_1], [CNYSYMAR_2], [CNYSYMAR_3], [CYSYMPLC], [INCLSPAC], [NEGSYMBL], [NGSMAMPC], [NEGSMPLC], [DECSYMBL], [DECPLCUR], [THOUSSYM], [CURTEXT_1], [CURTEXT_2], [CURTEXT_3], [ISOCURRC], [CURLNGID], [DEX_ROW_TS]) " +
                 "VALUES ('GBP', 1, 0, 'Pound', '£', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, '', '', '', 'GBP', 0, '2024-01-01')");
             const string form = "oper=add&slctInvnumber=IA-2&slctCompany=TWO&GLnum=000-6200-00&crdtamt=0&dbtamt=30&rcm=0&distref=Stamps&disttype=6&hidExchRate=";
@@ -67,6 +68,34 @@ namespace Screens.Invoices.Tests
             var stored = DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-2", 1, 4, "false").Single(a => a.DistRef.Trim() == "Stamps");
             Assert.Equal(1m, stored.XCHGRATE);
             Assert.Equal(30m, decimal.Parse(stored.ORDBTAMT));
+        }
+
+        [Fact]
+        public void An_approver_not_allowed_to_add_accounts_is_refused_and_nothing_is_stored()
+        {
+            Invoice("IA-3", "IAUSER3", 4);
+            _db.Execute("INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('IAUSER3', '', 0, 0, 0)");
+
+            var added = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER3", "oper=add&slctInvnumber=IA-3&slctCompany=TWO&GLnum=000-6100-00&crdtamt=0&dbtamt=30&rcm=0&distref=Stamps&disttype=6&hidExchRate=0").UpdateGLLinePOPUP();
+            var grid = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER3", "Vchrnumber=IA-3&Company=TWO").getGLCodes("DSTSQNUM", "asc", 1, 10);
+
+            Assert.Equal(false, InvoiceSite.Json(added, "result"));
+            Assert.Equal("You are not allowed to change account lines.", InvoiceSite.Json(added, "errorMsg"));
+            Assert.Equal(1, InvoiceSite.Json(grid, "records"));
+        }
+
+        [Fact]
+        public void Deleting_a_distribution_of_an_invoice_removes_it()
+        {
+            Invoice("IA-4", "IAUSER4", 4);
+            _db.Execute("INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('IAUSER4', '', 1, 0, 0)");
+            var row = DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-4", 1, 4, "false").Single();
+
+            var deleted = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER4", "oper=del&slctInvnumber=IA-4&slctCompany=TWO&dexrowid=" + row.DEX_ROW_ID).UpdateGLLinePOPUP();
+            var grid = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER4", "Vchrnumber=IA-4&Company=TWO").getGLCodes("DSTSQNUM", "asc", 1, 10);
+
+            Assert.Equal(true, InvoiceSite.Json(deleted, "result"));
+            Assert.Equal(0, InvoiceSite.Json(grid, "records"));
         }
     }
 }

@@ -301,6 +301,16 @@ namespace RequisitionsManagement.Controllers
             bool domainop = true;
             int operresult = 0;
 
+            var userALS = _invoiceUnitOfWork.ApproversRepository.getUserALS(usr.Trim()).FirstOrDefault();
+            if (userALS == null || !(Convert.ToBoolean(userALS.eDM_Enable_Add_AccountPM) || Convert.ToBoolean(userALS.eDM_Enable_Add_AccountPO)))
+            {
+                return Json(new
+                {
+                    result = false,
+                    errorMsg = "You are not allowed to change account lines."
+                }, JsonRequestBehavior.AllowGet);
+            }
+
             _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(inter);
             var invoice = _companyDetailUnitOfWork.CompanyDetailRepository.GetByID(invoiceidentity, usr);
 
@@ -321,6 +331,9 @@ namespace RequisitionsManagement.Controllers
                         operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateAccounts(2, 0.0m, 0.0m, 1.0m, 0, 0, invoiceidentity, Convert.ToInt32(Request.Params["dexrowid"]), usr, string.Empty, "false", string.Empty);
                         // Add content from field                                               
                         operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.insertAccountsTmpTbl(invoiceidentity, _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString().Trim()), (short)invoice.SERIES, Request.Params["GLnum"], _invoiceUnitOfWork.InvoiceRepository.getCurrencyDetail(invoice.CURNCYID).FirstOrDefault().CURRNIDX, Convert.ToDecimal(Request.Params["crdtamt"]), Convert.ToDecimal(Request.Params["dbtamt"]), exchrate, Convert.ToByte(Request.Params["rcm"]), inter, Request.Params["distref"], Convert.ToInt16(Request.Params["disttype"]));
+                        break;
+                    case "del":
+                        operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateAccounts(2, 0.0m, 0.0m, 1.0m, 0, 0, invoiceidentity, Convert.ToInt32(Request.Params["dexrowid"]), usr, string.Empty, "false", string.Empty);
                         break;
                 }
 
