@@ -261,7 +261,8 @@ namespace RequisitionsManagement.Controllers
 
             IEnumerable<ApproversALS> userALS = _invoiceUnitOfWork.ApproversRepository.getUserALS(base.ViewBag.user_id);
             
-            displayDist = Convert.ToBoolean(Enumerable.FirstOrDefault(userALS).eDM_Enable_Add_AccountPO);
+            ApproversALS firstALS = Enumerable.FirstOrDefault(userALS);
+            displayDist = firstALS != null && Convert.ToBoolean(firstALS.eDM_Enable_Add_AccountPO);
 
             // Type 2 always shows the PO column and always hides distribution, whatever the user's
             // ALS setting says.
