@@ -132,7 +132,7 @@ namespace RequisitionsManagement.Controllers
                 page,
                 records = i,
                 rows = resultPage,
-                fieldGLLineSettings = GetFieldGLLineSettings(matchingGLLines.FirstOrDefault().XCHGRATE, chkAADone)
+                fieldGLLineSettings = GetFieldGLLineSettings(matchingGLLines.Select(r => r.XCHGRATE).FirstOrDefault(), chkAADone)
             };
             return Json(jsonData, JsonRequestBehavior.AllowGet);
         }
