@@ -97,5 +97,18 @@ namespace Screens.Invoices.Tests
             Assert.Equal(true, InvoiceSite.Json(deleted, "result"));
             Assert.Equal(0, InvoiceSite.Json(grid, "records"));
         }
+
+        [Fact]
+        public void A_change_on_the_invoice_screen_with_a_type_that_is_not_a_number_keeps_the_distribution()
+        {
+            Invoice("IA-5", "IAUSER5", 4);
+            _db.Execute("INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('IAUSER5', '', 1, 0, 0)");
+            var row = DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-5", 1, 4, "false").Single();
+
+            var edited = InvoiceSite.Controller<InvoiceController>("IAUSER5", "oper=edit&slctInvnumber=IA-5&slctCompany=TWO&dexrowid=" + row.DEX_ROW_ID + "&GLnum=000-6100-00&dbtamt=120&crdtamt=0&exchrate=0&rcm=0&distref=Paper&disttype=x").UpdateGLLinePOPUP();
+
+            Assert.Equal(false, InvoiceSite.Json(edited, "success"));
+            Assert.Equal(row.DEX_ROW_ID, DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-5", 1, 4, "false").Single().DEX_ROW_ID);
+        }
     }
 }

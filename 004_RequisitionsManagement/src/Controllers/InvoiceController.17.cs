@@ -146,7 +146,7 @@ namespace RequisitionsManagement.Controllers
             var combinedApproval = _companyDetailUnitOfWork.CompanyDetailRepository.GetByID(invoiceNumber, user);
 
             //for PO
-            if (combinedApproval.DocumentType.ToString().Trim() == "Invoice")
+            if (combinedApproval != null && combinedApproval.DocumentType.ToString().Trim() == "Invoice")
                 type = 2;
 
             var POPLines = _companyDetailUnitOfWork.POPDetailsRepository.GetPOPLines(invoiceNumber, type);
@@ -275,22 +275,28 @@ namespace RequisitionsManagement.Controllers
                     case "edit":
                         // An edit is done as a delete followed by an insert. The existing row
                         // identified by dexrowid is first removed through mode 2, and then a new
-                        // row is inserted with the edited values. If the insert throws, the old
-                        // row is already gone and the caller only gets success false.
+                        // row is inserted with the edited values. The insert arguments are
+                        // resolved before the delete, so a missing currency or unparsable field
+                        // leaves the old row in place.
+                        var editType = _companyDetailUnitOfWork.CompanyDetailRepository.setType(combinedApproval.DocumentType, combinedApproval.SERIES.ToString().Trim());
+                        var editCurrency = _invoiceUnitOfWork.InvoiceRepository.getCurrencyDetail(combinedApproval.CURNCYID).FirstOrDefault().CURRNIDX;
+                        var editRcm = Convert.ToByte(Request.Params["rcm"]);
+                        var editDistType = Convert.ToInt16(Request.Params["disttype"]);
+
                         result = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateAccounts(2, new decimal(0, 0, 0, false, 1), new decimal(0, 0, 0, false, 1), new decimal(10, 0, 0, false, 1), 0, 0, invoiceNumber, Convert.ToInt32(Request.Params["dexrowid"]), user, "", "false", "");
 
                         result = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.insertAccountsTmpTbl(invoiceNumber,
-                                                                                                                _companyDetailUnitOfWork.CompanyDetailRepository.setType(combinedApproval.DocumentType, combinedApproval.SERIES.ToString().Trim()),
+                                                                                                                editType,
                                                                                                                  (Int16)combinedApproval.SERIES,
                                                                                                                 Request.Params["GLnum"],
-                                                                                                                _invoiceUnitOfWork.InvoiceRepository.getCurrencyDetail(combinedApproval.CURNCYID).FirstOrDefault().CURRNIDX,
+                                                                                                                editCurrency,
                                                                                                                 newcrdAmount,
                                                                                                                 newdbtAmount,
                                                                                                                 newexchrate,
-                                                                                                                Convert.ToByte(Request.Params["rcm"]),
+                                                                                                                editRcm,
                                                                                                                 intercmpy,
                                                                                                                 Request.Params["distref"],
-                                                                                                                Convert.ToInt16(Request.Params["disttype"]));
+                                                                                                                editDistType);
                         break;
 
                 }
