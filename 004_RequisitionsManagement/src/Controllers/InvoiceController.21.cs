@@ -100,7 +100,8 @@ namespace RequisitionsManagement.Controllers
 				var accounts2 = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(invnumber, _document_type, (short)invoice.SERIES, "false");
 				// The sequence comes from the row whose trimmed account number equals the posted
 				// slctAcct.
-				_dist_seq = (int)accounts2.Where(act => act.ACTNUMST.Trim() == acct).FirstOrDefault<eDM_Approval_AccountsResult>().DSTSQNUM;
+				var _slctd_row = accounts2.Where(act => act.ACTNUMST.Trim() == acct).FirstOrDefault<eDM_Approval_AccountsResult>();
+				_dist_seq = _slctd_row != null ? (int)_slctd_row.DSTSQNUM : 0;
 
 				}
 			}
