@@ -294,31 +294,31 @@ namespace RequisitionsManagement.Controllers
                                                 "?invoiceID=" +
                                                 x.GetType().GetProperty("eDM_KeyID").GetValue(x, null) + ">" +
                                                 x.GetType().GetProperty("eDM_KeyID").GetValue(x, null) + "\\<a/>",
-                                                x.GetType().GetProperty("eDM_Sender").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_DocNum").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_InvoiceType").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_DocAlias").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_VendorCode").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_PORefNumber").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_DeliveryNoteNumber").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_DocDate").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_PostDate").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_nSubTotal").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_VATAmount").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_TotalAmt").GetValue(x, null).ToString(),
-                                                x.GetType().GetProperty("eDM_Currency").GetValue(x, null).ToString(),
-                                                x.GetType()
+                                                (x.GetType().GetProperty("eDM_Sender").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_DocNum").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_InvoiceType").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_DocAlias").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_VendorCode").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_PORefNumber").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_DeliveryNoteNumber").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_DocDate").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_PostDate").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_nSubTotal").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_VATAmount").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_TotalAmt").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType().GetProperty("eDM_Currency").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType()
                                                     .GetProperty("eDM_ProcessingCenter")
-                                                    .GetValue(x, null)
+                                                    .GetValue(x, null) ?? "")
                                                     .ToString(),
-                                                x.GetType().GetProperty("eDM_Department").GetValue(x, null).ToString(),
-                                                x.GetType()
-                                                    .GetProperty("eDM_vc_SystemRef").GetValue(x, null)
+                                                (x.GetType().GetProperty("eDM_Department").GetValue(x, null) ?? "").ToString(),
+                                                (x.GetType()
+                                                    .GetProperty("eDM_vc_SystemRef").GetValue(x, null) ?? "")
                                                     .ToString(),
-                                                x.GetType()
-                                                    .GetProperty("eDM_WorkFlowID").GetValue(x, null)
+                                                (x.GetType()
+                                                    .GetProperty("eDM_WorkFlowID").GetValue(x, null) ?? "")
                                                     .ToString(),
-                                                x.GetType().GetProperty("eDM_nUserID").GetValue(x, null).ToString(),
+                                                (x.GetType().GetProperty("eDM_nUserID").GetValue(x, null) ?? "").ToString(),
                                                 "<INPUT type='CHECKBOX' id='" + x.eDM_KeyID + "' name='chk_" + x.eDM_KeyID + "' " + "onclick='checkBoxClicked(\"" + x.eDM_KeyID + "\"," + Convert.ToInt32(invtype) + ",\"" + System.Web.HttpUtility.JavaScriptStringEncode(selectedBatch) + "\",\"" + System.Web.HttpUtility.JavaScriptStringEncode(selectedBatchSource) + "\",this.checked)'" + (x.__CHECKED__ ? "checked='checked'" : "") + "/>"
                                             }
                                     }
