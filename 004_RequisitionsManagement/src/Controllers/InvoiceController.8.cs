@@ -81,7 +81,11 @@ namespace RequisitionsManagement.Controllers
                             }
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        is_success2 = false;
+                        is_success = false;
+                    }
 
                     // The steps below are chained. Each one runs only if the one before it
                     // succeeded, and the first failure leaves the rest of that invoice's steps
