@@ -63,9 +63,9 @@ namespace RequisitionsManagement.Controllers
 
             ViewBag.FormOpt = _viewfrmopt;
 
-            // FirstOrDefault is dereferenced directly, so a user with no setup rows throws here
-            // and the page does not render.
-            string _intid = _invoiceUnitOfWork.SetupRepository.getusers(_userid).FirstOrDefault().INTERID.Trim();
+            // A user with no setup rows gets an empty company id, and the layout falls back below.
+            var _firstSetup = _invoiceUnitOfWork.SetupRepository.getusers(_userid).FirstOrDefault();
+            string _intid = _firstSetup != null ? _firstSetup.INTERID.Trim() : string.Empty;
 
             ViewBag.usercmpn_id = _intid;
             try
