@@ -56,7 +56,7 @@ namespace RequisitionsManagement.Controllers
 
                         // The user's e-mail, INTERID and approver from getusers are passed along
                         // with the new password, each trimmed.
-                        ret = _invoiceUnitOfWork.InvoiceRepository.changePassword(user, encrypNewPass, tparams.EMail.Trim(), tparams.INTERID.Trim(), tparams.eDM_Approver.Trim());
+                        ret = tparams != null && _invoiceUnitOfWork.InvoiceRepository.changePassword(user, encrypNewPass, (tparams.EMail ?? string.Empty).Trim(), (tparams.INTERID ?? string.Empty).Trim(), (tparams.eDM_Approver ?? string.Empty).Trim());
 
                         if (ret) { 
                         }
