@@ -197,7 +197,7 @@ namespace RequisitionsManagement.Controllers
                 case "vendor"://VENDORS Lookup
                     // "undefined" is the literal text sent when no company was chosen. In that
                     // case vendors are listed for the current user instead of for a company.
-                    model = ViewBag.company == "undefined"
+                    model = s1 == "undefined"
                         ? SearchAllVendors(sort, sortdir, pageno, search, suser)
                         : SearchVendors(sort, sortdir, pageno, search, s1);
                     break;
