@@ -252,7 +252,7 @@ namespace RequisitionsManagement.Controllers
 			var someObj = new {
 				Status = status,
 				ErrorMessage = errorMessage,
-				HandshakeMessage = handShakeMessage, 
+				HandshakeMessage = string.Empty, 
 				MarketPlaceResponse = receivedMessage,
 				DestinationURL = destinationURL
 			};
