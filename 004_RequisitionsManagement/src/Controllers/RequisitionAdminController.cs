@@ -93,9 +93,9 @@ namespace RequisitionsManagement.Controllers
             });
 
             //just give blanks to open first page or if --Select
-            if (userDefaultCompany != string.Empty)
+            if (viewModel.SelectedCompany != string.Empty)
             {
-                var budgets = _unitOfWork.RequisitionSetupRepository.GetCompanyBudgets(userDefaultCompany);
+                var budgets = _unitOfWork.RequisitionSetupRepository.GetCompanyBudgets(viewModel.SelectedCompany);
 
                 foreach (var bgt in budgets)
                 {
@@ -112,7 +112,7 @@ namespace RequisitionsManagement.Controllers
             viewModel.BudgetCheckActive = false;
             foreach (Tuple<string, string> activeItem in viewModel.ActiveBudgetCompanies)
             {
-                if (activeItem.Item1 == userDefaultCompany)
+                if (activeItem.Item1 == viewModel.SelectedCompany)
                 {
                     viewModel.SelectedBudget = activeItem.Item2;
                     viewModel.BudgetCheckActive = true;
