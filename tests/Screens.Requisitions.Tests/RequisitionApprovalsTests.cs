@@ -154,6 +154,16 @@ namespace Screens.Requisitions.Tests
         }
 
         [Fact]
+        public void The_rejection_page_offers_the_previous_approver_only_below_the_first_step()
+        {
+            var id = Submitted("REQ0000009140", "RAFSTU", "RAFST1", "RAFST2");
+
+            Assert.Equal(1, Approvals("RAFST1").Rejection(id).ViewBag.amifirst);
+            ApproveAndSubmit("RAFST1", id);
+            Assert.Equal(0, Approvals("RAFST2").Rejection(id).ViewBag.amifirst);
+        }
+
+        [Fact]
         public void A_failed_posting_leaves_it_approved_for_the_list_in_progress_and_is_not_posted_again_at_the_next_submit()
         {
             var id = Submitted("REQ0000009107", "RAUSER7", "RAAPPR7");

@@ -21,8 +21,8 @@ namespace RequisitionsManagement.Controllers
             var currentPosition = mypendingRequisitions.Where(reqs => reqs.eDM_Requisition_ID == reqid).Select(reqs => reqs.ApprovalsOrder).Min();
             var me = approvers.Where(approv => approv.Item2 == userid).FirstOrDefault();
             var Index1 = approvers.Where(approv => approv.Item1 == 1).FirstOrDefault();
-            // amifirst is 1 only when no approver holds order 1; otherwise it is 0.
-            if (Index1 == null) { ViewBag.amifirst = 1; }
+            // amifirst is 1 only when the current user's pending step is order 1; otherwise it is 0.
+            if (currentPosition == 1) { ViewBag.amifirst = 1; }
             else { ViewBag.amifirst = 0; }
             return View();
         }
