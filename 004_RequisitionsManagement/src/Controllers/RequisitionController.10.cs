@@ -117,6 +117,8 @@ namespace RequisitionsManagement.Controllers
                     }
                     catch (Exception ex)
                     {
+                        ret = false;
+                        msg = ex.Message;
                         Logger.Error(LoggerStrings.MSG19, ex);
                     }
                 }
