@@ -89,6 +89,20 @@ namespace Screens.Requisitions.Tests
             Assert.Equal("RQAPPR1", ((string)site.Scalar("SELECT [USERID] FROM [dbo].[eDM10402] WHERE [eDM_Requisition_ID] = @id AND [Visible] = 1", req)).Trim());
         }
 
+        [Fact]
+        public void A_line_added_after_the_submit_gives_every_approval_row_the_total_with_it()
+        {
+            var browser = User("RQUSER6", "RQAPPR6");
+            site.Server.Execute("INSERT INTO [dbo].[eDM0002] ([eDM_List_ID], [eDM_List_Order], [USERID], [Ord_Line]) VALUES (@p0, 3, @p1, 1)", "RQUSER6", "RQAPPR6B");
+            var req = NewRequisition(browser);
+            AddLine(browser, req, "V1", 1, 2, 20);
+            Assert.Equal(true, Site.Field(Submit(browser, req), "success"));
+
+            Assert.Equal(true, Site.Field(AddLine(browser, req, "V1", 1, 1, 10), "success"));
+
+            Assert.Equal(2L, Convert.ToInt64(site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM10402] WHERE [eDM_Requisition_ID] = @id AND [TotalPrice] = 50", req)));
+        }
+
         /// <summary>What POReportPreviewCall (the requisition's print) hands the report renderer.</summary>
         [Fact]
         public void The_print_preview_of_a_saved_requisition_gets_its_lines()

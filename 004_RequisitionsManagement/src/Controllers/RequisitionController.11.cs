@@ -181,11 +181,11 @@ namespace RequisitionsManagement.Controllers
                         req.CURNCYID = currency;
                 }
 
-                RequisitionApprovals req_appr = _unitOfWork.RequisitionApprovalsRepository.Get(appr => appr.eDM_Requisition_ID.Trim() == req_id.Trim()).FirstOrDefault();
+                List<RequisitionApprovals> lst_req_appr = _unitOfWork.RequisitionApprovalsRepository.Get(appr => appr.eDM_Requisition_ID.Trim() == req_id.Trim()).ToList();
                 // Only requisitions already in approval have a row to update.
-                if (req_appr != null) //Someone started on this req.
+                foreach (RequisitionApprovals req_appr in lst_req_appr) //Someone started on this req.
                 {
-                    req_appr.TotalPrice = total_price;
+                    req_appr.TotalPrice = req.RequisitionLines.Sum(l => l.EXTDCOST) + total_price;
                 }
 
                 int ln = 1;
