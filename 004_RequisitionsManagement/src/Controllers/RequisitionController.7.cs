@@ -329,7 +329,7 @@ namespace RequisitionsManagement.Controllers
                             {
                                 int mydecimal = 2;
                                 if (_unitOfWork.CompanyRepository.GetFunctionalCurrency(sCompanyId).Trim() != sCurrencyID) { iExtendedCost = 0; }
-                                _unitOfWork.RequisitionLineRepository.GetVatValues(sCompanyId, sVendorId, sAccountNumber, item, iExtendedCost, iExtendedCostFunc, sCurrencyID, dExchgDate.Value, 
+                                _unitOfWork.RequisitionLineRepository.GetVatValues(sCompanyId, sVendorId, sAccountNumber, sItemNumber, iExtendedCost, iExtendedCostFunc, sCurrencyID, dExchgDate.Value, 
                                                                                     ref iAmtexctax, ref iAmtincltax, ref iAmtnreclmbl, ref iAmtnrecovr, ref sTaxexmptnbr, ref sTaxschid);
                                 iAmtexctax = Math.Round(iAmtexctax.Value, mydecimal);
                                 iAmtincltax = Math.Round(iAmtincltax.Value, mydecimal);
@@ -560,14 +560,14 @@ namespace RequisitionsManagement.Controllers
                                 ExtendedCost = (decimal)(tItem.Quantity * tItem.UnitCost);
 
                                 sFuncCurr = _unitOfWork.CompanyRepository.GetFunctionalCurrency(requisition.INTERID);
-                                if (sFuncCurr.Trim() == requisition.CURNCYID.Trim())
+                                if (sFuncCurr.Trim() == tItem.Currency_ID.Trim())
                                 {
                                     ExtendedCostFunc = ExtendedCost;
                                 }
                                 else
                                 {
                                     ExtendedCostFunc = ExtendedCost;
-                                    ExtendedCost = _unitOfWork.CompanyRepository.ConvertToFunctional(requisition.INTERID, requisition.CURNCYID.Trim(), DateTime.Now, ExtendedCost);
+                                    ExtendedCost = _unitOfWork.CompanyRepository.ConvertToFunctional(requisition.INTERID, tItem.Currency_ID.Trim(), DateTime.Now, ExtendedCost);
                                 }
 
                                 int iActnidx = 0;
@@ -600,7 +600,8 @@ namespace RequisitionsManagement.Controllers
                                    sTaxschid,
                                    ref msg);
 
-                                msg = RequisitionStrings.MSG52;
+                                if (msg.Trim() == "" || msg.Trim() == RequisitionStrings.MSG52) msg = RequisitionStrings.MSG52;
+                                else ok = false;
                             }
                             else
                             {
