@@ -53,6 +53,14 @@ namespace Screens.SetupAdmin.Tests
         }
 
         [Fact]
+        public void The_requisition_sort_option_saved_is_the_one_the_settings_page_shows()
+        {
+            Site.Controller<RequisitionUserSetupController>("slctCompany=DEMO&txtGLAccount=&txtAddressCode=MAIN&slctReqtype=1&txtCostCategory=&txtProject=&slctSortOpt=2&txtDeliveryAddressSiteId=WH1").SaveUserSettings();
+
+            Assert.Equal(2, Convert.ToInt32(Site.Controller<RequisitionUserSetupController>().Index().ViewBag.reqSort));
+        }
+
+        [Fact]
         public void Sales_and_invoice_user_settings_are_saved_and_a_wrong_number_is_reported_not_saved()
         {
             var sales = Site.Controller<SalesUserSetupController>("slctCompany=DEMO&txtGLAccount=&txtAddressCode=A&slctSaltype=2&txtCostCategory=&txtProject=&slctSortOpt=1").SaveUserSettings();

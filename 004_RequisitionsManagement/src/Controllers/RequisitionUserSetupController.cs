@@ -57,9 +57,9 @@ namespace RequisitionsManagement.Controllers
             try
             {
                 var row = _unitOfWork.RequisitionUserSetupRepository.GetByID(new Tuple<string, string>(((string)Session["user"]), ViewBag.usercmpn_id));
-                // SORTTYPE is stored zero-based here but the view's sort options are numbered from
-                // 1, so 0 maps to option 1 and 1 maps to option 2.
-                ViewBag.reqSort = row.SORTTYPE + 1;
+                // SORTTYPE is stored as the view's sort option number posted on save, so it is
+                // used as is.
+                ViewBag.reqSort = row.SORTTYPE;
             }
             catch (Exception ex)
             {
@@ -105,7 +105,7 @@ namespace RequisitionsManagement.Controllers
                                               PAPROJNUMBER = data.PAPROJNUMBER.GetSafeJSString(),
                                               USERID = data.USERID.GetSafeJSString(),
                                               SORTTYPE = data.SORTTYPE.ToString(),
-                                              DELADRSCODE = data.DeliveryAddress.ToString()
+                                              DELADRSCODE = data.DeliveryAddress.GetSafeJSString()
                                             } : new
                                             {
                                                 actindex = string.Empty,
