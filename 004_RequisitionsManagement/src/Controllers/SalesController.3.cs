@@ -96,6 +96,11 @@ namespace RequisitionsManagement.Controllers
 
             //Sale Header
             Sale sale = _salesUnitOfWork.SalesRepository.GetByID(docid);
+            string user_id = (string)Session["user"];
+            if (sale != null && (user_id == null || sale.USERID == null || sale.USERID.Trim() != user_id.Trim()))
+            {
+                return new HttpStatusCodeResult(403);
+            }
 
 
             Object SaleArray = new
