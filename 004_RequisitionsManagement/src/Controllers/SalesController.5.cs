@@ -140,7 +140,10 @@ namespace RequisitionsManagement.Controllers
                                     query.UnitCost, dCost, functionalAmount, query.Currency_ID, query.Item_Number,
                                     string.Empty, dYear1.Value, dYear2.Value, sSerLots , sInternalSaleFacility, docdate, ref errorMessage);
 
-                                errorMessage = "Selected item(s) have been successfully added.";
+                                if (errorMessage.Trim() == "" || errorMessage.Trim() == "Selected item(s) have been successfully added.")
+                                    errorMessage = "Selected item(s) have been successfully added.";
+                                else
+                                    success = false;
                             }
                             else
                             {
@@ -216,7 +219,7 @@ namespace RequisitionsManagement.Controllers
 
                 SalesFavouriteItem item = _salesUnitOfWork.SalesFavouriteItemRepository.Get(x => x.FavouriteID.ToString() == sItem).FirstOrDefault();
 
-                if (item != null)
+                if (item != null && (item.USERID ?? string.Empty).Trim() == ((string)Session["user"]).Trim())
                 {
                     _salesUnitOfWork.SalesFavouriteItemRepository.Delete(item);
                     _salesUnitOfWork.Save();
