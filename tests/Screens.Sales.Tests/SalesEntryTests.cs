@@ -65,6 +65,21 @@ namespace Screens.Sales.Tests
         }
 
         [Fact]
+        public void A_sale_of_a_seller_on_no_approval_list_is_not_submitted_and_the_procedures_message_is_shown()
+        {
+            Seller("SNREQ", "SNAPP");
+            _site.Server.Execute("DELETE FROM [dbo].[eDM0002] WHERE [eDM_List_ID] = @p0", "SNREQ");
+            var id = (string)SalesSite.Controller<SalesController>("SNREQ", "").Index().ViewBag.sales_id;
+            SalesSite.Controller<SalesController>("SNREQ", Line(id, "I1", 2, 10, 20)).UpdateSalesLine();
+
+            var submitted = SalesSite.Controller<SalesController>("SNREQ", "slctSalnumber=" + id).SubmitSales();
+
+            Assert.False((bool)SalesSite.Json(submitted, "Success"));
+            Assert.Contains("No approval list holds the user", (string)SalesSite.Json(submitted, "Message"));
+            Assert.Equal(0L, Convert.ToInt64(_site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM_SalesInternalComments] WHERE [eDM_Sales_ID] = @p0", id)));
+        }
+
+        [Fact]
         public void A_line_whose_total_is_not_quantity_times_price_is_refused_with_the_codes_message()
         {
             Seller("SXREQ", "SXAPP");

@@ -165,6 +165,7 @@ namespace RequisitionsManagement.Controllers
                 {
                     var sLine = _salesUnitOfWork.SalesRepository.GetByID(doc_num);
                     result = SubmitSale(doc_num, ref message);
+                    if (!result) return Json(new { Success = result, Message = message }, JsonRequestBehavior.AllowGet);
 
 
                     InsertAuditTrail(doc_num, user_id);
@@ -393,7 +394,7 @@ namespace RequisitionsManagement.Controllers
                 
                 if (lall != null)
                 {
-                    lall.TotalPrice = (decimal)total_price;
+                    lall.TotalPrice = (decimal)Sale.SaleLines.Sum(l => l.EXTDCOST) + total_price;
                 }
 
                 int ord;
