@@ -80,6 +80,19 @@ namespace Screens.Sales.Tests
         }
 
         [Fact]
+        public void The_due_date_on_a_day_of_the_month_past_the_months_end_is_the_months_last_day()
+        {
+            Seller("SDREQ", "SDAPP");
+            _site.Server.Execute("INSERT INTO [dbo].[RM00101] ([CUSTNMBR], [CUSTNAME], [CUSTCLAS], [CNTCPRSN], [DUETYPE], [DUEDTDS], [ADRSCODE], [CURNCYID], [TAXSCHID], [SALSTERR], [INACTIVE]) " +
+                "VALUES ('CUST31', 'Thirty-first', '', '', 5, 31, '', 'GBP', '', '', 0)");
+
+            var answer = SalesSite.Controller<SalesController>("SDREQ", "date=2027-01-10&scust=CUST31&cmp=TWO").GetDueDate();
+
+            Assert.True((bool)SalesSite.Json(answer, "success"), (string)SalesSite.Json(answer, "error_message"));
+            Assert.Equal(new DateTime(2027, 2, 28).ToShortDateString(), (string)SalesSite.Json(answer, "dueDate"));
+        }
+
+        [Fact]
         public void A_line_whose_total_is_not_quantity_times_price_is_refused_with_the_codes_message()
         {
             Seller("SXREQ", "SXAPP");

@@ -327,13 +327,13 @@ namespace RequisitionsManagement.Controllers
                 if (oDueType == (int)DueTypes.DayOfMonth) //Day of month
                 {
                     int CurrDay = docDate.Day;
-                    if (CurrDay < (DateTime.Now).Day)
+                    if (CurrDay > (int)oCust.DUEDTDS)
                     {
-                        sDueDate = (new DateTime(nextMonth.Year, nextMonth.Month, (int)oCust.DUEDTDS)).ToString(sFormat);
+                        sDueDate = (new DateTime(nextMonth.Year, nextMonth.Month, Math.Min((int)oCust.DUEDTDS, DateTime.DaysInMonth(nextMonth.Year, nextMonth.Month)))).ToString(sFormat);
                     }
                     else
                     {
-                        sDueDate = (new DateTime(docDate.Year, docDate.Month, (int)oCust.DUEDTDS)).ToString(sFormat);
+                        sDueDate = (new DateTime(docDate.Year, docDate.Month, Math.Min((int)oCust.DUEDTDS, DateTime.DaysInMonth(docDate.Year, docDate.Month)))).ToString(sFormat);
                     }
                 }
                 if (oDueType == (int)DueTypes.EndOfMonth) //End of month
@@ -342,7 +342,7 @@ namespace RequisitionsManagement.Controllers
                 }
                 if (oDueType == (int)DueTypes.NextMonth) //Next month
                 {
-                    sDueDate = (new DateTime(nextMonth.Year, nextMonth.Month, (int)oCust.DUEDTDS)).ToString(sFormat);
+                    sDueDate = (new DateTime(nextMonth.Year, nextMonth.Month, Math.Min((int)oCust.DUEDTDS, DateTime.DaysInMonth(nextMonth.Year, nextMonth.Month)))).ToString(sFormat);
                 }
             }
             catch (Exception ex)
