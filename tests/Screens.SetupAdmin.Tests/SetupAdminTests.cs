@@ -77,6 +77,14 @@ namespace Screens.SetupAdmin.Tests
         }
 
         [Fact]
+        public void The_sales_sort_option_saved_is_the_one_the_settings_page_shows()
+        {
+            Site.Controller<SalesUserSetupController>("slctCompany=DEMO&txtGLAccount=&txtAddressCode=A&slctSaltype=2&txtCostCategory=&txtProject=&slctSortOpt=1").SaveUserSettings();
+
+            Assert.Equal(1, Convert.ToInt32(Site.Controller<SalesUserSetupController>().Index().ViewBag.salSort));
+        }
+
+        [Fact]
         public void Expense_settings_are_saved_into_the_one_row_and_without_a_row_the_save_reports_the_error()
         {
             _site.Server.Execute("DELETE FROM [dbo].[eDM_ExpensesSetup]");

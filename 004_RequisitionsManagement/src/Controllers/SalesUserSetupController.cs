@@ -46,11 +46,11 @@ namespace RequisitionsManagement.Controllers
             {
                 ISalesUserSetupRepository oRepo = _salesUnitOfWork.SalesUserSetupRepository;
                 SalesUserSetup s = oRepo.GetByID(new Tuple<string, string>(((string)Session["user"]), ViewBag.usercmpn_id));
-                // The sort option ids are 1-based (see setSortOptions) while SORTTYPE is stored as
-                // saved from slctSortOpt, so one is added here; s is dereferenced before the null
+                // The sort option ids are 1-based (see setSortOptions) and SORTTYPE is stored as
+                // saved from slctSortOpt, so it is used as is; s is dereferenced before the null
                 // check below, so a missing row lands in the catch and falls back to sort 1 and
                 // type 1.
-                ViewBag.salSort = (s.SORTTYPE + 1);
+                ViewBag.salSort = (s.SORTTYPE);
                 ViewBag.saltype_id = s != null ? s.DOCTYPE : 1;
             }
             catch (Exception e)
