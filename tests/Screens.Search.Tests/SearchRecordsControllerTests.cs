@@ -115,5 +115,51 @@ namespace Screens.Search.Tests
             Assert.Equal("Vendor  NOSUCH does not exist !", SearchSite.Field(unknownVendor, "Error"));
             Assert.Equal("", SearchSite.Field(unknownVendor, "rec_id"));
         }
+
+        [Fact]
+        public void The_query_search_counts_only_the_queries_holding_the_text()
+        {
+            _db.Execute("INSERT INTO [dbo].[eDMQuery] ([USERID], [QueryName], [QueryObject]) VALUES ('SANN', 'Fuel spend', '0'), ('SANN', 'Rail', '2'), ('SANN', 'Hotel', '1')");
+
+            var data = Json(SearchSite.Controller<SearchRecordsController>("SANN", "stype=query&stext=Fuel").GetRecords("rec_id", "asc", 1, 20));
+
+            Assert.Equal(new[] { "Fuel spend" }, ((System.Array)SearchSite.Field(data, "Data")).Cast<object>().Select(r => ((string[])SearchSite.Field(r, "Cell"))[1].Trim()));
+            Assert.Equal(1, SearchSite.Field(data, "Records"));
+        }
+
+        [Fact]
+        public void The_company_site_list_without_text_gives_the_row_number_first_as_the_search_does()
+        {
+            _db.Execute("INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD]) VALUES ('S19SITE', 'Site nineteen', '', '', '', '', '', '', '', '')");
+
+            var data = ((JsonResult)SearchSite.Controller<SearchRecordsController>("SANN", "cm=TWO").DoSearch("Company_Sites", "", "TWO", null)).Data;
+            var rows = ((System.Collections.IEnumerable)SearchSite.Field(data, "DataTable")).Cast<object>().Select(r => (string[])SearchSite.Field(r, "cell")).ToArray();
+
+            Assert.All(rows, r => Assert.Equal(11, r.Length));
+            Assert.Contains("S19SITE", rows.Select(r => r[1].Trim()));
+        }
+
+        [Fact]
+        public void An_item_is_found_by_its_number_and_not_by_another_item_s_description()
+        {
+            _db.Execute("INSERT INTO [dbo].[IV00101] ([ITEMNMBR], [ITEMDESC], [ITEMTYPE], [DECPLQTY], [DECPLCUR], [STNDCOST], [CURRCOST], [ITMCLSCD], [UOMSCHDL], [PRCLEVEL], [PriceGroup], [SELNGUOM], [PRCHSUOM], [ITMTSHID], [INACTIVE]) VALUES " +
+                        "('A-ITEM', 'Spare for ITEM-9', 1, 1, 3, 1, 1, '', 'EACH', '', '', 'EACH', 'EACH', '', 0), ('ITEM-9', 'Ninth item', 1, 1, 3, 1, 1, '', 'EACH', '', '', 'EACH', 'EACH', '', 0)");
+
+            var one = Json(SearchSite.Controller<SearchRecordsController>("SANN", "stype=item&scompany=TWO&ireqtype=1&stext=ITEM-9").GetRecordFromID());
+
+            Assert.Equal(true, SearchSite.Field(one, "success"));
+            Assert.Equal("ITEM-9", ((string[])SearchSite.Field(SearchSite.Field(one, "item"), "cell"))[0].Trim());
+        }
+
+        [Fact]
+        public void The_search_box_s_hint_lists_every_delivery_site()
+        {
+            _db.Execute("INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD]) VALUES ('S12SITE', 'Dock twelve', '12 Quay Street', '', '', 'Hull', '', '', '', '')");
+
+            var data = Json(SearchSite.Controller<SearchRecordsController>("SANN", "stype=delsite&scompany=TWO&stext=Search+addresses...").GetRecords("rec_id", "asc", 1, 500));
+
+            Assert.NotNull(data);
+            Assert.Contains("S12SITE", Cells(data).Select(c => c[0]));
+        }
     }
 }

@@ -119,6 +119,7 @@ namespace RequisitionsManagement.Controllers
 
             var int_total_rows = list_dsites.Count();
             // This overwrites the unfiltered count, so pager totals agree with the filtered rows.
+            if (stext != null)
             int_total_rows = list_dsites.Where(
                 m =>
                 m.LOCNCODE.Contains(stext) ||
@@ -202,6 +203,7 @@ namespace RequisitionsManagement.Controllers
 
             var int_total_rows = list_dsites.Count();
             // The total reflects the stext filter, matching the rows that can be paged through.
+            if (stext != null)
             int_total_rows = list_dsites.Where(
                 m =>
                 m.LOCNCODE.Contains(stext) ||
