@@ -31,10 +31,10 @@ namespace RequisitionsManagement.Controllers
             var resultsInfo = _queriesUnitOfWork.QueryRepository.Get(predicate, null);
 
             int totalrecords = resultsInfo.Count();
-            // This count replaces the one above. It counts only rows whose QueryObject is neither
-            // "1" nor "2", so with the filter above it counts the "0" rows and any negative ones.
-            // The page itself can still contain "1" and "2" rows.
-            totalrecords = resultsInfo.Where(q => (q.QueryObject != "1" && q.QueryObject != "2")).Count();
+            // This count replaces the one above. It counts every row the filter above keeps,
+            // including "1" and "2" rows, that holds stext, so it matches the rows the pages can contain.
+            if (!string.IsNullOrEmpty(stext))
+                totalrecords = resultsInfo.Count(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext)));
             var order = sord == string.Empty ? "desc" : sord;
             // An empty sidx or "rec_id" sorts by QueryName. Any other sidx, including unknown
             // names, sorts by QueryObject. A null sidx also sorts by QueryObject.
@@ -57,7 +57,7 @@ namespace RequisitionsManagement.Controllers
                     if (stext == null || stext == string.Empty)
                         twodstr = resultsInfo.OrderByDescending(q => propertyInfo.GetValue(q, null)).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                     else
-                        twodstr = resultsInfo.OrderByDescending(q => propertyInfo.GetValue(q, null)).Where(q => q.QueryName != null | q.Comment != null).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
+                        twodstr = resultsInfo.OrderByDescending(q => propertyInfo.GetValue(q, null)).Where(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext))).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 }
                 else
                 {
@@ -65,7 +65,7 @@ namespace RequisitionsManagement.Controllers
                     if (stext == null || stext == string.Empty)
                         twodstr = resultsInfo.OrderBy(q => propertyInfo.GetValue(q, null)).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                     else
-                        twodstr = resultsInfo.OrderBy(q => propertyInfo.GetValue(q, null)).Where(q => q.QueryName != null | q.Comment != null).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
+                        twodstr = resultsInfo.OrderBy(q => propertyInfo.GetValue(q, null)).Where(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext))).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 }
                 // results is assigned only on success. If the query throws, the caller's array is
                 // left unchanged, and the count is still returned.
@@ -103,7 +103,7 @@ namespace RequisitionsManagement.Controllers
                 if (stext == null || stext == string.Empty)
                     twodstr = resultsInfo.Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 else
-                    twodstr = resultsInfo.Where(q => q.QueryName != null || q.Comment != null).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
+                    twodstr = resultsInfo.Where(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext))).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 results = twodstr;
             }
 
@@ -121,9 +121,9 @@ namespace RequisitionsManagement.Controllers
             var resultsInfo = _queriesUnitOfWork.QueryRepository.Get(predicate, null);
 
             int totalrecords = resultsInfo.Count();
-            // Because the filter above keeps only one QueryObject value, a type of "1" or "2"
-            // always gives a count of zero.
-            totalrecords = resultsInfo.Where(q => (q.QueryObject != "1" && q.QueryObject != "2")).Count();
+            // The count covers every row the filter above keeps that holds stext, whatever the type.
+            if (!string.IsNullOrEmpty(stext))
+                totalrecords = resultsInfo.Count(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext)));
             var order = sord == string.Empty ? "desc" : sord;
             var orderBy = sidx == string.Empty ? "QueryName" : sidx == "rec_id" ? "QueryName" : "QueryObject";
             var propertyInfo = typeof(eDMQuery).GetProperty(orderBy);
@@ -138,7 +138,7 @@ namespace RequisitionsManagement.Controllers
                     if (stext == null || stext == string.Empty)
                         twodstr = resultsInfo.OrderByDescending(q => propertyInfo.GetValue(q, null)).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                     else
-                        twodstr = resultsInfo.OrderByDescending(q => propertyInfo.GetValue(q, null)).Where(q => q.QueryName != null | q.Comment != null).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
+                        twodstr = resultsInfo.OrderByDescending(q => propertyInfo.GetValue(q, null)).Where(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext))).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace RequisitionsManagement.Controllers
                     if (stext == null || stext == string.Empty)
                         twodstr = resultsInfo.OrderBy(q => propertyInfo.GetValue(q, null)).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                     else
-                        twodstr = resultsInfo.OrderBy(q => propertyInfo.GetValue(q, null)).Where(q => q.QueryName != null | q.Comment != null).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
+                        twodstr = resultsInfo.OrderBy(q => propertyInfo.GetValue(q, null)).Where(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext))).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 }
                 
                 results = twodstr;
@@ -179,7 +179,7 @@ namespace RequisitionsManagement.Controllers
                 if (stext == null || stext == string.Empty)
                     twodstr = resultsInfo.Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 else
-                    twodstr = resultsInfo.Where(q => q.QueryName != null || q.Comment != null).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
+                    twodstr = resultsInfo.Where(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext))).Select((q, i) => new { index = i, Cell = new[] { q.RecordID.ToString(), q.QueryName.ToString(), Convert.ToString(q.Comment) } }).Skip((ipage - 1) * irows).Take(irows).ToArray();
                 results = twodstr;
             }
 
