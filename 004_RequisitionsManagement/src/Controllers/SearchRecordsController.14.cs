@@ -150,11 +150,11 @@ namespace RequisitionsManagement.Controllers
             var slist = sfield != "" 
                 ? _expenseUnitOfWork.ExpenseLineRepository.getTaxDetails(scompany, sfield).ToList()
                 : _expenseUnitOfWork.ExpenseLineRepository.getTaxDetails(scompany, "0").ToList();
-            // This count matches stext against the description only and does not look at type.
+            // This count matches stext against the description and keeps only rows of the given type.
             var totalRows = slist.Count();
 
             //filter and return to the list
-            totalRows = slist.Where(e => e.TXDTLDSC.ToLower().Contains(stext.ToLower())).Count();
+            totalRows = slist.Where(e => e.TXDTLDSC.ToLower().Contains(stext.ToLower()) && e.TAXSTPTP == type).Count();
            
             var defaultSidx = "desc";
             var sortIndex = sord == string.Empty ? defaultSidx : sord;
