@@ -161,5 +161,17 @@ namespace Screens.Search.Tests
             Assert.NotNull(data);
             Assert.Contains("S12SITE", Cells(data).Select(c => c[0]));
         }
+
+        [Fact]
+        public void The_search_box_s_hint_lists_every_expense_type()
+        {
+            _db.Execute("INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID], [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE]) " +
+                        "VALUES ('S15TAXI', 'Taxi', 0, '', 1, 0, '', 0, 0, 1, 0, 0, 0, 0, 61, '', 0)");
+
+            var data = Json(SearchSite.Controller<SearchRecordsController>("SANN", "stype=exptype&scompany=TWO&stext=Search+expense+types...").GetRecords("rec_id", "asc", 1, 500));
+
+            Assert.NotNull(data);
+            Assert.Contains("S15TAXI", Cells(data).Select(c => c[0]));
+        }
     }
 }

@@ -43,7 +43,7 @@ namespace RequisitionsManagement.Controllers
                 // Uses the same predicate as the filtered branches below, so the returned count
                 // matches the rows that can be paged through. An empty search text matches every
                 // record, because every string contains the empty string.
-                totalRecords = filteredRecords.Where(r => r.CRNCYDSC.ToLower().Contains(stext.ToLower()) || r.CURNCYID.ToLower().Contains(stext.ToLower())).Count();
+                totalRecords = filteredRecords.Where(r => r.CRNCYDSC.ToLower().Contains((stext ?? string.Empty).ToLower()) || r.CURNCYID.ToLower().Contains((stext ?? string.Empty).ToLower())).Count();
                 // An empty sidx or "rec_id" sorts by currency id. Any other value, including an
                 // unknown column name, sorts by description.
                 string sortProperty = (sidx == string.Empty) ? "CURNCYID" : sidx == "rec_id" ? "CURNCYID" : "CRNCYDSC";
@@ -126,8 +126,8 @@ namespace RequisitionsManagement.Controllers
                 
                 // Matches case-insensitively through ToLower under the current culture, the same
                 // way the result filters do. An empty text counts every user.
-                totalRecords = filteredRecords.Where(user => user.USERNAME.ToLower().Contains(stext.ToLower()) ||
-                                                             user.USERDESC.ToLower().Contains(stext.ToLower())).Count();
+                totalRecords = filteredRecords.Where(user => user.USERNAME.ToLower().Contains((stext ?? string.Empty).ToLower()) ||
+                                                             user.USERDESC.ToLower().Contains((stext ?? string.Empty).ToLower())).Count();
 
                 // An empty sidx or "rec_id" sorts by USERID. Every other value sorts by USERNAME.
                 string sortProperty = sidx == string.Empty ? "USERID" : sidx == "rec_id" ? "USERID" : "USERNAME";
@@ -212,7 +212,7 @@ namespace RequisitionsManagement.Controllers
 
             // The returned total is the number of records whose description contains the search
             // text. It is not the full size of the list.
-            totalRecords = filteredRecords.Where(type => type.DSCRIPTN.ToLower().Contains(stext.ToLower())).Count();
+            totalRecords = filteredRecords.Where(type => type.DSCRIPTN.ToLower().Contains((stext ?? string.Empty).ToLower())).Count();
             
             // An empty sidx or "rec_id" sorts by expense type id. Any other column name sorts by
             // description.
@@ -293,7 +293,7 @@ namespace RequisitionsManagement.Controllers
 
             // Same rule as the other searches: the count returned matches the search text, and an
             // empty text matches every record.
-            totalRecords = filteredRecords.Where(type => type.DSCRIPTN.ToLower().Contains(stext.ToLower())).Count();
+            totalRecords = filteredRecords.Where(type => type.DSCRIPTN.ToLower().Contains((stext ?? string.Empty).ToLower())).Count();
 
             // An empty sidx or "rec_id" sorts by id. Any other value sorts by DSCRIPTN.
             string sortProperty = sidx == string.Empty ? "eDM_ExpenseType_ID" : sidx == "rec_id" ? "eDM_ExpenseType_ID" : "DSCRIPTN";
