@@ -19,7 +19,8 @@ namespace RequisitionsManagement.Controllers
            var _colitems = _invoiceUnitOfWork.AARepository.GetAACodesD(scompany, acct.Trim(), dim).ToList();
 
            int _count = _colitems.Count();
-           _count = _colitems.Where(x => (x.aaTrxDimCode.ToUpper().Contains(stext.ToUpper().Trim()) || (x.aaTrxDimCodeDescr.ToUpper().Contains(stext.ToUpper().Trim())))).Count();
+           if (stext != null)
+               _count = _colitems.Where(x => (x.aaTrxDimCode.ToUpper().Contains(stext.ToUpper().Trim()) || (x.aaTrxDimCodeDescr.ToUpper().Contains(stext.ToUpper().Trim())))).Count();
 
            string O = sord == string.Empty ? "desc" : sord;
            string S = sidx == string.Empty ? "aaTrxDimCode" : sidx == "rec_id" ? "aaTrxDimCode" : "aaTrxDimCodeDescr";
