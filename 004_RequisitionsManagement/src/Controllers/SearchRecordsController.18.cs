@@ -319,14 +319,13 @@ namespace RequisitionsManagement.Controllers
         /// </summary>
         public ActionResult FilterAccountsRecords(eDM_eConnect dbeM, string stext)
         {
-            // Operator precedence groups this as index match OR (non-blank text AND number
-            // contains) OR description contains, so the non-blank check does not guard the
-            // description test.
+            // This is grouped as index match OR (non-blank text AND (number contains OR
+            // description contains)), so the non-blank check guards both contains tests.
             var result =
                         from items in dbeM.eDM_sp_GetGLAccounts()
                         where (items.ACTINDX.ToString() == stext.Trim() ||
-                        (stext.Trim().Length > 0 && StringHelper.Contains(items.ACTNUMST, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) ||
-                        StringHelper.Contains(items.ACTDESCR, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)))
+                        (stext.Trim().Length > 0 && (StringHelper.Contains(items.ACTNUMST, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) ||
+                        StringHelper.Contains(items.ACTDESCR, stext.Trim(), StringComparison.CurrentCultureIgnoreCase))))
                         select items;
 
             foreach (eDM_sp_GetGLAccountsResult mylist in result)
