@@ -64,7 +64,7 @@ namespace RequisitionsManagement.Controllers
       }
       catch (AuthorizeUser.Exceptions.NotLoggedInException nlie2)
       {
-        RedirectToAction("Login", "Auth");
+        return RedirectToAction("Index", "Login");
       }
       catch (SecurityException sex)
       {
@@ -216,10 +216,11 @@ namespace RequisitionsManagement.Controllers
       if (String.IsNullOrEmpty(searchString))
       {
         int i = 0;
-        string rec_id, rec_desc, rec_id_hidden;
+        int j = 0;
+        string rowID, rec_id, rec_desc, rec_id_hidden;
 
-        // Rows in this branch carry no rowID column. The cell has 10 entries, while the search
-        // branch below sends 11 with the row number first.
+        // Rows in this branch carry the rowID column first, giving the same 11 entries as the
+        // search branch below.
         return Json(new
         {
           DataTable = SearchCompanySitesGetList()
@@ -228,6 +229,7 @@ namespace RequisitionsManagement.Controllers
                             id = i++,
                             cell = new string[]
                             {
+                              rowID = j++.ToString(),
                               rec_id = StringHelper.GetSafeJSString(mylist.LOCNCODE.ToString()),
                               rec_desc = StringHelper.GetSafeJSString(mylist.LOCNDSCR.ToString()),
                               rec_id_hidden = StringHelper.GetSafeJSString(mylist.LOCNCODE.ToString()),
@@ -309,10 +311,11 @@ namespace RequisitionsManagement.Controllers
       if (String.IsNullOrEmpty(searchString))
       {
         int i = 0;
-        string rec_id, rec_desc, rec_id_hidden;
+        int j = 0;
+        string rowID, rec_id, rec_desc, rec_id_hidden;
 
-        // As with all sites, an empty search returns the user's whole list with 10 cells per row
-        // and no row number column.
+        // As with all sites, an empty search returns the user's whole list with 11 cells per row,
+        // the row number column first.
         return Json(new
         {
           DataTable = SearchCompanySitesByUserGetList()
@@ -321,6 +324,7 @@ namespace RequisitionsManagement.Controllers
                             id = i++,
                             cell = new string[]
                             {
+                              rowID = j++.ToString(),
                               rec_id = StringHelper.GetSafeJSString(mylist.LOCNCODE.ToString()),
                               rec_desc = StringHelper.GetSafeJSString(mylist.LOCNDSCR.ToString()),
                               rec_id_hidden = StringHelper.GetSafeJSString(mylist.LOCNCODE.ToString()),
