@@ -191,7 +191,7 @@ namespace RequisitionsManagement.Controllers
                             // The exact-code narrowing only runs when the partial match found at
                             // least one site.
                             if (filteredList.Where(mylist => object.Equals(mylist.LOCNCODE.ToUpper().Trim(),
-                                                                        stext.ToUpper().Trim())) != null)
+                                                                        stext.ToUpper().Trim())).Any())
                             {
                                 // Keeps only sites whose code equals the full search text,
                                 // ignoring case and surrounding spaces. The partial match on the
