@@ -173,5 +173,15 @@ namespace Screens.Search.Tests
             Assert.NotNull(data);
             Assert.Contains("S15TAXI", Cells(data).Select(c => c[0]));
         }
+
+        [Fact]
+        public void The_customer_look_up_numbers_its_rows_from_0()
+        {
+            _db.Execute("INSERT INTO [dbo].[RM00101] ([CUSTNMBR], [CUSTNAME], [CUSTCLAS], [CNTCPRSN], [DUETYPE], [DUEDTDS], [ADRSCODE], [CURNCYID], [TAXSCHID], [SALSTERR], [INACTIVE]) VALUES ('S21CUST', 'Customer twenty-one', '', '', 0, 0, 'MAIN', 'GBP', '', '', 0)");
+
+            var data = Json(SearchSite.Controller<SearchRecordsController>("SANN").GetCustomers(""));
+
+            Assert.Equal("0", ((string[])SearchSite.Field(((System.Array)SearchSite.Field(data, "rows")).GetValue(0), "row"))[0]);
+        }
     }
 }

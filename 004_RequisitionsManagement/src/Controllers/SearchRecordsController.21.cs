@@ -33,7 +33,7 @@ namespace RequisitionsManagement.Controllers
             // The whole procedure result is pulled into memory with ToArray, and the matching is
             // done in .NET rather than in SQL. Each row array is ordered as row number, code,
             // description, hidden code, which is the column order of the grid.
-            var data = DBUtil.db.eDM_sp_GetUsers().ToArray().Where(items => items.USERID.Trim().IndexOf(stext, StringComparison.CurrentCultureIgnoreCase) >= 0 || items.USERNAME.Trim().IndexOf(stext, StringComparison.CurrentCultureIgnoreCase) >= 0).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.USERID.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.USERNAME.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.USERID.ToString()) } });
+            var data = DBUtil.db.eDM_sp_GetUsers().ToArray().Where(items => items.USERID.Trim().IndexOf(stext, StringComparison.CurrentCultureIgnoreCase) >= 0 || items.USERNAME.Trim().IndexOf(stext, StringComparison.CurrentCultureIgnoreCase) >= 0).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.USERID.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.USERNAME.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.USERID.ToString()) } }).ToArray();
 
             var jsonData = new
             {
@@ -69,7 +69,7 @@ namespace RequisitionsManagement.Controllers
 
             // Rows are ordered by expense type ID before numbering, so the row numbers follow that
             // order.
-            data = DBUtil.db.eDM_sp_GetExpenseTypes().ToArray().Where(items => Utils.StringHelper.Contains(items.eDM_ExpenseType_ID, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).OrderBy(mylist => propertyInfo.GetValue(mylist, null)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.DSCRIPTN.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()) } });
+            data = DBUtil.db.eDM_sp_GetExpenseTypes().ToArray().Where(items => Utils.StringHelper.Contains(items.eDM_ExpenseType_ID, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).OrderBy(mylist => propertyInfo.GetValue(mylist, null)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.DSCRIPTN.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()) } }).ToArray();
             
             var jsonData = new
             {
@@ -100,7 +100,7 @@ namespace RequisitionsManagement.Controllers
 
             System.Reflection.PropertyInfo propertyInfo = typeof(eDM_sp_GetAllExpenseTypesResult).GetProperty("eDM_ExpenseType_ID");
 
-            data = DBUtil.db.eDM_sp_GetAllExpenseTypes().ToArray().Where(items => Utils.StringHelper.Contains(items.eDM_ExpenseType_ID, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).OrderBy(mylist => propertyInfo.GetValue(mylist, null)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.DSCRIPTN.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()) } });
+            data = DBUtil.db.eDM_sp_GetAllExpenseTypes().ToArray().Where(items => Utils.StringHelper.Contains(items.eDM_ExpenseType_ID, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).OrderBy(mylist => propertyInfo.GetValue(mylist, null)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.DSCRIPTN.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.eDM_ExpenseType_ID.ToString()) } }).ToArray();
 
             var jsonData = new
             {
@@ -125,7 +125,7 @@ namespace RequisitionsManagement.Controllers
             String rec_id;
             String rec_desc;
             String rec_id_hidden;
-            var data = DBUtil.db.eDM_sp_GetCustomers().ToArray().Where(items => Utils.StringHelper.Contains(items.CUSTNMBR, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) || Utils.StringHelper.Contains(items.CUSTNAME, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.CUSTNMBR.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.CUSTNAME.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.CUSTNMBR.ToString()) } });
+            var data = DBUtil.db.eDM_sp_GetCustomers().ToArray().Where(items => Utils.StringHelper.Contains(items.CUSTNMBR, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) || Utils.StringHelper.Contains(items.CUSTNAME, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.CUSTNMBR.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.CUSTNAME.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.CUSTNMBR.ToString()) } }).ToArray();
 
             var jsonData = new
             {
@@ -149,7 +149,7 @@ namespace RequisitionsManagement.Controllers
             String rec_id;
             String rec_desc;
             String rec_id_hidden;
-            var data = DBUtil.db.eDM_sp_GetSalesTerritories().ToArray().Where(items => Utils.StringHelper.Contains(items.SALSTERR, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) || Utils.StringHelper.Contains(items.SLTERDSC, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.SALSTERR.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.SLTERDSC.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.SALSTERR.ToString()) } });
+            var data = DBUtil.db.eDM_sp_GetSalesTerritories().ToArray().Where(items => Utils.StringHelper.Contains(items.SALSTERR, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) || Utils.StringHelper.Contains(items.SLTERDSC, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.SALSTERR.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.SLTERDSC.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.SALSTERR.ToString()) } }).ToArray();
             var jsonData = new
             {
                 pg = stext,
@@ -175,7 +175,7 @@ namespace RequisitionsManagement.Controllers
             String rec_desc;
             String rec_id_hidden;
 
-            var data = DBUtil.db.eDM_sp_GetAACodesbyPosition().ToArray().Where(items => Utils.StringHelper.Contains(items.aaTrxDimCode, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) || Utils.StringHelper.Contains(items.aaTrxDimCodeDescr, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.aaTrxDimCode.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.aaTrxDimCodeDescr.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.aaTrxDimCode.ToString()) } });
+            var data = DBUtil.db.eDM_sp_GetAACodesbyPosition().ToArray().Where(items => Utils.StringHelper.Contains(items.aaTrxDimCode, stext.Trim(), StringComparison.CurrentCultureIgnoreCase) || Utils.StringHelper.Contains(items.aaTrxDimCodeDescr, stext.Trim(), StringComparison.CurrentCultureIgnoreCase)).Select(mylist => new { rown = (i++), row = new String[] { rowID = (j++).ToString(), rec_id = StringHelper.GetSafeJSString(mylist.aaTrxDimCode.ToString()), rec_desc = StringHelper.GetSafeJSString(mylist.aaTrxDimCodeDescr.ToString()), rec_id_hidden = StringHelper.GetSafeJSString(mylist.aaTrxDimCode.ToString()) } }).ToArray();
 
             var jsonData = new
             {
