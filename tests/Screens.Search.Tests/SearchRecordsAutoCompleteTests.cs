@@ -58,5 +58,17 @@ namespace Screens.Search.Tests
 
             Assert.Equal("The sort field set for the module's coding dimension is not a field of its codes", error.Message);
         }
+
+        [Fact]
+        public void The_document_search_with_the_dimensions_box_cleared_says_none_was_found()
+        {
+            _db.Execute("INSERT INTO [dbo].[eDMUsers] ([USERID], [USERNAME], [EMail], [DefaultCompanyID], [PAUser]) VALUES ('S22NODIM', 'Searcher', '', 'TWO', 0)");
+
+            var none = (RedirectToRouteResult)SearchSite.Controller<SearchRecordsController>("S22NODIM").ExecuteSearch(
+                null, "PurchaseInquiry", "NOWHERE", null, null, "REQ-S22", null, null, null, null, null, null, null, "Rejected", null, null, null, null,
+                null, null, null, null, null, null, null, null, "", null, null, "GBP", null, null, null);
+
+            Assert.Equal(new object[] { "SearchRequest", "NoRequestsFound" }, new[] { none.RouteValues["controller"], none.RouteValues["action"] });
+        }
     }
 }

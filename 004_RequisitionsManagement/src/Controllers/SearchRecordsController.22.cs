@@ -165,17 +165,16 @@ namespace RequisitionsManagement.Controllers
             }
 
             // Copy Dimension Info Into SearchPreferences
-            for (int j = 0; j < 9; j++)
+            for (int j = 0; dimInfo != null && j < 9 && j < dimInfo.Length; j++)
             {
-                // dimInfo is a string, so dimInfo[j] is its j-th character. The loop needs dimInfo
-                // to be at least 9 characters long, or indexing throws IndexOutOfRangeException; a
-                // null dimInfo throws NullReferenceException. Each position whose character is not
-                // blank gets the whole dimInfo string.
+                // dimInfo is a string, so dimInfo[j] is its j-th character. The loop stops at the
+                // end of a shorter dimInfo and is skipped for a null one. Each position whose
+                // character is not blank gets that character.
                 if (!string.IsNullOrEmpty(dimInfo[j].ToString().Trim()))
                 {
-                    // Every slot that gets a value receives the same full string, not one
-                    // character per slot, so Dimensions must have at least 9 elements.
-                    searchPreferences.Dimensions[j] = dimInfo;
+                    // Each slot that gets a value receives its own character, so Dimensions
+                    // must have at least 9 elements.
+                    searchPreferences.Dimensions[j] = dimInfo[j].ToString();
                 }
             }
 
