@@ -569,7 +569,7 @@ namespace RequisitionsManagement.Controllers
 
                 if (String.Compare(sord, "desc", StringComparison.Ordinal) == 0)
                 {
-                    // Matching is case-insensitive on the item number or description, and every
+                    // Only the item whose trimmed number equals stext matches, ignoring case, and every
                     // output cell is upper-cased. Page n skips (n-1)*rows entries, so page 2 of 10
                     // rows returns entries 11 to 20.
                     if (stext == null || stext == String.Empty)
@@ -580,7 +580,7 @@ namespace RequisitionsManagement.Controllers
                     else
                         results = items
                             .OrderByDescending(c => propertyInfo.GetValue(c, null))
-                            .Where(c => c.ITEMNMBR.ToUpper().Contains(stext.ToUpper()) || c.ITEMDESC.ToUpper().Contains(stext.ToUpper()))
+                            .Where(c => c.ITEMNMBR != null && String.Equals(c.ITEMNMBR.Trim(), stext.Trim(), StringComparison.OrdinalIgnoreCase))
                             .Select(c => new { id = c.rec_id, cell = new string[] { c.ITEMNMBR.ToUpper(), c.ITEMDESC.ToUpper(), c.UOFM.ToUpper(), c.ITEMNMBR.ToUpper(),"", c.ITNMDSCR.ToUpper() }})
                                           .Skip((ipage - 1) * irows).Take(irows).ToArray();
                     
@@ -595,7 +595,7 @@ namespace RequisitionsManagement.Controllers
                     else
                         results = items
                             .OrderBy(c => propertyInfo.GetValue(c, null))
-                            .Where(c => c.ITEMNMBR.ToUpper().Contains(stext.ToUpper()) || c.ITEMDESC.ToUpper().Contains(stext.ToUpper()))
+                            .Where(c => c.ITEMNMBR != null && String.Equals(c.ITEMNMBR.Trim(), stext.Trim(), StringComparison.OrdinalIgnoreCase))
                             .Select(c => new { id = c.rec_id, cell = new string[] { c.ITEMNMBR.ToUpper(), c.ITEMDESC.ToUpper(), c.UOFM.ToUpper(), c.ITEMNMBR.ToUpper(), "", c.ITNMDSCR.ToUpper() }})
                                          .Skip((ipage - 1) * irows).Take(irows).ToArray();
                 }
