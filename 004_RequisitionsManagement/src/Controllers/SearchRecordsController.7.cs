@@ -146,7 +146,7 @@ namespace RequisitionsManagement.Controllers
         }
 
         /// <summary>
-        /// Returns the number of vendors for the company and sets results to one page of rows built
+        /// Returns the number of vendors for the company that match stext and sets results to one page of rows built
         /// from VENDORID and the value of the sort column. The stext filter matches the vendor id
         /// or name and ignores case.
         /// </summary>
@@ -154,6 +154,8 @@ namespace RequisitionsManagement.Controllers
         {
             var allVendors = _unitOfWork.VendorRepository.GetVendors(scompany).ToList();
             var totalRecordsCount = allVendors.Count();
+            if (!string.IsNullOrEmpty(stext))
+                totalRecordsCount = allVendors.Where(ds => ds.VENDORID.ToUpper().Contains(stext.ToUpper()) || ds.VendorName.ToUpper().Contains(stext.ToUpper())).Count();
             var sortorder = sord == string.Empty ? "desc" : sord;
             // An empty sidx or "rec_id" sorts by VENDORID, and any other value sorts by
             // VendorName. The strings must match the property names of eDM_sp_GetVendorsResult
