@@ -183,5 +183,16 @@ namespace Screens.Search.Tests
 
             Assert.Equal("0", ((string[])SearchSite.Field(((System.Array)SearchSite.Field(data, "rows")).GetValue(0), "row"))[0]);
         }
+
+        [Fact]
+        public void The_account_search_without_text_gives_every_account_all_its_cells()
+        {
+            _db.Execute("INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (811, '000-8011-00', 'Unsearched', 1)");
+
+            var data = Json(SearchSite.Controller<SearchRecordsController>("SANN", "stype=account&scompany=TWO&stext=").GetRecords("rec_id", "asc", 1, 500));
+
+            Assert.Contains("000-8011-00", Cells(data).Select(c => c[0]));
+            Assert.All(Cells(data), c => Assert.Equal(11, c.Length));
+        }
     }
 }

@@ -218,7 +218,8 @@ namespace RequisitionsManagement.Controllers
                     else
                     {
                         results = allRecords.OrderByDescending(inq => propertyInfo.GetValue(inq, null))
-                            .Select(current => new { rec_id = i++, cell = new[] { current.ACTNUMST.Trim().ToUpper(), current.ACTDESCR.Trim(), current.ACTNUMBR_1.Trim(), current.ACTNUMBR_2.Trim() } })
+                            .Select(current => new { rec_id = i++, cell = new[] { current.ACTNUMST.Trim().ToUpper(), current.ACTDESCR.Trim(), current.ACTNUMBR_1.Trim(), current.ACTNUMBR_2.Trim(), current.ACTNUMBR_3.Trim(), current.ACTNUMBR_4.Trim(),
+                            current.ACTNUMBR_5.Trim(), current.ACTNUMBR_6.Trim(), current.ACTNUMBR_7.Trim(), current.ACTNUMBR_8.Trim(), current.ACTNUMBR_9.Trim() } })
                             .Skip((ipage - 1) * irows).Take(irows)
                             .ToArray();
                     }
@@ -237,7 +238,8 @@ namespace RequisitionsManagement.Controllers
                     else
                     {
                         results = allRecords.OrderBy(inq => propertyInfo.GetValue(inq, null))
-                            .Select(current => new { rec_id = i++, cell = new[] { current.ACTNUMST.Trim().ToUpper(), current.ACTDESCR.Trim(), current.ACTNUMBR_1.Trim(), current.ACTNUMBR_2.Trim() } })
+                            .Select(current => new { rec_id = i++, cell = new[] { current.ACTNUMST.Trim().ToUpper(), current.ACTDESCR.Trim(), current.ACTNUMBR_1.Trim(), current.ACTNUMBR_2.Trim(), current.ACTNUMBR_3.Trim(), current.ACTNUMBR_4.Trim(),
+                            current.ACTNUMBR_5.Trim(), current.ACTNUMBR_6.Trim(), current.ACTNUMBR_7.Trim(), current.ACTNUMBR_8.Trim(), current.ACTNUMBR_9.Trim() } })
                             .Skip((ipage - 1) * irows).Take(irows)
                             .ToArray();
                     }
