@@ -100,10 +100,10 @@ namespace RequisitionsManagement.Controllers
 
                 // Only the first uploaded file is used. A zero-length file leaves the stored
                 // signature unchanged.
-                if (attachments.Any())
+                if (attachments != null && attachments.Any())
                 {
                     var img = attachments.FirstOrDefault();
-                    if (img.ContentLength > 0)
+                    if (img != null && img.ContentLength > 0)
                     {
                         var reader = new BinaryReader(img.InputStream);
                         if (reader != null)
