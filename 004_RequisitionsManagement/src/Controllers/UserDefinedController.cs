@@ -216,14 +216,14 @@ namespace RequisitionsManagement.Controllers
             string stab2 = Request.Params.Get("uT2");
             string stab3 = Request.Params.Get("uT3");
             DateTime? data1=null;
-            if (Request.Params["udT1"] != "")
+            if (!string.IsNullOrEmpty(Request.Params["udT1"]))
             {
-                data1= DateTime.ParseExact(Request.Params["udT1"], "dd/MM/yyyy", DateTimeFormatInfo.InvariantInfo);
+                data1= ParseUdfDate(Request.Params["udT1"]);
             }
             DateTime? data2 =null;
-            if (Request.Params["udT2"] != "")
+            if (!string.IsNullOrEmpty(Request.Params["udT2"]))
             {
-                data2 = DateTime.ParseExact(Request.Params["udT2"], "dd/MM/yyyy", DateTimeFormatInfo.InvariantInfo); 
+                data2 = ParseUdfDate(Request.Params["udT2"]); 
             }
             string sudf1 = Request.Params.Get("udf1");
             string sudf2 = Request.Params.Get("udf2");
@@ -265,6 +265,13 @@ namespace RequisitionsManagement.Controllers
             }
             respData = new { istrue = response, msg = err_message };
             return Json(respData, JsonRequestBehavior.AllowGet);
+        }
+        private static DateTime ParseUdfDate(string value)
+        {
+            DateTime parsed;
+            if (DateTime.TryParseExact(value, CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed))
+                return parsed;
+            return DateTime.ParseExact(value, "dd/MM/yyyy", DateTimeFormatInfo.InvariantInfo);
         }
         private void InitializeSale(string sSalId, ref string sFuncCurr, ref Sale sale, string sInterid, int iSaltype, string sUserId, string scust, string scustpono, DateTime sdocdate, string scurr, DateTime sduedate)
         {
