@@ -125,10 +125,11 @@ namespace RequisitionsManagement.Models.DAL
                 context.eDM_Update_TimedEmailStore(user, eDMuser, emailAddress, header, body);
                 return true;
             }
-            catch 
+            catch (Exception d)
             {
-                // Failures are swallowed without logging and still return true.
-                return true;
+                // Failures are logged and reported to the caller as false.
+                Logger.Error("Failed to store timed e-mail", d);
+                return false;
             }
         }
         
