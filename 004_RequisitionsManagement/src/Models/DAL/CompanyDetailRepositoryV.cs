@@ -29,8 +29,8 @@ namespace RequisitionsManagement.Models.DAL
         public bool aaEnabled()
         {
             var aaEnabled  = context.eDME0001s.FirstOrDefault();
-            // This throws when eDME0001 has no rows. Only a value of exactly 1 means enabled.
-            if(aaEnabled.eDM_Analytical_Accountin == 1) return true;
+            // No row in eDME0001 means not enabled. Only a value of exactly 1 means enabled.
+            if(aaEnabled != null && aaEnabled.eDM_Analytical_Accountin == 1) return true;
             return false;
         }
         
