@@ -191,7 +191,7 @@ namespace RequisitionsManagement.Models.DAL
             decimal? funcamt = 0;
             context.eDM_sp_ConvertAmount(intercompanyid, currencyid, today, amount, ref funcamt);
 
-            return funcamt.Value;
+            return funcamt.GetValueOrDefault();
         }
 
         public void GetVatValues(string sInterid, string sVoucher, int? iDistSeq, string sAcctNumbr, decimal? dNetAmnt, decimal? dOrigNet, string sCurr,
