@@ -77,10 +77,9 @@ namespace RequisitionsManagement.Models.DAL
 		}
 		
 		/// <summary>
-		/// VarChar(5) is narrower than the NVarChar(15) USERID in QueryColumn, so a user ID longer
-		/// than five characters cannot appear in this table.
+		/// NVarChar(15), matching the USERID in QueryColumn, so full user IDs are passed unshortened.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_USERID", DbType="VarChar(5) NOT NULL", CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_USERID", DbType="NVarChar(15) NOT NULL", CanBeNull=false)]
 		public string USERID
 		{
 			get
