@@ -214,7 +214,7 @@ namespace RequisitionsManagement.Models.DAL
         {
             //declare delayed email variables
             string lastcompany0 = string.Empty;
-            string mbody = string.Empty;
+            string mbody = emailSetup.EmailBody.Trim() + HtmlText(user.Trim()) + " on " + DateTime.Now.ToString(dtFormat) + "." + Convert.ToChar(13) + Convert.ToChar(13) + "<table><tr><td>Vendor ID</td><td>Vendor Name</td><td>Document Number</td><td>Document Date</td><td>Document Amount</td></tr><tr><td>";
 
             //get emails to send
             IEnumerable<StoredEmails> emailsStored = getEmailsToSend(user, StoredEmail.Delayed);
@@ -225,7 +225,7 @@ namespace RequisitionsManagement.Models.DAL
                 foreach (StoredEmails email in emailsStored)
                 {
                     //check if next email is going to different user
-                    if (nextname != email.USERID.Trim() & nextname != "" & lastcompany0 != email.INTERID.Trim() & lastcompany0 != "")
+                    if ((nextname != email.USERID.Trim() | lastcompany0 != email.INTERID.Trim()) & nextname != "" & lastcompany0 != "")
                     {
                         mbody = mbody + "</td></tr></table><br><br>" + emailSetup.eDM_Mail_Footer.Trim() + " " + emailSetup.eDM_Email_Prefix.Trim() + approvalMainSetup.eDM_Server_Location.Trim() + "/" + approvalMainSetup.eDM_Main_Web_Location.Trim() + "/ <br>";
                         mbody = mbody.Replace("\\n\\r", "<br>");
