@@ -106,6 +106,18 @@ namespace Screens.Expenses.Tests
         }
 
         [Fact]
+        public void A_mileage_line_at_a_rate_of_0_40_whose_total_is_rounded_to_pence_is_accepted()
+        {
+            AddEmployee("LOWMILER", "LBOSS");
+            _site.Server.Execute("INSERT INTO [dbo].[eDME0003] ([eDM_Mileage_Rate_ID], [eDM_Mileage_Rate_Desc], [AmountperMR1], [eDM_Next_Mileage_Rate], [AmountperMR2], [D1], [A1], [D2], [A2]) VALUES ('LOW', 'Low', 0.40, '', 0.25, '2024-01-01', 0, '2099-12-31', 0)");
+            _site.Server.Execute("UPDATE [dbo].[eDME0004] SET [eDM_Mileage_Rate_ID] = 'LOW' WHERE [USERID] = 'LOWMILER'");
+
+            var result = Post("LOWMILER", Line("EXPLOWMI1", "MILEAGE", "1.33", "3.33", "0.40"), c => c.UpdateExpenseLine());
+
+            Assert.True((bool)ExpenseSite.Get(result, "IsSuccess"));
+        }
+
+        [Fact]
         public void A_lines_tax_comes_from_its_types_schedule_and_the_exchange_rate_from_the_rate_on_its_date()
         {
             AddEmployee("TAXER", "TBOSS");

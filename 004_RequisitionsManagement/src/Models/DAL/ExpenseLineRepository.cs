@@ -361,9 +361,9 @@ namespace RequisitionsManagement.Models.DAL
             try
             {
                  // Reads the decimal's scale byte after a round trip through double, which drops
-                 // trailing zeros, so 1.50m gives 1, not 2. A failure is logged and the default of
-                 // 2 is kept.
-                 x = System.BitConverter.GetBytes(decimal.GetBits((decimal)(double)amount)[3])[2];
+                 // the column's padding zeros (0.45000 gives 2); never fewer than 2, so 1.50m gives 2.
+                 // A failure is logged and the default of 2 is kept.
+                 x = Math.Max(2, (int)System.BitConverter.GetBytes(decimal.GetBits((decimal)(double)amount)[3])[2]);
             }
             catch (Exception ex) 
             {
