@@ -110,5 +110,16 @@ namespace Screens.Invoices.Tests
             Assert.Equal(false, InvoiceSite.Json(edited, "success"));
             Assert.Equal(row.DEX_ROW_ID, DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-5", 1, 4, "false").Single().DEX_ROW_ID);
         }
+
+        [Fact]
+        public void The_purchases_total_of_a_voucher_with_no_payables_distribution_is_zero()
+        {
+            Invoice("IA-7", "IAUSER7", 4);
+
+            var totals = InvoiceSite.Controller<InvoiceController>("IAUSER7", "Vchrnumber=IA-7&Company=TWO").GetPurchTotals();
+
+            Assert.Equal(true, InvoiceSite.Json(totals, "retmsg"));
+            Assert.Equal(0m, decimal.Parse((string)InvoiceSite.Json(totals, "totalInvoice")));
+        }
     }
 }

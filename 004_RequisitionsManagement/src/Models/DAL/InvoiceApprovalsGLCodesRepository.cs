@@ -96,6 +96,8 @@ namespace RequisitionsManagement.Models.DAL
                     _companyDetailUnitOfWork.POPDetailsRepository.GetPOPLines(id,doctype);
                 // Receipt lines are matched on RCPTLNNM, not on DEX_ROW_ID as in other series.
                 var lines = test.Where(inv => inv.RCPTLNNM == Convert.ToInt32(line)).FirstOrDefault();
+                if (lines == null)
+                    return Enumerable.Empty<eDM_Approval_AccountsResult>();
                 // Series 12 matches the ledger account of the receipt line found above against
                 // purchase (DISTTYPE 1) distributions, passing "false" instead of intercomp.
                 return context.eDM_Approval_Accounts(id, doctype, series, "false").Where(acctline => acctline.ACTNUMST.Trim() == lines.AcctLine.ToString().Trim() && acctline.DISTTYPE == 1);
@@ -185,7 +187,7 @@ namespace RequisitionsManagement.Models.DAL
             // Sign is reversed so credits count as positive: debit 0 and credit 100 add 100.
             // DISTTYPE 6 lines are excluded, and voucher numbers are compared after trimming both
             // sides.
-            return context.PM10100s.Where(pmacct => pmacct.VCHRNMBR.Trim() == id.Trim() && pmacct.DISTTYPE != 6).Select(pmacct => (-1 * (pmacct.DEBITAMT - pmacct.CRDTAMNT))).Sum();
+            return context.PM10100s.Where(pmacct => pmacct.VCHRNMBR.Trim() == id.Trim() && pmacct.DISTTYPE != 6).Select(pmacct => (decimal?)(-1 * (pmacct.DEBITAMT - pmacct.CRDTAMNT))).Sum() ?? 0m;
  
         }
 
