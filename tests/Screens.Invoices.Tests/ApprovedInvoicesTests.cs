@@ -1,8 +1,10 @@
+using System;
 using System.Collections;
 using System.Linq;
 using System.Web.Mvc;
 using RequisitionsManagement.Controllers;
 using RequisitionsManagement.Models.DAL;
+using RequisitionsManagement.Models.Interfaces.UnitOfWork;
 using RequisitionsManagement.Resources.Views;
 using TestSupport;
 using Xunit;
@@ -69,6 +71,18 @@ namespace Screens.Invoices.Tests
 
             Assert.Equal(new[] { "AS-2" }, Rows(saved).Select(r => r[1].Trim()));
             Assert.Equal(new[] { "AS-1", "AS-2" }, Rows(own).Select(r => r[1].Trim()));
+        }
+
+        [Fact]
+        public void An_invoice_in_the_history_without_an_approval_date_is_listed_with_1900_01_01()
+        {
+            History("AN-1", "ANUSER", "V1", "");
+            _db.Execute("UPDATE [dbo].[InvoiceHistoryQuery] SET [eDM_Approval_Date] = NULL WHERE [VCHRNMBR] = 'AN-1'");
+
+            var history = DependencyResolver.Current.GetService<IInvoiceUnitOfWork>().InvoiceHistoryRepository.GetMyHistoryInvoices("ANUSER").ToList();
+
+            Assert.Equal("AN-1", history.Single().VCHRNMBR.Trim());
+            Assert.Equal(new DateTime(1900, 1, 1), history.Single().eDM_Approval_Date);
         }
     }
 }

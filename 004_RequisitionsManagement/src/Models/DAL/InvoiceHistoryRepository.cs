@@ -35,7 +35,8 @@ namespace RequisitionsManagement.Models.DAL
         /// <summary>
         /// The query is deferred. It runs each time the result is enumerated, and only matches
         /// USERID exactly against the trimmed user, so a null user throws. Each nullable source
-        /// column cast to decimal, short, DateTime or byte throws when a row holds null.
+        /// column cast to decimal, short, DateTime or byte throws when a row holds null, except
+        /// eDM_Approval_Date, which reads 1900-01-01 when empty.
         /// </summary>
         [SessionExpireFilterAttribute]
         public IEnumerable<InvoiceHistory> GetMyHistoryInvoices(string user) =>
@@ -73,7 +74,7 @@ namespace RequisitionsManagement.Models.DAL
               DOCTYPE = (short)c.DOCTYPE,
               POSTEDDT = c.POSTEDDT,
               PTDUSRID = c.PTDUSRID,
-              eDM_Approval_Date = (DateTime)c.eDM_Approval_Date,
+              eDM_Approval_Date = c.eDM_Approval_Date ?? new DateTime(1900, 1, 1),
               eDM_List_Type_DDL = (short)c.eDM_List_Type_DDL,
               eDM_Count_Series = c.eDM_Count_Series,
               eDMBrSort = c.eDMBrSort,
