@@ -23,6 +23,8 @@ namespace RequisitionsManagement.Models.DAL
            
             bool iPassword = false;
             string sqlSelect = "SELECT * FROM eDM0001 WHERE USERID = @username ";
+            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["DYNAMICSConnectionString"].ToString()))
+            {
             SqlCommand commsql = new SqlCommand(sqlSelect, conn);
             commsql.Parameters.AddWithValue("@username", (object)username ?? string.Empty);
             conn.Open();
@@ -62,7 +64,7 @@ namespace RequisitionsManagement.Models.DAL
                         i += 1;
                     }
 
-                    if (i == j && passwordfromDB[i+1] == 0)
+                    if (i == j && (i == passwordfromDB.Length || passwordfromDB[i] == 0))
                     {
                         iPassword = true;
                     }
@@ -71,6 +73,7 @@ namespace RequisitionsManagement.Models.DAL
                 caseSensName = rs["USERID"].ToString().Trim();
             }
             conn.Close();
+            }
 
 
             return iPassword;
@@ -116,7 +119,7 @@ namespace RequisitionsManagement.Models.DAL
                         i += 1;
                     }
 
-                    if (i == j && passwordfromDB[i + 1] == 0)
+                    if (i == j && (i == passwordfromDB.Length || passwordfromDB[i] == 0))
                     {
                         iPassword = true;
                     }
@@ -173,8 +176,13 @@ namespace RequisitionsManagement.Models.DAL
             string usr = "";
 
             string sqlSelect = string.Format("SELECT * FROM eDM00201");
+            using (SqlConnection conn1 = new SqlConnection(ConfigurationManager.ConnectionStrings["DYNAMICSConnectionString"].ToString()))
+            using (SqlConnection conn2 = new SqlConnection(ConfigurationManager.ConnectionStrings["DYNAMICSConnectionString"].ToString()))
+            {
             SqlCommand commsql = new SqlCommand(sqlSelect, conn1);
             conn1.Open();
+            try
+            {
             SqlDataReader rs = commsql.ExecuteReader();
 
             if (rs.Read())
@@ -228,8 +236,13 @@ namespace RequisitionsManagement.Models.DAL
             }
             else
                 val = false;
+            }
+            finally
+            {
             conn1.Close();
             conn2.Close();
+            }
+            }
 
             return val;
         }
