@@ -172,7 +172,7 @@ namespace RequisitionsManagement.Models.DAL
 
             // When the header is not in the company's functional currency, a positive original
             // cost with a zero functional cost means no rate was applied.
-            if (CurID.Trim() != entity.Requisition.CURNCYID.Trim())
+            if (CurID.Trim() != (entity.Requisition.CURNCYID ?? entity.CURNCYID).Trim())
             {
                 if (entity.OREXTCST > 0.00M && entity.EXTDCOST == 0.00M)
                     throw new Exception("A valid Exchange Rate is not setup or missing Rate Types for this Currency!");
