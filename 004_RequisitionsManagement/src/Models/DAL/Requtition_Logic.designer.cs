@@ -362,7 +362,7 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ExpensesApprovalsHeader_TEMP_ExpensesApprovalsDetails_TEMP", Storage="_ExpensesApprovalsDetails_TEMPs", ThisKey="eDM_Expense_ID", OtherKey="eDM_Expense_ID")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ExpensesApprovalsHeader_TEMP_ExpensesApprovalsDetails_TEMP", Storage="_ExpensesApprovalsDetails_TEMPs", ThisKey="eDM_Expense_ID,ApprovalsOrder", OtherKey="eDM_Expense_ID,ApprovalsOrder")]
 		public EntitySet<ExpensesApprovalsDetails_TEMP> ExpensesApprovalsDetails_TEMPs
 		{
 			get
@@ -646,7 +646,7 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ExpensesApprovalsHeader_TEMP_ExpensesApprovalsDetails_TEMP", Storage="_ExpensesApprovalsHeader_TEMP", ThisKey="eDM_Expense_ID", OtherKey="eDM_Expense_ID", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ExpensesApprovalsHeader_TEMP_ExpensesApprovalsDetails_TEMP", Storage="_ExpensesApprovalsHeader_TEMP", ThisKey="eDM_Expense_ID,ApprovalsOrder", OtherKey="eDM_Expense_ID,ApprovalsOrder", IsForeignKey=true)]
 		public ExpensesApprovalsHeader_TEMP ExpensesApprovalsHeader_TEMP
 		{
 			get
@@ -670,10 +670,12 @@ namespace RequisitionsManagement.Models.DAL
 					{
 						value.ExpensesApprovalsDetails_TEMPs.Add(this);
 						this._eDM_Expense_ID = value.eDM_Expense_ID;
+						this._ApprovalsOrder = value.ApprovalsOrder;
 					}
 					else
 					{
 						this._eDM_Expense_ID = default(string);
+						this._ApprovalsOrder = default(int);
 					}
 					this.SendPropertyChanged("ExpensesApprovalsHeader_TEMP");
 				}
