@@ -78,6 +78,22 @@ namespace Data.Sales.Tests
         }
 
         [Fact]
+        public void The_first_line_of_a_sale_without_a_currency_gives_the_sale_the_lines_currency()
+        {
+            var unit = NewUnit();
+            Sale sale = NewSale("SAL000000009", "ANNA");
+            sale.CURNCYID = null;
+            unit.SalesRepository.Insert(sale);
+            SaleLine line = NewLine(16384, 2, 12.5m, "GBP");
+            line.DPCurrency = 2;
+            line.Sale = sale;
+
+            unit.SalesLineRepository.Insert(line);
+
+            Assert.Equal("GBP", sale.CURNCYID);
+        }
+
+        [Fact]
         public void A_users_pending_sales_are_the_visible_approvals_of_sales_not_cancelled()
         {
             // DORA approves SAL1 to SAL3: SAL2's approval is hidden, SAL3 is cancelled (status 6); SAL4 waits for ERIC.

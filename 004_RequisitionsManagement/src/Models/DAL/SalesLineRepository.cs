@@ -33,13 +33,13 @@ namespace RequisitionsManagement.Models.DAL
 
         public override void Insert(SaleLine entity)
         {
-            CheckPreconditions(entity);
-
             if (entity.Sale != null && entity.Sale.DOCTYPE == 1)
             {
                 entity.PACOSTCATID = string.Empty;
                 entity.PAPROJNUMBER = string.Empty;
             }
+
+            CheckPreconditions(entity);
 
             // ORSUBTOT holds originating amounts and SUBTOTAL holds functional ones; Delete
             // subtracts the same two values.
@@ -163,7 +163,7 @@ namespace RequisitionsManagement.Models.DAL
             string farates = new UnitOfWork(Logger).CompanyRepository.GetFunctionalCurrency(entity.Sale.INTERID);
             // In a foreign currency, a nonzero originating extended cost with a zero functional
             // extended cost means the amount was never converted.
-            if (farates.Trim() != entity.Sale.CURNCYID.Trim())
+            if (farates.Trim() != entity.CURNCYID.Trim())
             {
                 if (entity.OREXTCST > 0.00M && entity.EXTDCOST == 0.00M)
                     throw new Exception("A valid Exchange Rate is not setup or missing Rate Types for this Currency!");
