@@ -85,7 +85,7 @@ namespace RequisitionsManagement.Models.DAL
 			OnCreated();
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QueryName", DbType="Char(50) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QueryName", DbType="Char(50) NOT NULL", CanBeNull=false)]
 		public string QueryName
 		{
 			get
@@ -112,7 +112,7 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_USERID", DbType="Char(50) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_USERID", DbType="Char(50) NOT NULL", CanBeNull=false)]
 		public string USERID
 		{
 			get
@@ -348,7 +348,7 @@ namespace RequisitionsManagement.Models.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DEX_ROW_ID", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DEX_ROW_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int DEX_ROW_ID
 		{
 			get
