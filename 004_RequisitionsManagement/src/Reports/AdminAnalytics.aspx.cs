@@ -77,7 +77,7 @@ namespace RequisitionsManagement.Reports
                 // An empty result means either no saved choice or a failed read, and both fall
                 // back to the first report. A saved name must match an item's text, because items
                 // are added with their text as the value.
-                if (RptOption == "")
+                if (RptOption == "" || ReportList.Items.FindByValue(RptOption) == null)
                     ReportList.SelectedIndex = 0;
                 else
                     ReportList.SelectedValue = RptOption;
