@@ -71,7 +71,7 @@ namespace RequisitionsManagement.Reports
                 RptOption = GetReportOption(UserID, 1, ConnectionString.ToString());
                 // An empty result, whether from no saved choice or a failed read, falls back to
                 // the first report.
-                if (RptOption == "")
+                if (RptOption == "" || ReportList.Items.FindByValue(RptOption) == null)
                     ReportList.SelectedIndex = 0;
                 else
                     ReportList.SelectedValue = RptOption;
@@ -79,7 +79,7 @@ namespace RequisitionsManagement.Reports
                 RptOption = GetReportOption(UserID, 2, ConnectionString.ToString());
                 // Viewer 2 defaults to the second report so the two viewers differ, which needs at
                 // least two .rdlc files.
-                if (RptOption == "")
+                if (RptOption == "" || ReportList2.Items.FindByValue(RptOption) == null)
                     ReportList2.SelectedIndex = 1;
                 else
                     ReportList2.SelectedValue = RptOption;
