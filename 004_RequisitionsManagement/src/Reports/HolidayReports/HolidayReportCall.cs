@@ -142,7 +142,7 @@ namespace RequisitionsManagement.Reports.HolidayReports
                 dr.BeginEdit();
                 foreach (PropertyInfo property in properties)
                 {
-                    dr[property.Name] = property.GetValue(item, null);
+                    dr[property.Name] = property.GetValue(item, null) ?? DBNull.Value;
                 }
                 dr.EndEdit();
                 dt.Rows.Add(dr);
