@@ -377,7 +377,7 @@ namespace RequisitionsManagement.Reports
                 row.BeginEdit();
                 foreach (var property in properties)
                 {
-                    row[property.Name] = property.GetValue(item, null);
+                    row[property.Name] = property.GetValue(item, null) ?? DBNull.Value;
                 }
                 row.EndEdit();
                 dt.Rows.Add(row);
