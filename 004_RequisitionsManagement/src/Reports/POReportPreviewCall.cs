@@ -375,7 +375,7 @@ namespace RequisitionsManagement.Reports
                 foreach (var property in properties)
                 {
 
-                    row[property.Name] = property.GetValue(item, null);
+                    row[property.Name] = property.GetValue(item, null) ?? DBNull.Value;
 
                 }
                 row.EndEdit();
