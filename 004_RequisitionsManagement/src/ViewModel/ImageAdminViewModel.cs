@@ -72,7 +72,7 @@ namespace RequisitionsManagement.ViewModel
         /// docstore attribute corresponding Document Number field.
         /// </summary>
         [Required]
-        [RegularExpression(@"^(([A-z]|[0-9]*_[A-z]|[0-9]*))*$")]
+        [RegularExpression(@"^[A-z0-9]*$")]
         public string DocumentNumber { get; set; }
         /// <summary>
         /// The ConnectionString setting.
