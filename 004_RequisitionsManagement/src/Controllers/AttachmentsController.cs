@@ -672,6 +672,11 @@ namespace RequisitionsManagement.Controllers
 
                 fileExtension = System.IO.Path.GetExtension(fileAttachment.FileName);
 
+                if (IsServerExecutableExtension(fileExtension))
+                {
+                    throw new Exception("This file type is not allowed.");
+                }
+
                 fileName = string.Format("{0}" + fileExtension, fileGUID.ToString());
 
 
@@ -801,6 +806,11 @@ namespace RequisitionsManagement.Controllers
                 }
 
                 fileExtension = System.IO.Path.GetExtension(fileAttachment.FileName);
+
+                if (IsServerExecutableExtension(fileExtension))
+                {
+                    throw new ValriTixException("This file type is not allowed.");
+                }
 
                 var fileGUID = Guid.NewGuid();
 
@@ -1070,6 +1080,11 @@ namespace RequisitionsManagement.Controllers
                 }
 
                 fileExtension = System.IO.Path.GetExtension(fileAttachment.FileName);
+
+                if (IsServerExecutableExtension(fileExtension))
+                {
+                    throw new Exception("This file type is not allowed.");
+                }
 
                 fileName = string.Format("{0}" + fileExtension, fileGUID.ToString());
 
