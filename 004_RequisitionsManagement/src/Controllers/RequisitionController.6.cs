@@ -547,7 +547,7 @@ namespace RequisitionsManagement.Controllers
                                                 _unitOfWork.UserRepository.updateProxyLoggingTable(sRequisitionID, Session["orginalUser"].ToString(), Session["user"].ToString().Trim(), sCompany, "Req-SubmitRequisition");
                                         }
                                     }
-                                    catch (Exception ex) { Logger.Error(ex.Message, ex); }
+                                    catch (Exception ex) { success = false; strResult = ex.Message; Logger.Error(ex.Message, ex); }
                                 }
                                 else
                                 {
