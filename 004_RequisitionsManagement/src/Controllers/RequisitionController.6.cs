@@ -575,6 +575,7 @@ namespace RequisitionsManagement.Controllers
                         if (!submitBySQL)
                         {
                             success = SubmitRequisition(sRequisitionID, ref strResult);
+                            if (!success) return Json(new { success = success, strResult = strResult }, JsonRequestBehavior.AllowGet);
                             InsertAuditTrail(sRequisitionID, user_id);
                             String str = string.Empty;
                             if (!ProcessIntoGP(sRequisitionID, user_id, ref str)) { success = false; strResult = str; }
