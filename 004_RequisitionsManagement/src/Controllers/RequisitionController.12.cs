@@ -572,7 +572,9 @@ namespace RequisitionsManagement.Controllers
             var scomp = (string)Request.Params.Get("scompany");
 
             var id = (Request.Params.Get("id") != "") ? Request.Params.Get("id").Trim() : "1";
-            var acct = _unitOfWork.GLAccountRepository.GetAccountDetailsfromStr(company, (string)Request.Params.Get("slctAcct"), "", 1).ACTINDX;
+            var account = _unitOfWork.GLAccountRepository.GetAccountDetailsfromStr(company, (string)Request.Params.Get("slctAcct"), "", 1);
+            if (account == null) return Json(new { result = false });
+            var acct = account.ACTINDX;
 
 
             var result = false;
