@@ -292,10 +292,14 @@ namespace RequisitionsManagement.Controllers
             string err = string.Empty;
             string exec = string.Empty;
 
-            var r = this._unitOfWork.RequisitionRepository.Get(c => c.eDM_Requisition_ID.Trim() == id).FirstOrDefault();
+            var r = this._unitOfWork.RequisitionRepository.GetRequisitionsInProgress(user_id).Where(c => c.eDM_Requisition_ID.Trim() == id).FirstOrDefault();
             var approvers = this._unitOfWork.RequisitionApprovalsRepository.GetApprovers(id);
 
-            if (approvers.Count() == 0)
+            if (r == null)
+            {
+                exec = "0";
+            }
+            else if (approvers.Count() == 0)
             {
                 r.Status = 0;
                 this._unitOfWork.Save();
