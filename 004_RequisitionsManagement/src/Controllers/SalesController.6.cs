@@ -389,10 +389,8 @@ namespace RequisitionsManagement.Controllers
                     Sale.DOCDATE = sDocdate;
                     if (Sale.CURNCYID.Trim() == string.Empty) Sale.CURNCYID = currency;
                 }
-                var lall = _salesUnitOfWork.SalesApprovalsRepository.Get(
-                    sal => sal.eDM_Sales_ID.Trim() == sal_id.Trim()).FirstOrDefault();
-                
-                if (lall != null)
+                foreach (var lall in _salesUnitOfWork.SalesApprovalsRepository.Get(
+                    sal => sal.eDM_Sales_ID.Trim() == sal_id.Trim()).ToList())
                 {
                     lall.TotalPrice = (decimal)Sale.SaleLines.Sum(l => l.EXTDCOST) + total_price;
                 }
