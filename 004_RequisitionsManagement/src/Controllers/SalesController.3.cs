@@ -139,6 +139,10 @@ namespace RequisitionsManagement.Controllers
             {
                 return Json(null, JsonRequestBehavior.AllowGet);
             }
+            if (saleLine.Sale.USERID == null || saleLine.Sale.USERID.Trim() != ((string)Session["user"] ?? string.Empty).Trim())
+            {
+                return new HttpStatusCodeResult(403);
+            }
 
 
             eDM_sp_GetCostCategoriesbyProjectResult costcat = _unitOfWork.ProjectRepository.GetCostCategoryByID(saleLine.Sale.INTERID, saleLine.PAPROJNUMBER, saleLine.PACOSTCATID);

@@ -31,6 +31,10 @@ namespace RequisitionsManagement.Controllers
             List<SalesApprovalsHeader_TEMP> sales = _salesUnitOfWork.SalesApprovalsRepository.GetMyPendingSales(user_id).ToList();
 
             var sale = _salesUnitOfWork.SalesRepository.GetByID(sSalNo);
+            if (sale != null && (user_id == null || sale.USERID == null || sale.USERID.Trim() != user_id.Trim()))
+            {
+                return new HttpStatusCodeResult(403);
+            }
             IEnumerable<SalesFavouriteItem> favourites = sale != null ? _salesUnitOfWork.SalesFavouriteItemRepository.GetByCompanyByUserByType(sale.INTERID, sale.USERID, sale.DOCTYPE) : null;
            
             if (sCmpny != null)
