@@ -416,9 +416,13 @@ namespace RequisitionsManagement.Controllers
         public ActionResult GetSalesDetails(string sidx, string sord, int page, int rows)
         {
             var user_id = (string)Session["user"];
-            string sSalNo = Request.Params.Get("salnum");
+            string sSalNo = Request.Params.Get("salnum") ?? String.Empty;
 
             var sales = _salesUnitOfWork.SalesRepository.Get(sal => sal.eDM_Sales_ID.Trim() == sSalNo.Trim()).FirstOrDefault();
+            if (sales == null)
+            {
+                return Json(new { total = 0, page, records = 0, rows = new object[0], userdata = GetFieldSettings(0, string.Empty) }, JsonRequestBehavior.AllowGet);
+            }
 
             IList<SpecialSales> saleLinesNumbers = new List<SpecialSales>();
             if (sales.Status == 2 || sales.Status == 4 || sales.Status == 7)
