@@ -176,8 +176,7 @@ namespace RequisitionsManagement.Models.DAL
 
             context.eDM_sp_ConvertAmountSales(intercompanyid, currencyid, today, amount, ref convamt);
 
-            // This throws if the procedure leaves the amount null.
-            return convamt.Value;
+            return convamt.GetValueOrDefault();
         }
 
         public override void Delete(SaleLine entityToDelete)
