@@ -20,12 +20,13 @@ namespace RequisitionsManagement.Controllers
         public int SearchAllCostCategories(string sidx, string sord, string scompany, string stext, int ipage, int irows, ref Array results)
         {
             var vary = _unitOfWork.ProjectRepository.GetAllCostCategories(scompany).ToList();
-            // This first count holds for no more than the next line, which overwrites it with the
-            // filtered count.
+            // This first count holds only for a null stext (the search box's hint); otherwise the
+            // next line overwrites it with the filtered count.
             var totalRecords = vary.Count();
             // The total counts only rows whose name or id contains stext, ignoring case. An empty
             // stext matches every row with a non-null name or id, so rows with both fields null
             // drop out of the total.
+            if (stext != null)
             totalRecords = vary.Where(ac =>
                 (ac.PACOSTCATNME != null) &&
                 (ac.PACOSTCATNME.ToLower().Contains(stext.ToLower())) ||
@@ -245,9 +246,10 @@ namespace RequisitionsManagement.Controllers
         public int SearchSites(string sidx, string sord, string scompany, string stext, int ipage, int irows, ref Array results)
         {
             var vary = _unitOfWork.CompanyRepository.GetAvailableSites(scompany).ToList();
-            // This value is replaced by the filtered count below.
+            // This value is replaced by the filtered count below, unless stext is null.
             var totalRecords = vary.Count();
             // An empty stext matches every site with a non-null code or description.
+            if (stext != null)
             totalRecords = vary.Where(ac =>
                 (ac.LOCNDSCR != null) &&
                 (ac.LOCNDSCR.ToLower().Contains(stext.ToLower())) ||

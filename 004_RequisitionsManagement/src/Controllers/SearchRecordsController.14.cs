@@ -49,6 +49,7 @@ namespace RequisitionsManagement.Controllers
             var totalRows = slist.Count();
 
             //filter and return to the list
+            if (stext != null)
             totalRows = slist.Where(q => q.QueryName.Contains(stext)).Count();
 
             var defaultSidx = "desc";
@@ -106,6 +107,7 @@ namespace RequisitionsManagement.Controllers
             var totalRows = slist.Count();
 
             //filter and return to the list
+            if (stext != null)
             totalRows = slist.Where(q => q.CMPNYNAM.ToLower().Contains(stext.ToLower())).Count();
            
             var defaultSidx = "desc";
@@ -154,7 +156,7 @@ namespace RequisitionsManagement.Controllers
             var totalRows = slist.Count();
 
             //filter and return to the list
-            totalRows = slist.Where(e => e.TXDTLDSC.ToLower().Contains(stext.ToLower()) && e.TAXSTPTP == type).Count();
+            totalRows = slist.Where(e => e.TXDTLDSC.ToLower().Contains((stext ?? string.Empty).ToLower()) && e.TAXSTPTP == type).Count();
            
             var defaultSidx = "desc";
             var sortIndex = sord == string.Empty ? defaultSidx : sord;
@@ -204,6 +206,7 @@ namespace RequisitionsManagement.Controllers
                 totalRows = slist.Count();
 
                 //filter and return to the list
+                if (stext != null)
                 totalRows = slist.Where(e => e.CRNCYDSC.ToLower().Contains(stext.ToLower())).Count();
 
                 var defaultSidx = "desc";

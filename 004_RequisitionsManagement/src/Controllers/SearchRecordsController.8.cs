@@ -26,8 +26,9 @@ namespace RequisitionsManagement.Controllers
             int totalRecords = allRecords.Count();
             // The count returned to the grid is the number of rows matching stext over the whole
             // result set, not the size of one page. An empty stext matches every row because
-            // Contains("") is true. stext must not be null here: this count calls stext.ToUpper()
-            // outside the try block, so a null would throw to the caller instead of being logged.
+            // Contains("") is true. A null stext (the search box's hint) keeps the full count, as
+            // the unfiltered branches below list every row.
+            if (stext != null)
             totalRecords = allRecords.Where(inq => inq.VENDORID.ToUpper().Contains(stext.ToUpper()) ||
                                                             inq.VendorName.ToUpper().Contains(stext.ToUpper()) ||
                                                             inq.TXRGNNUM.ToUpper().Contains(stext.ToUpper()) ||
@@ -111,7 +112,9 @@ namespace RequisitionsManagement.Controllers
 
             int totalRecords = allRecords.Count();
             // The same rule applies as in SearchVendors: the count covers every row matching
-            // stext, and stext must be non-null before the try block.
+            // stext. A null stext (the search box's hint) keeps the full count, as the unfiltered
+            // branches below list every row.
+            if (stext != null)
             totalRecords = allRecords.Where(inq => inq.VENDORID.ToUpper().Contains(stext.ToUpper()) ||
                                                             inq.VendorName.ToUpper().Contains(stext.ToUpper()) ||
                                                             inq.TXRGNNUM.ToUpper().Contains(stext.ToUpper()) ||
@@ -187,6 +190,7 @@ namespace RequisitionsManagement.Controllers
             int totalRecords = allRecords.Count();
             // Only the account number string, the description and the first segment are searched.
             // The other segments appear in the output but are never matched against stext.
+            if (stext != null)
             totalRecords = allRecords.Where(inq => inq.ACTNUMST.ToUpper().Contains(stext.ToUpper()) ||
                                                             inq.ACTDESCR.ToUpper().Contains(stext.ToUpper()) ||
                                                             inq.ACTNUMBR_1.ToUpper().Contains(stext.ToUpper()))
