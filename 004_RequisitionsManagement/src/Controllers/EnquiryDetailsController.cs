@@ -583,7 +583,7 @@ namespace RequisitionsManagement.Controllers
                         if (operation == "Between")
                         {
                             myFilter.ToDate = dt;
-                            myFilter.ToDecimal = Convert.ToDecimal(Request.Params.Get("decimalto"));
+                            myFilter.ToDecimal = (Request.Params.Get("decimalto") != null && Request.Params.Get("decimalto") != string.Empty) ? Convert.ToDecimal(Request.Params.Get("decimalto")) : Convert.ToDecimal(0);
                             myFilter.ToString = (Request.Params.Get("stringto") == null) ? "" : Request.Params.Get("stringto");
                         }
                         else
