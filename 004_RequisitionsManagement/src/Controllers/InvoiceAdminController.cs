@@ -210,7 +210,6 @@ namespace RequisitionsManagement.Controllers
         [HttpPost]
         public ActionResult Save(InvoiceSetupViewModel model)
         {
-            // An invalid model skips the save and redirects without a message.
             if (ModelState.IsValid)
             {
                 try
@@ -242,6 +241,13 @@ namespace RequisitionsManagement.Controllers
 
                     Logger.Error(model.SaveMessage, ex);
                 }
+            }
+            else
+            {
+                model.SaveMessage = RequisitionsManagement.Resources.Views.Logger.LoggerStrings.MSG30a + string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
+                model.SaveError = true;
+                TempData["SaveMessage"] = model.SaveMessage;
+                TempData["SaveError"] = model.SaveError;
             }
             return RedirectToAction("Index");
         }

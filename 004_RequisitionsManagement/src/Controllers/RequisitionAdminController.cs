@@ -258,6 +258,13 @@ namespace RequisitionsManagement.Controllers
                     Logger.Error(model.SaveMessage, e);
                 }
             }
+            else
+            {
+                model.SaveMessage = Resources.Views.Logger.LoggerStrings.MSG30a + string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
+                model.SaveError = true;
+                TempData["SaveMessage"] = model.SaveMessage;
+                TempData["SaveError"] = model.SaveError;
+            }
             return RedirectToAction("Index");
         }
 

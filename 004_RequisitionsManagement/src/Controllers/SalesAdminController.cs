@@ -131,10 +131,15 @@ namespace RequisitionsManagement.Controllers
                     Logger.Error(model.SaveMessage, ex);
                 }
             }
+            else
+            {
+                model.SaveMessage = "Error editing record. " + string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
+                model.SaveError = true;
+                TempData["SaveMessage"] = model.SaveMessage;
+                TempData["SaveError"] = model.SaveError;
+            }
 
-            // Redirecting after the post keeps a browser refresh from resubmitting the form. When
-            // ModelState is invalid nothing is saved and no message is set, so Index shows no save
-            // results.
+            // Redirecting after the post keeps a browser refresh from resubmitting the form.
             return RedirectToAction("Index");
         }
 
