@@ -549,7 +549,7 @@ namespace RequisitionsManagement.Controllers
                 {
                     int notVatable = 0;
                     var exptype = _expenseUnitOfWork.ExpenseTypesRepository.GetExpenseTypes(inter_id).ToList().Where(ext => ext.eDM_ExpenseType_ID.Trim() == expenseLine.eDM_ExpenseType_ID.Trim()).FirstOrDefault();
-                    if (exptype.eDM_Vatable == 0)
+                    if (exptype != null && exptype.eDM_Vatable == 0)
                         notVatable = 1;
 
                     if (Request.Params.Get("TaxDetail") != null)
