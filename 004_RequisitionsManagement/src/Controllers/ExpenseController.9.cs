@@ -52,8 +52,7 @@ namespace RequisitionsManagement.Controllers
                     if (Expense.DOCTYPE == 0) Expense.DOCTYPE = doc_type;
                 }
 
-                var exp = _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Expense_ID.Trim() == exp_id.Trim()).FirstOrDefault();
-                if (exp != null)
+                foreach (var exp in _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Expense_ID.Trim() == exp_id.Trim()).ToList())
                 {
                     exp.TotalPrice = Expense.ExpenseLines.Sum(l => Convert.ToDecimal(l.EXTDCOST)) + total_price;
                 }
