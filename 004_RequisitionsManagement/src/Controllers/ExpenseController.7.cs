@@ -236,7 +236,8 @@ namespace RequisitionsManagement.Controllers
                                 _invoiceUnitOfWork.AARepository.SaveAAforFavs(cmpid, oFavItem.FavouriteID, oExpense.eDM_Expense_ID, 2, userID, maxOrd);
                             }
 
-                            messagesec = ExpenseStrings.MSG52;
+                            if (messagesec.Trim() == "" || messagesec.Trim() == ExpenseStrings.MSG52) messagesec = ExpenseStrings.MSG52;
+                            else infoOrError = false;
                         }
                         else
                         {

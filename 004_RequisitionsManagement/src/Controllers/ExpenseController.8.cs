@@ -160,7 +160,8 @@ namespace RequisitionsManagement.Controllers
                                     itProcess.AACode2, itProcess.Description, itProcess.USERDEF1, itProcess.USERDEFINT1.Value, itProcess.USERDEFDAT1.Value,
                                     itProcess.USERDEFCHK1.Value, itProcess.USERDEF2, itProcess.USERDEFINT2.Value, itProcess.USERDEFDAT2.Value, itProcess.USERDEFCHK2.Value, ref sMsg);
     
-                                sMsg = ExpenseStrings.MSG52;
+                                if (sMsg.Trim() == "" || sMsg.Trim() == ExpenseStrings.MSG52) sMsg = ExpenseStrings.MSG52;
+                                else blOK = false;
                             }
                             else
                                 throw new Exception(RequisitionsManagement.Resources.Views.Logger.LoggerStrings.MSG27);
