@@ -350,8 +350,7 @@ namespace RequisitionsManagement.Models.DAL
         {
             decimal? cPrice = 0.0M;
             context.eDM_sp_ConvertAmountOption(intercompanyid, currencyid, xchgR, today, amount, ref cPrice);
-            // Throws InvalidOperationException if the procedure leaves the price null.
-            return cPrice.Value;
+            return cPrice.GetValueOrDefault();
            
         }
 
