@@ -250,9 +250,12 @@ namespace RequisitionsManagement.Controllers
             bool isSuccess = true;
             string errorId = string.Empty;
             var myExp = _expenseUnitOfWork.ExpenseRepository.Get(e => e.eDM_Expense_ID.Trim()==expID.Trim(), null, "").FirstOrDefault();
+            // The page offers it on a row of the user's list or of the finance list (slctName Fin) with the restore flag.
+            bool canRestore = new[] { user_id, "Fin" }.Any(u => _expenseUnitOfWork.ExpenseRepository.GetExpensesInProgress(u).Any(e => e.eDM_Expense_ID.Trim() == expID.Trim() &&
+                (e.Status == 5 || (e.Status == 6 && _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Approval_Hold == 6 && x.USERID == u && x.eDM_Expense_ID.Trim() == expID.Trim(), null, "").FirstOrDefault() != null))));
             var appr = _expenseUnitOfWork.ExpenseApprovalsRepository.GetApprovers(expID);
             var myCount = appr.Count();
-            if (myCount > 0)
+            if (canRestore && myCount > 0)
             {
                 var pos = _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Expense_ID == expID.Trim(), null, "").Select(bl => bl.ApprovalsOrder).Max();
                 var approver = _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Expense_ID.Trim() == expID.Trim() && x.ApprovalsOrder == pos, null, "").Select(b => b.USERID).FirstOrDefault();
