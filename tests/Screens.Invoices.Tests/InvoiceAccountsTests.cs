@@ -121,5 +121,18 @@ namespace Screens.Invoices.Tests
             Assert.Equal(true, InvoiceSite.Json(totals, "retmsg"));
             Assert.Equal(0m, decimal.Parse((string)InvoiceSite.Json(totals, "totalInvoice")));
         }
+
+        [Fact]
+        public void A_change_with_a_type_that_is_not_a_number_keeps_the_distribution()
+        {
+            Invoice("IA-6", "IAUSER6", 4);
+            _db.Execute("INSERT INTO [dbo].[eDM40001] ([USERID], [ALS_User_ID], [eDM_Enable_Add_AccountPM], [eDM_Enable_Add_AccountPO], [eDM_Enable_Add_AccountPA]) VALUES ('IAUSER6', '', 1, 0, 0)");
+            var row = DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-6", 1, 4, "false").Single();
+
+            var edited = InvoiceSite.Controller<InvoiceAccountsController>("IAUSER6", "oper=edit&slctInvnumber=IA-6&slctCompany=TWO&dexrowid=" + row.DEX_ROW_ID + "&GLnum=000-6100-00&dbtamt=120&crdtamt=0&rcm=0&distref=Paper&disttype=x&hidExchRate=0").UpdateGLLinePOPUP();
+
+            Assert.Equal(false, InvoiceSite.Json(edited, "result"));
+            Assert.Equal(row.DEX_ROW_ID, DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().InvoiceApprovalsGLCodesRepository.getAccounts("IA-6", 1, 4, "false").Single().DEX_ROW_ID);
+        }
     }
 }

@@ -328,9 +328,15 @@ namespace RequisitionsManagement.Controllers
                         operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.insertAccountsTmpTbl(invoiceidentity, _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString().Trim()), (short)invoice.SERIES, Request.Params["GLnum"], _invoiceUnitOfWork.InvoiceRepository.getCurrencyDetail(invoice.CURNCYID).FirstOrDefault().CURRNIDX, Convert.ToDecimal(Request.Params["crdtamt"]), Convert.ToDecimal(Request.Params["dbtamt"]), exchrate, Convert.ToByte(Request.Params["rcm"]), inter, Request.Params["distref"], Convert.ToInt16(Request.Params["disttype"]));
                         break;
                     case "edit":                        
+                        var editType = _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString().Trim());
+                        var editCurrency = _invoiceUnitOfWork.InvoiceRepository.getCurrencyDetail(invoice.CURNCYID).FirstOrDefault().CURRNIDX;
+                        var editCredit = Convert.ToDecimal(Request.Params["crdtamt"]);
+                        var editDebit = Convert.ToDecimal(Request.Params["dbtamt"]);
+                        var editRcm = Convert.ToByte(Request.Params["rcm"]);
+                        var editDistType = Convert.ToInt16(Request.Params["disttype"]);
                         operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateAccounts(2, 0.0m, 0.0m, 1.0m, 0, 0, invoiceidentity, Convert.ToInt32(Request.Params["dexrowid"]), usr, string.Empty, "false", string.Empty);
                         // Add content from field                                               
-                        operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.insertAccountsTmpTbl(invoiceidentity, _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString().Trim()), (short)invoice.SERIES, Request.Params["GLnum"], _invoiceUnitOfWork.InvoiceRepository.getCurrencyDetail(invoice.CURNCYID).FirstOrDefault().CURRNIDX, Convert.ToDecimal(Request.Params["crdtamt"]), Convert.ToDecimal(Request.Params["dbtamt"]), exchrate, Convert.ToByte(Request.Params["rcm"]), inter, Request.Params["distref"], Convert.ToInt16(Request.Params["disttype"]));
+                        operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.insertAccountsTmpTbl(invoiceidentity, editType, (short)invoice.SERIES, Request.Params["GLnum"], editCurrency, editCredit, editDebit, exchrate, editRcm, inter, Request.Params["distref"], editDistType);
                         break;
                     case "del":
                         operresult = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateAccounts(2, 0.0m, 0.0m, 1.0m, 0, 0, invoiceidentity, Convert.ToInt32(Request.Params["dexrowid"]), usr, string.Empty, "false", string.Empty);
