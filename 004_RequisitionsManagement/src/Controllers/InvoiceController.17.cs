@@ -205,6 +205,10 @@ namespace RequisitionsManagement.Controllers
 
             var user = (Session["user"] as string);
 
+            var userALS = _invoiceUnitOfWork.ApproversRepository.getUserALS(user.Trim()).FirstOrDefault();
+            if (userALS == null || !(Convert.ToBoolean(userALS.eDM_Enable_Add_AccountPM) || Convert.ToBoolean(userALS.eDM_Enable_Add_AccountPO)))
+                return Json(new { success = false, message = "You are not allowed to change account lines." }, JsonRequestBehavior.AllowGet);
+
             var intercmpy = Request.Params.Get("intercmp");
 
             var message = string.Empty;
