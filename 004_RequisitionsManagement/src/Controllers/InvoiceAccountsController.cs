@@ -40,8 +40,9 @@ namespace RequisitionsManagement.Controllers
             if(Type.Trim() =="1"){
 
                 IEnumerable<ApproversALS> getUserALS = _invoiceUnitOfWork.ApproversRepository.getUserALS(ViewBag.user_id);
-                ViewBag.PMaccess = Convert.ToBoolean(getUserALS.FirstOrDefault().eDM_Enable_Add_AccountPM);          
-                ViewBag.POPaccess = Convert.ToBoolean(getUserALS.FirstOrDefault().eDM_Enable_Add_AccountPO);
+                ApproversALS firstALS = getUserALS.FirstOrDefault();
+                ViewBag.PMaccess = firstALS != null && Convert.ToBoolean(firstALS.eDM_Enable_Add_AccountPM);
+                ViewBag.POPaccess = firstALS != null && Convert.ToBoolean(firstALS.eDM_Enable_Add_AccountPO);
 
             }else{
                 ViewBag.PMaccess = false;

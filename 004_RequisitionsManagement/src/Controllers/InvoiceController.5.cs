@@ -78,8 +78,9 @@ namespace RequisitionsManagement.Controllers
             {
                 IEnumerable<ApproversALS> userApproval = _invoiceUnitOfWork.ApproversRepository.getUserALS(ViewBag.user_id);
 
-                ViewBag.PMaccess = Convert.ToBoolean(userApproval.FirstOrDefault().eDM_Enable_Add_AccountPM);
-                ViewBag.POPaccess = Convert.ToBoolean(userApproval.FirstOrDefault().eDM_Enable_Add_AccountPO);
+                ApproversALS firstALS = userApproval.FirstOrDefault();
+                ViewBag.PMaccess = firstALS != null && Convert.ToBoolean(firstALS.eDM_Enable_Add_AccountPM);
+                ViewBag.POPaccess = firstALS != null && Convert.ToBoolean(firstALS.eDM_Enable_Add_AccountPO);
 
             }
 

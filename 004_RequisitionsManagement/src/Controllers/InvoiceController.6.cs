@@ -77,8 +77,9 @@ namespace RequisitionsManagement.Controllers
             else
             {
                 IEnumerable<ApproversALS> user = _invoiceUnitOfWork.ApproversRepository.getUserALS(ViewBag.user_id);
-                ViewBag.PMaccess = Convert.ToBoolean(user.FirstOrDefault().eDM_Enable_Add_AccountPM);
-                ViewBag.POPaccess = Convert.ToBoolean(user.FirstOrDefault().eDM_Enable_Add_AccountPO);
+                ApproversALS firstALS = user.FirstOrDefault();
+                ViewBag.PMaccess = firstALS != null && Convert.ToBoolean(firstALS.eDM_Enable_Add_AccountPM);
+                ViewBag.POPaccess = firstALS != null && Convert.ToBoolean(firstALS.eDM_Enable_Add_AccountPO);
 
             }
 
