@@ -70,6 +70,8 @@ namespace RequisitionsManagement.Controllers
                     }
                     catch
                     {
+                        flag12 = false;
+                        isSuccess = false;
                     }
 
                     #endregion
