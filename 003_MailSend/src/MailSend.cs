@@ -18,8 +18,8 @@ namespace MailSend
         }
         /// <summary>
         /// Returns true once the SMTP server accepts the message. On any failure it returns false
-        /// and reports the reason through error_msg. The cc and bcc arguments are not added to the
-        /// message.
+        /// and reports the reason through error_msg. The cc and bcc arguments are added as
+        /// recipients when not empty.
         /// </summary>
         public bool eMailGen(string MailServerName, string from, string to, string cc, string bcc, string subject, string body, string attachments, ref string error_msg)
         {
@@ -69,8 +69,16 @@ namespace MailSend
                     subject,
                     body);
                 mail.IsBodyHtml = true;
-                // Paths are separated by semicolons. A trailing semicolon yields an empty path,
-                // and the Attachment constructor throws on it, so the send fails.
+                if (!string.IsNullOrWhiteSpace(cc))
+                {
+                    mail.CC.Add(cc);
+                }
+                if (!string.IsNullOrWhiteSpace(bcc))
+                {
+                    mail.Bcc.Add(bcc);
+                }
+                // Paths are separated by semicolons; empty segments are skipped and the spaces
+                // around a path removed.
                 if (attachments != null)
                 {
                     attachments = attachments.Trim();
@@ -80,7 +88,12 @@ namespace MailSend
                         Attachementsarray = attachments.Split(';');
                         foreach (string attch in Attachementsarray)
                         {
-                            Attachment inline = new Attachment(attch);
+                            string path = attch.Trim();
+                            if (path.Length == 0)
+                            {
+                                continue;
+                            }
+                            Attachment inline = new Attachment(path);
                             mail.Attachments.Add(inline);
                         }
                     }

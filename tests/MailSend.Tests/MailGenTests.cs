@@ -54,6 +54,18 @@ namespace MailSend.Tests
         }
 
         [Fact]
+        public void eMailGen_sends_an_attachment_list_that_ends_with_a_semicolon()
+        {
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(_folder, "files")).FullName, "invoice.txt");
+            File.WriteAllText(file, "invoice");
+            string error = "";
+            Assert.True(new MailGenNew(2).eMailGen("127.0.0.1", "from@example.test", "to@example.test", "", "", "s", "b", file + ";", ref error), error);
+
+            string message = File.ReadAllText(Directory.GetFiles(_folder).Single());
+            Assert.Contains("invoice.txt", message);
+        }
+
+        [Fact]
         public void eMailGen_to_an_unreachable_server_returns_false_with_a_message()
         {
             // nothing listens on 127.0.0.2: the stand-in is bound to 127.0.0.1 only
