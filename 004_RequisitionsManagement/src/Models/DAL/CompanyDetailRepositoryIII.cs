@@ -81,10 +81,9 @@ namespace RequisitionsManagement.Models.DAL
             }
             catch (Exception d)
             {
-                // Both paths return true, so callers cannot tell from the result whether the
-                // procedure failed; only the log shows it.
+                // A failure is logged and reported to the caller as false.
                 Logger.Error("Continuing", d);
-                return true;
+                return false;
             }
         }
 
