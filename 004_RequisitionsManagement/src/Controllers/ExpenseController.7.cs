@@ -45,6 +45,7 @@ namespace RequisitionsManagement.Controllers
             {
                 err_message = Resources.Views.Logger.LoggerStrings.MSG9ae + exc.Message;
                 Logger.Error(Resources.Views.Logger.LoggerStrings.MSG9ae, exc);
+                return false;
             }
 
             return true;
@@ -235,7 +236,8 @@ namespace RequisitionsManagement.Controllers
                                 _invoiceUnitOfWork.AARepository.SaveAAforFavs(cmpid, oFavItem.FavouriteID, oExpense.eDM_Expense_ID, 2, userID, maxOrd);
                             }
 
-                            messagesec = ExpenseStrings.MSG52;
+                            if (messagesec.Trim() == "" || messagesec.Trim() == ExpenseStrings.MSG52) messagesec = ExpenseStrings.MSG52;
+                            else infoOrError = false;
                         }
                         else
                         {

@@ -93,9 +93,9 @@ namespace RequisitionsManagement.Controllers
             });
 
             //just give blanks to open first page or if --Select
-            if (userDefaultCompany != string.Empty)
+            if (viewModel.SelectedCompany != string.Empty)
             {
-                var budgets = _unitOfWork.RequisitionSetupRepository.GetCompanyBudgets(userDefaultCompany);
+                var budgets = _unitOfWork.RequisitionSetupRepository.GetCompanyBudgets(viewModel.SelectedCompany);
 
                 foreach (var bgt in budgets)
                 {
@@ -112,7 +112,7 @@ namespace RequisitionsManagement.Controllers
             viewModel.BudgetCheckActive = false;
             foreach (Tuple<string, string> activeItem in viewModel.ActiveBudgetCompanies)
             {
-                if (activeItem.Item1 == userDefaultCompany)
+                if (activeItem.Item1 == viewModel.SelectedCompany)
                 {
                     viewModel.SelectedBudget = activeItem.Item2;
                     viewModel.BudgetCheckActive = true;
@@ -257,6 +257,13 @@ namespace RequisitionsManagement.Controllers
                     TempData["SaveError"] = model.SaveError;
                     Logger.Error(model.SaveMessage, e);
                 }
+            }
+            else
+            {
+                model.SaveMessage = Resources.Views.Logger.LoggerStrings.MSG30a + string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
+                model.SaveError = true;
+                TempData["SaveMessage"] = model.SaveMessage;
+                TempData["SaveError"] = model.SaveError;
             }
             return RedirectToAction("Index");
         }

@@ -547,7 +547,7 @@ namespace RequisitionsManagement.Controllers
                                                 _unitOfWork.UserRepository.updateProxyLoggingTable(sRequisitionID, Session["orginalUser"].ToString(), Session["user"].ToString().Trim(), sCompany, "Req-SubmitRequisition");
                                         }
                                     }
-                                    catch (Exception ex) { Logger.Error(ex.Message, ex); }
+                                    catch (Exception ex) { success = false; strResult = ex.Message; Logger.Error(ex.Message, ex); }
                                 }
                                 else
                                 {
@@ -575,6 +575,7 @@ namespace RequisitionsManagement.Controllers
                         if (!submitBySQL)
                         {
                             success = SubmitRequisition(sRequisitionID, ref strResult);
+                            if (!success) return Json(new { success = success, strResult = strResult }, JsonRequestBehavior.AllowGet);
                             InsertAuditTrail(sRequisitionID, user_id);
                             String str = string.Empty;
                             if (!ProcessIntoGP(sRequisitionID, user_id, ref str)) { success = false; strResult = str; }

@@ -165,6 +165,7 @@ namespace RequisitionsManagement.Controllers
                 {
                     var sLine = _salesUnitOfWork.SalesRepository.GetByID(doc_num);
                     result = SubmitSale(doc_num, ref message);
+                    if (!result) return Json(new { Success = result, Message = message }, JsonRequestBehavior.AllowGet);
 
 
                     InsertAuditTrail(doc_num, user_id);
@@ -388,12 +389,10 @@ namespace RequisitionsManagement.Controllers
                     Sale.DOCDATE = sDocdate;
                     if (Sale.CURNCYID.Trim() == string.Empty) Sale.CURNCYID = currency;
                 }
-                var lall = _salesUnitOfWork.SalesApprovalsRepository.Get(
-                    sal => sal.eDM_Sales_ID.Trim() == sal_id.Trim()).FirstOrDefault();
-                
-                if (lall != null)
+                foreach (var lall in _salesUnitOfWork.SalesApprovalsRepository.Get(
+                    sal => sal.eDM_Sales_ID.Trim() == sal_id.Trim()).ToList())
                 {
-                    lall.TotalPrice = (decimal)total_price;
+                    lall.TotalPrice = (decimal)Sale.SaleLines.Sum(l => l.EXTDCOST) + total_price;
                 }
 
                 int ord;

@@ -49,6 +49,7 @@ namespace RequisitionsManagement.Controllers
             var totalRows = slist.Count();
 
             //filter and return to the list
+            if (stext != null)
             totalRows = slist.Where(q => q.QueryName.Contains(stext)).Count();
 
             var defaultSidx = "desc";
@@ -106,6 +107,7 @@ namespace RequisitionsManagement.Controllers
             var totalRows = slist.Count();
 
             //filter and return to the list
+            if (stext != null)
             totalRows = slist.Where(q => q.CMPNYNAM.ToLower().Contains(stext.ToLower())).Count();
            
             var defaultSidx = "desc";
@@ -150,11 +152,11 @@ namespace RequisitionsManagement.Controllers
             var slist = sfield != "" 
                 ? _expenseUnitOfWork.ExpenseLineRepository.getTaxDetails(scompany, sfield).ToList()
                 : _expenseUnitOfWork.ExpenseLineRepository.getTaxDetails(scompany, "0").ToList();
-            // This count matches stext against the description only and does not look at type.
+            // This count matches stext against the description and keeps only rows of the given type.
             var totalRows = slist.Count();
 
             //filter and return to the list
-            totalRows = slist.Where(e => e.TXDTLDSC.ToLower().Contains(stext.ToLower())).Count();
+            totalRows = slist.Where(e => e.TXDTLDSC.ToLower().Contains((stext ?? string.Empty).ToLower()) && e.TAXSTPTP == type).Count();
            
             var defaultSidx = "desc";
             var sortIndex = sord == string.Empty ? defaultSidx : sord;
@@ -204,6 +206,7 @@ namespace RequisitionsManagement.Controllers
                 totalRows = slist.Count();
 
                 //filter and return to the list
+                if (stext != null)
                 totalRows = slist.Where(e => e.CRNCYDSC.ToLower().Contains(stext.ToLower())).Count();
 
                 var defaultSidx = "desc";

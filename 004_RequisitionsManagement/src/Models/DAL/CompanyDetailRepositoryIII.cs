@@ -81,10 +81,9 @@ namespace RequisitionsManagement.Models.DAL
             }
             catch (Exception d)
             {
-                // Both paths return true, so callers cannot tell from the result whether the
-                // procedure failed; only the log shows it.
+                // A failure is logged and reported to the caller as false.
                 Logger.Error("Continuing", d);
-                return true;
+                return false;
             }
         }
 
@@ -125,10 +124,11 @@ namespace RequisitionsManagement.Models.DAL
                 context.eDM_Update_TimedEmailStore(user, eDMuser, emailAddress, header, body);
                 return true;
             }
-            catch 
+            catch (Exception d)
             {
-                // Failures are swallowed without logging and still return true.
-                return true;
+                // Failures are logged and reported to the caller as false.
+                Logger.Error("Failed to store timed e-mail", d);
+                return false;
             }
         }
         
