@@ -2078,7 +2078,7 @@ CREATE TABLE [dbo].[SY03900] (
 GO
 
 
--- Tables of the requisition classes written from their callers (issue 8).
+-- Tables of the requisition classes written from their callers.
 -- RequisitionInternalComment
 CREATE TABLE [dbo].[eDM_RequisitionInternalComments] (
     [eDM_Requisition_ID] nvarchar(21) NOT NULL,
@@ -2140,7 +2140,7 @@ CREATE TABLE [dbo].[MC40000] (
 )
 GO
 
--- Tables of the invoice, expense and sign-in classes written from their callers (issue 9).
+-- Tables of the invoice, expense and sign-in classes written from their callers.
 -- InvoiceHistory
 CREATE TABLE [dbo].[InvoiceHistory] (
     [ID] varchar(25) NULL,
@@ -2318,7 +2318,7 @@ CREATE TABLE [dbo].[eDM_User_Login] (
 )
 GO
 
--- Tables of the sales and query definition classes written from their callers (issue 10).
+-- Tables of the sales and query definition classes written from their callers.
 -- eDMQuery (mproveAnalytics.eDMQuery: the header of a user's saved query)
 CREATE TABLE [dbo].[eDMQuery] (
     [USERID] char(15) NOT NULL,
