@@ -605,10 +605,10 @@ namespace RequisitionsManagement.Controllers
 
                         decimal nco = Convert.ToDecimal(Request.Params.Get("TaxAmount").Trim());
 
-                        decimal lineCost = Convert.ToDecimal(expenseLine.EXTDCOST);
+                        decimal lineCost = expenseLine.EXTDCOST;
                         expenseLine.TaxAmount = nco;
                         expenseLine.OriginatingTaxAmount = (_unitOfWork.CompanyRepository.GetFunctionalCurrency(inter_id).Trim() != CURNCYID && lineCost != 0)
-                            ? Math.Round(nco * Convert.ToDecimal(expenseLine.OREXTCST) / lineCost, expenseLine.DPCurrencyOriginating.Value)
+                            ? Math.Round(nco * expenseLine.OREXTCST / lineCost, expenseLine.DPCurrencyOriginating.Value)
                             : nco;
 
                         _expenseUnitOfWork.Save();

@@ -54,7 +54,7 @@ namespace RequisitionsManagement.Controllers
 
                 foreach (var exp in _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Expense_ID.Trim() == exp_id.Trim()).ToList())
                 {
-                    exp.TotalPrice = Expense.ExpenseLines.Sum(l => Convert.ToDecimal(l.EXTDCOST)) + total_price;
+                    exp.TotalPrice = Expense.ExpenseLines.Sum(l => l.EXTDCOST) + total_price;
                 }
 
                 int ord = 1;

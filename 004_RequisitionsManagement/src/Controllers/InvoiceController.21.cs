@@ -101,7 +101,7 @@ namespace RequisitionsManagement.Controllers
 				// The sequence comes from the row whose trimmed account number equals the posted
 				// slctAcct.
 				var _slctd_row = accounts2.Where(act => act.ACTNUMST.Trim() == acct).FirstOrDefault<eDM_Approval_AccountsResult>();
-				_dist_seq = _slctd_row != null ? (int)_slctd_row.DSTSQNUM : 0;
+				_dist_seq = _slctd_row != null ? _slctd_row.DSTSQNUM : 0;
 
 				}
 			}

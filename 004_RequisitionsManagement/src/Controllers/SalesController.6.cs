@@ -392,7 +392,7 @@ namespace RequisitionsManagement.Controllers
                 foreach (var lall in _salesUnitOfWork.SalesApprovalsRepository.Get(
                     sal => sal.eDM_Sales_ID.Trim() == sal_id.Trim()).ToList())
                 {
-                    lall.TotalPrice = (decimal)Sale.SaleLines.Sum(l => l.EXTDCOST) + total_price;
+                    lall.TotalPrice = Sale.SaleLines.Sum(l => l.EXTDCOST) + total_price;
                 }
 
                 int ord;

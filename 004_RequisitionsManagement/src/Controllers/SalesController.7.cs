@@ -327,7 +327,7 @@ namespace RequisitionsManagement.Controllers
                 if (oDueType == (int)DueTypes.DayOfMonth) //Day of month
                 {
                     int CurrDay = docDate.Day;
-                    if (CurrDay > (int)oCust.DUEDTDS)
+                    if (CurrDay > oCust.DUEDTDS)
                     {
                         sDueDate = (new DateTime(nextMonth.Year, nextMonth.Month, Math.Min((int)oCust.DUEDTDS, DateTime.DaysInMonth(nextMonth.Year, nextMonth.Month)))).ToString(sFormat);
                     }
