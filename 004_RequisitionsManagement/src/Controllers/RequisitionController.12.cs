@@ -572,7 +572,7 @@ namespace RequisitionsManagement.Controllers
             var scomp = (string)Request.Params.Get("scompany");
 
             var id = (Request.Params.Get("id") != "") ? Request.Params.Get("id").Trim() : "1";
-            var account = _unitOfWork.GLAccountRepository.GetAccountDetailsfromStr(company, (string)Request.Params.Get("slctAcct"), "", 1);
+            var account = _unitOfWork.GLAccountRepository.GetAccountDetailsfromStr(company, (string)Request.Params.Get("slctAcct"), "", (short)DataBaseACTNUMSDATypes.MainACTNUMST);
             if (account == null) return Json(new { result = false });
             var acct = account.ACTINDX;
 
