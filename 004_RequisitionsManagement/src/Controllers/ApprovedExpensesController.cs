@@ -273,7 +273,7 @@ namespace RequisitionsManagement.Controllers
             {
                 return Json(new { total = 0, page, records = 0, rows = new object[0], fieldSettings = GetFieldSettings(0) }, JsonRequestBehavior.AllowGet);
             }
-            if (expense != null && expense.USERID.Trim() != strUser.Trim() &&
+            if (expense.USERID.Trim() != strUser.Trim() &&
                 !_expenseUnitOfWork.ExpenseRepository.GetApprovedExpensesDirect(strUser).Any(e => e.eDM_Expense_ID.Trim() == expense.eDM_Expense_ID.Trim()))
             {
                 return new HttpStatusCodeResult(403);

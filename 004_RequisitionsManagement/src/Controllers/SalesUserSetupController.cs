@@ -50,7 +50,7 @@ namespace RequisitionsManagement.Controllers
                 // saved from slctSortOpt, so it is used as is; s is dereferenced before the null
                 // check below, so a missing row lands in the catch and falls back to sort 1 and
                 // type 1.
-                ViewBag.salSort = (s.SORTTYPE);
+                ViewBag.salSort = s.SORTTYPE;
                 ViewBag.saltype_id = s != null ? s.DOCTYPE : 1;
             }
             catch (Exception e)

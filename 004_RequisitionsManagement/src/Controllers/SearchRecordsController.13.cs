@@ -31,8 +31,8 @@ namespace RequisitionsManagement.Controllers
             var resultsInfo = _queriesUnitOfWork.QueryRepository.Get(predicate, null);
 
             int totalrecords = resultsInfo.Count();
-            // This count replaces the one above. It counts every row the filter above keeps,
-            // including "1" and "2" rows, that holds stext, so it matches the rows the pages can contain.
+            // With a search text, this count replaces the one above: it counts the rows the
+            // filter above keeps whose name or comment holds stext, as the pages list them.
             if (!string.IsNullOrEmpty(stext))
                 totalrecords = resultsInfo.Count(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext)));
             var order = sord == string.Empty ? "desc" : sord;
@@ -121,7 +121,7 @@ namespace RequisitionsManagement.Controllers
             var resultsInfo = _queriesUnitOfWork.QueryRepository.Get(predicate, null);
 
             int totalrecords = resultsInfo.Count();
-            // The count covers every row the filter above keeps that holds stext, whatever the type.
+            // With a search text, the count covers the rows the filter above keeps whose name or comment holds stext.
             if (!string.IsNullOrEmpty(stext))
                 totalrecords = resultsInfo.Count(q => (q.QueryName != null && q.QueryName.Contains(stext)) || (q.Comment != null && q.Comment.Contains(stext)));
             var order = sord == string.Empty ? "desc" : sord;

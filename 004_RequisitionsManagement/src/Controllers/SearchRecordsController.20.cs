@@ -190,8 +190,8 @@ namespace RequisitionsManagement.Controllers
                         {
                             // The exact-code narrowing only runs when the partial match found at
                             // least one site.
-                            if (filteredList.Where(mylist => object.Equals(mylist.LOCNCODE.ToUpper().Trim(),
-                                                                        stext.ToUpper().Trim())).Any())
+                            if (filteredList.Any(mylist => object.Equals(mylist.LOCNCODE.ToUpper().Trim(),
+                                                                        stext.ToUpper().Trim())))
                             {
                                 // Keeps only sites whose code equals the full search text,
                                 // ignoring case and surrounding spaces. The partial match on the
