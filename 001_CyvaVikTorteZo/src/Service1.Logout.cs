@@ -1,6 +1,6 @@
 // Logout, which the callers of Service1 use to end the session that Login began, written as the
 // WSDL tool writes an operation, beside Login in the same namespace. Its completion event
-// (LogoutCompleted, over the field cx) stands in Service1.4.cs.
+// (LogoutCompleted, over the field cx) stands in Service1.LoginAndUserEvents.cs.
 namespace CyvaVik.TorteZo {
     
     

@@ -9,7 +9,7 @@ using Xunit;
 namespace Screens.Search.Tests
 {
     /// <summary>
-    /// SearchRecordsController.22's auto-complete look-ups and document search, against the SQL
+    /// SearchRecordsController's auto-complete look-ups and document search, against the SQL
     /// Server stand-in.
     /// </summary>
     [Collection("site")]

@@ -83,7 +83,7 @@ namespace RequisitionsManagement.Controllers
             return _unitOfWork.CompanyRepository.GetAvailableSitesByUser(Request.Params.Get("cm"), (string)Session["user"]).ToList();
         }
 
-        /// <summary>The data context of .22's look-ups (a new one each time, on the program's connection).</summary>
+        /// <summary>The data context of the auto-complete look-ups (a new one each time, on the program's connection).</summary>
         private eDM_eConnect contextDB
         {
             get { return DBUtil.db; }
@@ -91,7 +91,7 @@ namespace RequisitionsManagement.Controllers
 
         /// <summary>
         /// WebForms' page view state, which an MVC controller has not: kept in the session (one for
-        /// the search actions), so that .22's status list of the record search is written and read
+        /// the search actions), so that the document search's status list is written and read
         /// as its code does.
         /// </summary>
         private StateBag ViewState

@@ -1,6 +1,0 @@
-namespace RequisitionsManagement.Controllers
-{
-    public partial class LoginController : BaseController
-    {
-    }
-}
