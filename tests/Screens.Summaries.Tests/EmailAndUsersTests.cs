@@ -91,5 +91,16 @@ namespace Screens.Summaries.Tests
             Assert.Equal("UBob", browser.Session["user"]);
             Assert.Equal("UAnn", browser.Session["orginalUser"]);
         }
+
+        [Fact]
+        public void A_user_cannot_work_as_a_user_he_may_not_stand_in_for()
+        {
+            var browser = ScreensSite.LoggedIn("UCid");
+
+            var answer = ScreensSite.Controller<UserManagerController>(browser, "userId=UDan").ChangeToUser();
+
+            Assert.Equal(403, Assert.IsType<System.Web.Mvc.HttpStatusCodeResult>(answer).StatusCode);
+            Assert.Equal("UCid", browser.Session["user"]);
+        }
     }
 }

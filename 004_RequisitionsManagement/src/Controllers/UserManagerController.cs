@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using RequisitionsManagement.Models.Interfaces.UnitOfWork;
@@ -32,6 +33,12 @@ namespace RequisitionsManagement.Controllers
         public ActionResult ChangeToUser()
         {
             var userId = Request.Params["userId"];
+            // Only a user of the "Work as" list that GetUsers offers (the signed-in user himself or
+            // one he may stand in for) can be taken.
+            if (!_unitOfWork.UserRepository.GetUsersToImpersonate(Session["orginalUser"] as string).Any(u => u.Id == userId))
+            {
+                return new HttpStatusCodeResult(403);
+            }
             Session["User"] = userId;
             var result = new { UserName = userId };
             return Json(result, JsonRequestBehavior.AllowGet);
