@@ -170,5 +170,26 @@ namespace Web.Login.Tests
                 _db.Execute("UPDATE [dbo].[eDM00201] SET [eDM_Windows_Auth] = 0");
             }
         }
+
+        [Fact]
+        public void A_user_who_must_change_the_password_gets_the_sign_in_cookie_only_when_he_logs_in_with_the_new_one()
+        {
+            _site.AddUser("FAnn", "Secret7");
+            _db.Execute("UPDATE [dbo].[eDM0001] SET [eDM_Force_Password] = 1 WHERE [USERID] = 'FAnn'");
+            var browser = new Browser();
+            var login = LoginSite.Controller<LoginController>(browser);
+
+            var forced = (RedirectToRouteResult)login.Index(LoginSite.Form(login, "FAnn", "Secret7"));
+            var change = LoginSite.Controller<LoginController>(browser, "oldPass=Secret7&newPass=Better8&newPass2=Better8");
+            var changed = ((JsonResult)change.NewPasswordProcess()).Data;
+            var again = LoginSite.Controller<LoginController>(new Browser());
+            var home = (RedirectToRouteResult)again.Index(LoginSite.Form(again, "FAnn", "Better8"));
+
+            Assert.Equal("NewPassword", forced.RouteValues["action"]);
+            Assert.DoesNotContain(System.Web.Security.FormsAuthentication.FormsCookieName, login.Response.Cookies.AllKeys);
+            Assert.Equal(true, changed.GetType().GetProperty("ret").GetValue(changed));
+            Assert.Equal("Home", home.RouteValues["controller"]);
+            Assert.Contains(System.Web.Security.FormsAuthentication.FormsCookieName, again.Response.Cookies.AllKeys);
+        }
     }
 }

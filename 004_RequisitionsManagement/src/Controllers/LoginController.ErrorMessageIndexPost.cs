@@ -215,11 +215,6 @@ namespace RequisitionsManagement.Controllers
 
                     if (Models.DAL.LoginProcess.validPasswordLink(model.Username, model.Password, ref userID, _invoiceUnitOfWork))
                     {
-                        // The persistent auth cookie is set before the returned id is checked. An
-                        // empty id still leaves the cookie in place and shows
-                        // Failed_to_retrieve_username.
-                        FormsAuthentication.SetAuthCookie(model.Username, true);
-
                         // Store the login userid in the sessionvariable
 
                         Session["user"] = userID;
@@ -412,6 +407,9 @@ namespace RequisitionsManagement.Controllers
                                 return View();
                             }
 
+                            // The persistent auth cookie is issued only here, once no refusal or
+                            // password change is due.
+                            FormsAuthentication.SetAuthCookie(model.Username, true);
                             return RedirectToAction("index", defScn);
                         }
                         else

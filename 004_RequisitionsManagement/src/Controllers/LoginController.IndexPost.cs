@@ -32,9 +32,6 @@ namespace RequisitionsManagement.Controllers
                 }
                 else if (LoginProcess.validPasswordLink(model.Username, model.Password, ref user, _invoiceUnitOfWork))
                 {
-                    // The cookie is persistent (true), so the sign-in survives a browser restart;
-                    // the session values below do not.
-                    FormsAuthentication.SetAuthCookie(model.Username, true);
                     Session["user"] = user;
                     // orginalUser keeps the signed-in identity when proxy login options later
                     // change Session["user"].
@@ -181,8 +178,7 @@ namespace RequisitionsManagement.Controllers
                         #region p ass word date check
                         DateTime _passDate = default(DateTime);
                         int _force = 0;
-                        // Not guarded: if no user row is found, this throws out of the action
-                        // after the auth cookie has already been set.
+                        // Not guarded: if no user row is found, this throws out of the action.
                         eDM0001 user1 = _invoiceUnitOfWork.SetupRepository.getusers(_user).FirstOrDefault();
 
                         _passDate = user1.eDM_Password_Date;
@@ -190,7 +186,7 @@ namespace RequisitionsManagement.Controllers
 
                         setupAdditions add = _invoiceUnitOfWork.SetupRepository.getadditions().FirstOrDefault();
                         // The additions table must have at least one row; without it the login is
-                        // refused with a setup error even though the cookie was already issued.
+                        // refused with a setup error.
                         if (_invoiceUnitOfWork.SetupRepository.getadditions().Count() > 0)
                         {
                             int force = add.eDM_Force_Password;
@@ -223,6 +219,10 @@ namespace RequisitionsManagement.Controllers
                             return View();
                         }
                         #endregion
+                        // The cookie is issued only here, once no refusal or password change is
+                        // due; it is persistent (true), so the sign-in survives a browser restart,
+                        // the session values above do not.
+                        FormsAuthentication.SetAuthCookie(model.Username, true);
                         // defScn is used as the controller name, so the screen option must match a
                         // controller whose Index action exists.
                         return RedirectToAction("index", defScn);
