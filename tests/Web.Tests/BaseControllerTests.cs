@@ -61,5 +61,22 @@ namespace Web.Tests
             var json = Assert.IsType<JsonResult>(context.Result);
             Assert.Equal("An error occured in Lines : timeout", json.Data);
         }
+
+        [Fact]
+        public void An_ajax_request_after_the_session_expired_answers_403_without_running_the_action()
+        {
+            // A new session although the browser still sends the cookie of its earlier one.
+            var http = new Moq.Mock<HttpContextBase> { DefaultValue = Moq.DefaultValue.Mock };
+            http.Setup(c => c.Session.IsNewSession).Returns(true);
+            http.Setup(c => c.Request.Headers).Returns(new System.Collections.Specialized.NameValueCollection
+                { { "Cookie", "ASP.NET_SessionId=4E7ED70F33AC551939DDC6AA" }, { "X-Requested-With", "XMLHttpRequest" } });
+            var controller = new LinesController();
+            var context = new ActionExecutingContext(new ControllerContext(http.Object, new RouteData(), controller),
+                new Moq.Mock<ActionDescriptor>().Object, new System.Collections.Generic.Dictionary<string, object>());
+
+            ((IActionFilter)controller).OnActionExecuting(context);
+
+            Assert.Equal(403, Assert.IsType<HttpStatusCodeResult>(context.Result).StatusCode);
+        }
     }
 }

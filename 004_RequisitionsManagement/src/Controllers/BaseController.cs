@@ -36,6 +36,8 @@ namespace RequisitionsManagement.Controllers
                         {
                             filterContext.HttpContext.Response.Clear();
                             filterContext.HttpContext.Response.StatusCode = 403;
+                            filterContext.Result = new HttpStatusCodeResult(403);
+                            return;
                         }
                         else
                         {
