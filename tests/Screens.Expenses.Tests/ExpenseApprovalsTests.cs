@@ -191,5 +191,27 @@ namespace Screens.Expenses.Tests
 
             Assert.Equal(100m, decimal.Parse((string)ExpenseSite.Get(totals, "TotalApproved")));
         }
+
+        [Fact]
+        public void An_approver_who_is_not_the_administrator_acts_as_himself_with_the_finance_box_ticked()
+        {
+            foreach (var id in new[] { "FN-1", "FN-2" })
+            {
+                _site.AddExpense(id, "NREQ", 7);
+                _site.AddApproval(id, "Fin", 0);
+                _site.Server.Execute("INSERT INTO [dbo].[eDM10601] ([eDM_Expense_ID], [ORD], [eDM_ExpenseType_ID], [EXPDATE], [HasReceipt], [Mileage], [MileRate], [ExtraPerson], [CURNCYID], [XCHGRATE], [eDM_Reimbursable], [eDM_Billable], [ACTINDX], [EXTDCOST], [OREXTCST], [PAPROJNUMBER]) " +
+                    "VALUES (@p0, 1, 'TAXI', '2024-03-01', 1, 0, 0, 0, 'GBP', 1, 1, 0, 61, 100, 100, '')", id);
+            }
+            _site.Server.Execute("UPDATE [dbo].[eDM10602] SET [Visible] = 1, [eDM_List_ID] = 'Fin' WHERE [eDM_Expense_ID] IN ('FN-1', 'FN-2')");
+
+            var grid = ((JsonResult)ExpenseSite.Controller<ExpenseApprovalsController>("NAPP", "query=&slctAdm=1").GetExpenses("eDM_Expense_ID", "asc", 1, 10)).Data;
+            ExpenseSite.Controller<ExpenseApprovalsController>("NAPP").ApproveExpense("FN-1", 1);
+            ExpenseSite.Controller<ExpenseApprovalsController>("NAPP").ApproveExpenseLine("FN-2_1_TWO", 1);
+            ExpenseSite.Controller<ExpenseApprovalsController>("NAPP", "slctAdm=1").SubmitApprovals();
+
+            Assert.Empty((object[])ExpenseSite.Get(grid, "rows"));
+            Assert.Equal(0L, System.Convert.ToInt64(_site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM10602] WHERE [eDM_Expense_ID] IN ('FN-1', 'FN-2') AND [Approved] = 1")));
+            Assert.Equal(2L, System.Convert.ToInt64(_site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] IN ('FN-1', 'FN-2') AND [Status] = 7")));
+        }
     }
 }

@@ -111,6 +111,13 @@ namespace RequisitionsManagement.Controllers
 
             return View();
         }
+
+        // Whether the user may act as the finance list "Fin": Index's rule for the finance box.
+        private bool IsFinanceUser(string user_id)
+        {
+            var setupMain = _invoiceUnitOfWork.SetupRepository.getsetupMain().FirstOrDefault();
+            return _expenseUnitOfWork.ExpenseSetupRepository.GetPMEXPSetup().eDM_Admin_Final_Approval == 0 && setupMain != null && setupMain.USERID.Trim() == user_id.Trim();
+        }
         //
         // GET: /ExpenseApprovals/Rejection
         public ViewResult Rejection(string exp, int adm)
@@ -119,7 +126,7 @@ namespace RequisitionsManagement.Controllers
             string expense_id = exp.Trim();
 
             ViewBag.XHR_ADMIN = 0;
-            if (adm == 1)
+            if (adm == 1 && IsFinanceUser(user_id))
             {
                 user_id = "Fin";
                 ViewBag.XHR_ADMIN = 1;
@@ -179,7 +186,7 @@ namespace RequisitionsManagement.Controllers
         {
             string user_id = (string)Session["user"];
             string queryname = Request.Params.Get("query");
-            string slctAdm = Request.Params.Get("slctAdm");
+            string slctAdm = Request.Params.Get("slctAdm").Trim() == "1" && IsFinanceUser(user_id) ? "1" : "0";
 
             var companyIds = new List<string>(_unitOfWork.UserRepository.GetCompaniesForUser(user_id));
 
@@ -641,7 +648,7 @@ namespace RequisitionsManagement.Controllers
             var user_id = Session["user"];
             bool result_ = true;
             string err_mssg = string.Empty;
-            string slctAdm = (Request.Params.Get("slctAdm") != null) ? Request.Params.Get("slctAdm") : "0";
+            string slctAdm = (Request.Params.Get("slctAdm") == "1" && IsFinanceUser((string)user_id)) ? "1" : "0";
             string userId;
 
             try
@@ -744,7 +751,7 @@ namespace RequisitionsManagement.Controllers
             var user_id = Session["user"];
             bool result_ = true;
             string err_mssg = string.Empty;
-            string slctAdm = (Request.Params.Get("slctAdm") != null) ? Request.Params.Get("slctAdm") : "0";
+            string slctAdm = (Request.Params.Get("slctAdm") == "1" && IsFinanceUser((string)user_id)) ? "1" : "0";
             string userId;
             
             try
@@ -785,7 +792,7 @@ namespace RequisitionsManagement.Controllers
             bool thirdPartyApAvailable = true;
             string err_mssg = string.Empty;
             string err_mssgNotif = string.Empty;
-            string slctAdm = (Request.Params.Get("slctAdm") != null) ? Request.Params.Get("slctAdm") : "0";
+            string slctAdm = (Request.Params.Get("slctAdm") == "1" && IsFinanceUser((string)user_id)) ? "1" : "0";
             string userId;
 
             try
@@ -985,7 +992,7 @@ namespace RequisitionsManagement.Controllers
                 {
                     IEnumerable<ExpensesApprovalsHeader_TEMP> expenses;
 
-                    if (adm == 1)
+                    if (adm == 1 && IsFinanceUser(user_id))
                     {
                         expenses = (_expenseUnitOfWork.ExpenseApprovalsRepository.GetAdminPendingExpenses()).Where(exps => exps.eDM_Expense_ID.Trim() == expenseid.Trim()).ToList();
                         IEnumerable<ExpenseLine> expenseslines = _expenseUnitOfWork.ExpenseLineRepository.GetExpenseLines(expenseid.Trim()).ToList();
@@ -1094,7 +1101,7 @@ namespace RequisitionsManagement.Controllers
 
                         if (expsetup.eDM_Admin_Final_Approval == 0)
                         {
-                            if (adm == 1)
+                            if (adm == 1 && IsFinanceUser(user_id))
                             {
                                 var exps = expenses.Where(exps2 => exps2.eDM_Expense_ID.Trim() == expenseid.Trim()).FirstOrDefault();
 
@@ -1172,7 +1179,7 @@ namespace RequisitionsManagement.Controllers
             bool sqlDoesRun = true;
             string SQL_return_string = string.Empty;
             string v_err_mssg = string.Empty;
-            bool isfinApp = true;
+            bool isfinApp = IsFinanceUser(user_id);
 
             //Splitting passed strings to get the required values
             int posA = expenseid.IndexOf("_");
@@ -1278,7 +1285,7 @@ namespace RequisitionsManagement.Controllers
             bool sqlDoesRun = true;
             string SQL_return_string = string.Empty;
 
-            if (adm == 1)
+            if (adm == 1 && IsFinanceUser(user_id))
                 user_id = "Fin";
 
             try
@@ -1332,7 +1339,7 @@ namespace RequisitionsManagement.Controllers
                 Logger.Error(LoggerStrings.MSG35);
             }
 
-            if (adm == 1)
+            if (adm == 1 && IsFinanceUser(user_id))
                 user_id = "Fin";
             try
             {
@@ -1372,7 +1379,7 @@ namespace RequisitionsManagement.Controllers
             bool sqlDoesRun = true;
             string SQL_return_string = string.Empty;
 
-            if (adm == 1)
+            if (adm == 1 && IsFinanceUser(user_id))
                 user_id = "Fin";
 
             try
@@ -1449,7 +1456,7 @@ namespace RequisitionsManagement.Controllers
             decimal totapproved = 0;
             decimal totrejected = 0;
 
-            string slctAdm = (Request.Params.Get("slctAdm") != null) ? Request.Params.Get("slctAdm") : "0";
+            string slctAdm = (Request.Params.Get("slctAdm") == "1" && IsFinanceUser(user_id)) ? "1" : "0";
 
             try
             {
