@@ -88,5 +88,15 @@ namespace Screens.Expenses.Tests
             Assert.Equal("CBOB", ((string)_site.Scalar("SELECT [USERID] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = @p0", id)).Trim());
             Assert.Equal(false, ExpenseSite.Get(missing, "IsSuccess"));
         }
+
+        [Fact]
+        public void The_finance_list_in_progress_is_the_administrators_and_another_user_asking_for_it_gets_his_own()
+        {
+            _site.AddExpense("FH-1", "FHREQ", 6);
+            _site.AddApproval("FH-1", "Fin", 6);
+
+            Assert.Empty(Rows("FHLAN", "query=&slctName=Fin"));
+            Assert.Contains(Rows("ADMIN", "query=&slctName=Fin"), r => ((string[])ExpenseSite.Get(r, "cell"))[0] == "FH-1");
+        }
     }
 }

@@ -83,6 +83,13 @@ namespace RequisitionsManagement.Controllers
             return View();
         }
 
+        // Whether the user may act as the finance list "Fin": Index's rule for the finance box.
+        private bool IsFinanceUser(string user_id)
+        {
+            var mySetup = _invoiceUnitOfWork.SetupRepository.getsetupMain().FirstOrDefault();
+            return _expenseUnitOfWork.ExpenseSetupRepository.GetPMEXPSetup().eDM_Admin_Final_Approval == 0 && mySetup != null && mySetup.USERID.Trim() == user_id.Trim();
+        }
+
         private void DeleteSearch(string queryname)
         {
             //delete existing default search if exists
@@ -116,7 +123,7 @@ namespace RequisitionsManagement.Controllers
             string user_id = (string)Session["user"];
             string queryname = Request.Params.Get("query");
             string pUserName = Request.Params.Get("slctName") != null ? Request.Params.Get("slctName") : "";
-            if (pUserName.Trim() == "Fin")
+            if (pUserName.Trim() == "Fin" && IsFinanceUser(user_id))
                 user_id = "Fin";
             List<eDM_QueryExpense> queryResults = null;
             if (queryname.Trim() != "")
