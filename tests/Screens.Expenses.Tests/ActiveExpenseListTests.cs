@@ -98,5 +98,22 @@ namespace Screens.Expenses.Tests
             Assert.Empty(Rows("FHLAN", "query=&slctName=Fin"));
             Assert.Contains(Rows("ADMIN", "query=&slctName=Fin"), r => ((string[])ExpenseSite.Get(r, "cell"))[0] == "FH-1");
         }
+
+        [Fact]
+        public void Only_the_administrator_restores_an_expense_the_finance_list_holds()
+        {
+            _site.AddExpense("FR-1", "FRREQ", 6);
+            _site.AddApproval("FR-1", "Fin", 6);
+
+            var other = ((JsonResult)ExpenseSite.Controller<ActiveExpenseListController>("FRLAN", "slctExpnumber=FR-1&slctName=Fin").RestoreExpense()).Data;
+            ExpenseSite.Controller<ActiveExpenseListController>("FRLAN", "slctExpnumber=FR-1&slctName=Fin").RestoreExpenseLastApprover();
+            var held = System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'FR-1'"));
+            var admin = ((JsonResult)ExpenseSite.Controller<ActiveExpenseListController>("ADMIN", "slctExpnumber=FR-1&slctName=Fin").RestoreExpense()).Data;
+
+            Assert.Equal("0", ExpenseSite.Get(other, "Id"));
+            Assert.Equal(6L, held);
+            Assert.Equal("1", ExpenseSite.Get(admin, "Id"));
+            Assert.Equal(7L, System.Convert.ToInt64(_site.Scalar("SELECT [Status] FROM [dbo].[eDM10600] WHERE [eDM_Expense_ID] = 'FR-1'")));
+        }
     }
 }
