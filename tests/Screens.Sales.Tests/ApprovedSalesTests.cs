@@ -92,5 +92,17 @@ namespace Screens.Sales.Tests
             Assert.Equal(1L, Convert.ToInt64(_site.Scalar("SELECT COUNT(*) FROM [dbo].[eDM10301] WHERE [eDM_Sales_ID] = @p0", id)));
             Assert.Equal("", SalesSite.Json(unknown, "Salnumber"));
         }
+
+        [Fact]
+        public void A_user_who_is_not_an_administrator_sees_his_own_approved_sales_with_the_finance_box_ticked()
+        {
+            AddPostedSale("AF-1", "AFREQ", "AFAPP", "SOPAF1");
+
+            var controller = SalesSite.Controller<ApprovedSalesController>("AFREQ", "query=_AFREQ&slctAdm=1");
+            var rows = ((Array)SalesSite.Json(controller.GetSales("eDM_Sales_ID", "asc", 1, 10), "rows")).Cast<object>().Select(r => (string[])r.GetType().GetProperty("cell").GetValue(r)).ToArray();
+
+            Assert.Equal(Rows("AFREQ").Select(c => c[0]), rows.Select(c => c[0]));
+            Assert.Equal("SOPAF1_AF-1", rows.Single()[0]);
+        }
     }
 }

@@ -116,13 +116,20 @@ namespace RequisitionsManagement.Controllers
             }
         }
 
+        // Whether the user may use the finance box (the ERP's documents): an administrator of the employee set-up, as ApprovedSummary marks him.
+        private bool IsSalesAdmin(string user_id)
+        {
+            var empSetup = _expenseUnitOfWork.ExpenseSetupRepository.GetPMEmpSetup(user_id);
+            return empSetup != null && empSetup.eDM_Admin_User_CB == 1;
+        }
+
         [HttpPost]
         public ActionResult GetSales(string sidx, string sord, int page, int rows)
         {
             var user_id = (string)Session["user"];
             string queryname = Request.Params.Get("query");
 
-            var admin = Request.Params.Get("slctAdm");
+            var admin = Request.Params.Get("slctAdm").Trim() == "1" && IsSalesAdmin(user_id) ? "1" : "0";
 
             var queryResults = default(List<eDM_QuerySale>);
             var querySalesGPResults = default(List<eDM_QuerySalesGP>);
@@ -602,7 +609,7 @@ namespace RequisitionsManagement.Controllers
             {
                 string iComp = "";
                 int voiceType;
-                if (slctAdm.Trim() == "1")
+                if (slctAdm.Trim() == "1" && IsSalesAdmin(user_id))
                 {
                     var list = _salesUnitOfWork.SOPReportRepository.GetAllSOPReports().Where(c => _unitOfWork.CompanyRepository.GetCompanies(user_id).Select(c1 => c1.INTERID.Trim()).Contains(c.InterID.Trim()) && c.SOPNUMBE.Trim() == sopnumber.Trim()).ToList();
                     iComp = list.FirstOrDefault().InterID.Trim();
