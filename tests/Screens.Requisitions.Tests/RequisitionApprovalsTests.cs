@@ -204,5 +204,20 @@ namespace Screens.Requisitions.Tests
             Assert.Equal(new object[] { "TONER", "Toner", 2m, 20m, 40m, 40m }, new object[] { line.ITEMNMBR.Trim(), line.ITEMDESC.Trim(), line.QTYORDER, line.UNITCOST, line.EXTDCOST, line.SUBTOTAL });
             Assert.Equal("Approvals Co", line.CMPNYNAM.Trim());
         }
+
+        [Fact]
+        public void A_saved_query_chosen_among_the_approver_s_queries_filters_the_list_by_its_own_lines()
+        {
+            var id = Submitted("REQ0000009150", "RAQRYU", "RAQRY1");
+            site.Server.Execute("INSERT INTO [dbo].[eDMQuery] ([USERID], [QueryName], [QueryObject]) VALUES ('RAQRY1', 'vendor one', 'REQ'), ('RAQRY1', 'vendor nine', 'REQ')");
+            site.Server.Execute("INSERT INTO [dbo].[eDMQueryDetails] ([USERID], [QueryName], [LineNumber], [FieldName], [QueryType], [QueryOperation], [LinkOperation], [FromDate], [ToDate], [FromDecimal], [ToDecimal], [FromString], [ToString]) " +
+                "VALUES ('RAQRY1', 'vendor one', 1, 'Vendor ID', 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'V1', ''), ('RAQRY1', 'vendor nine', 1, 'Vendor ID', 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'V9', '')");
+
+            var rows = (Array)Site.Field((JsonResult)Site.Controller<RequisitionApprovalsController>(Browser("RAQRY1"), new NameValueCollection { { "query", "vendor one" } })
+                .GetRequisitions("eDM_Requisition_ID", "asc", 1, 50), "rows");
+
+            Assert.Equal(1, rows.Length);
+            Assert.Equal(id, ((string[])rows.GetValue(0).GetType().GetProperty("cell").GetValue(rows.GetValue(0)))[0]);
+        }
     }
 }

@@ -34,10 +34,10 @@ namespace RequisitionsManagement.Controllers
             if (queryname.Trim() != "")
             {
                 var xlerr = string.Empty;
-                // The user's saved query rows are loaded first, then wrapped in extra rows built
-                // below. The combined rows are passed to GetConsolidatedQueryResults in this
-                // order.
-                List<eDMQueryDetails> qds = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => q.USERID.Trim() == user_id.Trim()).ToList();
+                // The rows of the user's saved query of that name are loaded first, then wrapped
+                // in extra rows built below. The combined rows are passed to
+                // GetConsolidatedQueryResults in this order.
+                List<eDMQueryDetails> qds = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => q.QueryName.Trim() == queryname.Trim() && q.USERID.Trim() == user_id.Trim()).ToList();
                 var query = _queriesUnitOfWork.QueryRepository.Get(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim()).Select(q => q).FirstOrDefault();
                 // qd_5 is built but never added to qds.
                 var qd_5 = new eDMQueryDetails();
