@@ -219,5 +219,18 @@ namespace Screens.Requisitions.Tests
             Assert.Equal(1, rows.Length);
             Assert.Equal(id, ((string[])rows.GetValue(0).GetType().GetProperty("cell").GetValue(rows.GetValue(0)))[0]);
         }
+
+        [Fact]
+        public void The_item_search_runs_the_user_s_item_query_alone_beside_his_other_saved_queries()
+        {
+            Submitted("REQ0000009151", "RAITMU", "RAITM1");
+            site.Server.Execute("INSERT INTO [dbo].[eDMQuery] ([USERID], [QueryName], [QueryObject]) VALUES ('RAITMU', '_items_RAITMU', 'ITM'), ('RAITMU', 'vendor nine', 'REQ')");
+            site.Server.Execute("INSERT INTO [dbo].[eDMQueryDetails] ([USERID], [QueryName], [LineNumber], [FieldName], [QueryType], [QueryOperation], [LinkOperation], [FromDate], [ToDate], [FromDecimal], [ToDecimal], [FromString], [ToString]) " +
+                "VALUES ('RAITMU', '_items_RAITMU', 1, 'Item Number', 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'TONER', ''), ('RAITMU', 'vendor nine', 1, 'Vendor ID', 0, 0, 0, '1900-01-01', '1900-01-01', 0, 0, 'V9', '')");
+
+            var found = (JsonResult)Site.Controller<RequisitionController>(Browser("RAITMU"), new NameValueCollection()).GetQueryResults("RowID", "asc", 1, 10);
+
+            Assert.Equal(1, (int)Site.Field(found, "records"));
+        }
     }
 }

@@ -233,7 +233,7 @@ namespace RequisitionsManagement.Controllers
         private List<mproveAnalytics.eDM_QueryExpItem> ExecuteQuery(string user_id, string queryname, ref string error)
         {
             //get all the fields from query
-            List<mproveAnalytics.eDMQueryDetails> fields = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => true).ToList();
+            List<mproveAnalytics.eDMQueryDetails> fields = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => q.QueryName.Trim() == queryname.Trim()).ToList();
 
             //get the required fields of query
             mproveAnalytics.eDMQuery query = _queriesUnitOfWork.QueryRepository.Get(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim()).Select(q => q).FirstOrDefault();

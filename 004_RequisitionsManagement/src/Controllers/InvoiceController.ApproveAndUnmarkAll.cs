@@ -33,7 +33,7 @@ namespace RequisitionsManagement.Controllers
             if (queryname.Trim() != "" || Batch_Number != "")
             {
                 string filtername = string.Empty;
-                List<eDMQueryDetails> EDMQueryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => q.USERID.Trim() == user_id.Trim()).ToList();
+                List<eDMQueryDetails> EDMQueryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => q.QueryName.Trim() == queryname.Trim() && q.USERID.Trim() == user_id.Trim()).ToList();
                 var queryheader = _queriesUnitOfWork.QueryRepository.Get(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim()).Select(q => q).FirstOrDefault();
 
                 eDMQueryDetails filtro_firs = new eDMQueryDetails();
@@ -147,7 +147,7 @@ namespace RequisitionsManagement.Controllers
             if (queryname.Trim() != "" || Batch_Number != "")
             {
                 string filtername = string.Empty;
-                List<eDMQueryDetails> EDMQueryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => q.USERID.Trim() == user_id.Trim()).ToList();
+                List<eDMQueryDetails> EDMQueryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get(q => q.USERID.Trim() == user_id.Trim()).Where(q => q.QueryName.Trim() == queryname.Trim() && q.USERID.Trim() == user_id.Trim()).ToList();
                 var queryheader = _queriesUnitOfWork.QueryRepository.Get(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim()).Select(q => q).FirstOrDefault();
 
                 eDMQueryDetails filtro_firs = new eDMQueryDetails();

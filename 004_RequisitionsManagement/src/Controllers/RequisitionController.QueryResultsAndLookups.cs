@@ -106,7 +106,7 @@ namespace RequisitionsManagement.Controllers
         /// <returns></returns>
         private List<eDM_QueryItem> ExecuteQuery(string user_id, string queryname, ref string error)
         {
-            List<eDMQueryDetails> queryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get().Where(q => q.USERID.Trim() == user_id.Trim()).ToList(); ;
+            List<eDMQueryDetails> queryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get().Where(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim()).ToList(); ;
 
 
             eDMQuery context = _queriesUnitOfWork.QueryRepository.Get(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim())

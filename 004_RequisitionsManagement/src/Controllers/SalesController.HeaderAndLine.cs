@@ -59,7 +59,7 @@ namespace RequisitionsManagement.Controllers
             List<eDM_QuerySalItem> entityList;
 
 
-            queryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get().Where(q => q.USERID.Trim() == user_id.Trim()).ToList();
+            queryDetails = _queriesUnitOfWork.QueryDetailsRepository.Get().Where(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim()).ToList();
 
             requisitionQuery = _queriesUnitOfWork.QueryRepository.Get()
                 .Where(q => q.USERID.Trim() == user_id.Trim() && q.QueryName.Trim() == queryname.Trim())
