@@ -194,5 +194,17 @@ namespace Screens.Search.Tests
             Assert.Contains("000-8011-00", Cells(data).Select(c => c[0]));
             Assert.All(Cells(data), c => Assert.Equal(11, c.Length));
         }
+
+        [Fact]
+        public void An_expense_type_with_fewer_line_fields_than_the_defaults_read_has_no_defaults()
+        {
+            _db.Execute("INSERT INTO [dbo].[eDME0002] ([eDM_ExpenseType_ID], [DSCRIPTN], [eDM_Hint], [eDM_Hint_Description], [eDM_Vatable], [eDM_NonReimbursable], [VENDORID], [eDM_Exp_Policy_Reinforce], [MAXAMOUNT], [eDM_AllowOverMax], [eDM_LimitToMax], [eDM_Expense_Mileage], [eDM_Milage_Extra_Person], [eDM_Expense_Neg_Amt], [ACTINDX], [TAXSCHID], [INACTIVE]) " +
+                        "VALUES ('S16BARE', 'S16BARE fares', 0, '', 1, 0, '', 0, 0, 1, 0, 0, 0, 0, 61, '', 0)");
+            _db.Execute("INSERT INTO [dbo].[eDME0005] ([eDM_ExpenseType_ID], [LNITMSEQ], [FIELDNAM], [Visible], [eDM_Mandetory], [eDM_New_Name], [eDM_Hint], [eDM_Hint_Description]) VALUES ('S16BARE', 1, 'Expense type', 1, 0, 'Expense type', 0, '')");
+
+            var defaults = SearchSite.Controller<SearchRecordsController>("SANN", "scompany=TWO&sexptype=S16BARE").GetExpDefaults();
+
+            Assert.Null(Json(defaults));
+        }
     }
 }
