@@ -206,5 +206,17 @@ namespace Screens.Search.Tests
 
             Assert.Null(Json(defaults));
         }
+
+        [Fact]
+        public void The_project_look_up_counts_only_the_projects_holding_the_text()
+        {
+            _db.Execute("INSERT INTO [dbo].[PA01201] ([PAPROJNUMBER], [PAprojname], [CUSTNMBR], [PACONTNUMBER]) VALUES ('S17ALPHA', 'Alpha refit', '', ''), ('S17BETA', 'Beta refit', '', '')");
+            System.Array results = null;
+
+            var count = SearchSite.Controller<SearchRecordsController>("SANN").GetProjectByID("", "", "TWO", "s17alpha", 1, 20, ref results);
+
+            Assert.Equal(1, count);
+            Assert.Equal(1, results.Length);
+        }
     }
 }

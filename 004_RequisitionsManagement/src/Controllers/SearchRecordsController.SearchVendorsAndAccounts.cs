@@ -263,11 +263,13 @@ namespace RequisitionsManagement.Controllers
         {
             var allRecords = _unitOfWork.ProjectRepository.GetProjects(scompany).ToList();
 
-            // For projects the returned count is always the unfiltered total. It does not shrink
-            // when stext narrows the rows, so the grid's paging is based on every project for the
-            // company. Because this count does not use stext, a null stext cannot fail here. It
+            // The count covers the projects whose number, name or customer's name, city or state
+            // holds stext, the rows the branches below keep; a null stext keeps the full count and
             // takes the unfiltered branches below.
             int totalRecords = allRecords.Count();
+            if (stext != null)
+            totalRecords = allRecords.Where(inq => inq.PAPROJNUMBER.ToUpper().Contains(stext.ToUpper()) || inq.PAprojname.ToUpper().Contains(stext.ToUpper()) || inq.NAMECUST.ToUpper().Contains(stext.ToUpper()) || inq.CITYCUST.ToUpper().Contains(stext.ToUpper()) || inq.STATECUST.ToUpper().Contains(stext.ToUpper()))
+                                                            .Count();
 
             string sortorder = (sord == string.Empty) ? "desc" : sord;
 
