@@ -218,5 +218,18 @@ namespace Screens.Search.Tests
             Assert.Equal(1, count);
             Assert.Equal(1, results.Length);
         }
+
+        [Fact]
+        public void The_user_s_site_search_counts_only_the_sites_holding_the_text()
+        {
+            _db.Execute("INSERT INTO [dbo].[IV40700] ([LOCNCODE], [LOCNDSCR], [ADDRESS1], [ADDRESS2], [ADDRESS3], [CITY], [STATE], [ZIPCODE], [COUNTRY], [STAXSCHD]) VALUES " +
+                        "('S24QUAY', 'Quayside store', '', '', '', '', '', '', '', ''), ('S24INLD', 'Inland depot', '', '', '', '', '', '', '', '')");
+            System.Array results = null;
+
+            var count = SearchSite.Controller<SearchRecordsController>("SANN").SearchSitesByUser("rec_id", "asc", "TWO", "quayside", 1, 20, ref results);
+
+            Assert.Equal(1, count);
+            Assert.Equal(1, results.Length);
+        }
     }
 }

@@ -110,8 +110,9 @@ namespace RequisitionsManagement.Controllers
             return sites;
         }
         /// <summary>
-        /// This has the same contract as GetSiteByIDByUser. It reads the user's sites, counts all
-        /// of them regardless of stext, and pages the sorted and optionally filtered rows.
+        /// This reads the user's sites as GetSiteByIDByUser does, counts those whose description
+        /// holds stext (all of them for a null or empty stext), and pages the sorted and
+        /// optionally filtered rows.
         /// </summary>
         public int SearchSitesByUser(string sidx, string sord, string scompany, string stext, int ipage, int irows, ref Array results)
         {
@@ -121,8 +122,8 @@ namespace RequisitionsManagement.Controllers
             var enumerableSites = _unitOfWork.CompanyRepository.GetAvailableSitesByUser(scompany, user).ToList();
             //Count all sites
             var sites = enumerableSites.Count();
-			// No matter the query text value
-            sites = enumerableSites.Where(s => true).Count();
+			// Only the sites the query text keeps, as the rows below
+            sites = enumerableSites.Where(s => string.IsNullOrEmpty(stext) || s.LOCNDSCR.ToUpper().Contains(stext.ToUpper())).Count();
             string sord2 = sord == string.Empty ? "desc" : sord;
             // Only an empty sidx or "rec_id" sorts by LOCNCODE. Any other value sorts by LOCNDSCR.
             string sidx2 = sidx == string.Empty ? "LOCNCODE" : (sidx == "rec_id") ? "LOCNCODE" : "LOCNDSCR";
