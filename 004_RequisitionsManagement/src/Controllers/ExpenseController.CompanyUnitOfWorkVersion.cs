@@ -369,7 +369,8 @@ namespace RequisitionsManagement.Controllers
 
         /// <summary>
         /// Only charity expenses whose cleaned status equals Open are counted. The count goes in
-        /// the first of five values and the rest stay 0; with no Open entries, all five are 0.
+        /// the second of five values, under the Open label, and the rest stay 0; with no Open
+        /// entries, all five are 0.
         /// </summary>
         [HttpPost]
         public JsonResult GetCharityEntertainmentExpenses(int year, string period)
@@ -405,8 +406,8 @@ namespace RequisitionsManagement.Controllers
                     tabLabel = tabCategories[0],
                     labelNames = statusList.Select(s => Utilities.UtilityClass.ToTitleCase(s)),
                     values = new[] {
-                        openRes.Any(q => q.Count > 0) ? openRes.Single().Count : 0,
                         0,
+                        openRes.Any(q => q.Count > 0) ? openRes.Single().Count : 0,
                         0,
                         0,
                         0
