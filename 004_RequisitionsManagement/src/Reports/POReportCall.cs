@@ -99,9 +99,9 @@ namespace RequisitionsManagement.Reports
 
             try
             {
-                // Every file in Docs whose name starts with this user's name is removed, whatever
-                // its PO number. This also removes files of other users whose names begin with
-                // this one. Any failure is ignored so that printing still goes ahead.
+                // Every file in Docs whose name starts with this user's name and "_" is removed,
+                // whatever its PO number; files of other users whose names begin with this one
+                // stay. Any failure is ignored so that printing still goes ahead.
                 deleteFiles(destpath, user);
             }
             catch
@@ -142,9 +142,9 @@ namespace RequisitionsManagement.Reports
             // Setup the report viewer object and get the array of bytes
             string reportType = "PDF";
 
-            // The file name is the trimmed user followed by the trimmed PO number with no
-            // separator. For example, user "jsmith" and PO "12345" give "jsmith12345.pdf".
-            string filename = path.Trim() + "Docs\\" + user.Trim() + _PONumber.Trim();
+            // The file name is the trimmed user, "_" and the trimmed PO number. For example,
+            // user "jsmith" and PO "12345" give "jsmith_12345.pdf".
+            string filename = path.Trim() + "Docs\\" + user.Trim() + "_" + _PONumber.Trim();
             string page = null;
 
             FileStream file;
@@ -183,7 +183,7 @@ namespace RequisitionsManagement.Reports
             }
             destPath = destPath + "Docs/";
 
-            string dest = destPath + user.Trim() + _PONumber.Trim();
+            string dest = destPath + user.Trim() + "_" + _PONumber.Trim();
             debug = debug + " Destination Path: " + dest + ".pdf";
 
 
@@ -308,7 +308,7 @@ namespace RequisitionsManagement.Reports
 
             // The same name as the earlier render for the same user and PO, so it overwrites that
             // file.
-            string filename = path.Trim() + "Docs\\" + user.Trim() + _PONumber.Trim();
+            string filename = path.Trim() + "Docs\\" + user.Trim() + "_" + _PONumber.Trim();
             string page = null;
             FileStream file;
             file = new FileStream(filename + ".pdf", FileMode.Create);
@@ -336,7 +336,7 @@ namespace RequisitionsManagement.Reports
             }
             destPath = destPath + "Docs/";
 
-            string dest = destPath + user.Trim() + _PONumber.Trim();
+            string dest = destPath + user.Trim() + "_" + _PONumber.Trim();
             return dest + ".pdf";
         }
 
@@ -398,9 +398,9 @@ namespace RequisitionsManagement.Reports
             bool succesful = true;
             try
             {
-                // The pattern is a prefix match on the trimmed user name. For example, "ann"
-                // matches both "ann123.pdf" and "anna9.pdf".
-                string[] myFiles = Directory.GetFiles(path, user.Trim() + "*.*");
+                // The pattern is the trimmed user name followed by "_", as the files are named.
+                // For example, "ann" matches "ann_123.pdf" but not "anna_9.pdf".
+                string[] myFiles = Directory.GetFiles(path, user.Trim() + "_*.*");
                 foreach (string file in myFiles)
                 {
                     File.Delete(file);
