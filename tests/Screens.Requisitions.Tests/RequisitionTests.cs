@@ -173,5 +173,22 @@ namespace Screens.Requisitions.Tests
             Assert.Contains(RequisitionStrings.MSG50, (string)Site.Field(result, "strResult"));
             Assert.Equal(0, Convert.ToInt32(site.Scalar("SELECT [Status] FROM [dbo].[eDM10400] WHERE [eDM_Requisition_ID] = @id", req)));
         }
+
+        /// <summary>
+        /// The requisition's print clears the user's earlier PDFs in Docs first (POReportPreviewCall
+        /// names them user, "_", requisition number); another user's whose name begins with his stay.
+        /// </summary>
+        [Fact]
+        public void Clearing_the_users_old_prints_keeps_those_of_a_user_whose_name_begins_with_his()
+        {
+            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reqdocs-" + Guid.NewGuid().ToString("N"))).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_REQ0000000001.pdf"), "");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_REQ0000000002.pdf"), "");
+
+            RequisitionsManagement.Reports.POReportPreviewCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
+
+            Assert.Equal(new[] { "ANNA_REQ0000000002.pdf" }, System.IO.Directory.GetFiles(docs).Select(System.IO.Path.GetFileName).ToArray());
+            System.IO.Directory.Delete(docs, true);
+        }
     }
 }

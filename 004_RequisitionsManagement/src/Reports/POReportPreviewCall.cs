@@ -94,8 +94,8 @@ namespace RequisitionsManagement.Reports
 
             try
             {
-                // Deletes every Docs file whose name starts with the user's name, which can
-                // include other users whose names share that prefix. Errors are ignored.
+                // Deletes every Docs file whose name starts with the user's name and "_", not
+                // those of other users whose names share that prefix. Errors are ignored.
                 deleteFiles(destpath, user);
             }
             catch
@@ -139,10 +139,10 @@ namespace RequisitionsManagement.Reports
             // Setup the report viewer object and get the array of bytes
             string reportType = "PDF";
 
-            // User and PO number are joined directly, for example "jsmith" and "12345" give
-            // "jsmith12345.pdf". This is the same name the final order uses, so a preview and the
+            // User and PO number are joined by "_", for example "jsmith" and "12345" give
+            // "jsmith_12345.pdf". This is the same name the final order uses, so a preview and the
             // real order for the same PO overwrite each other.
-            string filename = path.Trim() + "Docs\\" + user.Trim() + _PONumber.Trim();
+            string filename = path.Trim() + "Docs\\" + user.Trim() + "_" + _PONumber.Trim();
             string page = null;
 
             FileStream file;
@@ -181,7 +181,7 @@ namespace RequisitionsManagement.Reports
             }
             destPath = destPath + "Docs/";
 
-            string dest = destPath + user.Trim() + _PONumber.Trim();
+            string dest = destPath + user.Trim() + "_" + _PONumber.Trim();
             debug = debug + " Destination Path: " + dest + ".pdf";
 
 
@@ -306,7 +306,7 @@ namespace RequisitionsManagement.Reports
             // Setup the report viewer object and get the array of bytes
             string reportType = "PDF";
 
-            string filename = path.Trim() + "Docs\\" + user.Trim() + _PONumber.Trim();
+            string filename = path.Trim() + "Docs\\" + user.Trim() + "_" + _PONumber.Trim();
             string page = null;
 
             FileStream file;
@@ -335,7 +335,7 @@ namespace RequisitionsManagement.Reports
             }
             destPath = destPath + "Docs/";
 
-            string dest = destPath + user.Trim() + _PONumber.Trim();
+            string dest = destPath + user.Trim() + "_" + _PONumber.Trim();
             return dest + ".pdf";
         }
 
@@ -397,8 +397,9 @@ namespace RequisitionsManagement.Reports
             bool succesful = true;
             try
             {
-                // A prefix match on the trimmed user name, so "ann" also matches "anna…" files.
-                string[] myFiles = Directory.GetFiles(path, user.Trim() + "*.*");
+                // The trimmed user name and "_", as the files are named, so "ann" does not match
+                // "anna_…" files.
+                string[] myFiles = Directory.GetFiles(path, user.Trim() + "_*.*");
                 foreach (string file in myFiles)
                 {
                     File.Delete(file);
