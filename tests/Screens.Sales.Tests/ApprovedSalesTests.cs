@@ -104,5 +104,22 @@ namespace Screens.Sales.Tests
             Assert.Equal(Rows("AFREQ").Select(c => c[0]), rows.Select(c => c[0]));
             Assert.Equal("SOPAF1_AF-1", rows.Single()[0]);
         }
+
+        /// <summary>
+        /// The sale's print clears the user's earlier PDFs in Docs first (SOPReportCall names
+        /// them user, "_", document number); another user's whose name begins with his stay.
+        /// </summary>
+        [Fact]
+        public void Clearing_the_users_old_prints_keeps_those_of_a_user_whose_name_begins_with_his()
+        {
+            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sopdocs-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_SOP000001.pdf"), "");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_SOP000002.pdf"), "");
+
+            RequisitionsManagement.Reports.SOPReportCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
+
+            Assert.Equal(new[] { "ANNA_SOP000002.pdf" }, System.Array.ConvertAll(System.IO.Directory.GetFiles(docs), System.IO.Path.GetFileName));
+            System.IO.Directory.Delete(docs, true);
+        }
     }
 }

@@ -78,9 +78,9 @@ namespace RequisitionsManagement.Reports
             var subPath = localReportPath.Trim() + "Docs\\";
             try
             {
-                // Clears every file in Docs whose name starts with this user's name, including
-                // PDFs from earlier orders. Failures are ignored so that a locked file does not
-                // stop the print.
+                // Clears every file in Docs whose name starts with this user's name and "_",
+                // including PDFs from earlier orders. Failures are ignored so that a locked file
+                // does not stop the print.
                 deleteFiles(subPath, user);
             }
             catch
@@ -123,7 +123,7 @@ namespace RequisitionsManagement.Reports
 
             //*****************  START - CREATE PDF *************************************
             var reportType = "PDF";
-            var filePath = localReportPath.Trim() + "Docs\\" + user.Trim() + _SOPNumber.Trim();
+            var filePath = localReportPath.Trim() + "Docs\\" + user.Trim() + "_" + _SOPNumber.Trim();
             // The PDF name is built from the user and the order number. This check rejects any
             // combination that would resolve outside Docs.
             if (!IsInsideFolder(filePath + ".pdf", subPath))
@@ -164,7 +164,7 @@ namespace RequisitionsManagement.Reports
             }
             
             reportPath += "Docs/";
-            var newUrl = reportPath + user.Trim() + _SOPNumber.Trim();
+            var newUrl = reportPath + user.Trim() + "_" + _SOPNumber.Trim();
             truePath = truePath + " Destination Path: " + newUrl + ".pdf";
 
             try
@@ -255,7 +255,7 @@ namespace RequisitionsManagement.Reports
 
             //*****************  START - CREATE PDF *************************************
             var reportType = "PDF";
-            var filePath = localReportPath.Trim() + "Docs\\" + user.Trim() + _SOPNumber.Trim();
+            var filePath = localReportPath.Trim() + "Docs\\" + user.Trim() + "_" + _SOPNumber.Trim();
             if (!IsInsideFolder(filePath + ".pdf", subPath))
                 throw new ArgumentException("Invalid document name.", "_SOPNumber");
             string deviceInfo = null;
@@ -291,7 +291,7 @@ namespace RequisitionsManagement.Reports
             }
             reportPath += "Docs/";
 
-            var newUrl = reportPath + user.Trim() + _SOPNumber.Trim();
+            var newUrl = reportPath + user.Trim() + "_" + _SOPNumber.Trim();
             // The rs:ClearSession query is appended to the returned link.
             return newUrl + ".pdf?rs:ClearSession=true";
         }
@@ -343,8 +343,8 @@ namespace RequisitionsManagement.Reports
             var result = true;
             try
             {
-                // The pattern matches by prefix. User "ann" also deletes files of user "anna".
-                var files = Directory.GetFiles(path, user.Trim() + "*.*");
+                // The user and "_", as the files are named: user "ann" keeps those of user "anna".
+                var files = Directory.GetFiles(path, user.Trim() + "_*.*");
                 foreach (var file in files)
                 {
                     File.Delete(file);
