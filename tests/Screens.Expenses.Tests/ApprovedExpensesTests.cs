@@ -67,5 +67,22 @@ namespace Screens.Expenses.Tests
             Assert.Equal(false, ExpenseSite.Get(print, "success"));
             Assert.Equal(ExpenseStrings.MSG11, ExpenseSite.Get(print, "message"));
         }
+
+        /// <summary>
+        /// The expense's print clears the user's earlier PDFs in Docs first (ExpensePrintCall names
+        /// them user, "_", expense number); another user's whose name begins with his stay.
+        /// </summary>
+        [Fact]
+        public void Clearing_the_users_old_prints_keeps_those_of_a_user_whose_name_begins_with_his()
+        {
+            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "expdocs-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_EXP0000000001.pdf"), "");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_EXP0000000002.pdf"), "");
+
+            RequisitionsManagement.Reports.ExpenseReports.ExpensePrintCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
+
+            Assert.Equal(new[] { "ANNA_EXP0000000002.pdf" }, System.Array.ConvertAll(System.IO.Directory.GetFiles(docs), System.IO.Path.GetFileName));
+            System.IO.Directory.Delete(docs, true);
+        }
     }
 }

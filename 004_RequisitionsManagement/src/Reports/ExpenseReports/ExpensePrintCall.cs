@@ -58,8 +58,8 @@ namespace RequisitionsManagement.Reports.ExpenseReports
             string DocDirPath = path.Trim() + @"Docs\";
             try
             {
-                // Removes every file in Docs whose name starts with the user id, so only the
-                // newest PDF remains. Any failure here is ignored.
+                // Removes every file in Docs whose name starts with the user id and "_", so only
+                // the newest PDF remains. Any failure here is ignored.
                 deleteFiles(DocDirPath, user);
             }
             catch
@@ -80,9 +80,9 @@ namespace RequisitionsManagement.Reports.ExpenseReports
             Warning[] warnings;
 
             string reportType = "PDF";
-            // The file name is the user id followed by the expense number, so "jdoe" and "EXP001"
-            // give Docs\jdoeEXP001.pdf.
-            string directoryPath = path.Trim() + @"Docs\" + user.Trim() + _EXPNumber.Trim();
+            // The file name is the user id, "_" and the expense number, so "jdoe" and "EXP001"
+            // give Docs\jdoe_EXP001.pdf.
+            string directoryPath = path.Trim() + @"Docs\" + user.Trim() + "_" + _EXPNumber.Trim();
             string encodingType = null;
 
             // FileMode.Create overwrites an existing file with the same name.
@@ -112,7 +112,7 @@ namespace RequisitionsManagement.Reports.ExpenseReports
             }
 
             FilePath += @"Docs/";
-            String outputfilename = FilePath + user.Trim() + _EXPNumber.Trim();
+            String outputfilename = FilePath + user.Trim() + "_" + _EXPNumber.Trim();
             return outputfilename + ".pdf";
         }
 
@@ -154,15 +154,15 @@ namespace RequisitionsManagement.Reports.ExpenseReports
         }
         
         /// <summary>
-        /// Deletes files by prefix, so user "ab" also matches "abc…". A missing directory is
-        /// treated as nothing to delete, and the result is always true.
+        /// Deletes the files named user and "_", so user "ab" does not match "abc_…". A missing
+        /// directory is treated as nothing to delete, and the result is always true.
         /// </summary>
         public static Boolean deleteFiles(String path, String user)
         {
             Boolean Result = true;
             try
             {
-                string[] fileEntries = Directory.GetFiles(path, user.Trim() + "*.*");
+                string[] fileEntries = Directory.GetFiles(path, user.Trim() + "_*.*");
                 foreach (string fileName in fileEntries)
                 {
                     File.Delete(fileName);
