@@ -73,5 +73,22 @@ namespace Screens.Summaries.Tests
             Assert.Equal("At Work", page.ViewBag.status);
             Assert.DoesNotContain(((System.Collections.Generic.IEnumerable<Tuple<string>>)page.ViewBag.approvers), a => a.Item1.StartsWith("RBob"));
         }
+
+        /// <summary>
+        /// The holiday report clears the user's earlier PDFs in Docs first (HolidayReportCall names
+        /// them user, "_", date); another user's whose name begins with his stay.
+        /// </summary>
+        [Fact]
+        public void Clearing_the_users_old_reports_keeps_those_of_a_user_whose_name_begins_with_his()
+        {
+            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "holdocs-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_2026_12_1.pdf"), "");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_2026_12_2.pdf"), "");
+
+            RequisitionsManagement.Reports.HolidayReports.HolidayReportCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
+
+            Assert.Equal(new[] { "ANNA_2026_12_2.pdf" }, System.Array.ConvertAll(System.IO.Directory.GetFiles(docs), System.IO.Path.GetFileName));
+            System.IO.Directory.Delete(docs, true);
+        }
     }
 }

@@ -81,7 +81,7 @@ namespace RequisitionsManagement.Reports.HolidayReports
             // The year, month and day are joined with underscores and no zero padding, so running
             // the report twice on the same day overwrites the same file.
             string filename = DateTime.Today.Year.ToString().Trim() + "_" + DateTime.Today.Month.ToString().Trim() + "_" + DateTime.Today.Day.ToString().Trim();
-            string directoryPath = path.Trim() + @"Docs\" + user.Trim() + filename.Trim();
+            string directoryPath = path.Trim() + @"Docs\" + user.Trim() + "_" + filename.Trim();
             string encodingType = null;
 
             FileStream fs = new FileStream(directoryPath + ".pdf", FileMode.Create);
@@ -110,7 +110,7 @@ namespace RequisitionsManagement.Reports.HolidayReports
             }
 
             FilePath += @"Docs/";
-            String outputfilename = FilePath + user.Trim() + filename.Trim() ;
+            String outputfilename = FilePath + user.Trim() + "_" + filename.Trim() ;
             return outputfilename + ".pdf";
         }
 
@@ -151,14 +151,14 @@ namespace RequisitionsManagement.Reports.HolidayReports
         }
 
         /// <summary>
-        /// Returns false only when the directory is missing. The match is by user id prefix.
+        /// Returns false only when the directory is missing. The match is the user id and "_".
         /// </summary>
         public static Boolean deleteFiles(String path, String user)
         {
             Boolean Result = true;
             try
             {
-                string[] fileEntries = Directory.GetFiles(path, user.Trim() + "*.*");
+                string[] fileEntries = Directory.GetFiles(path, user.Trim() + "_*.*");
                 foreach (string fileName in fileEntries)
                 {
                     File.Delete(fileName);
