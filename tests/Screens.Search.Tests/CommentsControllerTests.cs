@@ -96,5 +96,27 @@ namespace Screens.Search.Tests
             Assert.Equal(true, SearchSite.Field(edited, "IsSuccess"));
             Assert.Equal("Second", LineComment("CEXP-1"));
         }
+
+        [Fact]
+        public void An_invoice_comment_goes_only_into_a_company_the_user_works_in()
+        {
+            _db.Execute("INSERT INTO [dbo].[eDM0004_vw] ([ID], [VCHRNMBR], [DOCNUMBR], [VENDORID], [VENDNAME], [DOCAMNT], [DOCDATE], [DUEDATE], [GL_Code], [GL_Desc], [MtchPO], [TRXDSCRN], [PORDNMBR], [CURNCYID], [DocumentType], [INTERID], [Company], [USERID], [Status], [eDM_Image_Exists], [eDM_Document_Path], [SERIES], [CommentAdded], [EDMAPR], [EDMREJ], [eDM_List_ID], [eDM_List_Order], [NOTEINDX], [eDM_AppName], [BACHNUMB], [ORIGAMT], [XCHGRATE], [Approval_Date], [eDM_List_Type_DDL], [eDM_Received_Date]) " +
+                "VALUES ('661_TWO', '661', 'D661', 'V1', 'Vendor One', '120.00', '2024-03-01', '2024-03-31', '000-6100-00', 'Stationery', 'N', 'Paper', '', 'GBP', 'Invoice', 'TWO', 'Two Ltd', 'IANN', 0, 0, '', 4, 0, '0', '0', 'L1', 1, 661, 'In Progress', 'B66', '120.00', '1', '2024-03-02', 1, '2024-03-02');" +
+                "INSERT INTO [dbo].[eDMUserCompanies] ([CMPANYID], [CMPNYNAM], [INTERID], [USERID]) VALUES (2, 'Two Ltd', 'TWO', 'IANN'), (3, 'Three Ltd', 'THR', 'IBOB')");
+
+            var own = Post("IANN", "slctReqnumber=661_TWO&ctype=inv&cbody=Checked&lnid=&task=add");
+            var other = Post("IBOB", "slctReqnumber=661_TWO&ctype=inv&cbody=Not+mine&lnid=&task=add");
+
+            Assert.Equal(true, SearchSite.Field(own, "IsSuccess"));
+            Assert.Equal(false, SearchSite.Field(other, "IsSuccess"));
+            using (var conn = new SqlConnection(_db.ConnectionString))
+            using (var cmd = new SqlCommand("SELECT [TXTFIELD] FROM [dbo].[SY03900] WHERE [NOTEINDX] = 661", conn))
+            {
+                conn.Open();
+                var note = (string)cmd.ExecuteScalar();
+                Assert.Contains("Checked", note);
+                Assert.DoesNotContain("Not mine", note);
+            }
+        }
     }
 }

@@ -760,7 +760,9 @@ namespace RequisitionsManagement.Controllers
 
         internal string getConnection(string cmp)
         {
-         
+            // The company comes from the request: only one the signed-in user works in is taken.
+            if (!_unitOfWork.CompanyRepository.GetCompanies(Session["user"].ToString()).Any(c => c.INTERID.Trim() == cmp.Trim()))
+                throw new UnauthorizedAccessException("You do not have access to company " + cmp);
             string strConn = ConfigurationManager.ConnectionStrings["DYNAMICSConnectionString"].ConnectionString;
              var sqlBuilder = new SqlConnectionStringBuilder();
              sqlBuilder.ConnectionString = strConn;
