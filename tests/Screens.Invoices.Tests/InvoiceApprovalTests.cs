@@ -255,5 +255,19 @@ namespace Screens.Invoices.Tests
             Assert.Equal(false, InvoiceSite.Json(ticked, "Status"));
             Assert.Empty(Listed("IAPP6"));
         }
+
+        [Fact]
+        public void The_submit_of_the_mail_link_submits_the_signed_in_user_s_ticks_not_those_of_the_user_it_names()
+        {
+            Invoice("811", "B82", "ICE1", "ICE2");
+
+            InvoiceSite.Controller<InvoiceController>("ICE1", "slctInvnumber=811_TWO&slctApp=1&slctapptype=1").updateApproval();
+            InvoiceSite.Controller<InvoiceController>("ICE9", "sUser=ICE1").SubmitCallEmail();
+            var next = Listed("ICE2");
+            InvoiceSite.Controller<InvoiceController>("ICE1", "sUser=ICE1").SubmitCallEmail();
+
+            Assert.Empty(next);
+            Assert.Equal(new[] { "811_TWO" }, Listed("ICE2"));
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace RequisitionsManagement.Controllers
     {
         public ViewResult SubmitCallEmail()
         {
-            ViewBag.user_id = Request.Params.Get("sUser");
+            ViewBag.user_id = Session["user"].ToString().Trim();
             var errorMessages = string.Empty;
             var strsubMessage = string.Empty;
             var isSuccess = true;
