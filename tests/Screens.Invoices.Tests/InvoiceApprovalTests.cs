@@ -269,5 +269,41 @@ namespace Screens.Invoices.Tests
             Assert.Empty(next);
             Assert.Equal(new[] { "811_TWO" }, Listed("ICE2"));
         }
+
+        [Fact]
+        public void The_accounts_of_an_invoice_the_user_has_approved_are_submitted_from_his_approval_history()
+        {
+            Invoice("821", "B83", "ISG1");
+            User("ISG1");
+            _db.Execute("INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (821, '821-6100-00', 'Paper', 1);" +
+                "INSERT INTO [dbo].[PM10100] ([VCHRNMBR], [DSTSQNUM], [CNTRLTYP], [CRDTAMNT], [DEBITAMT], [DSTINDX], [DISTTYPE], [CHANGED], [USERID], [PSTGSTUS], [VENDORID], [TRXSORCE], [PSTGDATE], [INTERID], [CURNCYID], [CURRNIDX], [ORCRDAMT], [ORDBTAMT], [APTVCHNM], [APTODCTY], [SPCLDIST], [DistRef], [RATETPID], [EXGTBLID], [XCHGRATE], [EXCHDATE], [TIME1], [RTCLCMTD], [DECPLACS], [EXPNDATE], [ICCURRID], [ICCURRIX], [DENXRATE], [MCTRXSTT], [CorrespondingUnit]) " +
+                "VALUES ('821', 16384, 0, 0, 120, 821, 6, 0, '', 0, 'V1', '', '2024-03-01', 'TWO', 'GBP', 1, 0, 120, '', 0, 0, 'Paper', '', '', 1, '2024-03-01', '2024-03-01', 0, 2, '1900-01-01', '', 0, 0, 0, '')");
+
+            Approve("ISG1", "821");
+            var prepared = InvoiceSite.Controller<InvoiceController>("ISG1").InitialiseGLCodes("821", "TWO");
+            var submitted = InvoiceSite.Controller<InvoiceController>("ISG1", "Vchrnumber=821&Company=TWO").SubmitGLs();
+
+            Assert.Equal(true, InvoiceSite.Json(prepared, "success"));
+            Assert.Equal(true, InvoiceSite.Json(submitted, "success"));
+        }
+
+        [Fact]
+        public void The_changed_accounts_of_an_invoice_the_user_has_approved_are_checked_and_updated_from_his_approval_history()
+        {
+            Invoice("831", "B84", "ITG1");
+            User("ITG1");
+            _db.Execute("INSERT INTO [dbo].[GL00100] ([ACTINDX], [ACTNUMST], [ACTDESCR], [ACTIVE]) VALUES (831, '831-6100-00', 'Paper', 1), (832, '831-6200-00', 'Postage', 1);" +
+                "INSERT INTO [dbo].[PM10100] ([VCHRNMBR], [DSTSQNUM], [CNTRLTYP], [CRDTAMNT], [DEBITAMT], [DSTINDX], [DISTTYPE], [CHANGED], [USERID], [PSTGSTUS], [VENDORID], [TRXSORCE], [PSTGDATE], [INTERID], [CURNCYID], [CURRNIDX], [ORCRDAMT], [ORDBTAMT], [APTVCHNM], [APTODCTY], [SPCLDIST], [DistRef], [RATETPID], [EXGTBLID], [XCHGRATE], [EXCHDATE], [TIME1], [RTCLCMTD], [DECPLACS], [EXPNDATE], [ICCURRID], [ICCURRIX], [DENXRATE], [MCTRXSTT], [CorrespondingUnit]) " +
+                "VALUES ('831', 16384, 0, 0, 120, 831, 6, 0, '', 0, 'V1', '', '2024-03-01', 'TWO', 'GBP', 1, 0, 120, '', 0, 0, 'Paper', '', '', 1, '2024-03-01', '2024-03-01', 0, 2, '1900-01-01', '', 0, 0, 0, '');");
+
+            Approve("ITG1", "831");
+            // the line's account changed (as UpdateGLLinePOP changes it) after the approval
+            _db.Execute("DELETE FROM [dbo].[eDM00140] WHERE [VCHRNMBR] = '831';" +
+                "INSERT INTO [dbo].[eDM00140] ([VCHRNMBR], [DOCTYPE], [SERIES], [DSTINDX], [DSTSQNUM], [CRDTAMNT], [DEBITAMT], [ORCRDAMT], [ORDBTAMT], [ACTINDX], [CURRNIDX], [INTERID], [CRNCYSYM], [CNTRLTYP], [APTVCHNM], [SPCLDIST], [OrigSeqNum], [XCHGRATE], [RTCLCMTD], [DISTTYPE], [DistRef]) " +
+                "VALUES ('831', 1, 4, 832, 16384, 0, 120, 0, 120, 831, 1, 'TWO', '£', 0, '', 0, 0, 1, 0, 6, 'Paper')");
+            var updated = InvoiceSite.Controller<InvoiceController>("ITG1", "slctInvnumber=831&slctCompany=TWO&slctAcct=831-6200-00").TestGLandUpdate();
+
+            Assert.Equal(true, InvoiceSite.Json(updated, "ok"));
+        }
     }
 }

@@ -30,19 +30,33 @@ namespace RequisitionsManagement.Controllers
             _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(ViewBag.inter_id);
 
             eDM_Combined_Approval apv = _companyDetailUnitOfWork.CompanyDetailRepository.GetByID(ViewBag.invoice_id, ViewBag.user_id);
+            // When the first source has no row for this voucher and user, the second source gives
+            // the series and type, as InitialiseGLCodes reads them.
+            short series, type;
+            if (apv == null)
+            {
+                eDM30004 apvII = _companyDetailUnitOfWork.CompanyDetailRepositoryII.GetByID(ViewBag.invoice_id, ViewBag.user_id);
+                series = apvII.SERIES;
+                type = apvII.DOCTYPE;
+            }
+            else
+            {
+                series = (short)apv.SERIES;
+                type = _companyDetailUnitOfWork.CompanyDetailRepository.setType(apv.DocumentType, apv.SERIES.ToString().Trim());
+            }
 
             List<Tuple<short, string>> getInterDis = _unitOfWork.CompanyRepository.getInterCompanies(ViewBag.inter_id);
 
             IEnumerable<eDM_Approval_AccountsResult> account;
             if (getInterDis.Count() > 1)
             {
-                 account = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(ViewBag.invoice_id, _companyDetailUnitOfWork.CompanyDetailRepository.setType(apv.DocumentType, apv.SERIES.ToString().Trim()), (short)apv.SERIES, "true");
+                 account = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(ViewBag.invoice_id, type, series, "true");
 
             }
             else
             {
 
-                 account = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(ViewBag.invoice_id, _companyDetailUnitOfWork.CompanyDetailRepository.setType(apv.DocumentType, apv.SERIES.ToString().Trim()), (short)apv.SERIES, "false");
+                 account = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(ViewBag.invoice_id, type, series, "false");
 
             }
              
@@ -74,9 +88,9 @@ namespace RequisitionsManagement.Controllers
 
                     if (success)
                     {
-                        var typee = _companyDetailUnitOfWork.CompanyDetailRepository.setType(apv.DocumentType, apv.SERIES.ToString());
+                        var typee = type;
 
-                        bool result = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateSmartlists(ViewBag.invoice_id.Trim(), typee, (short)apv.SERIES);
+                        bool result = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateSmartlists(ViewBag.invoice_id.Trim(), typee, series);
                         if (!result)
                         {
                             success = false;

@@ -41,15 +41,29 @@ namespace RequisitionsManagement.Controllers
 			if (_companyDetailUnitOfWork.CompanyDetailRepository.accountsChanged(invnumber))
 			{
 				eDM_Combined_Approval invoice = _companyDetailUnitOfWork.CompanyDetailRepository.GetByID(invnumber, ViewBag.user_id);
+				// When the first source has no row for this voucher and user, the second source gives
+				// the series and type, as InitialiseGLCodes reads them.
+				short series, type;
+				if (invoice == null)
+				{
+					eDM30004 invoiceII = _companyDetailUnitOfWork.CompanyDetailRepositoryII.GetByID(invnumber, ViewBag.user_id);
+					series = invoiceII.SERIES;
+					type = invoiceII.DOCTYPE;
+				}
+				else
+				{
+					series = (short)invoice.SERIES;
+					type = _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString().Trim());
+				}
 
 				var companies = _unitOfWork.CompanyRepository.getInterCompanies(company);
 				IEnumerable<eDM_Approval_AccountsResult> accounts;
 				// The "true" flag is passed only when the company has more than one intercompany
 				// entry.
 				if (companies.Count() > 1)
-					accounts = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(invnumber, _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString().Trim()), (short)invoice.SERIES, "true");
+					accounts = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(invnumber, type, series, "true");
 				else
-					accounts = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(invnumber, _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString().Trim()), (short)invoice.SERIES, "false");
+					accounts = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(invnumber, type, series, "false");
 				if (accounts.Count() > 0)
 				{
 					foreach(var  act in accounts)
@@ -69,8 +83,7 @@ namespace RequisitionsManagement.Controllers
 						_rate_type = (byte)act.RTCLCMTD;
 
 					}
-				// The series here is not trimmed, unlike the earlier setType calls.
-				var _document_type = _companyDetailUnitOfWork.CompanyDetailRepository.setType(invoice.DocumentType, invoice.SERIES.ToString());
+				var _document_type = type;
 				if (_update)
 				{
 					int res = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateAccounts(3, (decimal)0.00, (decimal)0.00, _exchg_rate, _rate_type, 2, 
@@ -85,7 +98,7 @@ namespace RequisitionsManagement.Controllers
 					if (_update)
 					{
 						// The smartlists are refreshed only after the accounts were written.
-						bool smt = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateSmartlists(invnumber.Trim(), _document_type, (short)invoice.SERIES);
+						bool smt = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.updateSmartlists(invnumber.Trim(), _document_type, series);
 						if (!smt)
 						{
 							_update = false;
@@ -96,8 +109,8 @@ namespace RequisitionsManagement.Controllers
 				}
 				// This runs whatever the update outcome was, so the reread accounts reflect the
 				// current state either when blocked or after writing.
-				_companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.initAccountB4View(invnumber, _document_type, (short)invoice.SERIES);
-				var accounts2 = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(invnumber, _document_type, (short)invoice.SERIES, "false");
+				_companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.initAccountB4View(invnumber, _document_type, series);
+				var accounts2 = _companyDetailUnitOfWork.InvoiceApprovalsGLCodesRepository.getAccounts(invnumber, _document_type, series, "false");
 				// The sequence comes from the row whose trimmed account number equals the posted
 				// slctAcct.
 				var _slctd_row = accounts2.Where(act => act.ACTNUMST.Trim() == acct).FirstOrDefault<eDM_Approval_AccountsResult>();
