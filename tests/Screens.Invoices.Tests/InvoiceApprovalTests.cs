@@ -305,5 +305,18 @@ namespace Screens.Invoices.Tests
 
             Assert.Equal(true, InvoiceSite.Json(updated, "ok"));
         }
+
+        [Fact]
+        public void A_rejection_submitted_through_the_mail_link_leaves_the_list_and_is_noted()
+        {
+            Invoice("851", "B86", "ICR1");
+            User("ICR1");
+
+            InvoiceSite.Controller<InvoiceController>("ICR1").RejectInvoice("851_TWO", "Wrong vendor", 2);
+            InvoiceSite.Controller<InvoiceController>("ICR1", "sUser=ICR1").SubmitCallEmail();
+
+            Assert.Empty(Listed("ICR1"));
+            Assert.EndsWith("- Rejected", DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().NotesRepository.GetByID(851).TXTFIELD.Trim());
+        }
     }
 }

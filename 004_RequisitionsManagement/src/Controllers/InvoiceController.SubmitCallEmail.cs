@@ -113,7 +113,7 @@ namespace RequisitionsManagement.Controllers
 
             IEnumerable<Invoice> rejections = _invoiceUnitOfWork.InvoiceRepository.GetMyApprovalsToSubmit(ViewBag.user_id, 2);
 
-            var Rejes = new List<Tuple<string, string, int, string, string, string, string>>();
+            var Rejes = new List<EmailDetail>();
 
             if (rejections.Count() > 0)
             {
@@ -123,7 +123,7 @@ namespace RequisitionsManagement.Controllers
                     var companyid = invoice.INTERID;
                     _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(companyid);
 
-                    List<Tuple<string, string, int, string, string, string, string>> types = _companyDetailUnitOfWork.InvoiceApproveSubmitRepository
+                    List<EmailDetail> types = _companyDetailUnitOfWork.InvoiceApproveSubmitRepository
                         .updateRejections(invoice.VCHRNMBR, ViewBag.user_id, (short) invoice.SERIES, invoice.eDM_List_Order, invoice.VENDORID, invoice.ORIGAMT, invoice.EDMREJ, invoice.INTERID);
 
                     if (types.Count() == 0)
@@ -150,12 +150,9 @@ namespace RequisitionsManagement.Controllers
             }
 
             List<EmailDetail> edlist = new List<EmailDetail>();
-            foreach (Tuple<string, string, int, string, string, string, string> type in Rejes)
+            foreach (EmailDetail type in Rejes)
             {
-                edlist.Add(new EmailDetail()
-                {
-                    RejType = $"{type.Item1} {type.Item2} {type.Item3} {type.Item4} {type.Item5} {type.Item6} {type.Item7}"
-                });
+                edlist.Add(type);
             }
 
             _invoiceUnitOfWork.EmailRepository.SendEmails(ViewBag.user_id, _invoiceUnitOfWork, _companyDetailUnitOfWork, edlist);
