@@ -318,5 +318,20 @@ namespace Screens.Invoices.Tests
             Assert.Empty(Listed("ICR1"));
             Assert.EndsWith("- Rejected", DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().NotesRepository.GetByID(851).TXTFIELD.Trim());
         }
+
+        [Fact]
+        public void The_page_of_the_mail_link_s_submit_tells_of_a_failure()
+        {
+            Invoice("861", "B87", "ICD1", "ICD2");
+            // the next approver has approved the invoice already (the same approver twice in its chain)
+            _db.Execute("INSERT INTO [dbo].[eDM0009] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approval_Hold], [Status], [eDM_AppName], [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date]) " +
+                "VALUES ('D861', 'V1', '861', 1, 4, 'ICD2', 0, 1, 'Approved', 'L0', 1, '2024-03-02')");
+
+            InvoiceSite.Controller<InvoiceController>("ICD1", "slctInvnumber=861_TWO&slctApp=1&slctapptype=1").updateApproval();
+            var page = InvoiceSite.Controller<InvoiceController>("ICD1", "sUser=ICD1").SubmitCallEmail();
+
+            Assert.Equal(false, (bool?)page.ViewBag.result);
+            Assert.Equal(RequisitionsManagement.Resources.Views.InvoiceStrings.MSG30, page.ViewBag.msg);
+        }
     }
 }

@@ -177,6 +177,8 @@ namespace RequisitionsManagement.Controllers
                 isSuccess = false;
             }
 
+            ViewBag.result = isSuccess;
+            ViewBag.msg = errorMessages;
             return View();
         }        
     }
