@@ -61,5 +61,13 @@ namespace ImageViewing.Tests
             Assert.False(new deleteUserFiles("anna").deleteFiles(Path.Combine(site.Root, "NoSuchFolder"), ref error));
             Assert.NotEqual("", error);
         }
+
+        [Fact]
+        public void EASY_gives_a_voucher_number_with_a_space_encoded_in_the_viewers_address()
+        {
+            GetImage image = new GetImage(null, 7, "", "4", "ACME", false, site, site, site.Logger);
+
+            Assert.EndsWith("vw=GP_ACME_PLEDGER&q_VoucherNo=V%20401", image.GetUrl("V 401", "anna", site));
+        }
     }
 }

@@ -86,11 +86,11 @@ namespace ImageViewing.Events
             {
                 if (cmp.Trim() == "RILTD" || cmp.Trim() == "RILT")
                 {
-                    eventID = "http://easy-viewer.example:8090/jsp/qv?pri=79385&lg=USERNAME&pw=PASSWORD&vw=GP_JCR_PLEDGER&q_VoucherNo=" + id.Trim();
+                    eventID = "http://easy-viewer.example:8090/jsp/qv?pri=79385&lg=USERNAME&pw=PASSWORD&vw=GP_JCR_PLEDGER&q_VoucherNo=" + Uri.EscapeDataString(id.Trim());
                 }
                 else
                 {
-                    eventID = "http://easy-viewer.example:8090/jsp/qv?pri=79385&lg=USERNAME&pw=PASSWORD&vw=GP_" + cmp.Trim() + "_PLEDGER&q_VoucherNo=" + id.Trim();
+                    eventID = "http://easy-viewer.example:8090/jsp/qv?pri=79385&lg=USERNAME&pw=PASSWORD&vw=GP_" + cmp.Trim() + "_PLEDGER&q_VoucherNo=" + Uri.EscapeDataString(id.Trim());
                 }
             }
             else
