@@ -6,10 +6,10 @@ namespace MailSend
     class MailGen
     {
         /// <summary>
-        /// Sends a message and ignores every failure, so the caller cannot tell whether it was
-        /// sent. The cc and bcc arguments are added as recipients when not empty.
+        /// Sends a message. Returns true once the SMTP server accepts it, false on any failure.
+        /// The cc and bcc arguments are added as recipients when not empty.
         /// </summary>
-        public void Main(string MailServerName, string from, string to, string cc, string bcc, string subject, string body, string attachments)
+        public bool Main(string MailServerName, string from, string to, string cc, string bcc, string subject, string body, string attachments)
         {
 
             try
@@ -57,10 +57,11 @@ namespace MailSend
                 SmtpClient smtp = new SmtpClient();
                 smtp.Host = MailServerName;
                 smtp.Send(mail);
+                return true;
             }
             catch
             {
-
+                return false;
             }
 
 

@@ -96,5 +96,16 @@ namespace MailSend.Tests
 
             Assert.Equal("<p>Dear Ann</p>", body.Trim());
         }
+
+        [Fact]
+        public void MailGen_returns_true_for_a_delivered_message_and_false_when_the_server_is_unreachable()
+        {
+            Assert.True(new MailGen().Main("127.0.0.1", "from@example.test", "to@example.test", "", "", "s", "b", null));
+            Assert.Single(Directory.GetFiles(_folder));
+
+            // nothing listens on 127.0.0.2: the stand-in is bound to 127.0.0.1 only
+            Assert.False(new MailGen().Main("127.0.0.2", "from@example.test", "to@example.test", "", "", "s", "b", null));
+            Assert.Single(Directory.GetFiles(_folder));
+        }
     }
 }
