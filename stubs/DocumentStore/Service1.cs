@@ -1,6 +1,6 @@
 // Stand-in for the document store's web service (a host that can't be had here): an ASMX service
 // with the web methods that CyvaVik.TorteZo.Service1's callers use (Login, Logout,
-// SearchSingleDocument, SearchSingleDocumentEx, UniversalSearch, ImportAndIndexEx,
+// SearchSingleDocument, SearchSingleDocumentEx, FindSingleDocument, UniversalSearch, ImportAndIndexEx,
 // UniversalReIndexDocument, DestroyDocument), under the XML namespaces and SOAP actions of that
 // client. Documents and their index fields are kept in the folder named by the appSetting
 // DocumentsFolder (see DocumentFolder.cs); a document found by a search is handed out as a copy
@@ -78,6 +78,36 @@ namespace DocumentStore
             if (Reason != "")
                 return "";
             return SearchSingle(CabinetName, SearchCriteria, ref Reason, ref ServerError);
+        }
+
+        /// <summary>
+        /// The document of this id, year and period (as UniversalSearch lists them) is copied under
+        /// Temp/ and its address relative to the service is the answer; "" when there is none.
+        /// </summary>
+        [WebMethod]
+        [SoapDocumentMethod(Ns + "FindSingleDocument", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public string FindSingleDocument(Guid SessionId, Guid DocumentId, int DocumentYear, int DocumentPeriod, ref string Reason, ref string ServerError)
+        {
+            Reason = CheckSession(SessionId);
+            ServerError = "";
+            if (Reason != "")
+                return "";
+            try
+            {
+                StoredDocument doc = Documents().Find(DocumentId, DocumentYear, DocumentPeriod);
+                if (doc == null)
+                    return "";
+                string temp = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "Temp");
+                Directory.CreateDirectory(temp);
+                string name = Guid.NewGuid().ToString() + Path.GetExtension(doc.ContentPath);
+                File.Copy(doc.ContentPath, Path.Combine(temp, name));
+                return "Temp/" + name;
+            }
+            catch (Exception e)
+            {
+                ServerError = e.Message;
+                return "";
+            }
         }
 
         /// <summary>

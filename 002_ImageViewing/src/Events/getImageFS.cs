@@ -361,12 +361,11 @@ namespace ImageViewing.Events
                                 foreach (System.Xml.XmlNode DNode in returnedS)
                                 {
                                     xmlname = DNode.Attributes["filename"].Value;
-                                    // Each loop pass runs the same voucher-only search. Only the
-                                    // description taken from the filename attribute changes from
-                                    // one document to the next.
-                                    string imageFile = wsx.SearchSingleDocument(loginHandle,
-                                        comp.Trim() + "_IA", "Voucher Number .EQ. " + vnumber.Trim(),
-                                        ref errMsg, ref srvMsg);
+                                    // Each loop pass fetches the listed document by its id, year
+                                    // and period, as the delete and reindex loops address them.
+                                    string imageFile = wsx.FindSingleDocument(loginHandle,
+                                        new System.Guid(DNode.Attributes["id"].Value), Convert.ToInt32(DNode.Attributes["year"].Value),
+                                        Convert.ToInt32(DNode.Attributes["period"].Value), ref errMsg, ref srvMsg);
                                     xmlWriter.WriteStartElement("image");
                                     xmlWriter.WriteStartElement("filename");
                                     xmlWriter.WriteString(FSimageDir.Trim() + imageFile.Trim());
