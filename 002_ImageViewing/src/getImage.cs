@@ -206,7 +206,7 @@ namespace ImageViewing
                         {
                             pmPath = pmPath.Substring(0, pm);
                         };
-                        pmPath = pmPath + configurationManager.AppSettings.Get("FSDocPath").Trim() + user.Trim() + im_GUID;
+                        pmPath = pmPath + configurationManager.AppSettings.Get("FSDocPath").Trim() + user.Trim() + "_" + im_GUID;
                         if (configurationManager.AppSettings.Get("Debug Messages").Trim() != "true")
                         {
                             ret = pmPath;

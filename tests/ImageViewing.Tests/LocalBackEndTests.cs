@@ -51,7 +51,7 @@ namespace ImageViewing.Tests
         [Fact]
         public void deleteFiles_removes_only_the_users_files_and_reports_a_missing_folder()
         {
-            File.WriteAllText(Path.Combine(site.Root, "Docs", "anna1.pdf"), "");
+            File.WriteAllText(Path.Combine(site.Root, "Docs", "anna_1.pdf"), "");
             File.WriteAllText(Path.Combine(site.Root, "Docs", "bob1.pdf"), "");
             string error = "";
 
@@ -68,6 +68,28 @@ namespace ImageViewing.Tests
             GetImage image = new GetImage(null, 7, "", "4", "ACME", false, site, site, site.Logger);
 
             Assert.EndsWith("vw=GP_ACME_PLEDGER&q_VoucherNo=V%20401", image.GetUrl("V 401", "anna", site));
+        }
+
+        [Fact]
+        public void A_users_clearing_of_his_old_image_files_keeps_those_of_a_user_whose_name_begins_with_his()
+        {
+            string scan = Path.Combine(site.Root, "scan.pdf");
+            File.WriteAllText(scan, "%PDF-1.4 voucher " + voucher);
+            GetImage image = new GetImage(8, "anna", "secret", "CHANNEL", "ACME", false, site, site, site.Logger);
+            image.ImportImage(scan, voucher);
+            string docs = Path.Combine(site.Root, "Docs");
+
+            // annabel's view of the voucher, then two of anna's: the second clears the first's files
+            image.GetUrl(voucher, "annabel", site);
+            string[] annabels = Directory.GetFiles(docs);
+            image.GetUrl(voucher, "anna", site);
+            string[] annas = Array.FindAll(Directory.GetFiles(docs), f => Array.IndexOf(annabels, f) < 0);
+            image.GetUrl(voucher, "anna", site);
+
+            Assert.NotEmpty(annabels);
+            Assert.NotEmpty(annas);
+            Assert.All(annabels, f => Assert.True(File.Exists(f), f));
+            Assert.All(annas, f => Assert.False(File.Exists(f), f));
         }
     }
 }

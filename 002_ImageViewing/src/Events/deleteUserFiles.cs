@@ -20,7 +20,7 @@ namespace ImageViewing.Events
             try
             {
                 //Get a list of files from the user.
-                string[] exsistingFiles = Directory.GetFiles(path, user.Trim() + "*.*");
+                string[] exsistingFiles = Directory.GetFiles(path, user.Trim() + "_*.*");
 
                 //Delete each file.
                 foreach (string eachFile in exsistingFiles)

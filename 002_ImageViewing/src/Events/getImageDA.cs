@@ -69,8 +69,8 @@ namespace ImageViewing.Events
                 //do nothing
             }
 
-            destination1 += @"\" + user.Trim() + newFile;
-            urlPath += user.Trim() + newFile;
+            destination1 += @"\" + user.Trim() + "_" + newFile;
+            urlPath += user.Trim() + "_" + newFile;
 
             string docPath = destination1 + "ImageMetaData.xml";
             XmlWriter xmlDoc = XmlWriter.Create(docPath);
@@ -123,7 +123,7 @@ namespace ImageViewing.Events
                 xmlDoc.WriteEndDocument();
                 xmlDoc.Close();
 
-                imgURL = "multi:" + user.Trim() + newFile + "ImageMetaData.xml";
+                imgURL = "multi:" + user.Trim() + "_" + newFile + "ImageMetaData.xml";
                 if (counter <= 1)
                 {
                     imgURL = counter == 0 ? "" : urlPath + fileName;

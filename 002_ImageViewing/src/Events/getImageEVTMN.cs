@@ -102,7 +102,7 @@ namespace ImageViewing.Events
                         //do nothing
                     }
 
-                    destination1 += @"\" + approver.Trim() + newFile;
+                    destination1 += @"\" + approver.Trim() + "_" + newFile;
 
                     string docPath = destination1 + "ImageMetaData.xml";
                     Collection<DocumentMatch> matches = docResp.DocumentsOfInterest.FirstOrDefault().Matches;
@@ -130,7 +130,7 @@ namespace ImageViewing.Events
                             client.DownloadFile(match.LogicalFilePath, path2a);
 
                             //url for the image.
-                            string path2 = path + "/docs/" + approver.Trim() + newFile + "_" + docCount.ToString().Trim() + System.IO.Path.GetExtension(match.LogicalFilePath);
+                            string path2 = path + "/docs/" + approver.Trim() + "_" + newFile + "_" + docCount.ToString().Trim() + System.IO.Path.GetExtension(match.LogicalFilePath);
 
                             jasonTxt = jasonTxt + "Path2a:" + path2a;
                             jasonTxt = jasonTxt + "Time:" + DateTime.Now.ToLongTimeString();
@@ -159,7 +159,7 @@ namespace ImageViewing.Events
                                 client.DownloadFile(attch.LogicalFilePath, path3a);
 
                                 //url for the image.
-                                string path3 = path + "/docs/" + approver.Trim() + newFile + "_" + docCount.ToString().Trim() + "_a" + subCount.ToString().Trim() + System.IO.Path.GetExtension(attch.LogicalFilePath);
+                                string path3 = path + "/docs/" + approver.Trim() + "_" + newFile + "_" + docCount.ToString().Trim() + "_a" + subCount.ToString().Trim() + System.IO.Path.GetExtension(attch.LogicalFilePath);
 
                                 jasonTxt = jasonTxt + "Path2a:" + path3a;
                                 jasonTxt = jasonTxt + "Time:" + DateTime.Now.ToLongTimeString();
@@ -191,7 +191,7 @@ namespace ImageViewing.Events
 
                         if (imgCount > 1)
                         {
-                            imgURL = "multi:" + approver.Trim() + newFile + "ImageMetaData.xml";
+                            imgURL = "multi:" + approver.Trim() + "_" + newFile + "ImageMetaData.xml";
                         }
                     }
                     catch (Exception ex)

@@ -208,10 +208,10 @@ namespace ImageViewing.Events
                     Guid fileGuid = Guid.NewGuid();
                     string fileSR;
                     fileSR = fileGuid.ToString().Trim();
-                    // The target name is the document folder, then the trimmed user name, then a
-                    // new GUID, with no separator between them. The GUID part is handed back
+                    // The target name is the document folder, then the trimmed user name, "_" and
+                    // a new GUID. The GUID part is handed back
                     // through doc so the caller can build a URL to the file.
-                    docPath = docPath + user.Trim() + fileSR;
+                    docPath = docPath + user.Trim() + "_" + fileSR;
                     doc = fileSR;
 
                     object[] args = new object[] { cabinet, docPath };
@@ -346,10 +346,10 @@ namespace ImageViewing.Events
                             deleteFS.deleteFiles(metaPath, ref debugMsgs);
                         }
                         catch { }
-                        // The metadata file is written under inPath + "Docs", named user + GUID +
-                        // "ImageMetaData.xml". The same name, prefixed with "multi:", is what goes
-                        // back to the caller.
-                        metaPath = metaPath + @"\" + user.Trim() + fileSR + "ImageMetaData.xml";
+                        // The metadata file is written under inPath + "Docs", named user + "_" +
+                        // GUID + "ImageMetaData.xml". The same name, prefixed with "multi:", is
+                        // what goes back to the caller.
+                        metaPath = metaPath + @"\" + user.Trim() + "_" + fileSR + "ImageMetaData.xml";
 
                         System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(metaPath);
                         try
@@ -378,7 +378,7 @@ namespace ImageViewing.Events
                                 xmlWriter.WriteEndElement();
                                 xmlWriter.WriteEndDocument();
                                 xmlWriter.Close();
-                                docPath = "multi:" + user.Trim() + fileSR + "ImageMetaData.xml";
+                                docPath = "multi:" + user.Trim() + "_" + fileSR + "ImageMetaData.xml";
                             }
                             else
                             {

@@ -198,9 +198,9 @@ namespace ImageViewing.Events
             return s.Deserialize(new StringReader(xml));
         }
         /// <summary>
-        /// Saves the image for barcode under inPath's document folder as userName + GUID + "." +
-        /// extension, and returns the matching URL under httpPath. It returns "" when the reply is
-        /// empty or Success is false.
+        /// Saves the image for barcode under inPath's document folder as userName + "_" + GUID +
+        /// "." + extension, and returns the matching URL under httpPath. It returns "" when the
+        /// reply is empty or Success is false.
         /// </summary>
         public string displayImage(string barcode, NetworkCredential wuserdef, string inPath, string httpPath, string drawerName, ref string err)
         {
@@ -226,9 +226,9 @@ namespace ImageViewing.Events
                     string fileName;
                     Guid fileGuid = Guid.NewGuid();
                     fileName = fileGuid.ToString();
-                    docPath = docPath + userName.Trim() + fileName + "." + extStr;
+                    docPath = docPath + userName.Trim() + "_" + fileName + "." + extStr;
                     imageCreate(xmlresult, docPath, ref  err);
-                    pic = httpPath + userName.Trim() + fileName + "." + extStr;
+                    pic = httpPath + userName.Trim() + "_" + fileName + "." + extStr;
                 }
             }
             else
