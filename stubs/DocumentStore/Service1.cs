@@ -95,13 +95,7 @@ namespace DocumentStore
             try
             {
                 StoredDocument doc = Documents().Find(DocumentId, DocumentYear, DocumentPeriod);
-                if (doc == null)
-                    return "";
-                string temp = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "Temp");
-                Directory.CreateDirectory(temp);
-                string name = Guid.NewGuid().ToString() + Path.GetExtension(doc.ContentPath);
-                File.Copy(doc.ContentPath, Path.Combine(temp, name));
-                return "Temp/" + name;
+                return doc == null ? "" : CopyToTemp(doc);
             }
             catch (Exception e)
             {
@@ -251,19 +245,23 @@ namespace DocumentStore
                 }
                 StoredDocument doc = Documents().InCabinet(cabinetName)
                     .LastOrDefault(d => DocumentFolder.Matches(d, m.Groups[1].Value, m.Groups[2].Value, m.Groups[3].Value, null));
-                if (doc == null)
-                    return "";
-                string temp = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "Temp");
-                Directory.CreateDirectory(temp);
-                string name = Guid.NewGuid().ToString() + Path.GetExtension(doc.ContentPath);
-                File.Copy(doc.ContentPath, Path.Combine(temp, name));
-                return "Temp/" + name;
+                return doc == null ? "" : CopyToTemp(doc);
             }
             catch (Exception e)
             {
                 serverError = e.Message;
                 return "";
             }
+        }
+
+        // A found document is handed out as a copy under Temp/, answered by its address relative to the service.
+        private static string CopyToTemp(StoredDocument doc)
+        {
+            string temp = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "Temp");
+            Directory.CreateDirectory(temp);
+            string name = Guid.NewGuid().ToString() + Path.GetExtension(doc.ContentPath);
+            File.Copy(doc.ContentPath, Path.Combine(temp, name));
+            return "Temp/" + name;
         }
 
         private static string CheckLogin(string databaseName, string loginName, string password)
