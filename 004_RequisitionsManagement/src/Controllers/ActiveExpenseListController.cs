@@ -258,7 +258,7 @@ namespace RequisitionsManagement.Controllers
             string errorId = string.Empty;
             var myExp = _expenseUnitOfWork.ExpenseRepository.Get(e => e.eDM_Expense_ID.Trim()==expID.Trim(), null, "").FirstOrDefault();
             // The page offers it on a row of the user's list or, to the finance user, of the finance list (slctName Fin) with the restore flag.
-            bool canRestore = new[] { user_id, IsFinanceUser(user_id) ? "Fin" : user_id }.Any(u => _expenseUnitOfWork.ExpenseRepository.GetExpensesInProgress(u).Any(e => e.eDM_Expense_ID.Trim() == expID.Trim() &&
+            bool canRestore = (IsFinanceUser(user_id) ? new[] { user_id, "Fin" } : new[] { user_id }).Any(u => _expenseUnitOfWork.ExpenseRepository.GetExpensesInProgress(u).Any(e => e.eDM_Expense_ID.Trim() == expID.Trim() &&
                 (e.Status == 5 || (e.Status == 6 && _expenseUnitOfWork.ExpenseApprovalsRepository.Get(x => x.eDM_Approval_Hold == 6 && x.USERID == u && x.eDM_Expense_ID.Trim() == expID.Trim(), null, "").FirstOrDefault() != null))));
             var appr = _expenseUnitOfWork.ExpenseApprovalsRepository.GetApprovers(expID);
             var myCount = appr.Count();
