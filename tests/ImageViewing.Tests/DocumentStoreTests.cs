@@ -147,39 +147,12 @@ namespace ImageViewing.Tests
                         ImageModel model = (ImageModel)((ViewResult)image.Index()).Model;
 
                         Assert.Equal(new[] { first, second }.Select(Path.GetFileName).OrderBy(n => n), model.Images.Select(i => i.Value).OrderBy(n => n));
-                        foreach (KeyValuePair<string, string> document in model.Images)
-                            Assert.StartsWith("%PDF-1.4 page ", Stored(document.Key));
-                    }
-                });
-            }
-        }
-
-        [Fact]
-        public void Each_document_of_a_voucher_listed_by_Image_Index_opens_its_own_file()
-        {
-            using (SiteDomain universal = new SiteDomain(new Dictionary<string, string>(settings) { { "ConnectionDetails1.15", "yes" } }))
-            {
-                universal.Run(() =>
-                {
-                    Import("V600", NewFile("%PDF-1.4 page 1 of V600"));
-                    Import("V600", NewFile("%PDF-1.4 page 2 of V600"));
-
-                    using (TestSite site = new TestSite())
-                    {
-                        string url = Voucher(site, "V600").GetUrl("V600", "anna", site);
-
-                        HttpContext http = new HttpContext(new HttpRequest("", "http://127.0.0.1/site/Image", "slctfile=" + HttpUtility.UrlEncode(url.Substring(6))),
-                            new HttpResponse(new StringWriter()));
-                        SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                            new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-                        ImageController image = new ImageController(site, site, site.Logger);
-                        image.ControllerContext = new ControllerContext(new HttpContextWrapper(http), new RouteData(), image);
-                        ImageModel model = (ImageModel)((ViewResult)image.Index()).Model;
-
                         // each entry's file is the document its description (the imported file's name) names
-                        Assert.Equal(2, model.Images.Count);
                         foreach (KeyValuePair<string, string> document in model.Images)
+                        {
+                            Assert.StartsWith("%PDF-1.4 page ", Stored(document.Key));
                             Assert.Equal(File.ReadAllText(Path.Combine(ConfigurationManager.AppSettings["StoreFolder"], document.Value)), Stored(document.Key));
+                        }
                     }
                 });
             }

@@ -22,6 +22,16 @@ namespace ImageViewing.Tests
         // test's folder (App_Data/EventMan).
         private readonly string voucher = "V" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
+        // The EventMan back end (type 8) with a scan of the voucher imported.
+        private GetImage EventManWithTheVoucher()
+        {
+            string scan = Path.Combine(site.Root, "scan.pdf");
+            File.WriteAllText(scan, "%PDF-1.4 voucher " + voucher);
+            GetImage image = new GetImage(8, "anna", "secret", "CHANNEL", "ACME", false, site, site, site.Logger);
+            image.ImportImage(scan, voucher);
+            return image;
+        }
+
         [Fact]
         public void EASY_gives_the_viewers_address_of_a_voucher_and_an_error_without_one()
         {
@@ -32,16 +42,14 @@ namespace ImageViewing.Tests
 
             Assert.Equal("", image.GetUrl(" ", "anna", site));
             Assert.Equal("You cannot view an image for a document without a Voucher Number", image.Errors);
+
+            Assert.EndsWith("vw=GP_ACME_PLEDGER&q_VoucherNo=V%20401", image.GetUrl("V 401", "anna", site));
         }
 
         [Fact]
         public void EventMan_finds_an_imported_document_by_its_voucher_and_reports_a_missing_one()
         {
-            string scan = Path.Combine(site.Root, "scan.pdf");
-            File.WriteAllText(scan, "%PDF-1.4 voucher " + voucher);
-            GetImage image = new GetImage(8, "anna", "secret", "CHANNEL", "ACME", false, site, site, site.Logger);
-
-            image.ImportImage(scan, voucher);
+            GetImage image = EventManWithTheVoucher();
             string url = image.GetUrl(voucher, "anna", site);
 
             Assert.Equal("%PDF-1.4 voucher " + voucher, File.ReadAllText(new Uri(url).LocalPath));
@@ -63,20 +71,9 @@ namespace ImageViewing.Tests
         }
 
         [Fact]
-        public void EASY_gives_a_voucher_number_with_a_space_encoded_in_the_viewers_address()
-        {
-            GetImage image = new GetImage(null, 7, "", "4", "ACME", false, site, site, site.Logger);
-
-            Assert.EndsWith("vw=GP_ACME_PLEDGER&q_VoucherNo=V%20401", image.GetUrl("V 401", "anna", site));
-        }
-
-        [Fact]
         public void A_users_clearing_of_his_old_image_files_keeps_those_of_a_user_whose_name_begins_with_his()
         {
-            string scan = Path.Combine(site.Root, "scan.pdf");
-            File.WriteAllText(scan, "%PDF-1.4 voucher " + voucher);
-            GetImage image = new GetImage(8, "anna", "secret", "CHANNEL", "ACME", false, site, site, site.Logger);
-            image.ImportImage(scan, voucher);
+            GetImage image = EventManWithTheVoucher();
             string docs = Path.Combine(site.Root, "Docs");
 
             // annabel's view of the voucher, then two of anna's: the second clears the first's files

@@ -75,14 +75,7 @@ namespace Screens.Expenses.Tests
         [Fact]
         public void Clearing_the_users_old_prints_keeps_those_of_a_user_whose_name_begins_with_his()
         {
-            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "expdocs-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_EXP0000000001.pdf"), "");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_EXP0000000002.pdf"), "");
-
-            RequisitionsManagement.Reports.ExpenseReports.ExpensePrintCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
-
-            Assert.Equal(new[] { "ANNA_EXP0000000002.pdf" }, System.Array.ConvertAll(System.IO.Directory.GetFiles(docs), System.IO.Path.GetFileName));
-            System.IO.Directory.Delete(docs, true);
+            Assert.Equal(new[] { "ANNA_EXP0000000002.pdf" }, TestSupport.UserFiles.LeftAfterClearing(RequisitionsManagement.Reports.ExpenseReports.ExpensePrintCall.deleteFiles, "ANN", "ANN_EXP0000000001.pdf", "ANNA_EXP0000000002.pdf"));
         }
     }
 }

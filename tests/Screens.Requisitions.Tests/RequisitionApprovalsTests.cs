@@ -240,14 +240,7 @@ namespace Screens.Requisitions.Tests
         [Fact]
         public void Clearing_the_users_old_purchase_orders_keeps_those_of_a_user_whose_name_begins_with_his()
         {
-            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "podocs-" + Guid.NewGuid().ToString("N"))).FullName;
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_PO000000001.pdf"), "");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_PO000000002.pdf"), "");
-
-            RequisitionsManagement.Reports.POReportCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN ");
-
-            Assert.Equal(new[] { "ANNA_PO000000002.pdf" }, Array.ConvertAll(System.IO.Directory.GetFiles(docs), System.IO.Path.GetFileName));
-            System.IO.Directory.Delete(docs, true);
+            Assert.Equal(new[] { "ANNA_PO000000002.pdf" }, TestSupport.UserFiles.LeftAfterClearing(RequisitionsManagement.Reports.POReportCall.deleteFiles, "ANN ", "ANN_PO000000001.pdf", "ANNA_PO000000002.pdf"));
         }
     }
 }

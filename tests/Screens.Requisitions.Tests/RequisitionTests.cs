@@ -181,14 +181,7 @@ namespace Screens.Requisitions.Tests
         [Fact]
         public void Clearing_the_users_old_prints_keeps_those_of_a_user_whose_name_begins_with_his()
         {
-            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reqdocs-" + Guid.NewGuid().ToString("N"))).FullName;
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_REQ0000000001.pdf"), "");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_REQ0000000002.pdf"), "");
-
-            RequisitionsManagement.Reports.POReportPreviewCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
-
-            Assert.Equal(new[] { "ANNA_REQ0000000002.pdf" }, System.IO.Directory.GetFiles(docs).Select(System.IO.Path.GetFileName).ToArray());
-            System.IO.Directory.Delete(docs, true);
+            Assert.Equal(new[] { "ANNA_REQ0000000002.pdf" }, TestSupport.UserFiles.LeftAfterClearing(RequisitionsManagement.Reports.POReportPreviewCall.deleteFiles, "ANN", "ANN_REQ0000000001.pdf", "ANNA_REQ0000000002.pdf"));
         }
     }
 }

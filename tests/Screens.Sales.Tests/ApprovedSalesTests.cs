@@ -112,14 +112,7 @@ namespace Screens.Sales.Tests
         [Fact]
         public void Clearing_the_users_old_prints_keeps_those_of_a_user_whose_name_begins_with_his()
         {
-            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sopdocs-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_SOP000001.pdf"), "");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_SOP000002.pdf"), "");
-
-            RequisitionsManagement.Reports.SOPReportCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
-
-            Assert.Equal(new[] { "ANNA_SOP000002.pdf" }, System.Array.ConvertAll(System.IO.Directory.GetFiles(docs), System.IO.Path.GetFileName));
-            System.IO.Directory.Delete(docs, true);
+            Assert.Equal(new[] { "ANNA_SOP000002.pdf" }, TestSupport.UserFiles.LeftAfterClearing(RequisitionsManagement.Reports.SOPReportCall.deleteFiles, "ANN", "ANN_SOP000001.pdf", "ANNA_SOP000002.pdf"));
         }
     }
 }

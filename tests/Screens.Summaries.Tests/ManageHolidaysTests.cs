@@ -81,14 +81,7 @@ namespace Screens.Summaries.Tests
         [Fact]
         public void Clearing_the_users_old_reports_keeps_those_of_a_user_whose_name_begins_with_his()
         {
-            var docs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "holdocs-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANN_2026_12_1.pdf"), "");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(docs, "ANNA_2026_12_2.pdf"), "");
-
-            RequisitionsManagement.Reports.HolidayReports.HolidayReportCall.deleteFiles(docs + System.IO.Path.DirectorySeparatorChar, "ANN");
-
-            Assert.Equal(new[] { "ANNA_2026_12_2.pdf" }, System.Array.ConvertAll(System.IO.Directory.GetFiles(docs), System.IO.Path.GetFileName));
-            System.IO.Directory.Delete(docs, true);
+            Assert.Equal(new[] { "ANNA_2026_12_2.pdf" }, TestSupport.UserFiles.LeftAfterClearing(RequisitionsManagement.Reports.HolidayReports.HolidayReportCall.deleteFiles, "ANN", "ANN_2026_12_1.pdf", "ANNA_2026_12_2.pdf"));
         }
     }
 }
