@@ -60,6 +60,10 @@ namespace Web.Tests
             Assert.True(context.ExceptionHandled);
             var json = Assert.IsType<JsonResult>(context.Result);
             Assert.Equal("An error occured in Lines : timeout", json.Data);
+
+            // the address may name the action in another case, as MVC finds it
+            json = Assert.IsType<JsonResult>(Throw(new LinesController(), "lines", "lines", new InvalidOperationException("timeout")).Result);
+            Assert.Equal("An error occured in lines : timeout", json.Data);
         }
 
         [Fact]

@@ -70,7 +70,8 @@ namespace RequisitionsManagement.Controllers
             string controllerName = filterContext.RouteData.Values["controller"].ToString();
 
             Type controllerType = filterContext.Controller.GetType();
-            var method = controllerType.GetMethods().FirstOrDefault(methodInfo => methodInfo.Name == actionName);
+            var method = controllerType.GetMethods().FirstOrDefault(methodInfo => string.Equals(methodInfo.Name, actionName, StringComparison.OrdinalIgnoreCase)
+                || methodInfo.GetCustomAttributes(typeof(ActionNameAttribute), true).Cast<ActionNameAttribute>().Any(alias => string.Equals(alias.Name, actionName, StringComparison.OrdinalIgnoreCase)));
             Type returnType = method.ReturnType;
 
             if (filterContext.Exception != null)
