@@ -47,9 +47,9 @@ namespace RequisitionsManagement.Controllers
                     // repository call below hits the invoice's own company.
                     _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(interId);
 
-                    // This is reassigned on every pass, so the check at the end sees the count
-                    // from the last approval processed.
-                    nDuplicate = _companyDetailUnitOfWork.InvoiceApproveSubmitRepository.checkDuplicateApprovers(i.VCHRNMBR, i.SERIES, i.eDM_List_Order);
+                    // Added up over the passes, so the check at the end sees a duplicate in any
+                    // approval processed.
+                    nDuplicate += _companyDetailUnitOfWork.InvoiceApproveSubmitRepository.checkDuplicateApprovers(i.VCHRNMBR, i.SERIES, i.eDM_List_Order);
 
                     // Reset for each invoice, so an analytical account block on one invoice does
                     // not stop the next one from being submitted.
@@ -204,8 +204,8 @@ namespace RequisitionsManagement.Controllers
 
             // On failure, pending states are cleared in every company the user belongs to, not
             // only the companies touched in this request. Statuses 4 and 12 are cleared for each
-            // one.
-            if (!is_success)
+            // one. A duplicate approver counts as a failure here too.
+            if (!is_success || nDuplicate > 0)
             {
                 IEnumerable<CompanyUser> coll;
                 coll = _unitOfWork.CompanyRepository.GetCompanies(ViewBag.user_id);
@@ -218,8 +218,7 @@ namespace RequisitionsManagement.Controllers
                 }
             }
 
-            // The duplicate approver check comes after the reset. A duplicate adds its message and
-            // reports failure but does not by itself clear pending states.
+            // A duplicate approver adds its message and reports failure.
             if (nDuplicate > 0)
             {
                 msg += RequisitionsManagement.Resources.Views.InvoiceStrings.MSG30;

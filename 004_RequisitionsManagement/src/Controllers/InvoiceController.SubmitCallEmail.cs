@@ -35,7 +35,7 @@ namespace RequisitionsManagement.Controllers
                     var companyid = invoice.INTERID;
                     _companyDetailUnitOfWork.ConnectionString = _invoiceUnitOfWork.InvoiceRepository.getConnection(companyid);
 
-                    duplicate = _companyDetailUnitOfWork.InvoiceApproveSubmitRepository.checkDuplicateApprovers(invoice.VCHRNMBR, invoice.SERIES, invoice.eDM_List_Order);
+                    duplicate += _companyDetailUnitOfWork.InvoiceApproveSubmitRepository.checkDuplicateApprovers(invoice.VCHRNMBR, invoice.SERIES, invoice.eDM_List_Order);
                     flag12 = true;
                     
                     #region Accounts
@@ -160,7 +160,7 @@ namespace RequisitionsManagement.Controllers
             errorMessages += strsubMessage;
             if (errorMessages.Trim() != "") isSuccess = false;
 
-            if (!isSuccess)
+            if (!isSuccess || duplicate > 0)
             {
                 IEnumerable<CompanyUser> companies = _unitOfWork.CompanyRepository.GetCompanies(ViewBag.user_id);
                 foreach (var company in companies)
