@@ -412,7 +412,7 @@ namespace RequisitionsManagement.Controllers
                             {
                                 //Notification by email if SendToGPVATError (NRBLNotf)                                
                                 _eMailsHandler.UserId=user_id;
-                                _eMailsHandler.OnNotifyError(myReqs.eDM_Requisition_ID.Trim(), result != null ? result.ErrorDesc.Trim() : string.Empty, EmailSetupType.Requisition);
+                                _eMailsHandler.OnNotifyError(myReqs.eDM_Requisition_ID.Trim(), result != null && result.ErrorDesc != null ? result.ErrorDesc.Trim() : string.Empty, EmailSetupType.Requisition);
                                 throw new ValriTixException(Resources.Views.Logger.LoggerStrings.MSG9);
                             }
                             catch (ValriTixException ex)

@@ -308,7 +308,7 @@ namespace RequisitionsManagement.Controllers
                             try
                             {
                                 _eMailsHandler.UserId = user_id;
-                                _eMailsHandler.OnNotifyError(sal.eDM_Sales_ID.Trim(), resFirst != null ? resFirst.ErrorDesc.Trim() : string.Empty, EmailSetupType.SalesApprovalRequired);
+                                _eMailsHandler.OnNotifyError(sal.eDM_Sales_ID.Trim(), resFirst != null && resFirst.ErrorDesc != null ? resFirst.ErrorDesc.Trim() : string.Empty, EmailSetupType.SalesApprovalRequired);
                             }
                             catch (Exception) { }
 

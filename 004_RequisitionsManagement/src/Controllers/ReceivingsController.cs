@@ -704,9 +704,8 @@ namespace RequisitionsManagement.Controllers
                     try
                     {
                         _eMailsHandler.UserId = user_id;
-                        // If the first result row has a null ErrorDesc, Trim throws here. That
-                        // exception is swallowed by the surrounding catch.
-                        _eMailsHandler.OnNotifyError(user_id, errOp != null ? errOp.ErrorDesc.Trim() : string.Empty, EmailSetupType.Approval);
+                        // A first result row with a null ErrorDesc is notified with an empty text.
+                        _eMailsHandler.OnNotifyError(user_id, errOp != null && errOp.ErrorDesc != null ? errOp.ErrorDesc.Trim() : string.Empty, EmailSetupType.Approval);
                     }
                     catch (Exception)
                     {
@@ -810,7 +809,7 @@ namespace RequisitionsManagement.Controllers
                         try
                         {
                             _eMailsHandler.UserId = userid;
-                            _eMailsHandler.OnNotifyError(userid.Trim(), errOp != null ? errOp.ErrorDesc.Trim() : string.Empty, EmailSetupType.Approval);
+                            _eMailsHandler.OnNotifyError(userid.Trim(), errOp != null && errOp.ErrorDesc != null ? errOp.ErrorDesc.Trim() : string.Empty, EmailSetupType.Approval);
                         }
                         catch (Exception)
                         {
@@ -955,7 +954,7 @@ namespace RequisitionsManagement.Controllers
                                 try
                                 {
                                     _eMailsHandler.UserId = userid;
-                                    _eMailsHandler.OnNotifyError(userid.Trim(), errOp != null ? errOp.ErrorDesc.Trim() : string.Empty, EmailSetupType.Approval);
+                                    _eMailsHandler.OnNotifyError(userid.Trim(), errOp != null && errOp.ErrorDesc != null ? errOp.ErrorDesc.Trim() : string.Empty, EmailSetupType.Approval);
                                 }
                                 catch (Exception)
                                 {
