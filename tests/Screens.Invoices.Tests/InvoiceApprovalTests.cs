@@ -319,22 +319,22 @@ namespace Screens.Invoices.Tests
             Assert.EndsWith("- Rejected", DependencyResolver.Current.GetService<ICompanyDetailUnitOfWork>().NotesRepository.GetByID(851).TXTFIELD.Trim());
         }
 
-        /// <summary>The next approver of the invoice has approved it already (the same approver twice in its chain).</summary>
-        private void ApprovedByNext(string voucher, string next)
+        /// <summary>Two invoices of the batch waiting for user, then next; next has approved the first already (the same approver
+        /// twice in its chain), and user has ticked it, so the duplicate is on the first invoice submitted, not the last.</summary>
+        private void FirstOfTwoTickedWithADuplicateApprover(string first, string second, string batch, string user, string next)
         {
+            Invoice(first, batch, user, next);
+            Invoice(second, batch, user, next);
             _db.Execute("INSERT INTO [dbo].[eDM0009] ([DOCNUMBR], [VENDORID], [VCHRNMBR], [DOCTYPE], [SERIES], [USERID], [eDM_Approval_Hold], [Status], [eDM_AppName], [eDM_List_ID], [eDM_List_Order], [eDM_Approval_Date]) " +
-                "VALUES ('D' + @p0, 'V1', @p0, 1, 4, @p1, 0, 1, 'Approved', 'L0', 1, '2024-03-02')", voucher, next);
+                "VALUES ('D' + @p0, 'V1', @p0, 1, 4, @p1, 0, 1, 'Approved', 'L0', 1, '2024-03-02')", first, next);
+            InvoiceSite.Controller<InvoiceController>(user, "slctInvnumber=" + first + "_TWO&slctApp=1&slctapptype=1").updateApproval();
         }
 
         [Fact]
         public void The_page_of_the_mail_link_s_submit_tells_of_a_failure()
         {
-            Invoice("861", "B87", "ICD1", "ICD2");
-            Invoice("862", "B87", "ICD1", "ICD2");
-            ApprovedByNext("861", "ICD2");
+            FirstOfTwoTickedWithADuplicateApprover("861", "862", "B87", "ICD1", "ICD2");
 
-            // the duplicate is on the first invoice submitted, not the last
-            InvoiceSite.Controller<InvoiceController>("ICD1", "slctInvnumber=861_TWO&slctApp=1&slctapptype=1").updateApproval();
             InvoiceSite.Controller<InvoiceController>("ICD1", "slctInvnumber=862_TWO&slctApp=1&slctapptype=1").updateApproval();
             var page = InvoiceSite.Controller<InvoiceController>("ICD1", "sUser=ICD1").SubmitCallEmail();
 
@@ -345,11 +345,8 @@ namespace Screens.Invoices.Tests
         [Fact]
         public void A_duplicate_approver_on_any_of_the_invoices_submitted_fails_the_submit_with_its_message()
         {
-            Invoice("871", "B88", "IDA1", "IDA2");
-            Invoice("872", "B88", "IDA1", "IDA2");
-            ApprovedByNext("871", "IDA2");
+            FirstOfTwoTickedWithADuplicateApprover("871", "872", "B88", "IDA1", "IDA2");
 
-            InvoiceSite.Controller<InvoiceController>("IDA1", "slctInvnumber=871_TWO&slctApp=1&slctapptype=1").updateApproval();
             var submitted = Approve("IDA1", "872");
 
             Assert.Equal(false, InvoiceSite.Json(submitted, "result"));
